@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Jalvovia.BaseBizForm
+{
+   /// <summary>
+   /// user32 imports and flag values for window animation and message posting.
+   /// </summary>
+   public class Win32
+    {
+        /// <summary>
+        /// 实现窗体从左向右开启特效
+        /// </summary>
+        public const Int32 AW_HOR_POSITIVE = 0x1;
+        /// <summary>
+        /// 实现窗体从右向左开启特效
+        /// </summary>
+        public const Int32 AW_HOR_NEGATIVE = 0x2;
+        /// <summary>
+        /// 实现窗体从上到下打开特效
+        /// </summary>
+        public const Int32 AW_VER_POSITIVE = 0x4;
+        /// <summary>
+        /// 实现窗体从下到上打开特效 
+        /// </summary>
+        public const Int32 AW_VER_NEGATIVE = 0x8;
+        /// <summary>
+        /// 实现窗体边框向中间展开特效
+        /// </summary>
+        public const Int32 AW_CENTER = 0x10;
+        /// <summary>
+        /// 关闭窗体使用的特效
+        /// </summary>
+        public const Int32 AW_HIDE = 0x10000;
+        /// <summary>
+        /// 打开窗体使用的特效
+        /// </summary>
+        public const Int32 AW_ACTIVATE = 0x20000;
+        /// <summary>
+        /// AnimateWindow flags are combined bitwise, for example AW_ACTIVATE | AW_SLIDE |
+        /// AW_HOR_POSITIVE gives 0x40000 + 0x20000 + 0x1 = 0x60001.
+        /// </summary>
+        public const Int32 AW_SLIDE = 0x40000;
+        public const Int32 AW_BLEND = 0x80000;
+        /// <summary>
+        /// 自定义消息——刷新数据
+        /// </summary>
+        public const Int32 USER_REFRESHDATA = 0x0500;
+
+        [DllImport("user32.dll", CharSet = CharSet.Auto)]
+        public static extern bool AnimateWindow(IntPtr mHandle, int mTime, int mFlags);
+
+        [DllImport("User32.Dll")]
+        public static extern bool PostMessage(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam);
+
+        [DllImport("User32.Dll")]
+        public static extern bool SendMessage(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam);        
+    }
+}

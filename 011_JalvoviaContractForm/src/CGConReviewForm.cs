@@ -1,0 +1,20 @@
+namespace Jalvovia.Contract.Form
+{
+    public class CGConReviewForm : ConReviewForm
+    {
+        public CGConReviewForm()
+            : this(string.Empty, null)
+        { 
+        }
+
+        public CGConReviewForm(string _ID, Platform.MyContext _myContext)
+            : base(_ID, _myContext)
+        {
+            // Purchase contract category (CGHT), matching the caption below.
+            base.contractType = MContractClass.CGHT;
+            this.SetFormCaption("采购合同评审登记");
+
+
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using Jalvovia.BaseBizForm;
+using System.Windows.Forms;
+using Jalvovia.FoundationForm;
+using Jalvovia.Core;
+using Jalvovia.Core.Interface;
+using Jalvovia.FoundationForm.ConstForm;
+using Jalvovia.FoundationForm.StatisticsTable;
+using Jalvovia.Contract.Biz;
+
+namespace Jalvovia.Contract.Form
+{
+    public class QTConReportQueryListForm : ConReportQueryListForm
+    {
+        public QTConReportQueryListForm()
+        {
+            this.BizObject = new QTContractReportQueryListBiz();
+            this.Ctrl = new QTConReportQueryListCtrl();
+            // Must come before the quarterly period line, which reads the period through
+            // Ctrl.BizObject; a business object without IStatPeriod makes the cast null and
+            // throws.
+            this.Ctrl.BizObject = this.BizObject;
+
+            (this.Ctrl.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Quarter;
+
+            this.Ctrl.Parent = this.Container1.Panel2;
+            this.Ctrl.Dock = DockStyle.Fill;
+        }
+    }
+}

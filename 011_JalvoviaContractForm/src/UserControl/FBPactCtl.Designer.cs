@@ -1,0 +1,123 @@
+namespace Jalvovia.Contract.Form.UserControl
+{
+    partial class FBPactCtl
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.labelControl22 = new DevExpress.XtraEditors.LabelControl();
+            this.Edit_MContractCode = new DevExpress.XtraEditors.ButtonEdit();
+            this.Edit_MContractName = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl29 = new DevExpress.XtraEditors.LabelControl();
+            this.fbContractCtl1 = new global::Jalvovia.Contract.Form.UserControl.FBContractCtl();
+
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Edit_MContractCode.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Edit_MContractName.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // bindingSource
+            // 
+            this.bindingSource.DataSource = typeof(Jalvovia.ContractBiz.FBContractInfoBiz);
+
+            // 
+            // labelControl22
+            // 
+            this.labelControl22.Location = new System.Drawing.Point(265, 14);
+            this.labelControl22.Name = "labelControl22";
+            this.labelControl22.Size = new System.Drawing.Size(66, 13);
+            this.labelControl22.TabIndex = 42;
+            this.labelControl22.Text = "主合同名称*";
+            // 
+            // Edit_MContractCode
+            // 
+            this.Edit_MContractCode.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Con_MCode", true));
+            this.Edit_MContractCode.Location = new System.Drawing.Point(108, 11);
+            this.Edit_MContractCode.Name = "Edit_MContractCode";
+            this.Edit_MContractCode.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.Edit_MContractCode.Properties.ReadOnly = true;
+            this.Edit_MContractCode.Size = new System.Drawing.Size(130, 20);
+            this.Edit_MContractCode.TabIndex = 43;
+            this.Edit_MContractCode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_MContractCode_ButtonClick);
+            // 
+            // Edit_MContractName
+            // 
+            this.Edit_MContractName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Con_MName", true));
+            this.Edit_MContractName.EditValue = "";
+            this.Edit_MContractName.Location = new System.Drawing.Point(348, 11);
+            this.Edit_MContractName.Name = "Edit_MContractName";
+            this.Edit_MContractName.Properties.ReadOnly = true;
+            this.Edit_MContractName.Size = new System.Drawing.Size(397, 20);
+            this.Edit_MContractName.TabIndex = 44;
+            // 
+            // labelControl29
+            // 
+            this.labelControl29.Location = new System.Drawing.Point(42, 14);
+            this.labelControl29.Name = "labelControl29";
+            this.labelControl29.Size = new System.Drawing.Size(60, 13);
+            this.labelControl29.TabIndex = 45;
+            this.labelControl29.Text = "主合同编号";
+            // 
+            // fbContractCtl1
+            // 
+            this.fbContractCtl1.BizObject = null;
+            this.fbContractCtl1.Caption = null;
+            this.fbContractCtl1.Context = null;
+            this.fbContractCtl1.Location = new System.Drawing.Point(3, 33);
+            this.fbContractCtl1.Name = "fbContractCtl1";
+            this.fbContractCtl1.ReadOnly = false;
+            this.fbContractCtl1.Size = new System.Drawing.Size(757, 546);
+            this.fbContractCtl1.TabIndex = 46;
+            // 
+            // FBPactCtl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.fbContractCtl1);
+            this.Controls.Add(this.labelControl22);
+            this.Controls.Add(this.Edit_MContractCode);
+            this.Controls.Add(this.Edit_MContractName);
+            this.Controls.Add(this.labelControl29);
+            this.Name = "FBPactCtl";
+            this.Size = new System.Drawing.Size(760, 579);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Edit_MContractCode.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Edit_MContractName.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl labelControl22;
+        private DevExpress.XtraEditors.ButtonEdit Edit_MContractCode;
+        private DevExpress.XtraEditors.TextEdit Edit_MContractName;
+        private DevExpress.XtraEditors.LabelControl labelControl29;
+        private FBContractCtl fbContractCtl1;
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using Jalvovia.Core.Interface;
+using Jalvovia.WareHouse;
+using Jalvovia.Core;
+using Microsoft.Office.Interop.Excel;
+using Jalvovia.Core.Entity;
+using Jalvovia.CostAndPreBalanceBiz;
+
+namespace Jalvovia.ImportExcel.TBBJZJ
+{
+    /// <summary>
+    /// Import variant that holds the source file path and the bid summary object it fills; the
+    /// Excel fields stay null until assigned elsewhere.
+    /// </summary>
+    public class ImportTendOfferSummary:IImport
+    {
+
+
+        private Microsoft.Office.Interop.Excel._Application excelApp;
+        private Microsoft.Office.Interop.Excel._Workbook workbook;
+        private Microsoft.Office.Interop.Excel._Worksheet worksheet;
+
+        /// <summary>
+        /// 获取启动executable进程的id
+        /// </summary>
+        /// <param name="hwnd"></param>
+        /// <param name="ID"></param>
+        /// <returns></returns>
+        [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "GetWindowThreadProcessId", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+        public static extern int GetWindowThreadProcessId(IntPtr hwnd, out int ID);
+
+        #region 初始化变量及属性
+        /// <summary>
+        /// missing参数
+        /// </summary>
+        private object missing = System.Reflection.Missing.Value;
+
+        /// <summary>
+        /// 导入路径
+        /// </summary>
+        private string _url = "";
+
+        /// <summary>
+        /// 在导入的界面中点击确定按钮时相应的商务规则
+        /// </summary> 
+        private TendOfferSummarizeInstanceBiz _tendoffer = null;
+        #endregion
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="url">导入路径</param>
+        public ImportTendOfferSummary(string url, TendOfferSummarizeInstanceBiz tendoffer)
+        {
+            _url = url;
+            _tendoffer = tendoffer;
+        }
+
+        public string Url
+        {
+            get { return _url; }
+            set { _url = value; }
+        }
+
+        public TendOfferSummarizeInstanceBiz TendOffer
+        {
+            get { return _tendoffer; }
+            set { _tendoffer = value; }
+        }
+
+        /// <summary>
+        /// 杀死EXCEL时需要
+        /// </summary>
+        /// <param name="excel"></param>
+        public static void Kill(Microsoft.Office.Interop.Excel._Application excel)
+        {
+            //得到excel进程的id
+            IntPtr t = new IntPtr(excel.Hwnd);
+            // The window handle is resolved to the owning process id, so Kill ends the whole Excel
+            // process that owns excel's main window.
+            int k = 0;
+            GetWindowThreadProcessId(t, out k);
+            System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k); //得到excel进程
+            // Forced termination discards unsaved work and skips Excel's own shutdown; if the
+            // handle's process is gone, GetProcessById throws.
+            p.Kill(); //干掉excel进程
+        }
+
+
+
+        /// <summary>
+        /// Lenient conversion: an empty string or any text Convert.ToDecimal rejects yields 0, e.g.
+        /// "12.5" gives 12.5, "abc" gives 0.
+        /// </summary>
+        public decimal GetDecimalValue(string value)
+        {
+            decimal dvalue = 0;
+            // Null is not equal to string.Empty, but Convert.ToDecimal returns 0 for null, so null
+            // also gives 0.
+            if (value != string.Empty)
+            {
+                try
+                {
+                    // Parsing uses the current culture, so "1,5" may read as 15 or 1.5 depending
+                    // on the machine's settings.
+                    dvalue = Convert.ToDecimal(value);
+
+                }
+                catch
+                {
+                }
+            }
+            return dvalue;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Jalvovia.LeaderAnalysisForm
+{
+    public class EisTecInfoListControl : Jalvovia.LeaderAnalysisForm.ListControl.EisAQInfoListControl
+    {
+        public EisTecInfoListControl()
+        {
+            // Rebind casts BizObject to EisTecInfoListBiz, so this object and that cast must stay
+            // the same type.
+            this.BizObject = new Jalvovia.LeaderAnalysisBiz.EisTecInfoListBiz();
+        }
+
+        public override void Rebind()
+        {
+            this.EistreeList.DataSource = (this.BizObject as Jalvovia.LeaderAnalysisBiz.EisTecInfoListBiz).MasterDataset.Tables[0];
+            if ((this.BizObject as Jalvovia.LeaderAnalysisBiz.EisTecInfoListBiz).MasterDataset != null) this.InitForm();
+        }
+    }//EisTecInfoListControl
+}//namespace

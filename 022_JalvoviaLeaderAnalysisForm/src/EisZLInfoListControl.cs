@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraBars;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+
+using Jalvovia.Platform;
+using Jalvovia.Core;
+using Jalvovia.Consts;
+using Jalvovia.Utils;
+using Jalvovia.Dlg;
+using Jalvovia.Grid;
+using Jalvovia.ModelData;
+using Jalvovia.EnumSet;
+
+using Jalvovia.BaseForm;
+using Jalvovia.MenuButton;
+using Jalvovia.FoundationBiz;
+
+using Jalvovia.LeaderAnalysisBiz;
+
+namespace Jalvovia.LeaderAnalysisForm
+{
+	public class EisZLInfoListControl : Jalvovia.LeaderAnalysisForm.EisAQInfoListControl
+	{
+		public EisZLInfoListControl()
+		{
+			// Replaces the biz object set by the EisAQInfoListControl constructor, which runs
+			// first; Rebind casts to EisZLInfoListBiz, so the two must match.
+			this.BizObject = new EisZLInfoListBiz();
+		}
+
+		public override void Rebind()
+		{
+			// Only the first table of MasterDataset feeds the tree list.
+			this.EistreeList.DataSource = ((EisZLInfoListBiz)this.BizObject).MasterDataset.Tables[0];
+			//初始化界面操作状态
+			if (((EisZLInfoListBiz)this.BizObject).MasterDataset != null)
+				this.InitForm();
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace Jalvovia.MatManageBiz.MatPlan
+{
+    /// <summary>
+    /// 外购计划项集合
+    /// </summary>
+    [Serializable]
+    public class MatPurchasePlanListBiz : MatBasePlanList<MatPurchasePlanListBiz, MatPurchaseItemBiz> 
+    {
+
+        #region 工厂方法
+
+        /// <summary>
+        /// The list belongs to a single plan and is saved only as part of that plan.
+        /// </summary>
+        public MatPurchasePlanListBiz()
+        {
+            MarkAsChild();
+        }
+        #endregion
+
+        #region 数据访问
+
+
+        protected override void DataPortal_Fetch(object criteria)
+        {
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,6 @@
+using MilaLor.Controls;
+using AxSHDocVw;
+
+namespace MilaLor
+{
+}
