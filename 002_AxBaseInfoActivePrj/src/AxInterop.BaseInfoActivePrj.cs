@@ -5,6 +5,7 @@ namespace AxBaseInfoActivePrj
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using AxHost = AxHosting.AxHost;
     
     
     /// <summary>
@@ -210,7 +211,7 @@ namespace AxBaseInfoActivePrj
                 if (((ocx != null) 
                             && PropsValid()))
                 {
-                    return AxHost.GetFontFromIFont(this.ocx.Font);
+                    return AxHost.GetFontFromIFont(this.ocx.get_Font());
                 }
                 return base.Font;
             }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using AxHost = AxHosting.AxHost;
 
 namespace AxInstanceActivePrj
 {
@@ -224,7 +225,7 @@ namespace AxInstanceActivePrj
                 if (((this.ocx != null) 
                             && this.PropsValid()))
                 {
-                    return AxHost.GetFontFromIFont(this.ocx.Font);
+                    return AxHost.GetFontFromIFont(this.ocx.get_Font());
                 }
                 return base.Font;
             }

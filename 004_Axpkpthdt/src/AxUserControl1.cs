@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Forms;
+using AxHost = AxHosting.AxHost;
 using System.Drawing;
  
 namespace Axpkpthdt

@@ -25,7 +25,7 @@ namespace Jalvovia.Core
         protected override void DataPortal_Fetch(object criteria)
         {
             SingleCriteria<AttachFilesList, string> sn = criteria as SingleCriteria<AttachFilesList, string>;
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             String sql = "SELECT * FROM psys_user_Accessory WHERE FJ_DataID=@FJ_DataID";
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sql);
             db.AddInParameter(cmd, "@FJ_DataID", DbType.String, sn.Value ?? string.Empty);
@@ -73,7 +73,7 @@ namespace Jalvovia.Core
         }
         protected override void DataPortal_Fetch(object criteria)
         {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             String sql = "SELECT FJ_AccessoryID,FJ_DataID,FJ_AccessoryName,FJ_Date FROM psys_user_Accessory WHERE FJ_DataID NOT in (SELECT PU_KeyID FROM PSYS_User_Data)";
             DataSet ds = db.ExecuteDataSet(CommandType.Text, sql);
             if (ds.Tables.Count > 0)
@@ -100,7 +100,7 @@ namespace Jalvovia.Core
         protected override void DataPortal_Delete(object criteria)
         {
             UnattachFileList bizList = criteria as UnattachFileList;
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             foreach (AttachFile item in bizList)
             {
                 if (!String.IsNullOrEmpty(item.Id))

@@ -43,7 +43,7 @@ namespace Jalvovia.Core
         {
             SingleCriteria<AttachFilesListEx, string> c = criteria as SingleCriteria<AttachFilesListEx, string>;
 
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             string sql = "SELECT * FROM psys_user_Accessory WHERE FJ_DataID=@DataID";
             DbCommand cmd = db.GetSqlStringCommand(sql);
             db.AddInParameter(cmd, "@DataID", DbType.String, c.Value);
@@ -80,7 +80,7 @@ namespace Jalvovia.Core
 
         protected override void DataPortal_Fetch(object criteria)
         {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             string sql = "SELECT FJ_AccessoryID,FJ_DataID,FJ_AccessoryName,FJ_Date FROM psys_user_Accessory WHERE FJ_DataID NOT in (SELECT PU_KeyID FROM PSYS_User_Data)";
             SafeDataReader r = new SafeDataReader(db.ExecuteReader(db.GetSqlStringCommand(sql)));
             while (r.Read())
@@ -96,7 +96,7 @@ namespace Jalvovia.Core
         protected override void DataPortal_Delete(object criteria)
         {
             UnattachFileListEx c = criteria as UnattachFileListEx;
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             DbCommand cmd;
             foreach (AttachFileEx item in c)
             {

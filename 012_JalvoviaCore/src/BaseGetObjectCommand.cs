@@ -75,7 +75,7 @@ namespace Jalvovia.Core
             //获取Sql字串     
             string sqlStr = Sql;
 
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             DbCommand dbCmd = db.GetSqlStringCommand(sqlStr);
 
             //设置参数

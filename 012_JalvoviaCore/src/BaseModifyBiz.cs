@@ -1,7 +1,5 @@
 using System;
 using Csla;
-using Csla.Serialization;
-using Csla.DataPortalClient;
 using System.Xml.Serialization;
 namespace Jalvovia.Core
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Csla;
-using Csla.Store.Sql;
 using Csla.Data;
-using Sql = Csla.Store.Sql;
 using System.Collections;
 
 namespace Jalvovia.Core

@@ -57,7 +57,7 @@ namespace Jalvovia.Core
         protected override void DataPortal_Execute()
         {
             string sql = Sql;
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             DbCommand dc = db.GetSqlStringCommand(sql);                                                
             db.AddInParameter(dc, "@para1", DbType.String, para1);
             db.AddInParameter(dc, "@para2", DbType.String, para2);

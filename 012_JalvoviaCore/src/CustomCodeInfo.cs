@@ -1,6 +1,5 @@
 using System;
 using Csla;
-using Csla.Store.Sql;
 using Csla.Data;
 namespace Jalvovia.Core
 { 

@@ -20,6 +20,23 @@ namespace Jalvovia.Core
 
         public PropertyBindAttribute(string columnName, int width, bool visible, int index) : this(columnName, width, visible, index, true) { }
 
+        /// <summary>显示的列，列序由 OrderIndex 指定</summary>
+        public PropertyBindAttribute(string columnName, int nWidth) : this(columnName, nWidth, true) { }
+
+        /// <summary>合计行中显示该列的合计标签</summary>
+        public bool IsShowTotalLabel;
+
+        /// <summary>列序，同 Index</summary>
+        public int OrderIndex { get { return Index; } set { Index = value; } }
+
+        public PropertyBindAttribute(string columnName, int width, bool visible, CtlTypeEnum ctlType) : this(columnName, width, visible, 0, true) { this.CtlType = ctlType; }
+
+        /// <summary>编辑控件类型</summary>
+        public enum CtlTypeEnum { CtlTextBox }
+
+        public CtlTypeEnum CtlType = CtlTypeEnum.CtlTextBox;
+        public ColumnAlign Align = ColumnAlign.Left;
+
         public string ColumnName;
         public int Width = 120;
         public bool Visible = false;

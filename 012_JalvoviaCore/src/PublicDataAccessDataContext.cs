@@ -18,7 +18,7 @@ namespace Jalvovia.Core
     #endregion
 		
 		public PublicDataAccessDataContext() : 
-				base(global::Jalvovia.Core.Properties.Settings.Default.daldetraConnectionString1, mappingSource)
+				base(global::Jalvovia.Core.Properties.Settings.Default.fecepmConnectionString1, mappingSource)
 		{
 			OnCreated();
 		}

@@ -1,8 +1,6 @@
 using System;
 using Csla;
-using Csla.Store.Sql;
 using Csla.Data;
-using Sql = Csla.Store.Sql;
 using System.ComponentModel;
 
 namespace Jalvovia.Core

@@ -15,7 +15,7 @@ namespace Jalvovia.Core
         public SummaryType SummaryType;
         public string FormatString;
 
-        public SummaryAttribute(SummaryType summaryType, string formatString)
+        public SummaryAttribute(SummaryType summaryType = SummaryType.Sum, string formatString = "")
         {
             this.SummaryType = summaryType;
             FormatString = formatString;

@@ -33,7 +33,7 @@ namespace Jalvovia.Core
         [TransactionalAttribute(TransactionalTypes.TransactionScope)]
         protected override void DataPortal_Execute()
         {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             StringBuilder localStr = new StringBuilder();
             // The flag is an int and is formatted into the SQL text directly; the record id stays
             // a parameter.

@@ -3,8 +3,8 @@ using System.Data;
 using System.Collections;
 using Csla;
 using Csla.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using Jalvovia.Core;
 

@@ -5,6 +5,7 @@ using Csla;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla.Data;
 
 namespace Jalvovia.Platform

@@ -1,7 +1,6 @@
 using System;
 using Csla;
 using Csla.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 

@@ -1,11 +1,8 @@
 using System;
 using Csla;
 using Csla.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Jalvovia.Core;
-using Jalvovia.Core.Util;
-using Jalvovia.Platform.DataAccess;
 
 namespace Jalvovia.Platform
 {

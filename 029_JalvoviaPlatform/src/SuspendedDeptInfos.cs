@@ -5,8 +5,8 @@ using System.Data.Common;
 using System.Collections;
 using Csla;
 using Csla.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core;
 
 namespace Jalvovia.Platform

@@ -482,7 +482,7 @@ namespace BaseInfoActivePrj {
 		/// collector from running the finalizer a second time.
 		/// </summary>
 		public void Dispose() {
-			this.Finalize();
+			typeof(IBaseInfoActiveFormXEvents_EventProvider).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 		

@@ -131,7 +131,7 @@ public enum TxPrintScale
 [ClassInterface(ClassInterfaceType.None)]
 [Guid("B5A7F1C2-1710-457D-889C-BD9866F8A4BE")]
 [ComSourceInterfaces("BaseInfoActivePrj.IBaseInfoActiveFormXEvents\0\0")]
-public class BaseInfoActiveFormXClass : IBaseInfoActiveFormX, BaseInfoActiveFormX, IBaseInfoActiveFormXEvents_Event
+public partial class BaseInfoActiveFormXClass : IBaseInfoActiveFormX, BaseInfoActiveFormX, IBaseInfoActiveFormXEvents_Event
 {
     /// <summary>
     /// DispId -512 is the standard COM font property. get, set and let all share it because they
@@ -239,7 +239,7 @@ public delegate void IBaseInfoActiveFormXEvents_OnPaintEventHandler();
 [ComImport()]
 [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 [Guid("C873DCF5-B25E-4990-A746-7AF91FAC930F")]
-public interface IBaseInfoActiveFormX
+public partial interface IBaseInfoActiveFormX
 {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     [return: MarshalAs(UnmanagedType.Interface)]

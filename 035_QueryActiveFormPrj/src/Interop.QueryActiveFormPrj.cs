@@ -287,7 +287,7 @@ namespace QueryActiveFormPrj
     [TypeLibType(((short)(34)))]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("QueryActiveFormPrj.IActiveFormXEvents\0\0")]
-    public class ActiveFormXClass : IActiveFormX, ActiveFormX, IActiveFormXEvents_Event
+    public partial class ActiveFormXClass : IActiveFormX, ActiveFormX, IActiveFormXEvents_Event
     {
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace InstanceActivePrj
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
     [global::System.Runtime.InteropServices.GuidAttribute("2956EC56-A724-468B-88FF-04951917B3D7")]
-    public interface IInstacneActiveX
+    public partial interface IInstacneActiveX
     {
         /// <summary>
         /// -512 is the standard OLE DispId for the Font property. The get, let and set accessors
@@ -179,7 +179,7 @@ namespace InstanceActivePrj
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)34)]
     [global::System.Runtime.InteropServices.GuidAttribute("08296DC1-C959-4257-90EC-81B298105EF4")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute((short)0)]
-    public class InstacneActiveXClass : IInstacneActiveX, InstacneActiveX, IInstacneActiveXEvents_Event
+    public partial class InstacneActiveXClass : IInstacneActiveX, InstacneActiveX, IInstacneActiveXEvents_Event
     {
         
         /// <summary>

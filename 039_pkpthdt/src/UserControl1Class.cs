@@ -16,7 +16,7 @@ namespace pkpthdt
   [TypeLibTypeAttribute(((short)(32)))]
   [ClassInterfaceAttribute(ClassInterfaceType.None)]
   [ComSourceInterfacesAttribute("pkpthdt.__UserControl1" + "\u0000" + "\u0000")]
-  public class UserControl1Class : _UserControl1, UserControl1, __UserControl1_Event {
+  public partial class UserControl1Class : _UserControl1, UserControl1, __UserControl1_Event {
     
     /// <summary>
     /// The InternalCall extern methods have no managed body, and the runtime supplies the COM

@@ -13,7 +13,7 @@ using System.Threading;
 /// single IConnectionPoint. That connection point is fetched on the first add and released when the
 /// last handler is removed. Every add and remove method locks this instance.
 /// </summary>
-internal sealed class __UserControl1_EventProvider : __UserControl1_Event, IDisposable
+internal sealed partial class __UserControl1_EventProvider : __UserControl1_Event, IDisposable
 {
 	// Storage for registered event handlers.
 	ArrayList m_aEventSinkHelpers;

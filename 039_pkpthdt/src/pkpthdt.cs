@@ -41,7 +41,7 @@ namespace pkpthdt
     /// calls, but changing a DispId does.
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport, Guid("D45E60CA-A6FC-4066-9D0D-F8A56AC81435")]
-    public interface _UserControl1
+    public partial interface _UserControl1
     {
         /// <summary>
         /// The first two members use decimal DispIds (1610809385 is 0x60030029). They are in the

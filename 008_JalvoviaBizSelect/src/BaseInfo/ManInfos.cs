@@ -37,7 +37,7 @@ namespace Jalvovia.BizSelect.BaseInfo
 
         }
 
-        protected void DataPortal_Create(SingleCriteria<RationInfos, string> Criteria)
+        protected void DataPortal_Create(SingleCriteria<ManInfos, string> Criteria)
         {
             Microsoft.Practices.EnterpriseLibrary.Data.Database db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");
 

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using Csla;
 using Csla.Data;
-using Jalvovia.Core.Security;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Microsoft.Practices.EnterpriseLibrary.Data;

@@ -3,7 +3,7 @@ using System.Text;
 using Csla;
 using Csla.Data;
 using Jalvovia.Core;
-using Jalvovia.Core.Security;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;

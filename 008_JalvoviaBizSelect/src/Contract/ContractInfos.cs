@@ -4,7 +4,7 @@ using System.Data.Common;
 using System.Text;
 using Csla;
 using Csla.Data;
-using Jalvovia.Core.Security;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
@@ -329,6 +329,14 @@ namespace Jalvovia.BizSelect.Contract
                 }
             }
         }
+    }
+    /// <summary>
+    /// Purchase contracts read straight from YWHT_CGPACT. This is the only loader that fills
+    /// SupplyType.
+    /// </summary>
+    [Serializable]
+    public class CGContractInfos : ContractInfos<CGContractInfos, ContractInfo>
+    {
 
         /// <summary>
         /// Criteria type is CGContractInfos. The data portal routes by criteria type, so this
@@ -371,14 +379,6 @@ namespace Jalvovia.BizSelect.Contract
                 }
             }
         }
-    }
-    /// <summary>
-    /// Purchase contracts read straight from YWHT_CGPACT. This is the only loader that fills
-    /// SupplyType.
-    /// </summary>
-    [Serializable]
-    public class CGContractInfos : ContractInfos<CGContractInfos, ContractInfo>
-    {
         protected void DataPortal_Fetch(CGContractInfos condition)
         {
             Database db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");

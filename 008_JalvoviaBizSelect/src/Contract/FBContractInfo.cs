@@ -4,7 +4,7 @@ using System.Text;
 using Csla;
 using Csla.Data;
 using Jalvovia.Core;
-using Jalvovia.Core.Security;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace Jalvovia.BizSelect.Contract

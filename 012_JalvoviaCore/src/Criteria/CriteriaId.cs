@@ -1,6 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using Csla.Store.Sql;
 using Jalvovia.Core;
 using Jalvovia;
 

@@ -1,0 +1,13 @@
+// Added for 013: marks a business property whose grid column is read-only (the Form parts look it up by type).
+using System;
+
+namespace Jalvovia.Core
+{
+    /// <summary>
+    /// 只读属性特性，界面绑定时该列不可编辑
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property, Inherited = false)]
+    public sealed class PropertyReadOnlyAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for DevExpress.Utils.ToolTipTitleItem (DevExpress WinForms suite).
+namespace DevExpress.Utils
+{
+    public class ToolTipTitleItem : ToolTipItem
+    {
+    }
+}

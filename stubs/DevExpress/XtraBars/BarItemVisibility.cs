@@ -1,0 +1,5 @@
+// Stands in for DevExpress.XtraBars.BarItemVisibility (DevExpress WinForms suite).
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+}

@@ -1,0 +1,8 @@
+// Stands in for DevExpress.XtraBars.Ribbon.RibbonItemStyles (DevExpress WinForms suite).
+using System;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    [Flags]
+    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+}

@@ -1,0 +1,7 @@
+// Stands in for DevExpress.XtraCharts.SideBySideBarSeriesLabel (DevExpress WinForms suite).
+namespace DevExpress.XtraCharts
+{
+    public class SideBySideBarSeriesLabel : SeriesLabelBase
+    {
+    }
+}

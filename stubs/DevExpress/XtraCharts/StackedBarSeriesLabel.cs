@@ -1,0 +1,7 @@
+// Stands in for DevExpress.XtraCharts.StackedBarSeriesLabel (DevExpress WinForms suite).
+namespace DevExpress.XtraCharts
+{
+    public class StackedBarSeriesLabel : SeriesLabelBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stands in for DevExpress.XtraEditors.Controls.ButtonPressedEventArgs (DevExpress WinForms suite).
+using System;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
+        public EditorButton Button { get; private set; }
+    }
+}

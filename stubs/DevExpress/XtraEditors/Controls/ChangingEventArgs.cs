@@ -1,0 +1,12 @@
+// Stands in for DevExpress.XtraEditors.Controls.ChangingEventArgs (DevExpress WinForms suite).
+using System.ComponentModel;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public object OldValue { get; private set; }
+        public object NewValue { get; set; }
+    }
+}

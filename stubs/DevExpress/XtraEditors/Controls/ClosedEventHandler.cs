@@ -1,0 +1,5 @@
+// Stands in for DevExpress.XtraEditors.Controls.ClosedEventHandler (DevExpress WinForms suite).
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
+}

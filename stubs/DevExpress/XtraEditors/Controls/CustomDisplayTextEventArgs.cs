@@ -1,0 +1,12 @@
+// Stands in for DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs (DevExpress WinForms suite).
+using System;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class CustomDisplayTextEventArgs : EventArgs
+    {
+        public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+// Stands in for DevExpress.XtraTab.TabPageChangedEventHandler (DevExpress WinForms suite).
+namespace DevExpress.XtraTab
+{
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+}

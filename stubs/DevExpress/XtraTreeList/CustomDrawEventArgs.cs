@@ -1,0 +1,22 @@
+// Stands in for DevExpress.XtraTreeList.CustomDrawEventArgs (DevExpress WinForms suite): what a custom draw handler paints with.
+using System;
+using System.Drawing;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+
+namespace DevExpress.XtraTreeList
+{
+    public class CustomDrawEventArgs : EventArgs
+    {
+        public CustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance)
+        {
+            Cache = cache; Bounds = bounds; Appearance = appearance;
+        }
+
+        public GraphicsCache Cache { get; private set; }
+        public Graphics Graphics { get { return Cache.Graphics; } }
+        public Rectangle Bounds { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public bool Handled { get; set; }
+    }
+}

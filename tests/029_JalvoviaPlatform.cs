@@ -1,0 +1,66 @@
+using System.Linq;
+using Csla;
+using Jalvovia.Platform;
+using Jalvovia.Platform.Security;
+using Xunit;
+
+namespace Jalvovia.Tests
+{
+    public class PlatformTests
+    {
+        [Fact]
+        public void LoginWithRightPasswordSignsInAdministrator()
+        {
+            Assert.True(CPrincipal.Login("admin", "admin123"));
+
+            CIdentity identity = (CIdentity)ApplicationContext.User.Identity;
+            Assert.True(identity.IsAuthenticated);
+            Assert.Equal("U0001", identity.Id);
+            Assert.Equal("admin", identity.LoginId);
+        }
+
+        [Fact]
+        public void LoginWithWrongPasswordIsRefused()
+        {
+            Assert.True(CPrincipal.Login("admin", "admin123"));
+
+            Assert.False(CPrincipal.Login("admin", "admin1234"));
+            Assert.False(ApplicationContext.User.Identity.IsAuthenticated);
+        }
+
+        [Fact]
+        public void RibbonFunctionsAreReadFromFunctionRows()
+        {
+            Assert.True(CPrincipal.Login("admin", "admin123"));
+
+            HeadFunInfos heads = HeadFunInfos.NewHeadFunInfos("U0001");
+            Assert.Contains(heads, f => f.Id == "F09" && f.Name == "系统管理");
+
+            UserFunInfos funs = UserFunInfos.NewUserFunInfos("F09");
+            Assert.Equal(new[] { "F09001", "F09001001" }, funs.Select(f => f.Id).ToArray());
+            Assert.Equal(2, funs[0].Style);
+            Assert.Equal("Main.dll", funs[1].DllName);
+            Assert.Equal("Main.Options.FunNodeOptionForm", funs[1].ClassName);
+        }
+
+        [Fact]
+        public void EditedFunctionNodeIsSavedAndReadBack()
+        {
+            FunNodeEditList list = FunNodeEditList.GetFunNode();
+            FunNodeEdit node = list.Single(f => f.Id == "F09001001");
+            try
+            {
+                node.Name = "功能节点维护X";
+                list = list.Save();
+
+                Assert.Equal("功能节点维护X", Function.GetFunInfo("F09001001").Name);
+            }
+            finally
+            {
+                FunNodeEditList again = FunNodeEditList.GetFunNode();
+                again.Single(f => f.Id == "F09001001").Name = "功能节点维护";
+                again.Save();
+            }
+        }
+    }
+}
