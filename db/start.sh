@@ -35,8 +35,10 @@ if [ "$NEW" = 1 ]; then
   DBS="Jalvovia Platform $(cat db/databases.txt 2>/dev/null || true)"
   for d in $DBS; do $MYSQL -e "CREATE DATABASE IF NOT EXISTS \`$d\`"; done
   $MYSQL -e "CREATE USER IF NOT EXISTS 'jalvovia'@'127.0.0.1' IDENTIFIED BY 'jalvovia'; CREATE USER IF NOT EXISTS 'jalvovia'@'localhost' IDENTIFIED BY 'jalvovia'; GRANT ALL ON *.* TO 'jalvovia'@'127.0.0.1'; GRANT ALL ON *.* TO 'jalvovia'@'localhost'; FLUSH PRIVILEGES;"
-  for f in db/[0-9]*.sql; do
-    [ -e "$f" ] || continue
+  # the order of the parts (shared layers first), then any other file
+  ORDER="000 012 029 008 027 010 013 015 021 023 025 031 017 007 040 006 001 005 009 033 036 038 018 014 016 019 020 024 026 028 032 011 030 022"
+  FILES=$(for n in $ORDER; do ls db/${n}_*.sql 2>/dev/null || true; done; ls db/*.sql | grep -v "^db/[0-9][0-9][0-9]_" || true)
+  for f in $FILES; do
     $MYSQL --init-command="SET sql_mode='MSSQL'" Jalvovia < "$f" || { echo "db: $f failed" >&2; exit 1; }
   done
 fi

@@ -21,7 +21,8 @@ namespace Jalvovia.Core
         spMonth = 3,
         spMonthsPeriod = 4,
         spBeginToNow = 5,
-        spSelfDefine = 6    
+        spSelfDefine = 6,
+        NoPeriod = 7
     }
     #endregion
 

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Csla.Security;
-using Jalvovia.Core.Converter;
 using Jalvovia.Core.Interface;
 namespace Jalvovia.CostManageBiz
 {
@@ -47,7 +47,7 @@ namespace Jalvovia.CostManageBiz
         {
             string sql = string.Empty;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand cmd = new SqlCommand();
+            SqlCommand cmd = new SqlCommand();
 
             sql = "INSERT INTO CB_CostFactZZCLTXList "
                   + "(ID,InstanceId,PRJID,PRJName,BizYear,BizMonth,"
@@ -531,7 +531,7 @@ namespace Jalvovia.CostManageBiz
             if (!this.IsCommitAction) return;
             string sql = string.Empty;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand cmd = new SqlCommand();
+            SqlCommand cmd = new SqlCommand();
             if (this.IsDeleted)
             {
                 // Deleting removes the header and its sub rows (MId = Id) in one batch. Both
@@ -674,7 +674,7 @@ namespace Jalvovia.CostManageBiz
             base.DataPortal_Delete(id);
             string sql = string.Empty;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand cmd = new SqlCommand();
+            SqlCommand cmd = new SqlCommand();
 
             sql = "DELETE FROM CB_CostFeeContractBudget "
                           + "WHERE  Id= @Id or LinkId=@Id ; Delete From CB_CostFeeContractBudget_Sub where MId=@Id or LinkId=@Id ";

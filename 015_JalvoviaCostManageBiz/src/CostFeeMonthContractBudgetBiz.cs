@@ -8,6 +8,8 @@ using System.Data.Common;
 using System.Data.SqlClient;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+using Jalvovia.Core;
 
 namespace Jalvovia.CostManageBiz
 {

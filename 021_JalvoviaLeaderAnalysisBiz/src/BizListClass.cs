@@ -5,6 +5,7 @@ using System.Data.Common;
 using Csla;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core;
 
 namespace Jalvovia.LeaderAnalysisBiz
@@ -60,7 +61,7 @@ namespace Jalvovia.LeaderAnalysisBiz
         private int _IsDel = 0;//1删除，0正常
         private int _OrderID = 0;//排序
         [PropertyBind("人员名称", 120, true, 0)]
-        [Summary(Jalvovia.Core.SummaryType.RecordNum, "({0})")]
+        [Summary(Jalvovia.Core.SummaryType.Count, "({0})")]
         public string EmployeeName
         {
             get { return _EmployeeName; }

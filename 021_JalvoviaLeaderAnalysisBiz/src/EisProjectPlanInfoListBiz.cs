@@ -5,6 +5,7 @@ using Jalvovia.Core;
 using Csla;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.LeaderAnalysisBiz
 {

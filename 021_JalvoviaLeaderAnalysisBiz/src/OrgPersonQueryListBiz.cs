@@ -8,6 +8,7 @@ namespace Jalvovia.LeaderAnalysisBiz
     using System.Data.SqlClient;
     using Csla.Data;
     using Microsoft.Practices.EnterpriseLibrary.Data;
+    using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
     /// <summary>
     /// 领导一栏表
     /// </summary>

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Csla.Validation;
-using Csla.Serialization;
 
 namespace Jalvovia.MatManageBiz
 {

@@ -11,6 +11,7 @@ using Jalvovia.BizSelect;
 using Jalvovia.Platform;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.MatManageBiz
 {
     [Serializable]

@@ -6,6 +6,7 @@ using Csla;
 using Jalvovia.Core;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.MatManageBiz
 {
     /// <summary>

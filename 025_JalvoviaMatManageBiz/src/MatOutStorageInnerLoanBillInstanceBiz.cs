@@ -5,9 +5,9 @@ using Jalvovia.BizInterface;
 using Csla;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using System.Data;
-using Common;
 
 namespace Jalvovia.MatManageBiz
 {

@@ -52,6 +52,23 @@ namespace Jalvovia.MatManageBiz
                 }
             }
         }
+
+        /// <summary>
+        /// 物资列表有增删改时，计划随之标记为已修改；每次取列表时重挂一次，只留一个订阅
+        /// </summary>
+        protected void BindEvent()
+        {
+            if (_MatList != null)
+            {
+                _MatList.ListChanged -= new System.ComponentModel.ListChangedEventHandler(MatList_ListChanged);
+                _MatList.ListChanged += new System.ComponentModel.ListChangedEventHandler(MatList_ListChanged);
+            }
+        }
+
+        private void MatList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            PropertyHasChanged("MatList");
+        }
         #endregion
 
         #region 验证

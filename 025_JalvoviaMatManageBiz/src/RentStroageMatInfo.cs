@@ -3,6 +3,7 @@ using System.Text;
 using Jalvovia.Core.Criteria;
 using Csla;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using System.Data;
 using System.Data.Common;

@@ -7,6 +7,7 @@ using Csla.Data;
 using Jalvovia.BizInterface;
 using Jalvovia.BizSelect;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data;
 using System.Data.SqlClient;
 using Jalvovia.MatManageBiz;

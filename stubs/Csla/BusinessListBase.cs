@@ -12,7 +12,7 @@ namespace Csla
 {
     [Serializable]
     public abstract class BusinessListBase<T, C> : BindingList<C>, IUndoableObject, ITrackStatus, ISavable, IParent,
-        INotifyChildChanged, ICloneable
+        INotifyChildChanged, ICloneable, System.Linq.IQueryable<C>
         where T : BusinessListBase<T, C>
         where C : IEditableBusinessObject
     {
@@ -26,6 +26,39 @@ namespace Csla
         protected BusinessListBase()
         {
         }
+
+        #region LINQ
+
+        // A child reads its siblings through its parent list as IQueryable<C> (Parent as IQueryable<T>).
+        [NonSerialized]
+        private System.Linq.IQueryable<C> _query;
+
+        private System.Linq.IQueryable<C> Query
+        {
+            get
+            {
+                if (_query == null)
+                    _query = new System.Linq.EnumerableQuery<C>(Items);
+                return _query;
+            }
+        }
+
+        Type System.Linq.IQueryable.ElementType
+        {
+            get { return typeof(C); }
+        }
+
+        System.Linq.Expressions.Expression System.Linq.IQueryable.Expression
+        {
+            get { return Query.Expression; }
+        }
+
+        System.Linq.IQueryProvider System.Linq.IQueryable.Provider
+        {
+            get { return Query.Provider; }
+        }
+
+        #endregion
 
         #region Children
 

@@ -5,7 +5,7 @@ using System;
 namespace Csla
 {
     [Serializable]
-    public struct SmartDate : IComparable
+    public struct SmartDate : IComparable, IConvertible
     {
         private DateTime _date;
         private bool _initialized;
@@ -117,5 +117,30 @@ namespace Csla
         public static implicit operator SmartDate(string value) { return Parse(value); }
         public static implicit operator DateTime(SmartDate value) { return value.Date; }
         public static implicit operator string(SmartDate value) { return value.Text; }
+
+        // IConvertible, as SqlClient converts a parameter value to the parameter's type: the date, or its text.
+        TypeCode IConvertible.GetTypeCode() { return TypeCode.Object; }
+        DateTime IConvertible.ToDateTime(IFormatProvider provider) { return Date; }
+        string IConvertible.ToString(IFormatProvider provider) { return Text; }
+        object IConvertible.ToType(Type conversionType, IFormatProvider provider)
+        {
+            if (conversionType == typeof(DateTime)) return Date;
+            if (conversionType == typeof(string)) return Text;
+            if (conversionType == typeof(SmartDate) || conversionType == typeof(object)) return this;
+            throw new InvalidCastException("SmartDate can not be converted to " + conversionType.FullName);
+        }
+        bool IConvertible.ToBoolean(IFormatProvider provider) { throw new InvalidCastException(); }
+        byte IConvertible.ToByte(IFormatProvider provider) { throw new InvalidCastException(); }
+        char IConvertible.ToChar(IFormatProvider provider) { throw new InvalidCastException(); }
+        decimal IConvertible.ToDecimal(IFormatProvider provider) { throw new InvalidCastException(); }
+        double IConvertible.ToDouble(IFormatProvider provider) { throw new InvalidCastException(); }
+        short IConvertible.ToInt16(IFormatProvider provider) { throw new InvalidCastException(); }
+        int IConvertible.ToInt32(IFormatProvider provider) { throw new InvalidCastException(); }
+        long IConvertible.ToInt64(IFormatProvider provider) { throw new InvalidCastException(); }
+        sbyte IConvertible.ToSByte(IFormatProvider provider) { throw new InvalidCastException(); }
+        float IConvertible.ToSingle(IFormatProvider provider) { throw new InvalidCastException(); }
+        ushort IConvertible.ToUInt16(IFormatProvider provider) { throw new InvalidCastException(); }
+        uint IConvertible.ToUInt32(IFormatProvider provider) { throw new InvalidCastException(); }
+        ulong IConvertible.ToUInt64(IFormatProvider provider) { throw new InvalidCastException(); }
     }
 }

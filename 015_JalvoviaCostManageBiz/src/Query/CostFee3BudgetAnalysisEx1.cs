@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using Csla.Data;
 using System.Data.SqlTypes;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostManageBiz.Query
 {
@@ -37,6 +38,7 @@ namespace Jalvovia.CostManageBiz.Query
 
         public CostFee3BudgetList ObjectList
         {
+            get { return _ObjectList1; }
             set { _ObjectList1 = value; }
         }
 

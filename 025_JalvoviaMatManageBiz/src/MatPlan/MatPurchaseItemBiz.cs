@@ -10,7 +10,7 @@ namespace Jalvovia.MatManageBiz.MatPlan
     /// 外购计划项
     /// </summary>
     [Serializable]
-    public class MatPurchaseItemBiz : BaseMatInfoBiz<MatPurchaseItemBiz>, Jalvovia.BizInterface.ITotalPrice
+    public class MatPurchaseItemBiz : BaseMatInfoBiz<MatPurchaseItemBiz>, Jalvovia.MatManageBiz.Interface.ITotalPrice
     {
         #region 属性
 

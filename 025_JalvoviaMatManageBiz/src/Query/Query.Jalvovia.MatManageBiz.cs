@@ -1,12 +1,12 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data;
 using Csla;
 using Csla.Data;
 using Jalvovia.Core;
-using Jalvovia.MatManageBiz.BasicInfo;
 using Jalvovia.BizInterface;
 
 
@@ -326,7 +326,7 @@ namespace Jalvovia.MatManageBiz.Query
             set { _StorageName = value; }
         }
 
-        [SummaryAttribute(SummaryType.COUNT, "{0:g}条")]
+        [SummaryAttribute(SummaryType.Count, "{0:g}条")]
         [PropertyBind("供货单位", 150, false, 3)]
         public override string UnitName
         {

@@ -9,7 +9,6 @@ using System.Net.Mail;
 
 using Jalvovia.Core;
 using Jalvovia.BizInterface;
-using BSAppBiz;
 
 
 using Csla;
@@ -17,6 +16,7 @@ using Csla.Data;
 using Csla.Core;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.BizSelect;
 
 namespace Jalvovia.MatManageBiz.WELNOVEL

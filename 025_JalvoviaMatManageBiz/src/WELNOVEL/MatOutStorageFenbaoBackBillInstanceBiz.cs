@@ -8,7 +8,6 @@ using System.Net.Mail;
 
 using Jalvovia.Core;
 using Jalvovia.BizInterface;
-using BSAppBiz;
 
 
 using Csla;
@@ -16,6 +15,7 @@ using Csla.Data;
 using Csla.Core;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.BizSelect;
 
 namespace Jalvovia.MatManageBiz.WELNOVEL

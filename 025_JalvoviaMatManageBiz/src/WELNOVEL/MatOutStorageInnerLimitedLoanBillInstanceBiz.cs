@@ -4,15 +4,13 @@ using System.Data.SqlClient;
 
 using Csla;
 using Csla.Data;
-using Csla.Rules;
-using Csla.Rules.CommonRules;
 using Jalvovia.Core;
 using Jalvovia.BizInterface;
 using Jalvovia.BizSelect;
 using Jalvovia.Platform;
 using Jalvovia.MatManageBiz;
-using IDAO = Jalvovia.BizInterface.IMaterialManageBiz;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 
 namespace Jalvovia.MatManageBiz.WELNOVEL

@@ -3,17 +3,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Csla;
-using Csla.Rules;
-using Csla.Rules.CommonRules;
-using Csla.Serialization;
 using Jalvovia.BizInterface;
 using Jalvovia.Core;
 using Jalvovia.BizSelect;
-using Jalvovia.Core.Common;
-using Jalvovia.Core.Data;
-using Jalvovia.Core.SysManage;
-using Jalvovia.Platform.Services;
-using Jalvovia.Platform.Workflow;
 
 namespace Jalvovia.MatManageBiz.WELNOVEL
 {
@@ -69,6 +61,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
         private StorageBillMatList _JGJSubList = new StorageBillMatList();
         public StorageBillMatList JGJSubList
         {
+            get { return this._JGJSubList; }
             set
             {
                 this._JGJSubList = value;

@@ -2,6 +2,7 @@ using System;
 using Jalvovia.Core;
 using Csla;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using System.Data;
 using Jalvovia.Core.Criteria;

@@ -7,6 +7,7 @@ using Csla.Data;
 using Csla.Validation;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 
 namespace Jalvovia.CostManageBiz.Query.Item

@@ -23,7 +23,7 @@ namespace Jalvovia.MatManageBiz.Query.Item
             set { _matId = value; }
         }
 
-        [SummaryAttribute(SummaryType.COUNT, "共{0:g}条")]
+        [SummaryAttribute(SummaryType.Count, "共{0:g}条")]
         [PropertyBind("材料编码", 120, true, 1)]
         public string MatCode
         {
@@ -60,7 +60,7 @@ namespace Jalvovia.MatManageBiz.Query.Item
             set { _unit = value; }
         }
 
-        [SummaryAttribute(SummaryType.COLUMN, "{0:c}")]
+        [SummaryAttribute(SummaryType.Sum, "{0:c}")]
         [PropertyBind("数量", 100, true, 6)]
         public decimal Amount
         {
@@ -70,7 +70,7 @@ namespace Jalvovia.MatManageBiz.Query.Item
 
 
         [PropertyBind("金额", 100, true, 7)]
-        [SummaryAttribute(SummaryType.COLUMN, "{0:c}")]
+        [SummaryAttribute(SummaryType.Sum, "{0:c}")]
         public decimal Money
         {
             get { return _money; }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Csla;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 using Jalvovia.Core;
 using System.Data.Common;

@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Text;
 using Csla;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core;
 
 namespace Jalvovia.PKPTBiz.Query

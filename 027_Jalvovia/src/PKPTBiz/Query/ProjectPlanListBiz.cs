@@ -6,6 +6,7 @@ using Jalvovia.Core;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 
 namespace Jalvovia.PKPTBiz.Query

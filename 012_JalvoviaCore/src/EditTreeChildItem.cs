@@ -1,0 +1,39 @@
+using System;
+using Csla;
+
+namespace Jalvovia.Core
+{
+    /// <summary>
+    /// 可编辑树形列表的项：PrjID 为所属列表的标识，派生类提供 DataPortal_Create(SingleCriteria&lt;C, string&gt;)
+    /// </summary>
+    [Serializable()]
+    public class EditTreeChildItem<C> : ModifyTreeInfo<C>
+        where C : EditTreeChildItem<C>
+    {
+        private string _PrjID = "";
+
+        public string PrjID
+        {
+            get { return _PrjID; }
+            set
+            {
+                if (_PrjID != value)
+                {
+                    _PrjID = value;
+                    PropertyHasChanged("PrjID");
+                }
+            }
+        }
+
+        /// <summary>
+        /// 新建一个子项(标记为子对象)，所属列表标识为 prjId
+        /// </summary>
+        public static C CreateChildItem(string prjId)
+        {
+            C item = DataPortal.Create<C>(new SingleCriteria<C, string>(prjId));
+            item.PrjID = prjId;
+            item.DoMarkAsChild();
+            return item;
+        }
+    }
+}

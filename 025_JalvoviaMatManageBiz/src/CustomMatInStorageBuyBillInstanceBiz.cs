@@ -1,0 +1,108 @@
+using System;
+
+namespace Jalvovia.MatManageBiz
+{
+    /// <summary>
+    /// 材料入库(验收、收料)单据基类
+    /// </summary>
+    [Serializable]
+    public class CustomMatInStorageBuyBillInstanceBiz<T> : BaseStorageMatBillBiz<T> where T : CustomMatInStorageBuyBillInstanceBiz<T>
+    {
+        private string _CheckNo = "";
+        private string _ActivityId = "";
+        private string _ActivityName = "";
+        private int _SupplyMode = 0;
+        private string _SendNO = "";
+        private bool _IsBalance = false;
+        private string _Accountant = "";
+
+        /// <summary>
+        /// 验收单号
+        /// </summary>
+        public string CheckNo
+        {
+            get { return _CheckNo; }
+            set { if (_CheckNo != value) { _CheckNo = value; PropertyHasChanged("CheckNo"); } }
+        }
+
+        public string ActivityId
+        {
+            get { return _ActivityId; }
+            set { if (_ActivityId != value) { _ActivityId = value; PropertyHasChanged("ActivityId"); } }
+        }
+
+        public string ActivityName
+        {
+            get { return _ActivityName; }
+            set { if (_ActivityName != value) { _ActivityName = value; PropertyHasChanged("ActivityName"); } }
+        }
+
+        /// <summary>
+        /// 供应方式(MatEnums.InstorageChannelType)
+        /// </summary>
+        public int SupplyMode
+        {
+            get { return _SupplyMode; }
+            set { if (_SupplyMode != value) { _SupplyMode = value; PropertyHasChanged("SupplyMode"); } }
+        }
+
+        /// <summary>
+        /// 送货单号
+        /// </summary>
+        public string SendNO
+        {
+            get { return _SendNO; }
+            set { if (_SendNO != value) { _SendNO = value; PropertyHasChanged("SendNO"); } }
+        }
+
+        /// <summary>
+        /// 冲账单
+        /// </summary>
+        public bool IsBalance
+        {
+            get { return _IsBalance; }
+            set { if (_IsBalance != value) { _IsBalance = value; PropertyHasChanged("IsBalance"); } }
+        }
+
+        public string Accountant
+        {
+            get { return _Accountant; }
+            set { if (_Accountant != value) { _Accountant = value; PropertyHasChanged("Accountant"); } }
+        }
+
+        /// <summary>
+        /// 新单据：设为 true 时按新增保存，false 时按修改保存
+        /// </summary>
+        public new bool IsNew
+        {
+            get { return base.IsNew; }
+            set
+            {
+                if (value)
+                    MarkNew();
+                else
+                    MarkOld();
+            }
+        }
+
+        /// <summary>
+        /// 由已提交的入库单生成冲账单：新的单据标识，明细的库存批次(BillMatId)为原明细(其批次与明细同标识)
+        /// </summary>
+        public virtual bool FormateBalanceData()
+        {
+            string billId = this.Id;
+            this.Id = Guid.NewGuid().ToString();
+            this.IsBalance = true;
+            this.IsCommited = false;
+            this.IsNew = true;
+            foreach (StorageBillMatItem item in this.SubList)
+            {
+                item.BillId = billId;
+                item.BillMatId = item.Id;
+                item.Id = Guid.NewGuid().ToString();
+            }
+            this.PropertyHasChanged("");
+            return true;
+        }
+    }
+}
