@@ -116,7 +116,7 @@ namespace AutoUpdate
         {
             bool issuccess = false;
             System.Threading.Thread.Sleep(1000);    //延迟1秒
-            GetDirectorys(Application.StartupPath + "\\UpdateTemp", true, worker, e);
+            GetDirectorys(Application.StartupPath + Path.DirectorySeparatorChar + "UpdateTemp", true, worker, e);
             if (FilesCount > 0)
             {
                 issuccess = CopyUpdateFiles(worker, e);
@@ -174,7 +174,7 @@ namespace AutoUpdate
         public bool CopyUpdateFiles(BackgroundWorker worker, DoWorkEventArgs e)
         {
             bool Result = false;
-            string OldPath = Application.StartupPath + "\\UpdateTemp";//需要被copy的目录
+            string OldPath = Application.StartupPath + Path.DirectorySeparatorChar + "UpdateTemp";//需要被copy的目录
             string NewPath = Application.StartupPath;//新目录 要copy到
             GetDirectorys(OldPath, false, worker, e);
             Result = true;
@@ -222,7 +222,7 @@ namespace AutoUpdate
             else
             {
                 //文件全路径 -----需要copy的地址
-                string strNewPath = path.Replace("\\UpdateTemp", "");
+                string strNewPath = path.Replace(Path.DirectorySeparatorChar + "UpdateTemp", "");
                 //判断主程序目录下有没有这个文件 没有新建
                 if (!Directory.Exists(strNewPath))
                     Directory.CreateDirectory(strNewPath);

@@ -7,6 +7,7 @@ using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.ProjectManageBiz
 {

@@ -6,10 +6,10 @@ using System.Data.Common;
 
 using Csla;
 using Csla.Data;
-using Csla.Serialization;
 using Jalvovia.BizSelect;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 
 using Jalvovia.Core;

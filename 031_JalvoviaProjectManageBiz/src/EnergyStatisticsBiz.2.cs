@@ -5,7 +5,6 @@ using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
 using Csla;
 
-using Jalvovia.Core.Const;
 
 
 namespace Jalvovia.ProjectManageBiz

@@ -1,7 +1,6 @@
 using Csla;
 using Csla.Data;
 using Jalvovia.Core;
-using Jalvovia.Core.QueryObject;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
 

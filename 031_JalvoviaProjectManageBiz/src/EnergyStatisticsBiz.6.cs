@@ -1,7 +1,6 @@
 using Jalvovia.Core;
 using Csla;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.DataAccess;
 
 namespace Jalvovia.ProjectManageBiz
 {

@@ -1,5 +1,4 @@
 using Jalvovia.Core;
-using Jalvovia.Core.Helper;
 using Jalvovia.Core.Interface;
 using Csla.Validation;
 

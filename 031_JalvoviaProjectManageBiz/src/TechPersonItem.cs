@@ -1,8 +1,8 @@
 using System;
 using Jalvovia.Core;
 using Csla;
-using Csla.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 
 

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.ProjectManageBiz
 {
     /// <summary>
@@ -14,7 +15,7 @@ namespace Jalvovia.ProjectManageBiz
         public TechResultPivotQueryListBiz()
         {
             // The query compares one calendar year, taken from BeginYear.
-            this.Period.PeriodStyle = PeriodStyle.Year;
+            this.Period.PeriodStyle = PeriodStyle.spYear;
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using Jalvovia.Core;
 using Csla;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using System.Data;
 using Jalvovia.BizSelect;

@@ -8,6 +8,7 @@ using Csla.Data;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.ProjectManageBiz
 {

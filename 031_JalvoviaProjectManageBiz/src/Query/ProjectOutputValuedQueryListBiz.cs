@@ -4,6 +4,7 @@ using Csla;
 using Csla.Data;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using System.Data.Common;
 using Jalvovia.Core;

@@ -5,6 +5,7 @@ using System.Data.Common;
 using Csla;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data; 
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core.Interface;
 
 namespace Jalvovia.ProjectManageBiz.Query 
