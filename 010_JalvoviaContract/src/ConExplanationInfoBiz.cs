@@ -15,7 +15,7 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 	/// <summary>
 	/// Contract briefing fields shared by the briefing business objects.
 	/// </summary>
-	public interface IConExplanationBase
+	public partial interface IConExplanationBase
 	{
 		string Con_MName {get;set;}
 		string Con_MCode {get;set;}

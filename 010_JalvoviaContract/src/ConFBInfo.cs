@@ -115,7 +115,7 @@ namespace Jalvovia.Contract
         /// 总价
         /// </summary>
         [PropertyBind("总价", 100, true, 13, false)]
-        [Summary(SummaryType.sum)]
+        [Summary(SummaryType.Sum)]
         public virtual decimal? TotalPrice
         {
             get { return _TotalPrice; }
@@ -351,7 +351,7 @@ namespace Jalvovia.Contract
        /// <summary>
        /// Summary count makes the grid show the number of rows under this column.
        /// </summary>
-       [Summary(SummaryType.count)]
+       [Summary(SummaryType.Count)]
        [PropertyBind("名称", 60, true, 1)]
         public  string FBName
         {

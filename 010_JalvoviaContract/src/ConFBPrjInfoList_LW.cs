@@ -22,7 +22,7 @@ namespace Jalvovia.Contract
             SingleCriteria<ConFBPrjInfoList_LW, string> crit = criteria as SingleCriteria<ConFBPrjInfoList_LW, String>;
             SafeDataReader dr = null;
             Microsoft.Practices.EnterpriseLibrary.Data.Database db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");
-            string SQLStr = "SELECT FB_ID, FB_Code, FB_Kind, FB_Content, FB_Major, FB_Unit, FB_Price, FB_Num, FB_TotalPrice, FB_Memo,RGF,GLF,JJF,CLF,SJ " +
+            string SQLStr = "SELECT FB_ID, FB_Code, FB_Kind, FB_Content, FB_Major, FB_Unit, FB_Price, FB_Num, FB_TotalPrice, FB_Memo,FB_RGF AS RGF,FB_GLF AS GLF,FB_JJF AS JJF,FB_CLF AS CLF,FB_SJ AS SJ " +
                     "FROM YWHT_FBPactChild " +
                     "WHERE  FB_MID=@FB_MID";
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(SQLStr);

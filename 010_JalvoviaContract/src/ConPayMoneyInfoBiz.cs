@@ -460,7 +460,7 @@ namespace Jalvovia.Contract
 
                 // Checks whether the row already exists by ID, so a record that was saved before
                 // gets an UPDATE and not a duplicate INSERT.
-                bool isExist = Database.ExistRecordInTable(Database.JalvoviaDB, "YWHT_ContractPay", colName[0], (string)objVal[0]);
+                bool isExist = Database.ExistRecordInTable(Database.Jalvovia, "YWHT_ContractPay", colName[0], (string)objVal[0]);
                 // Inserts only when the record is neither committed nor already stored. In every
                 // other case the existing row is updated.
                 if (!IsCommited && !isExist)
@@ -474,7 +474,7 @@ namespace Jalvovia.Contract
 
                 // Sends the values as parameters named after colName, not concatenated into the
                 // SQL.
-                Database.ExecuteNonQuery(Database.JalvoviaDB, strSql, colName, objVal);
+                Database.ExecuteNonQuery(Database.Jalvovia, strSql, colName, objVal);
             }
         }
 
@@ -484,28 +484,28 @@ namespace Jalvovia.Contract
         /// </summary>
         protected override void DataPortal_Fetch(object criteria)
         {
-            SingleCriteria<YZContractInfoBiz, string> iCrit = criteria as SingleCriteria<YZContractInfoBiz, string>;
-            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.JalvoviaDB);
+            SingleCriteria<ConPayMoneyInfoBiz, string> iCrit = criteria as SingleCriteria<ConPayMoneyInfoBiz, string>;
+            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.Jalvovia);
             string strSql = "SELECT * FROM YWHT_ContractPay WHERE ID = @ID";
             DbCommand iCmd = iData.GetSqlStringCommand(strSql);
             // The ID is taken from Convert.ToString of the whole criteria object, not from iCrit.
-            iData.AddInParameter(iCmd, "@ID", DbType.String, Convert.ToString(criteria));
+            iData.AddInParameter(iCmd, "@ID", DbType.String, iCrit.Value);
             SafeDataReader dr = new SafeDataReader(iData.ExecuteReader(iCmd));
             while (dr.Read())
             {
                 string[] colName = { "ID","LinkID","PRjID","PrjCode",
                                     "PrjName","Code","PayStyle",
-                                    "Subject","ContractID","ContractCode","ContractName",                                   
+                                    "ContractID","ContractCode","ContractName",                                   
                                     "MyUnitName","Memo","ContractType","MoneyStyle",
                                     "CorpReceiveMoney","ManReceiveMoney" };
 
                 // These entries are the current values of the fields, and they are passed to
                 // GetProperty as property names.
-                string[] propName = { this.Id,this.LinkId,this.prjId,this.prjCode,
-                                    this.prjName,this.Code,this.payStyle,
-                                    this.con_MID,this.con_MCode,this.con_MName,                                    
-                                    this.myCorpName,this.Memo,this.contractType,this.moneyStyle,
-                                    this.CorpReceiveMoney,this.ManReceiveMoney};
+                string[] propName = { "Id","LinkId","PrjId","PrjCode",
+                                    "PrjName","Code","PayStyle",
+                                    "Con_MID","Con_MCode","Con_MName",                                    
+                                    "MyCorpName","Memo","ContractType","MoneyStyle",
+                                    "CorpReceiveMoney","ManReceiveMoney"};
 
                 for (int i = 0; i < propName.Length; i++)
                 {
@@ -537,7 +537,7 @@ namespace Jalvovia.Contract
         {
             base.DataPortal_Delete(id);
 
-            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.JalvoviaDB);
+            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.Jalvovia);
             string sqlCmd;
 
             sqlCmd = "DELETE FROM YWHT_ContractPay WHERE  ID= @ID ";
@@ -597,7 +597,7 @@ namespace Jalvovia.Contract
         {
             SingleCriteria<CountHavePayMoneyBiz, string> iCrit = criteria as SingleCriteria<CountHavePayMoneyBiz, string>;
 
-            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.JalvoviaDB);
+            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.Jalvovia);
             string sqlStr = "SELECT sum(PayMoney) FROM YWHT_ContractPay WHERE ContractID=@ContractID";
             DbCommand iCmd = iData.GetSqlStringCommand(sqlStr);
             iData.AddInParameter(iCmd, "@ContractID", DbType.String, iCrit.Value);
@@ -680,7 +680,7 @@ namespace Jalvovia.Contract
         protected override void DataPortal_Fetch(object Criteria)
         {
             CountMustPayMoneyBiz iCrit = Criteria as CountMustPayMoneyBiz;
-            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.JalvoviaDB);
+            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.Jalvovia);
             string strSql = string.Empty;
             switch (iCrit.ContractClass)
             {

@@ -9,6 +9,7 @@ using Jalvovia.BizSelect;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.Contract
 {
@@ -908,6 +909,22 @@ SELECT FA_PactNo FROM YWHT_FWPact WHERE FA_PactNo LIKE (@InitCode)) A ORDER BY F
         protected override string GetDefaultKeyWord()
         {
             return Code;
+        }
+        #endregion
+        #region 明细列表
+        /// <summary>
+        /// 明细列表增删行或明细修改时合同标为已修改；先解除再绑定，每次读列表属性都可调用
+        /// </summary>
+        protected void BindEvent(System.ComponentModel.IBindingList list)
+        {
+            if (list == null) return;
+            list.ListChanged -= new System.ComponentModel.ListChangedEventHandler(ChildList_ListChanged);
+            list.ListChanged += new System.ComponentModel.ListChangedEventHandler(ChildList_ListChanged);
+        }
+
+        private void ChildList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            MarkDirty();
         }
         #endregion
     }

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.Common;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 
 namespace Jalvovia.Contract

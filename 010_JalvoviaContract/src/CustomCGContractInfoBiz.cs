@@ -48,6 +48,11 @@ namespace Jalvovia.Contract
             }
         }
 
+        private void BindEvent()
+        {
+            BindEvent(matInfoList);
+        }
+
         public decimal? ZhiBaoRate
         {
             get

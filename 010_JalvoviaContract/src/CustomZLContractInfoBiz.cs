@@ -24,6 +24,14 @@ namespace Jalvovia.Contract
         /// </summary>
         public ConMachInfoList ZlMachInfoList
         {
+            get
+            {
+                CanReadProperty("ZlMachInfoList", true);
+                if (zlMachInfoList == null)
+                    zlMachInfoList = new ConMachInfoList();
+                BindEvent(zlMachInfoList);
+                return zlMachInfoList;
+            }
             set
             {
                 CanWriteProperty("ZlMachInfoList", true);

@@ -41,7 +41,7 @@ namespace Jalvovia.Contract
         /// 项目名称
         /// </summary>
         [PropertyBind( "项目名称",nWidth:100,IsShowTotalLabel=true,OrderIndex=1)]
-        [Summary(SummaryType.SummaryCount, "共{0:g}条")]
+        [Summary(SummaryType.Count, "共{0:g}条")]
         public string PrjName
         {
             get
@@ -172,7 +172,7 @@ namespace Jalvovia.Contract
         /// <summary>
         /// 结算百分比
         /// </summary>
-        [Summary(SummaryType.AverageCustom, "结算比例{0}")]
+        [Summary(SummaryType.Custom, "结算比例{0}")]
         [PropertyBind( "结算百分比（%）",nWidth:170,IsShowTotalLabel=true,OrderIndex=6)]
         public decimal BalanceRate
         {
@@ -342,7 +342,7 @@ namespace Jalvovia.Contract
         /// <summary>
         /// 结算百分比(除甲指）
         /// </summary>
-        [Summary(SummaryType.AverageCustom, "结算比例{0}")]
+        [Summary(SummaryType.Custom, "结算比例{0}")]
         [PropertyBind("除甲指结算百分比（%）", nWidth:170, IsShowTotalLabel=true, OrderIndex=7)]
         public decimal BalanceRate1
         {

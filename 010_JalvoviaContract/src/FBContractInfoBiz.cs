@@ -40,6 +40,10 @@ namespace Jalvovia.Contract
                 PropertyHasChanged("FBPrjInfoList");
             }
         }
+        private void BindEvent()
+        {
+            BindEvent(_FBPrjInfoList);
+        }
         private string activityCode;
         /// <summary>
         /// 单位工程编码

@@ -5,7 +5,6 @@ using Csla;
 using Csla.Data;
 using Csla.Validation;
 using Jalvovia.Core;
-using Jalvovia.Core.Attribute;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -111,7 +110,15 @@ namespace Jalvovia.Contract
             }
         }
 
-       
+        /// <summary>
+        /// 1 工作项列表，2 机械列表，3 主材料列表
+        /// </summary>
+        private void BindEvent(int listIndex)
+        {
+            if (listIndex == 1) BindEvent(_FBPrjInfoList);
+            else if (listIndex == 2) BindEvent(_FBMachList);
+            else if (listIndex == 3) BindEvent(_FBMatList);
+        }
 
         #endregion
 

@@ -30,6 +30,10 @@ namespace Jalvovia.Contract
 
         private String activityName;
 
+        private void BindEvent()
+        {
+            BindEvent(_FBPrjInfoList);
+        }
 
         public ConFBPrjInfoList_LW FBPrjInfoList
         {
@@ -405,7 +409,7 @@ namespace Jalvovia.Contract
         /// its related rows.
         /// </summary>
         [Transactional(TransactionalTypes.TransactionScope)]
-        private void DataPortal_Delete(SingleCriteria<FBContractInfoBiz, String> criteria)
+        private void DataPortal_Delete(SingleCriteria<FBContractInfoBiz_LW, String> criteria)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
 

@@ -95,10 +95,7 @@ namespace Jalvovia.Contract
     /// <summary>
     /// Expn_Date is a non-nullable SmartDate, as in IConModifyBase.
     /// </summary>
-    public interface IConExplanationBase
+    public partial interface IConExplanationBase
     {
-        String Con_ExpnPPL { get; set; }
-        SmartDate Expn_Date { get; set; }
-        String Con_Compose { get; set; }
     }
 }

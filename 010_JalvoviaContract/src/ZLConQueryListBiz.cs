@@ -20,7 +20,7 @@ namespace Jalvovia.Contract
         /// </summary>
         protected override void DataPortal_Fetch(ZLConQueryListBiz biz)
         {
-            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.JalvoviaDB);
+            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.Jalvovia);
             DbCommand iCmd = iData.GetStoredProcCommand("ZLContractList");
             iData.AddInParameter(iCmd, "PrjID", DbType.String, biz.PrjId);
             iData.AddInParameter(iCmd, "Endorse_StartDate", DbType.DateTime, Convert.ToDateTime(biz.BeginDate).ToString("yyyy-MM-dd"));
@@ -38,7 +38,7 @@ namespace Jalvovia.Contract
         protected override void DataPortal_Delete(object criteria)
         {
             SingleCriteria<ZLConQueryListBiz, string> iCrit = criteria as SingleCriteria<ZLConQueryListBiz, string>;
-            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.JalvoviaDB);
+            EntLibDatabase iData = DatabaseFactory.CreateDatabase(Database.Jalvovia);
             DbCommand iCmd;
 
             System.Text.StringBuilder iStr = new System.Text.StringBuilder();

@@ -48,6 +48,21 @@ namespace Jalvovia.Core
             set { _WbsUnique = value; }
         }
 
+        /// <summary>
+        /// 按标识移除项(项实现 IId)
+        /// </summary>
+        public void Remove(string id)
+        {
+            for (int i = Count - 1; i >= 0; i--)
+            {
+                if (this[i] is Interface.IId && (this[i] as Interface.IId).Id == id)
+                {
+                    RemoveAt(i);
+                    return;
+                }
+            }
+        }
+
         protected override void InsertItem(int index, C item)
         {
             if (_WbsUnique && item is Interface.IWbs)

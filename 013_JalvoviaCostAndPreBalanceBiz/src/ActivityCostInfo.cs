@@ -5,7 +5,6 @@ using Csla.Core;
 using Csla.Data;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Common;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

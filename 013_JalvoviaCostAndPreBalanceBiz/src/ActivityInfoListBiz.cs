@@ -1,6 +1,7 @@
 using System;
 using Csla;
 using Jalvovia.Core;
+using Jalvovia.BizSelect;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

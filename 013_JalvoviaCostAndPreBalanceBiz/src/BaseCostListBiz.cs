@@ -5,6 +5,7 @@ using System.Text;
 using Csla;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using Jalvovia.Core;
 using Jalvovia.Core.Criteria;
@@ -233,7 +234,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     // SafeDataReader turns NULL into 0, but the IsDBNull guards leave the item's
                     // own default untouched when there is no value.
                     if (!dr.IsDBNull("ConfirmAmount")) item.ConfirmAmount = (double)dr.GetDecimal("ConfirmAmount");
-                    if (!dr.IsDBNull("ConfirmSumAmount")) item.ConfirmSumTotalPrice = (double)dr.GetDecimal("ConfirmSumAmount");
+                    if (!dr.IsDBNull("ConfirmSumAmount")) item.ConfirmSumAmount = (double)dr.GetDecimal("ConfirmSumAmount");
                     if (!dr.IsDBNull("ConfirmSumTotalPrice")) item.ConfirmSumTotalPrice = (double)dr.GetDecimal("ConfirmSumTotalPrice");
                     item.WorkContent = dr.GetString("WorkContent");
                     item.Units = dr.GetString("Units");

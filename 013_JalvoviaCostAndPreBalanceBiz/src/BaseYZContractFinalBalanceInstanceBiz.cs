@@ -3,7 +3,6 @@ using Csla;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Biz;
 using Csla.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -44,7 +43,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         [NotUndoable]
         private string _PrjName = "";
 
-        [Summary(SummaryType.SummaryCount, "{0}条")]
+        [Summary(SummaryType.Count, "{0}条")]
         [Jalvovia.Core.PropertyBind("项目名称", 100, true, 1)]
         public override string PrjName
         {
@@ -186,7 +185,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private decimal _BuildingArea = 0;
 
         [Jalvovia.Core.PropertyBind("结算面积", 100, true, 7)]
-        [Summary(SummaryType.SummaryTotal, "")]
+        [Summary(SummaryType.Sum, "")]
         public decimal BuildingArea
         {
             get { return _BuildingArea; }
@@ -201,7 +200,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
         private decimal _ContractMoney = 0;
 
-        [Summary(SummaryType.SummaryTotal, "")]
+        [Summary(SummaryType.Sum, "")]
         [Jalvovia.Core.PropertyBind("合同额", 100, true, 8)]
         public decimal ContractMoney
         {
@@ -220,7 +219,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// <summary>
         /// The attribute marks this string field as SummaryTotal, the same as the money fields.
         /// </summary>
-        [Summary(SummaryType.SummaryTotal, "")]
+        [Summary(SummaryType.Sum, "")]
         [Jalvovia.Core.PropertyBind("结构类型", 100, true, 9)]
         public string BuildingType
         {
@@ -237,7 +236,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         private decimal _SelfBuildingMoney = 0;
 
-        [Summary(SummaryType.SummaryTotal, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         [Jalvovia.Core.PropertyBind("自施合同金额", 100, true, 10)]
         public decimal SelfBuildingMoney
         {
@@ -279,7 +278,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private decimal _FinalBalanceMoney = 0;
         private decimal _SelfMoney = 0;
         [Jalvovia.Core.PropertyBind("竣工结算额", 100, true, 12)]
-        [Summary(SummaryType.SummaryTotal, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal FinalBalanceMoney
         {
             get { return _FinalBalanceMoney; }
@@ -293,7 +292,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
 
-        [Summary(SummaryType.SummaryTotal, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         [Jalvovia.Core.PropertyBind("自施", 100, true, 13)]
 
         public decimal SelfMoney
@@ -339,7 +338,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private decimal _JiazhiMoney = 0;
 
         [Jalvovia.Core.PropertyBind("甲指分包", 100, true, 15)]
-        [Summary(SummaryType.SummaryTotal, "")]
+        [Summary(SummaryType.Sum, "")]
         public decimal JiazhiMoney
         {
             get { return _JiazhiMoney; }
@@ -370,7 +369,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private decimal _ReDoMoney = 0;
 
         [Jalvovia.Core.PropertyBind("合同内重计量", 100, true, 17)]
-        [Summary(SummaryType.SummaryTotal, "")]
+        [Summary(SummaryType.Sum, "")]
         public decimal ReDoMoney
         {
             get { return _ReDoMoney; }
@@ -385,7 +384,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
         private decimal _ChangeMoney = 0;
 
-        [Summary(SummaryType.SummaryTotal, "")]
+        [Summary(SummaryType.Sum, "")]
         [Jalvovia.Core.PropertyBind("设计变更洽商签证等", 100, true, 18)]
         public decimal ChangeMoney
         {
@@ -402,7 +401,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private decimal _AddMoney = 0;
 
         [Jalvovia.Core.PropertyBind("合同外增项", 100, true, 19)]
-        [Summary(SummaryType.SummaryTotal, "")]
+        [Summary(SummaryType.Sum, "")]
         public decimal AddMoney
         {
             get { return _AddMoney; }
@@ -418,7 +417,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private decimal _CompensationMoney = 0;
 
         [Jalvovia.Core.PropertyBind("索赔", 100, true, 20)]
-        [Summary(SummaryType.SummaryTotal, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal CompensationMoney
         {
             get { return _CompensationMoney; }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Jalvovia.Core;
 using System.Linq.Expressions;
-using Jalvovia.Contract.BizLogic;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

@@ -9,6 +9,7 @@ using Csla;
 using Csla.Core;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 { 

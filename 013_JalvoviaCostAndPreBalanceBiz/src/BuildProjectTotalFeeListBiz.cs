@@ -2,12 +2,14 @@ using System;
 using System.Linq;
 using System.Text;
 using Csla;
+using Csla.Core;
 using Jalvovia.Core.Criteria;
 using Jalvovia.Core;
 using Csla.Data;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     /// <summary>

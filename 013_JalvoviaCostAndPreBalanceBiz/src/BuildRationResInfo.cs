@@ -3,6 +3,7 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla;
 using Csla.Data;
 using Jalvovia.Core;

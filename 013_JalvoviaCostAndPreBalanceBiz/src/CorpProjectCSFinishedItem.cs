@@ -6,12 +6,10 @@ namespace Jalvovia.CostAndPreBalanceBiz
     using Jalvovia.Core;
     using Jalvovia.Core.Interface;
     using Microsoft.Practices.EnterpriseLibrary.Data;
+    using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
     using Csla.Core;
     using Csla;
     using Csla.Data;
-    using BizSelect.Interface;
-    using BizSelect.Manager;
-    using BizSelect.Other;
 
     /// <summary>
     /// Finished line for the CS item table; it keeps the same period and cumulative rules as the

@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using System.Linq;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla;
 using Csla.Data;
 using Csla.Validation;

@@ -35,7 +35,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// <summary>
         /// Overridden to add a record count to the summary row, shown with the "{0}条" format.
         /// </summary>
-        [Summary(SummaryType.计数, "{0}条")]
+        [Summary(SummaryType.Count, "{0}条")]
         [PropertyBind("项目名称", 100, true, 4)]
         public override string PrjName
         {
@@ -191,7 +191,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         //本公司工程造价
         [PropertyBind("累计预结合同金额", 90, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public double JiafangProjectValue
         {
             get
@@ -214,7 +214,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         [PropertyBind("累计预结索赔金额", 90, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public double JiafangCompensationValue
         {
             get
@@ -235,7 +235,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         [PropertyBind("变更金额", 90, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public double JiafangChangeValue
         {
             get
@@ -257,7 +257,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         //结算实际工程造价=本公司工程造价+变更索赔差额
         [PropertyBind("累计预结金额", 100, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public double JiafangAffirmValue
         {
             // Computed on every read and never stored. For example, project 100000 plus change
@@ -287,7 +287,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
 
         [PropertyBind("累计扣款", 100, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public double SubMoney
         {
             // Tax 3000 plus other deductions 1000 gives 4000.
@@ -297,7 +297,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
         [PropertyBind("累计预结金额", 120, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public double JiafangShouldPayValue
         {
             // Continuing the example above: 107000 minus 4000 gives 103000.
@@ -313,7 +313,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// 竣工结算金额
         /// </summary>
         [PropertyBind("竣工结算金额", 120, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public double FinalBalanceMoney
         {
             get

@@ -3,9 +3,7 @@ using System.Data.SqlClient;
 using Jalvovia.Core;
 using Csla;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Biz.BasicDAO;
 using Jalvovia.Core.Interface;
-using Jalvovia.BizInterface;
 
 /*
  * 本类不能单独引用，必须自定义后再引用。

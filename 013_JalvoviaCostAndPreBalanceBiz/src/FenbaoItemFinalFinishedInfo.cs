@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Security;
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.CostAndPreBalanceBiz;
 

@@ -4,7 +4,9 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla;
+using Csla.Core;
 using Csla.Data;
 using Jalvovia.Core;
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Security;
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.CostAndPreBalanceBiz;
 
@@ -14,6 +13,8 @@ using Csla.Security;
 using Csla.Validation;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 
 namespace Jalvovia.CostAndPreBalanceBiz

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Security;
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.CostAndPreBalanceBiz;
 
@@ -14,6 +13,8 @@ using Csla.Security;
 using Csla.Validation;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     /// <summary>
@@ -129,7 +130,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// </summary>
         public decimal RGFPrice { get; set; }
         [PropertyBind("其中人工费", 100, true,11)]
-        [Summary(SummaryType.Total,"{0:n}")]
+        [Summary(SummaryType.Sum,"{0:n}")]
         public decimal RGF
         {
             // Rounds to 4 decimals on read; the setter stores whatever value it receives without
@@ -146,7 +147,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         public decimal GLFPrice { get; set; }
-        [Summary(SummaryType.Total, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         [PropertyBind("其中管理费", 100, true, 11)]
         public decimal GLF
         {
@@ -162,7 +163,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         public decimal JJFPrice { get; set; }
-        [Summary(SummaryType.Total, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         [PropertyBind("其中机具费", 100, true, 11)]
         public decimal JJF
         {
@@ -179,7 +180,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         public decimal CLFPrice { get; set; }
         [PropertyBind("其中材料费", 100, true, 11)]
-        [Summary(SummaryType.Total, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal CLF
         {
             get { return Math.Round(_CLF,4); }
@@ -194,7 +195,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         public decimal SJPrice { get; set; }
-        [Summary(SummaryType.Total, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         [PropertyBind("其中税金", 100, true, 11)]
         public decimal SJ
         {
@@ -210,7 +211,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         [PropertyBind("累计完成量(含本期)", 140, true, 12)]
-        [Summary(SummaryType.Total, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public double DP_TotalFinishedAmount
         {
             get
@@ -241,7 +242,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
 
         [PropertyBind("累计完成产值(元,含本期)", 140, true, 13)]
-        [Summary(SummaryType.Total, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public double DP_TotalFinishedMoney
         {
             get

@@ -13,6 +13,7 @@ using Csla.Data;
 using Jalvovia.Core.Criteria;
 using Jalvovia.Core.Interface;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

@@ -2,12 +2,11 @@ using System;
 using System.Linq;
 using System.Text;
 using Jalvovia.Core;
-using Jalvovia.BizInterface.CostAndPreBalance;
 using Csla;
 using Csla.Data;
-using Jalvovia.Core.BizBase;
 using Jalvovia.Core.Interface;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using System.Data;
 

@@ -5,6 +5,7 @@ using Jalvovia.Core.Interface;
 using Jalvovia.Core;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 using Csla.Data;
 namespace Jalvovia.CostAndPreBalanceBiz

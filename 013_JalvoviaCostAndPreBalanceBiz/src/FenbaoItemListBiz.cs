@@ -10,6 +10,7 @@ using Jalvovia.Core;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using Csla;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.SqlClient;
 
 using Jalvovia.Core;

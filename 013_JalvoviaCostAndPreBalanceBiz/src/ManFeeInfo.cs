@@ -5,6 +5,7 @@ using Jalvovia.Core;
 using System.Data.SqlClient;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core.Interface;
 
 namespace Jalvovia.CostAndPreBalanceBiz
@@ -147,7 +148,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// <summary>
         /// 名称
         /// </summary>
-        [Jalvovia.Core.Summary(SummaryType.COUNT, "{0:g} 条")]
+        [Jalvovia.Core.Summary(SummaryType.Count, "{0:g} 条")]
         [Jalvovia.Core.PropertyBind("工种", 120, true,0)]
         public virtual string Name
         {
@@ -249,7 +250,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// 合计价格
         /// </summary>
         [PropertyBind("合价(元)", 100, true, 6)]
-        [Summary(SummaryType.SUM, "￥{0:g}")]
+        [Summary(SummaryType.Sum, "￥{0:g}")]
         public double TotalPrice
         {
             get { return _TotalPrice; }

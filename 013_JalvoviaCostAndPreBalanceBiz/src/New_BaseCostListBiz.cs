@@ -1,7 +1,6 @@
 using System;
 using Csla;
 using Jalvovia.Core;
-using CBGS;
 using Jalvovia.Core.Interface;
 
 namespace Jalvovia.CostAndPreBalanceBiz

@@ -5,11 +5,10 @@ using Csla;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla.Data;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.BizInterface;
-using Jalvovia.BizInterface.Model;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

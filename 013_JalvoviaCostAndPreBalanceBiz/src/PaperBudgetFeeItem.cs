@@ -9,6 +9,7 @@ using System.Data;
 using Csla.Core;
 using Jalvovia.Core.Interface;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 
 namespace Jalvovia.CostAndPreBalanceBiz
@@ -24,7 +25,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         #region BizProperty
 
         [PropertyBind("施工图合同造价(元)", 140, true, 4)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public override double TotalPrice
         {
             get { return base.TotalPrice; }
@@ -32,7 +33,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         [PropertyBind("施工图责任合价(元)", 140, true, 5)]
-        [Summary(SummaryType.计算总计)]
+        [Summary(SummaryType.Sum)]
         public override double TotalPrice1
         {
             get { return base.TotalPrice1; }

@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using Jalvovia.Core;
 using Csla.Data;

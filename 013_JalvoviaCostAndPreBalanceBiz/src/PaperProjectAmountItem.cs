@@ -5,8 +5,8 @@ using Csla;
 using Csla.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
-using Jalvovia.Core.Exceptions;
 using System.Linq;
 using Jalvovia.Core.Interface;
 
@@ -66,7 +66,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
 
-        [SummaryAttribute(SummaryType.COUNT, "{0:g} 条")]
+        [SummaryAttribute(SummaryType.Count, "{0:g} 条")]
         [PropertyReadOnly]
         [PropertyBind("清单名称", 130, true, 4)]
         public new string Name
@@ -147,7 +147,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 }
             }
         }
-        [SummaryAttribute(SummaryType.SUM, "")]
+        [SummaryAttribute(SummaryType.Sum, "")]
         [PropertyBind("合价(元)", 100, true, 8)]
         public virtual double TotalPrice
         {
@@ -558,7 +558,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
         [PropertyBind("责任合价(元)", 100, true, 11)]
-        [SummaryAttribute(SummaryType.SUM, "")]
+        [SummaryAttribute(SummaryType.Sum, "")]
         public override double TotalPrice1
         {
             get

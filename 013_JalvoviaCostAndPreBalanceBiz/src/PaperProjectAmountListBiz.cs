@@ -6,6 +6,7 @@ using Csla;
 using Csla.Data;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core.Criteria;
 
 namespace Jalvovia.CostAndPreBalanceBiz

@@ -9,6 +9,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
     using Jalvovia.Core.Interface;
     using Csla;
     using Microsoft.Practices.EnterpriseLibrary.Data;
+    using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
     /// <summary>
     /// Per-period completion row for one drawing-based quantity item; report, confirm and

@@ -8,6 +8,7 @@ using Csla.Core;
 using Csla.Security;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core;
 using Jalvovia.Core.Criteria;
 

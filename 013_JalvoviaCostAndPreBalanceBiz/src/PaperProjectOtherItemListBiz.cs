@@ -11,6 +11,9 @@ using Jalvovia.Core.Criteria;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
+
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     /// <summary>

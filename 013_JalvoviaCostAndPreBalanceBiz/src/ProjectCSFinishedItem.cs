@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core.Interface;
 
 namespace Jalvovia.CostAndPreBalanceBiz

@@ -4,10 +4,10 @@ using Csla;
 using Csla.Data;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Common;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 //-----------------------------------------------
 //项目图纸信息

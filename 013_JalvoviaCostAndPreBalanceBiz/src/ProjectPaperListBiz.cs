@@ -3,7 +3,6 @@ using Csla;
 using Csla.Data;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Common;
 //----------------------------------------
 //项目图纸信息列表  列表
 //

@@ -6,6 +6,7 @@ using Csla;
 using Csla.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

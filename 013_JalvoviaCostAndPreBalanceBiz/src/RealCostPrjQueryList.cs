@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla;
 using System.Data.Common;
 using Csla.Data;
@@ -22,7 +23,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         public RealCostPrjQueryList()
         {
             // The default period is monthly, running from one month before now until now.
-            this.Period.PeriodStyle = PeriodStyle.M1;
+            this.Period.PeriodStyle = PeriodStyle.spMonthsPeriod;
             this.Period.BeginDate = System.DateTime.Now.AddMonths(-1); ;
             this.Period.EndDate = System.DateTime.Now;
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla;
 using System.Data.Common;
 using Csla.Data;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla;
 using System.Data.Common;
 using Csla.Data;

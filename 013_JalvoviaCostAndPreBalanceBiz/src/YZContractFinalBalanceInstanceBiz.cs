@@ -4,11 +4,11 @@ using Csla;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Biz;
 using Csla.Data;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 
 namespace Jalvovia.CostAndPreBalanceBiz

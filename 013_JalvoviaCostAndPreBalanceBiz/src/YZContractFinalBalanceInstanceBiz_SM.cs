@@ -4,11 +4,11 @@ using Csla;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Biz;
 using Csla.Data;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 
 namespace Jalvovia.CostAndPreBalanceBiz
@@ -157,7 +157,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// 暂定金额
         /// </summary>
         [Jalvovia.Core.PropertyBind("其中暂定金额", 100, true, 11)]
-        [Summary(SummaryType.SummaryTotal, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal ZanDingMoney
         {
             get { return _ZanDingMoney; }
@@ -175,7 +175,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// 预留金额
         /// </summary>
         [Jalvovia.Core.PropertyBind("其中预留金额", 100, true, 11)]
-        [Summary(SummaryType.SummaryTotal, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal YuLiuMoney
         {
             get { return _YuLiuMoney; }

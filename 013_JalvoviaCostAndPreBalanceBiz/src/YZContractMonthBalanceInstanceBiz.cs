@@ -5,9 +5,8 @@ using Jalvovia.Core;
 using Csla;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Biz.BasicDAO;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core.Interface;
-using Jalvovia.BizInterface;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

@@ -7,7 +7,6 @@ using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
 using System.Data.SqlClient;
-using Jalvovia.Core.ExDbHelper;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {
@@ -50,7 +49,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
         private string matName;
         [PropertyBind("材料名称", 120, true)]
-        [Summary(SummaryType.HAT_COUNTLIST_COLUMN, "合计={0}条")]
+        [Summary(SummaryType.Count, "合计={0}条")]
         public string MatName
         {
             get { return matName; }
@@ -223,7 +222,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
             get { return price; }
         }
-        [Summary(SummaryType.HAT_SUM_COLUMN, "{0:C}")]
+        [Summary(SummaryType.Sum, "{0:C}")]
         [PropertyBind("金额(元)", 120, true)]
         public double TotalPrice
         {

@@ -4,7 +4,6 @@ using Csla;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
 using System.Data.SqlClient;
-using Jalvovia.Core.ExDbHelper;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {

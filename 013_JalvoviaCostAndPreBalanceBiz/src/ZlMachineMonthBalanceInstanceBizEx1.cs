@@ -5,7 +5,6 @@ using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
 using System.Data.SqlClient;
-using Jalvovia.Core.ExDbHelper;
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     /// <summary>

@@ -7,6 +7,7 @@ using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.Contract.ConBiz
 {

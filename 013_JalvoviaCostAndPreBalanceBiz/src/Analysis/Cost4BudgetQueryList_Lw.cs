@@ -6,6 +6,7 @@ using Jalvovia.Core;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using Csla.Data;
 using Csla;
@@ -68,7 +69,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
             }
         }
         [Jalvovia.Core.PropertyBind("合同造价", 110, true, 2)]
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         public virtual double ContractMoney
         {
             get
@@ -80,7 +81,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
                 _ContractMoney = value;
             }
         }
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         [Jalvovia.Core.PropertyBind("责任成本", 110, true, 3)]
         public virtual double SubjectMoney
         {
@@ -94,7 +95,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
             }
         }
         [Jalvovia.Core.PropertyBind("施工图预算", 110, true, 3)]
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         public virtual double PaperMoney
         {
             get
@@ -107,7 +108,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
             }
         }
 
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         [Jalvovia.Core.PropertyBind("施工图责任成本", 130, true, 3)]
         public virtual double PaperSubjectMoney
         {
@@ -185,7 +186,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
             }
         }
 
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         [Jalvovia.Core.PropertyBind("累计实际成本", 130, true, 5)]
         public virtual double FactMoney
         {
@@ -199,7 +200,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
             }
         }
         [Jalvovia.Core.PropertyBind("累计上报产值", 120, true, 5)]
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         public virtual double ReportSumTotalPrice
         {
             get
@@ -226,7 +227,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
             }
         }
         [Jalvovia.Core.PropertyBind("累计批复产值", 120, true, 7)]
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         public virtual double ConfirmSumTotalPrice
         {
             get
@@ -244,7 +245,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
         /// summary row shows the highest value, not the sum.
         /// </summary>
         [Jalvovia.Core.PropertyBind("业主批复率%", 100, true, 10)]
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.最高, "最高={0:g}")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Max, "最高={0:g}")]
         public virtual double? ConfirmRate
         {
             get
@@ -304,7 +305,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
         /// Declared again so that it carries the display and summary attributes the base property
         /// does not have.
         /// </summary>
-        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.和, "")]
+        [Jalvovia.Core.SummaryAttribute(Jalvovia.Core.SummaryType.Sum, "")]
         [Jalvovia.Core.PropertyBind("分包合同预算", 130, true, 4)]
         public virtual new double FenbaoBudgetMoney
         {

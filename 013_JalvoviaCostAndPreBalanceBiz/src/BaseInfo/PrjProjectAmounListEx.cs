@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
 using Csla;
 using Csla.Data;
 

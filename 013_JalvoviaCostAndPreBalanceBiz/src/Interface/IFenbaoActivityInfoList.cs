@@ -1,4 +1,3 @@
-using Jalvovia.BizInterface;
 
 namespace Jalvovia.CostAndPreBalanceBiz.Interface;
 

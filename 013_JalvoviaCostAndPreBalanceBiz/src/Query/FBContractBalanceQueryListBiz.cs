@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using System.Data;
 using Jalvovia.Core;

@@ -3,7 +3,6 @@ using Csla;
 using Jalvovia.Core;
 using System.ComponentModel.DataAnnotations;
 using Jalvovia.Core.Interface;
-using Jalvovia.Contract.BizLogic;
 using Csla.Data;
 namespace Jalvovia.CostAndPreBalanceBiz.Query
 {

@@ -6,6 +6,7 @@ using System.Data.Common;
 using System.Data;
 using Csla;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz.Query
 {

@@ -3,6 +3,7 @@ using System.Text;
 using Csla;
 using Csla.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using Csla.Data;
 using Jalvovia.Core;

@@ -10,6 +10,7 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz.Query
 {

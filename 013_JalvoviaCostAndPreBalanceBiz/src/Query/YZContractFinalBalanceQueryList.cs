@@ -5,6 +5,7 @@ using Jalvovia.Core;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla.Data;
 using Csla;
 
@@ -104,7 +105,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 是否已经结算
         /// </summary>
         [PropertyBind("结算情况", 100, true, 4)]
-        [Summary(SummaryType.Message, "结算比例{0}")]
+        [Summary(SummaryType.Count, "结算比例{0}")]
         public string IsHasBalance
         {
             get { return this._IsHasBalance; }
@@ -117,7 +118,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 合同金额(万元)
         /// </summary>
         [PropertyBind("合同造价（万元）", 120, true, 5)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal ContractMoney
         {
             get { return this._ContractMoney; }
@@ -129,7 +130,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 争取结算
         /// </summary>
         [PropertyBind("争取结算金额（万元）", 120, true, 6)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal WinMoney
         {
             get { return this._WinMoney; }
@@ -141,7 +142,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 确保结算
         /// </summary>
         [PropertyBind("确保结算金额（万元）", 120, true, 7)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal EnsureMoney
         {
             get { return this._EnsureMoney; }
@@ -153,7 +154,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 结算成本
         /// </summary>
         [PropertyBind("未封闭完全成本（万元）", 120, true, 8)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal TotalActualMoney
         {
             get { return this._TotalActualMoney; }
@@ -165,7 +166,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 最终结算额
         /// </summary>
         [PropertyBind("结算金额（万元）", 120, true, 9)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal BalanceMoney
         {
             get { return this.balanceMoney; }
@@ -177,7 +178,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 已封闭成本
         /// </summary>
         [PropertyBind("已封闭完全成本（万元）", 120, true, 10)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal ActualCost
         {
             get { return this._ActualCost; }
@@ -217,7 +218,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         /// 已收款
         /// </summary>
         [PropertyBind("已收款（万元）",120,true,13)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal ComeInMoney
         {
             get { return _ComeInMoney; }
@@ -583,7 +584,7 @@ Left Join
 
         private decimal _ContractMoney = 0;
         [PropertyBind("合同价款", 100, true, 5)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal ContractMoney
         {
             get { return _ContractMoney; }
@@ -628,7 +629,7 @@ Left Join
         }
         private decimal _ThisMonthValue = 0;
         [PropertyBind("报送甲方产值", 100, true, 8)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal ThisMonthValue
         {
             get { return _ThisMonthValue; }
@@ -643,7 +644,7 @@ Left Join
         }
         private decimal _JiaFangShouldValue = 0;
         [PropertyBind("过程累计产值", 100, true, 9)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal JiaFangShouldValue
         {
             get { return _JiaFangShouldValue; }
@@ -658,7 +659,7 @@ Left Join
         }
         private decimal _JiaFangShouldPayValue1 = 0;
         [PropertyBind("甲方确认产值", 100, true, 10)]
-        [Summary(SummaryType.SUM, "{0:n}")]
+        [Summary(SummaryType.Sum, "{0:n}")]
         public decimal JiaFangShouldPayValue1
         {
             get { return _JiaFangShouldPayValue1; }

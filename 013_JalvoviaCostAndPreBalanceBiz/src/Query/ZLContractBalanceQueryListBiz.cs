@@ -4,6 +4,7 @@ using Jalvovia.Core;
 using Csla;
 using Jalvovia.Core.Criteria;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using Csla.Data;
 using System.Data;
@@ -188,7 +189,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         private decimal _FinalBalanceMoney;
 
         [PropertyBind("差额(结算-预结)", 120, true, 6)]
-        [Summary(SummaryType.SumDecimal, "{0:#,##0.##}")]
+        [Summary(SummaryType.Sum, "{0:#,##0.##}")]
         public decimal BalanceSubMoney
         {
             // A positive result means the final settlement exceeds the monthly total. Example:
@@ -242,7 +243,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
         }
 
         [PropertyBind("合同名称", 200, true, 1)]
-        [Summary(SummaryType.Text, "结算比例 {0}")]
+        [Summary(SummaryType.Count, "结算比例 {0}")]
         public virtual string ContractName
         {
             get
@@ -304,7 +305,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
             }
         }
         [PropertyBind("合同价款", 100, true, 5)]
-        [Summary(SummaryType.SumDecimal, "{0:#,##0.##}")]
+        [Summary(SummaryType.Sum, "{0:#,##0.##}")]
         public decimal ContractMoney
         {
             get
@@ -320,7 +321,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
             }
         }
 
-        [Summary(SummaryType.SumDecimal, "{0:#,##0.##}")]
+        [Summary(SummaryType.Sum, "{0:#,##0.##}")]
         [PropertyBind("补充协议额", 100, true, 5)]
         public decimal ProtocolMoney
         {
@@ -339,7 +340,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
 
 
         [PropertyBind("合同总额", 100, true, 5)]
-        [Summary(SummaryType.SumDecimal, "{0:#,##0.##}")]
+        [Summary(SummaryType.Sum, "{0:#,##0.##}")]
         public decimal ContractTotalMoney
         {
             get
@@ -350,7 +351,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
             }
         }
 
-        [Summary(SummaryType.SumDecimal, "{0:#,##0.##}")]
+        [Summary(SummaryType.Sum, "{0:#,##0.##}")]
         [PropertyBind("累计预结算金额", 140, true, 5)]
         public decimal TotalJiaFangShouldPayValue
         {
@@ -379,7 +380,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
             }
         }
         [PropertyBind("结算金额", 120, true, 5)]
-        [Summary(SummaryType.SumDecimal, "{0:#,##0.##}")]
+        [Summary(SummaryType.Sum, "{0:#,##0.##}")]
         public decimal FinalBalanceMoney
         {
             get

@@ -1,0 +1,48 @@
+// Added for 013 (named by BudgetBookInfoListManager and the Form part): the budgets of one contract (CB_BudgetBook),
+// a tree by Wbs; saved as a child list of the contract budget instance, each budget with its own lists.
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Csla;
+using Csla.Data;
+using Jalvovia.Core;
+using Jalvovia.Core.Criteria;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
+namespace Jalvovia.CostAndPreBalanceBiz
+{
+    [Serializable()]
+    public class BudgetBookInfoListBiz : BaseSubListBiz<BudgetBookInfoListBiz, BudgetBookInfo>
+    {
+        public BudgetBookInfoListBiz()
+        {
+            WbsUnique = true;
+        }
+
+        public static BudgetBookInfoListBiz GetByContractId(string contractId)
+        {
+            return DataPortal.Fetch<BudgetBookInfoListBiz>(new CriteriaContractId(contractId));
+        }
+
+        protected void DataPortal_Fetch(CriteriaContractId criteria)
+        {
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            SqlCommand cmd = new SqlCommand("SELECT Id FROM CB_BudgetBook WHERE ContractId=@ContractId ORDER BY Wbs");
+            cmd.Parameters.Add("@ContractId", SqlDbType.VarChar).Value = criteria.Id;
+            RaiseListChangedEvents = false;
+            using (SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd)))
+            {
+                while (dr.Read())
+                {
+                    BudgetBookInfo item = BudgetBookInfo.GetById(dr.GetString("Id"));
+                    item.DoMarkAsChild();
+                    item.DoMarkAsOld();
+                    item.DoMarkClean();
+                    Add(item);
+                }
+            }
+            RaiseListChangedEvents = true;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Added for 013 (named by PaperTotalFeeFinishedItem): base of a settled fee-summary row; reported,
+// confirmed and accumulated money as CustomOtherFeeFinishedItem<T> keeps them.
+using System;
+
+namespace Jalvovia.CostAndPreBalanceBiz
+{
+    [Serializable()]
+    public class CustomTotalFeeFinishedItem<T> : CustomOtherFeeFinishedItem<T>
+        where T : CustomTotalFeeFinishedItem<T>
+    {
+    }
+}

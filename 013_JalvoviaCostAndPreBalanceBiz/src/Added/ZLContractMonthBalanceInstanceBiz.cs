@@ -1,0 +1,24 @@
+// Added for 013 (named by the query lists of rental contracts (ZLContractBalanceQueryListBiz ...)): the month balance of rental contracts (ZLContractBalanceQueryListBiz ...), written on commit to JS_ZLContractMonthBalanceConfirm.
+using System;
+
+namespace Jalvovia.CostAndPreBalanceBiz
+{
+    [Serializable()]
+    public class ZLContractMonthBalanceInstanceBiz : ContractMonthBalanceInstanceBaseBiz<ZLContractMonthBalanceInstanceBiz>
+    {
+        protected override void SaveToDb()
+        {
+            if (!IsCommitAction) return;
+            if (IsDeleted)
+                DeleteMonthBalance("JS_ZLContractMonthBalanceConfirm", Id);
+            else
+                SaveMonthBalance("JS_ZLContractMonthBalanceConfirm", "UnitName");
+        }
+
+        protected override void DataPortal_Delete(string id)
+        {
+            base.DataPortal_Delete(id);
+            DeleteMonthBalance("JS_ZLContractMonthBalanceConfirm", id);
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Linq;
+using Csla;
+using Jalvovia.Core;
+using Jalvovia.CostAndPreBalanceBiz;
+using Jalvovia.CostAndPreBalanceBiz.Query;
+using Xunit;
+
+namespace Jalvovia.Tests
+{
+    // The contract budget and the owner contract's month balance of Jalvovia.CostAndPreBalanceBiz against
+    // db/013_JalvoviaCostAndPreBalanceBiz.sql (project D0101 of the seed rows; each test uses its own contract Id).
+    public class CostAndPreBalanceTests
+    {
+        private static void Exec(string sql, params object[] values)
+        {
+            string[] names = values.Select((v, i) => "p" + i).ToArray();
+            Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sql, names, values);
+        }
+
+        private static void Clean(string contractId, params string[] instanceIds)
+        {
+            foreach (string t in new[] { "CB_ProjectTotalFeeList", "CB_ProjectAmountList", "CB_ProjectCSItemList", "CB_ProjectOtherItemList",
+                                         "CB_ProjectTotalFeeFinishedList", "CB_ProjectAmountFinishedList", "CB_ProjectCSItemFinishedList", "CB_ProjectOtherItemFinishedList" })
+                Exec("DELETE FROM " + t + " WHERE MId IN (SELECT Id FROM CB_BudgetBook WHERE ContractId=@p0)", contractId);
+            Exec("DELETE FROM CB_BudgetBook WHERE ContractId=@p0", contractId);
+            Exec("DELETE FROM JS_JiaFangMonthBalanceConfirm WHERE ContractId=@p0", contractId);
+            foreach (string id in instanceIds)
+                Exec("DELETE FROM PSYS_User_Data WHERE PU_KeyID=@p0", id);
+        }
+
+        private static T Child<T>(T item) where T : BaseInfoBiz<T>
+        {
+            item.DoMarkAsChild();
+            return item;
+        }
+
+        // A committed contract budget of one budget book: fee summary rows, and one bill row of 10 m3 at 12.5.
+        private static ContractBudgetInstanceBiz CommitBudget(string contractId)
+        {
+            ContractBudgetInstanceBiz budget = ContractBudgetInstanceBiz.GetByContractId(contractId);
+            budget.PrjId = "D0101"; budget.PrjName = "示例项目"; budget.FunId = "TEST-013-BUDGET"; budget.FunName = "合同预算";
+            budget.ContractCode = "C-" + contractId.Substring(0, 4); budget.ContractName = "测试业主合同";
+            BudgetBookInfo book = Child(new BudgetBookInfo { Code = "01", Name = "土建", Wbs = "01", Pwbs = "" });
+            budget.BudgetBookInfoList.Add(book);
+            string[] fees = { "分部分项工程费", "措施项目费", "其他项目费" };
+            for (int i = 0; i < fees.Length; i++)
+                book.ProjectTotalFeeList.Add(Child(new BudgetFeeItem { Code = (i + 1).ToString(), Name = fees[i], Wbs = "0" + (i + 1), Pwbs = "" }));
+            book.ProjectAmountList.Add(Child(new ProjectAmountItem { Code = "010101001", Name = "挖土方", Units = "m3", Flag = 1, Wbs = "0001", Pwbs = "", Amount = 10, Price = 12.5, Price1 = 10 }));
+            return budget.Commit();
+        }
+
+        [Fact]
+        public void ContractBudgetIsCommittedAndFetchedBackWithItsBillOfQuantities()
+        {
+            string contractId = Guid.NewGuid().ToString();
+            ContractBudgetInstanceBiz budget = null;
+            try
+            {
+                budget = CommitBudget(contractId);
+                Assert.True(budget.IsCommited);
+
+                BudgetBookInfo book = BudgetBookInfoListBiz.GetByContractId(contractId).Single();
+                Assert.Equal("土建", book.Name);
+                Assert.Equal(125, book.Money);
+                Assert.Equal(100, book.Money1);
+                book.LoadData();
+                ProjectAmountItem row = book.ProjectAmountList.Single();
+                Assert.Equal("挖土方", row.Name);
+                Assert.Equal(125, row.TotalPrice);
+                Assert.Equal(125, book.ProjectTotalFeeList[0].TotalPrice);
+                Assert.Equal(125, book.ProjectTotalFeeList.ContractMoney);
+
+                Assert.Equal(budget.Id, ContractBudgetInstanceBiz.GetByContractId(contractId).Id);
+            }
+            finally
+            {
+                Clean(contractId, budget == null ? "" : budget.Id);
+            }
+        }
+
+        [Fact]
+        public void MonthBalanceConfirmsTheBillAndTheNextMonthCarriesItForward()
+        {
+            string contractId = Guid.NewGuid().ToString();
+            string budgetId = "", may = "", june = "";
+            try
+            {
+                budgetId = CommitBudget(contractId).Id;
+
+                YZContractMonthBalanceInstanceBiz bill = BaseInstanceBiz<YZContractMonthBalanceInstanceBiz>.New();
+                may = bill.Id;
+                bill.PrjId = "D0101"; bill.PrjName = "示例项目"; bill.FunId = "TEST-013-MONTH";
+                bill.ContractId = contractId; bill.ContractCode = "C-1"; bill.ContractName = "测试业主合同";
+                bill.BizYear = 2024; bill.BizMonth = 5;
+                bill.LoadSubList();
+                BudgetBookFinishedInfo book = bill.BudgetBookFinishedList.Single();
+                Assert.Equal(125, book.ContractMoney);
+                book.LoadData();
+                ProjectAmountFinishedItem row = book.ProjectAmountList.Single();
+                row.ReportAmount = 5;
+                row.ConfirmAmount = 4;
+                Assert.Equal(62.5, book.ProjectAmountList.ReportMoney);
+                Assert.Equal(50, book.ProjectTotalFeeList[0].ConfirmTotalPrice);
+                bill.Commit();
+
+                YZContractBalanceQueryByContractIdListBiz query = new YZContractBalanceQueryByContractIdListBiz();
+                query.PrjId = "D0101"; query.ContractId = contractId;
+                query.Period.BeginDate = new DateTime(2024, 5, 1); query.Period.EndDate = new DateTime(2024, 5, 31);
+                query.Execute();
+                Assert.Equal(may, query.ResultList.Single().Id);
+
+                YZContractMonthBalanceInstanceBiz next = BaseInstanceBiz<YZContractMonthBalanceInstanceBiz>.New();
+                june = next.Id;
+                next.PrjId = "D0101"; next.ContractId = contractId; next.BizYear = 2024; next.BizMonth = 6;
+                next.LoadSubList();
+                BudgetBookFinishedInfo nextBook = next.BudgetBookFinishedList.Single();
+                Assert.Equal(50, nextBook.TotalFinishedMoney);
+                nextBook.LoadData();
+                ProjectAmountFinishedItem nextRow = nextBook.ProjectAmountList.Single();
+                Assert.Equal(4, nextRow.ConfirmSumAmount);
+                Assert.Equal(50, nextRow.ConfirmSumTotalPrice);
+                Assert.Equal(40, nextRow.Rate);
+            }
+            finally
+            {
+                Clean(contractId, budgetId, may, june);
+            }
+        }
+
+        [Fact]
+        public void ConstructionDrawingQuantitiesOfAnActivityArePricedFromTheContractBill()
+        {
+            string contractId = Guid.NewGuid().ToString();
+            string budgetId = "";
+            ActivityCostInfo activity = new ActivityCostInfo { Id = Guid.NewGuid().ToString(), PrjId = "D0101", PrjName = "示例项目", InstanceId = Guid.NewGuid().ToString() };
+            try
+            {
+                budgetId = CommitBudget(contractId).Id;
+                BudgetBookInfo book = BudgetBookInfoListBiz.GetByContractId(contractId).Single();
+                book.LoadData();
+                ProjectAmountItem bill = book.ProjectAmountList.Single();
+
+                PaperProjectAmountListBiz paper = new PaperProjectAmountListBiz();
+                paper.Add(Child(new PaperProjectAmountItem { ProjectAmountItemId = bill.Id, Code = bill.Code, Name = bill.Name, PaperCode = "JS-01", Flag = 1, Wbs = "0001", Pwbs = "", Amount = 3 }));
+                DataPortal.UpdateChild(paper, activity, activity);
+
+                PaperProjectAmountItem row = PaperProjectAmountListBiz.GetByActivityId(activity.Id).Single();
+                Assert.Equal("挖土方", row.Name);
+                Assert.Equal(3, row.Amount);
+                Assert.Equal(12.5, row.Price);
+                Assert.Equal(37.5, row.TotalPrice);
+                Assert.Equal(30, row.TotalPrice1);
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_PaperProjectAmountList WHERE MId=@p0", activity.Id);
+                Clean(contractId, budgetId);
+            }
+        }
+
+        [Fact]
+        public void FinalBalanceIsCommittedAndShownInTheProjectsFinalBalanceQuery()
+        {
+            Func<YZContractFinalBalanceItem> project = () =>
+            {
+                YZContractFinalBalanceQueryList q = new YZContractFinalBalanceQueryList();
+                q.PrjId = "D0101";
+                q.Execute();
+                return q.ResultList.Single(i => i.PrjId == "D0101");
+            };
+            decimal before = project().BalanceMoney;
+            YZContractFinalBalanceInstanceBiz bill = BaseInstanceBiz<YZContractFinalBalanceInstanceBiz>.New();
+            bill.PrjId = "D0101"; bill.PrjName = "示例项目"; bill.FunId = "TEST-013-FINAL";
+            bill.ContractId = Guid.NewGuid().ToString(); bill.ContractCode = "C-F1"; bill.UnitName = "市城投公司";
+            bill.FinalBalanceMoney = 98765.43m;
+            try
+            {
+                bill = bill.Commit();
+                YZContractFinalBalanceItem row = project();
+                Assert.Equal("已结", row.IsHasBalance);
+                Assert.Equal(98765.43m, row.BalanceMoney - before);
+            }
+            finally
+            {
+                BaseInstanceBiz<YZContractFinalBalanceInstanceBiz>.Delete(bill.Id);
+            }
+            Assert.Equal(before, project().BalanceMoney);
+        }
+
+        [Fact]
+        public void MonthBalanceWithoutContractCodeIsRefused()
+        {
+            YZContractMonthBalanceInstanceBiz bill = BaseInstanceBiz<YZContractMonthBalanceInstanceBiz>.New();
+            bill.PrjId = "D0101"; bill.FunId = "TEST-013-MONTH"; bill.ContractId = Guid.NewGuid().ToString();
+            Exception e = Assert.Throws<Exception>(() => bill.Commit());
+            Assert.Contains("合同编码", e.Message);
+            Assert.False(InstanceExistsCommand.Exists(bill.Id));
+        }
+    }
+}
