@@ -24,7 +24,7 @@ namespace Jalvovia.ImportTendOffer.Factory
             string dllName = string.Empty;
             string className = string.Empty;
             string path = string.Empty;
-            // Nothing assigns this, so the method returns null whether or not the import ran.
+            // Set from the importer's result; null on cancel or failure.
             TendOfferSummarizeInstanceBiz summaryInst = null;
             OpenFileDialog ofd = new OpenFileDialog();
             ThreadWaitForm dlg = null;
@@ -67,7 +67,7 @@ namespace Jalvovia.ImportTendOffer.Factory
 
                 try
                 {
-                    object importObject = ImportDataFactory.CreateImport(path, tendoffer, dllName, className);
+                    summaryInst = ImportDataFactory.CreateImport(path, tendoffer, dllName, className) as TendOfferSummarizeInstanceBiz;
                 }
                 catch (Exception exp)
                 {

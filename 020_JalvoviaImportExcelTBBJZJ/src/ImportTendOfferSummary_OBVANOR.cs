@@ -1,9 +1,7 @@
 using System;
 using Microsoft.Office.Interop.Excel;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Entity;
 using Jalvovia.Core;
-using Jalvovia.WareHouse;
 using Jalvovia.CostAndPreBalanceBiz;
 
 namespace Jalvovia.ImportExcel.TBBJZJ
@@ -64,6 +62,45 @@ namespace Jalvovia.ImportExcel.TBBJZJ
         {
             get { return _tendoffer; }
             set { _tendoffer = value; }
+        }
+
+        /// <summary>
+        /// 导入：读Excel文件的第一个工作表，第一行为表头，自第二行起每行一项（A列序号，B列名称，C列金额），
+        /// 至序号、名称皆空的行止；所得各行替换标底书的SubList
+        /// </summary>
+        /// <returns>标底书</returns>
+        public object Import()
+        {
+            try
+            {
+                excelApp = new ApplicationClass();
+                workbook = excelApp.Workbooks.Open(_url);
+                worksheet = (_Worksheet)workbook.Worksheets[1];
+                TendOfferSummarizeInfoListBiz list = new TendOfferSummarizeInfoListBiz();
+                for (int row = 2; ; row++)
+                {
+                    string code = worksheet.Cells[row, 1].Text.ToString().Trim();
+                    string name = worksheet.Cells[row, 2].Text.ToString().Trim();
+                    if (code == string.Empty && name == string.Empty)
+                        break;
+                    TendOfferSummarizeInfo item = TendOfferSummarizeInfo.NewChild();
+                    item.Code = code;
+                    item.Wbs = code;
+                    item.Pwbs = code.Contains(".") ? code.Substring(0, code.LastIndexOf(".")) : "";
+                    item.Name = name;
+                    item.Money = GetDecimalValue(Convert.ToString(worksheet.Cells[row, 3].Value2).Trim());
+                    list.Add(item);
+                }
+                _tendoffer.SubList = list;
+            }
+            finally
+            {
+                if (workbook != null)
+                    workbook.Close();
+                if (excelApp != null)
+                    excelApp.Quit();
+            }
+            return _tendoffer;
         }
 
         /// <summary>

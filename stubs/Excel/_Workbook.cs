@@ -1,0 +1,13 @@
+// Stands in for Microsoft.Office.Interop.Excel._Workbook of the Excel interop assembly: a workbook
+// that the importers (020) hold.
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface _Workbook
+    {
+        Sheets Worksheets { get; }
+
+        void SaveAs(string Filename);
+
+        void Close();
+    }
+}
