@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.Controls;
 using Jalvovia.BizSelect.BaseInfo;

@@ -6,7 +6,6 @@ using System.Threading;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Platform.Dictionary;
 
 using Csla;
 using DevExpress.XtraTreeList;
@@ -175,6 +174,13 @@ namespace Jalvovia.Dlg
         }
         #endregion
         #region ISelect<C> Members
+        /// <summary>
+        /// 焦点节点对应的对象
+        /// </summary>
+        public virtual C Current
+        {
+            get { return (_list == null || treeList1.FocusedNode == null) ? default(C) : _list[treeList1.FocusedNode.Id]; }
+        }
 		/// <summary>
         /// 上下文右键菜单
 		/// </summary>

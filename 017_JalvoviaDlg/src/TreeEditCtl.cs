@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Jalvovia.Platform.Dictionary;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 
@@ -160,7 +159,7 @@ namespace Jalvovia.Dlg
                     delegate(object sender, EventArgs e)
                     {
                         // Places the Id on the clipboard as Unicode text.
-                        Clipboard.SetData(DataFormats.UnicodeText, this.BizObject.Id);
+                        Clipboard.SetData(DataFormats.UnicodeText, this.Bizobject.Id);
                     }
                 );
                 this.contextMenuStrip.Items.Add(this.menuItemCopyID);

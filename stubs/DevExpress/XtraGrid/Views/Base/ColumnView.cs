@@ -642,6 +642,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExportToXls(string filePath) { ExportTable(filePath, true); }
         public void ExportToHtml(string filePath) { ExportTable(filePath, true); }
         public void ExportToMht(string filePath) { ExportTable(filePath, true); }
+        public void ExportToMht(string filePath, DevExpress.XtraPrinting.MhtExportOptions options) { ExportTable(filePath, true); }
         public void ExportToText(string filePath) { ExportTable(filePath, false); }
         public void ExportToRtf(string filePath) { ExportTable(filePath, false); }
         public void ExportToPdf(string filePath) { ExportTable(filePath, false); }

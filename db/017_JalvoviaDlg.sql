@@ -1,0 +1,2 @@
+-- 017_JalvoviaDlg: the selection dialogs read the lists of 008 (dictionaries, materials, machines, owners,
+-- contracts: db/008_JalvoviaBizSelect.sql) and the departments of 012/029; this part has no tables of its own.
