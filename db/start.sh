@@ -7,7 +7,7 @@ cd "$(dirname "$0")/.."
 ROOT=$(pwd)
 DATA="$ROOT/.db"
 SOCK="$DATA/mysqld.sock"
-MYSQL="mariadb --socket=$SOCK -uroot"
+MYSQL="mariadb --socket=$SOCK -uroot --default-character-set=utf8mb4"
 if [ "$1" = reset ]; then   # stop the server and drop its data, so that db/*.sql load anew
   [ -f "$DATA/mysqld.pid" ] && kill "$(cat "$DATA/mysqld.pid")" 2>/dev/null && while [ -e "$SOCK" ]; do sleep 0.2; done
   rm -rf "$DATA"

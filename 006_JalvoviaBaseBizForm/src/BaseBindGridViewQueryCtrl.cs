@@ -324,7 +324,7 @@ namespace Jalvovia.BaseBizForm
                             // One summary attribute feeds both the group summary and the column
                             // footer, so they share the same type and format.
                             DevExpress.XtraGrid.GridGroupSummaryItem summaryItem =
-                                new DevExpress.XtraGrid.GridGroupSummaryItem(attribute.SummaryType, p.Name, col, attribute.FormatString);
+                                new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)attribute.SummaryType, p.Name, col, attribute.FormatString);
 
                             this.bandedGridView1.GroupSummary.Add(summaryItem);
                             
@@ -332,7 +332,7 @@ namespace Jalvovia.BaseBizForm
                             this.bandedGridView1.OptionsView.ShowGroupedColumns = true;//显示分类信息框架
                             col.SummaryItem.FieldName = col.FieldName;
                             col.SummaryItem.DisplayFormat = attribute.FormatString;
-                            col.SummaryItem.SummaryType = attribute.SummaryType;
+                            col.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)attribute.SummaryType;
 
                             this.bandedGridView1.OptionsView.ShowFooter = true;
                         }

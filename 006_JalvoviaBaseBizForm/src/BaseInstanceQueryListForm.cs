@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseForm.Interface;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg.SelectPrjDlg;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseForm.Edit;
 using Jalvovia.Core.Interface;
 
 namespace Jalvovia.BaseBizForm

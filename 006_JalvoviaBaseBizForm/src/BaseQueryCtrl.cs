@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseForm.Edit;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 

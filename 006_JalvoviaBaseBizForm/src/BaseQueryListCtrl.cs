@@ -384,7 +384,7 @@ namespace Jalvovia.BaseBizForm
                         if (Attribute.GetCustomAttributes(property, typeof(SummaryAttribute)).GetLength(0) == 1)
                         {
                             SummaryAttribute sumAttr =(SummaryAttribute)(object) Attribute.GetCustomAttribute(property, typeof(SummaryAttribute));
-                            DevExpress.XtraGrid.GridGroupSummaryItem summary = new DevExpress.XtraGrid.GridGroupSummaryItem(sumAttr.SummaryType, property.Name, col,sumAttr.FormatString);
+                            DevExpress.XtraGrid.GridGroupSummaryItem summary = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)sumAttr.SummaryType, property.Name, col,sumAttr.FormatString);
                             gridView1.GroupSummary.Add(summary);
                             gridView1.OptionsView.ShowGroupedColumns = true;
                             // Only Sum columns get a numeric cell format; other summary types
@@ -396,7 +396,7 @@ namespace Jalvovia.BaseBizForm
                             }
                             col.SummaryItem.FieldName = col.FieldName;
                             col.SummaryItem.DisplayFormat = sumAttr.FormatString;
-                            col.SummaryItem.SummaryType = sumAttr.SummaryType;
+                            col.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)sumAttr.SummaryType;
                             // The column footer shows the total, and the group summary repeats it
                             // per group.
                             gridView1.OptionsView.ShowFooter = true;
@@ -454,7 +454,7 @@ namespace Jalvovia.BaseBizForm
                     if (form.Execute())
                     {
                         MonthSelectDlg ctrl = form.GridView as MonthSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.MonthPeriod;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = ctrl.Year;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = ctrl.Month;
 
@@ -466,7 +466,7 @@ namespace Jalvovia.BaseBizForm
                     if (form.Execute())
                     {
                         SeasonSelectDlg ctrl = form.GridView as SeasonSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.SeasonPeriod;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = ctrl.Year;
                         (BizObject as IStatPeriod).GetStatPeriod().Season = ctrl.Season;
 
@@ -478,7 +478,7 @@ namespace Jalvovia.BaseBizForm
                     if (form.Execute())
                     {
                         YearSelectDlg ctrl = form.GridView as YearSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.YearPeriod;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = ctrl.Year;
 
                         this.Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -492,7 +492,7 @@ namespace Jalvovia.BaseBizForm
                     if (form.Execute())
                     {
                         MonthSelectDlg ctrl = form.GridView as MonthSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Undefined ;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonthsPeriod ;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = 2000;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = 1;
                         (BizObject as IStatPeriod).GetStatPeriod().EndYear = ctrl.Year;
@@ -509,7 +509,7 @@ namespace Jalvovia.BaseBizForm
                     ps.EndDate = (DateTime)(BizObject as IStatPeriod).GetStatPeriod().EndDate;
                     if (ps.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Fixed;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSelfDefine;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginDate = ps.StartDate;
                         (BizObject as IStatPeriod).GetStatPeriod().EndDate = ps.EndDate;
 

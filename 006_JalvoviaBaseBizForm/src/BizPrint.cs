@@ -6,6 +6,7 @@ using System.IO;
 
 using Jalvovia.Platform;
 using Jalvovia.Core;
+using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;
 using Jalvovia.BaseBizForm.Interface;
 

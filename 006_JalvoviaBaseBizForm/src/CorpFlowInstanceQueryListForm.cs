@@ -22,7 +22,6 @@ namespace Jalvovia.BaseBizForm
     using Jalvovia.Core;
     using Jalvovia.Core.Interface;
     using Csla;
-    using Jalvovia.Core.PropertyAttribute;
     using Jalvovia.Platform.Security;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
@@ -134,7 +133,7 @@ namespace Jalvovia.BaseBizForm
                 contMenu = new ContextMenuStrip();
                 grid_Edit.ContextMenuStrip = contMenu;
             }
-            contMenu.ImageList = barManager1.Images;
+            contMenu.ImageList = barManager1.Images as ImageList;
             System.Windows.Forms.ToolStripMenuItem tsm;
             // Each always-visible toolbar item in bar4 is mirrored as a context-menu entry with
             // the same Name. That shared Name is how the Opening and click handlers find the

@@ -21,7 +21,7 @@ namespace Jalvovia.BaseBizForm
         /// <summary>
         ///   服务列表
         /// </summary>
-        protected List<IFormService> ServiceList;
+        protected List<IFormService> ServiceList = new List<IFormService>();
         #region 
         /// <summary>
         ///   添加窗口部件
@@ -98,6 +98,14 @@ namespace Jalvovia.BaseBizForm
             base.ApplyEdit();
         }
         #endregion
+
+        /// <summary>
+        /// 按窗体的打印模板(Report\窗体类型名.repx)预览单据数据
+        /// </summary>
+        protected virtual bool DoPrintTemp()
+        {
+            return new BizPrint(this).Preview();
+        }
 
         #region 别实现的接口方法
         /// <summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using System.Collections.Generic;
-using Jalvovia.PlatformFun.PlatformFuncFun.PF;
 using Jalvovia.Core;
 using Jalvovia.BaseForm;
 using DevExpress.XtraTreeList.Columns;

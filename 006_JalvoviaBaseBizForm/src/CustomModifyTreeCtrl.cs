@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
-using Jalvovia.PlatformFun.PlatformFuncFun.PF;
 using System.Reflection;
 using Jalvovia.Core;
 using Jalvovia.BaseForm;

@@ -4,7 +4,6 @@ using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using System.Windows.Forms;
 using Jalvovia.BaseForm;
-using Jalvovia.DlgWin;
 using DevExpress.XtraGrid.Views.Base;
 namespace Jalvovia.BaseBizForm
 {
@@ -236,7 +235,7 @@ namespace Jalvovia.BaseBizForm
                     if (attribute is PivotAreaAttribute)
                     {
                         DevExpress.XtraPivotGrid.PivotGridField pivoField = new DevExpress.XtraPivotGrid.PivotGridField();
-                        pivoField.Area = (attribute as PivotAreaAttribute).PrvotAreaType;
+                        pivoField.Area = (DevExpress.XtraPivotGrid.PivotArea)(attribute as PivotAreaAttribute).PrvotAreaType;
                         pivoField.AreaIndex = (attribute as PivotAreaAttribute).Index;
                         pivoField.Name ="pivo"+ PropertyInfo.Name;
                         pivoField.FieldName = PropertyInfo.Name;

@@ -193,7 +193,7 @@ namespace Jalvovia.BaseBizForm
                     if (floatForm.Execute())
                     {
                         MonthSelectDlg ddt = floatForm.GridView as MonthSelectDlg;
-                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.OneMonth;
+                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = ddt.Year;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginMonth = ddt.Month;
                         this.Edit_Month.Text = (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;
@@ -207,7 +207,7 @@ namespace Jalvovia.BaseBizForm
                     if (floatForm.Execute())
                     {
                         Jalvovia.Dlg.SeasonSelectDlg ddt = floatForm.GridView as Jalvovia.Dlg.SeasonSelectDlg;
-                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Season;
+                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = ddt.Year;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().Season = ddt.Season;
                         this.Edit_Month.Text = (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;
@@ -221,7 +221,7 @@ namespace Jalvovia.BaseBizForm
                     if (floatForm.Execute())
                     {
                         Jalvovia.Dlg.YearSelectDlg ddt = floatForm.GridView as Jalvovia.Dlg.YearSelectDlg;
-                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.OneYear;
+                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = ddt.Year;
                         this.Edit_Month.Text = (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;
                     }
@@ -234,7 +234,7 @@ namespace Jalvovia.BaseBizForm
                     if (floatForm.Execute())
                     {
                         MonthSelectDlg ddt = floatForm.GridView as MonthSelectDlg;
-                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.InitToCurrMonth;
+                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonthsPeriod;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = 2000;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginMonth = 1;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndYear = ddt.Year;
@@ -252,7 +252,7 @@ namespace Jalvovia.BaseBizForm
                     PeriodForm.EndDate = (DateTime)(BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndDate;
                     if (PeriodForm.ShowDialog() == DialogResult.OK)
                     {
-                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Free;
+                        (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSelfDefine;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginDate = PeriodForm.StartDate;
                         (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndDate = PeriodForm.EndDate;
                         this.Edit_Month.Text = (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;
@@ -304,8 +304,8 @@ namespace Jalvovia.BaseBizForm
                 // The tooltip is rebuilt on every hover. Any failure, such as the date casts to
                 // string, leaves the previous tooltip in place because the exception is swallowed.
                 Edit_Month.ToolTip = (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName + "时间段:" +
-                    (string)(BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginDate + "至" +
-                    (string)(BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndDate;
+                    (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginDate + "至" +
+                    (BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndDate;
             }
             catch (Exception)
             {

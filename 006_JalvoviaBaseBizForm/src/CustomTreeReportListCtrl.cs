@@ -364,7 +364,7 @@ namespace Jalvovia.BaseBizForm
                     if (f.Execute())
                     {
                         MonthSelectDlg o = (MonthSelectDlg)f.GridView;
-                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Month;
+                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = o.Year;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginMonth = o.Month;
                         this.Edit_Month.Text = (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;
@@ -376,7 +376,7 @@ namespace Jalvovia.BaseBizForm
                     if (f1.Execute())
                     {
                         SeasonSelectDlg seasonDlg = (SeasonSelectDlg)f1.GridView;
-                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Season;
+                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = seasonDlg.Year;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().Season = seasonDlg.Season;
                         this.Edit_Month.Text = (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;
@@ -388,7 +388,7 @@ namespace Jalvovia.BaseBizForm
                     if (f2.Execute())
                     {
                         YearSelectDlg yearDlg = (YearSelectDlg)f2.GridView;
-                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Year;
+                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = yearDlg.Year;
                         this.Edit_Month.Text = (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;
                     }
@@ -401,7 +401,7 @@ namespace Jalvovia.BaseBizForm
                     if (f3.Execute())
                     {
                         MonthSelectDlg endMonthDlg = (MonthSelectDlg)f3.GridView;
-                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Open;
+                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonthsPeriod;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginYear = 2000;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginMonth = 1;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndYear = endMonthDlg.Year;
@@ -418,7 +418,7 @@ namespace Jalvovia.BaseBizForm
 
                     if (periodForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Period;
+                        (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSelfDefine;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().BeginDate = (SmartDate)periodForm.StartDate;
                         (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndDate = (SmartDate)periodForm.EndDate;
                         this.Edit_Month.Text = (this.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().DisplayName;

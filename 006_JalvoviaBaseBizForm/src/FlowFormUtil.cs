@@ -1,5 +1,6 @@
 using System;
 using Jalvovia.Core;
+using Jalvovia.BaseForm;
 using System.Windows.Forms;
 using Jalvovia.Platform;
 using System.Reflection;

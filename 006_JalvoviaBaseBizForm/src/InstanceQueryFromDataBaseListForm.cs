@@ -4,7 +4,6 @@ using Jalvovia.Core;
 using Csla;
 using Jalvovia.BaseForm;
 using Jalvovia.Core.Interface;
-using Jalvovia.BaseForm.Edit;
 using System.IO;
 using Jalvovia.Platform;
 using Jalvovia.Platform.Security;
@@ -153,7 +152,7 @@ namespace Jalvovia.BaseBizForm
         #endregion
 
         public BaseInstanceQueryListCtrl Ctrl;
-        protected SelectPrjDlg.SelectBuildingPrjControl BuildingPrjControl;   
+        protected Dlg.SelectPrjDlg.SelectBuildingPrjControl BuildingPrjControl;   
         #region 重载函数
         public override bool InitForm()
         {
@@ -180,7 +179,7 @@ namespace Jalvovia.BaseBizForm
             bool blnOk = this.SelectDept();
             if (blnOk)
             {
-                BuildingPrjControl = new SelectPrjDlg.SelectBuildingPrjControl(Context.CurrDeptInfo.Id);
+                BuildingPrjControl = new Dlg.SelectPrjDlg.SelectBuildingPrjControl(Context.CurrDeptInfo.Id);
                 BuildingPrjControl.OnTreeFocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(BuildingPrjFocusedNodeChanged);
                 BuildingPrjControl.Parent = splitContainerEx1.Panel1;
                 BuildingPrjControl.Dock = DockStyle.Fill;

@@ -6,6 +6,7 @@ using Csla;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
 using Jalvovia.Core;
 using Jalvovia.Platform;
 

@@ -181,7 +181,7 @@ namespace Jalvovia.BaseBizForm
                 contextMenuStrip = new ContextMenuStrip();
                 grid_Edit.ContextMenuStrip = contextMenuStrip;
             }
-            contextMenuStrip.ImageList = this.barManager1.Images;
+            contextMenuStrip.ImageList = this.barManager1.Images as ImageList;
             foreach (DevExpress.XtraBars.LinkPersistInfo link in bar4.LinksPersistInfo)
             {
                 if (link.Item.Visibility == DevExpress.XtraBars.BarItemVisibility.Always)

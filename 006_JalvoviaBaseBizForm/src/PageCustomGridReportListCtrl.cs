@@ -191,7 +191,7 @@ namespace Jalvovia.BaseBizForm
                         if (Attribute.GetCustomAttributes(p, typeof(SummaryAttribute)).GetLength(0) == 1)
                         {
                             SummaryAttribute attr2 = (SummaryAttribute)Attribute.GetCustomAttribute(p, typeof(SummaryAttribute));
-                            GridGroupSummaryItem sumItem = new GridGroupSummaryItem(attr2.SummaryType, p.Name, column, attr2.FormatString);
+                            GridGroupSummaryItem sumItem = new GridGroupSummaryItem((DevExpress.Data.SummaryItemType)attr2.SummaryType, p.Name, column, attr2.FormatString);
                             this.gridView1.GroupSummary.Add(sumItem);
 
                             this.gridView1.OptionsView.ShowGroupedColumns = true;
@@ -200,7 +200,7 @@ namespace Jalvovia.BaseBizForm
                             //设置显示格式
                             column.SummaryItem.DisplayFormat = attr2.FormatString;
                             //设置汇总方式
-                            column.SummaryItem.SummaryType = attr2.SummaryType;
+                            column.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)attr2.SummaryType;
                             //显示Footer区域
                             this.gridView1.OptionsView.ShowFooter = true;
                         }
@@ -290,7 +290,7 @@ namespace Jalvovia.BaseBizForm
                     {
                         MonthSelectDlg m = f.GridView as MonthSelectDlg;
 
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.ByMonth;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = m.Year;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = m.Month;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -303,7 +303,7 @@ namespace Jalvovia.BaseBizForm
                     {
                         SeasonSelectDlg m = f.GridView as SeasonSelectDlg;
 
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.ByQuarter;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = m.Year;
                         (BizObject as IStatPeriod).GetStatPeriod().Season = m.Season;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -317,7 +317,7 @@ namespace Jalvovia.BaseBizForm
                     {
                         YearSelectDlg m = f.GridView as YearSelectDlg;
 
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.ByYear;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = m.Year;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
                     }
@@ -330,7 +330,7 @@ namespace Jalvovia.BaseBizForm
                     {
                         MonthSelectDlg m = f.GridView as MonthSelectDlg;
 
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.ByMonthToDate;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonthsPeriod;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = 2000;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = 1;
                         (BizObject as IStatPeriod).GetStatPeriod().EndYear = m.Year;
@@ -345,7 +345,7 @@ namespace Jalvovia.BaseBizForm
                     form.EndDate = (DateTime)(BizObject as IStatPeriod).GetStatPeriod().EndDate;
                     if (form.ShowDialog() == DialogResult.OK)
                     {
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.ByDiyPeriod;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSelfDefine;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginDate = form.StartDate;
                         (BizObject as IStatPeriod).GetStatPeriod().EndDate = form.EndDate;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -413,7 +413,7 @@ namespace Jalvovia.BaseBizForm
             {
                 // The tooltip shows the period name with its begin and end dates. Any exception is
                 // ignored, so the tooltip is simply left unchanged.
-                Edit_Month.ToolTip = (BizObject as IStatPeriod).GetStatPeriod().DisplayName + "时间段:" + (string)((BizObject as IStatPeriod).GetStatPeriod().BeginDate) + "至" + (string)((BizObject as IStatPeriod).GetStatPeriod().EndDate);
+                Edit_Month.ToolTip = (BizObject as IStatPeriod).GetStatPeriod().DisplayName + "时间段:" + ((BizObject as IStatPeriod).GetStatPeriod().BeginDate) + "至" + ((BizObject as IStatPeriod).GetStatPeriod().EndDate);
             }
             catch (Exception)
             { 

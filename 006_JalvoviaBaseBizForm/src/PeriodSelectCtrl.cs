@@ -52,7 +52,7 @@ namespace Jalvovia.BaseBizForm
                 // throws.
                 if (value.Length == 1 && value.Contains(2))
                 {
-                    (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.ByYear;
+                    (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spYear;
                     (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = DateTime.Now.Year;
                     this.Edit_Month.Text = (this.BizObject as IStatPeriod).GetStatPeriod().DisplayName;
                 }
@@ -60,7 +60,7 @@ namespace Jalvovia.BaseBizForm
                 // through the current month.
                 if (value.Length == 1 && value.Contains(3))
                 {
-                    (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.ByTimeRange;
+                    (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spMonthsPeriod;
                     (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = 2000;
                     (this.BizObject as IStatPeriod).GetStatPeriod().BeginMonth = 1;
                     (this.BizObject as IStatPeriod).GetStatPeriod().EndYear = DateTime.Now.Year;
@@ -158,7 +158,7 @@ namespace Jalvovia.BaseBizForm
                     if (ff.Execute())
                     {
                         MonthSelectDlg ms = ff.GridView as MonthSelectDlg;
-                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.ByMonth;
+                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spMonth;
                         (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = ms.Year;
                         (this.BizObject as IStatPeriod).GetStatPeriod().BeginMonth = ms.Month;
                         Edit_Month.Text = (this.BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -170,7 +170,7 @@ namespace Jalvovia.BaseBizForm
                     if (ff2.Execute())
                     {
                         SeasonSelectDlg ms2 = ff2.GridView as SeasonSelectDlg;
-                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.ByQuarter;
+                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spSeason;
                         (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = ms2.Year;
                         (this.BizObject as IStatPeriod).GetStatPeriod().Season = ms2.Season;
                         Edit_Month.Text = (this.BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -181,7 +181,7 @@ namespace Jalvovia.BaseBizForm
                     if (ff3.Execute())
                     {
                         YearSelectDlg ms3 = ff3.GridView as YearSelectDlg;
-                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.ByYear;
+                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spYear;
                         (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = ms3.Year;
                         Edit_Month.Text = (this.BizObject as IStatPeriod).GetStatPeriod().DisplayName;
                     }
@@ -194,7 +194,7 @@ namespace Jalvovia.BaseBizForm
                     {
                         MonthSelectDlg ms = ff4.GridView as MonthSelectDlg;
                         //开工至今
-                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.ByTimeRange;
+                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spMonthsPeriod;
                         (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = 2000;
                         (this.BizObject as IStatPeriod).GetStatPeriod().BeginMonth = 1;
                         (this.BizObject as IStatPeriod).GetStatPeriod().EndYear = ms.Year;
@@ -210,7 +210,7 @@ namespace Jalvovia.BaseBizForm
                     psf.EndDate = (DateTime)(this.BizObject as IStatPeriod).GetStatPeriod().EndDate;
                     if (psf.ShowDialog() == DialogResult.OK)
                     {
-                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.ByDateRange;
+                        (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spSelfDefine;
                         (this.BizObject as IStatPeriod).GetStatPeriod().BeginDate = (SmartDate)psf.StartDate;
                         (this.BizObject as IStatPeriod).GetStatPeriod().EndDate = (SmartDate)psf.EndDate;
                         Edit_Month.Text = (this.BizObject as IStatPeriod).GetStatPeriod().DisplayName;

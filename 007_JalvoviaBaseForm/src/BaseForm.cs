@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using Jalvovia.Core.Interface;
 
 namespace Jalvovia.BaseForm
 {
@@ -15,7 +16,7 @@ namespace Jalvovia.BaseForm
         /// E_NOINTERFACE.
         /// </summary>
         private const string _IID_IDispatch = "{00020400-0000-0000-C000-000000000046}";
-        private const string _IID_IDispatchEx = "{a6ef9860-c720-11d0-9337-00a0c90dcaa9}";
+        private const string _IID_IDispatchEx = "{A6EF9860-C720-11D0-9337-00A0C90DCAA9}";
         private const string _IID_IPersistStorage = "{0000010A-0000-0000-C000-000000000046}";
         private const string _IID_IPersistStream = "{00000109-0000-0000-C000-000000000046}";
         private const string _IID_IPersistPropertyBag = "{37D84F60-42CB-11CE-8135-00AA004BB851}";
@@ -147,7 +148,7 @@ namespace Jalvovia.BaseForm
         public int GetInterfaceSafetyOptions(ref Guid riid, ref int pdwSupportedOptions, ref int pdwEnabledOptions)
         {
             int hr = E_FAIL;
-            string riidstr = riid.ToString("B");
+            string riidstr = riid.ToString("B").ToUpperInvariant();
 
             // Supported options are reported even when the result is E_NOINTERFACE.
             pdwSupportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
@@ -199,7 +200,7 @@ namespace Jalvovia.BaseForm
         public int SetInterfaceSafetyOptions(ref Guid riid, int dwOptionSetMask, int dwEnabledOptions)
         {
             int hr = E_FAIL;
-            string riidstr = riid.ToString("B");
+            string riidstr = riid.ToString("B").ToUpperInvariant();
 
             switch (riidstr)
             {

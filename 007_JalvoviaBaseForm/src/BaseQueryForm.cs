@@ -8,6 +8,7 @@ using Jalvovia.Platform;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;
+using SelectPrjDlg = Jalvovia.Dlg.SelectPrjDlg;
 
 namespace Jalvovia.BaseForm
 {

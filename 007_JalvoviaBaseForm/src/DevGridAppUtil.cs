@@ -134,12 +134,12 @@ namespace Jalvovia.BaseForm
                             SummaryAttribute SAttr = (SummaryAttribute)Attribute.GetCustomAttribute(Info, typeof(SummaryAttribute));
                             // The group summary is attached to the column, so it is shown under
                             // that column in group rows.
-                            GridGroupSummaryItem item1 = new DevExpress.XtraGrid.GridGroupSummaryItem(SAttr.SummaryType, Info.Name, col, SAttr.FormatString);
+                            GridGroupSummaryItem item1 = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)SAttr.SummaryType, Info.Name, col, SAttr.FormatString);
                             gridView1.GroupSummary.Add(item1);
                             gridView1.OptionsView.ShowGroupedColumns = true;
                             col.SummaryItem.FieldName = col.FieldName;
                             col.SummaryItem.DisplayFormat = SAttr.FormatString;
-                            col.SummaryItem.SummaryType = SAttr.SummaryType;
+                            col.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)SAttr.SummaryType;
                             gridView1.OptionsView.ShowFooter = true;
                         }
                     }
@@ -176,12 +176,12 @@ namespace Jalvovia.BaseForm
                         if (Attribute.GetCustomAttributes(Info, typeof(SummaryAttribute)).GetLength(0) == 1)
                         {
                             SummaryAttribute SAttr = (SummaryAttribute)Attribute.GetCustomAttribute(Info, typeof(SummaryAttribute));
-                            GridGroupSummaryItem item1 = new DevExpress.XtraGrid.GridGroupSummaryItem(SAttr.SummaryType, Info.Name, null, SAttr.FormatString);
+                            GridGroupSummaryItem item1 = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)SAttr.SummaryType, Info.Name, null, SAttr.FormatString);
                             gridView1.GroupSummary.Add(item1);
                             gridView1.OptionsView.ShowGroupedColumns = true;
                             col.SummaryItem.FieldName = col.FieldName;
                             col.SummaryItem.DisplayFormat = SAttr.FormatString;
-                            col.SummaryItem.SummaryType = SAttr.SummaryType;
+                            col.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)SAttr.SummaryType;
                             gridView1.OptionsView.ShowFooter = true;
                         }
                     }

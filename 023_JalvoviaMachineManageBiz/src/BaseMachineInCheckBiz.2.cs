@@ -1,13 +1,11 @@
 using System;
 using Jalvovia.Core;
-using Jalvovia.Core.DataSerializing;
-using Jalvovia.Core.Services;
 
 using Csla;
 
-using Jalvovia.Select;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.MachineManageBiz
 {

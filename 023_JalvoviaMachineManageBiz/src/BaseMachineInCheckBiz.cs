@@ -186,6 +186,32 @@ namespace Jalvovia.MachineManageBiz
         }
        
 
+        /// <summary>
+        /// 其他费用子表，由派生类提供；子表变化时调用 OnSubListChanged
+        /// </summary>
+        public OtherMoneyInfoListBiz SubList
+        {
+            get
+            {
+                OtherMoneyInfoListBiz list = GetSublistProperty();
+                if (list != null)
+                {
+                    list.ListChanged -= OnSubListChanged;
+                    list.ListChanged += OnSubListChanged;
+                }
+                return list;
+            }
+        }
+
+        protected virtual OtherMoneyInfoListBiz GetSublistProperty()
+        {
+            return null;
+        }
+
+        protected virtual void OnSubListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+        }
+
         protected override string GetDefaultInstanceName()
         {
             return FunName + "[" + MatName + "]";

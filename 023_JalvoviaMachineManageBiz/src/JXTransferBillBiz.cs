@@ -9,8 +9,8 @@ using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
-using Jalvovia.Core.DataCommon;
 
 namespace Jalvovia.MachineManageBiz
 {
@@ -71,6 +71,7 @@ namespace Jalvovia.MachineManageBiz
             }
         }
         JXTransferInfoListBiz _SubList = new JXTransferInfoListBiz(); //租赁子表
+        public JXTransferInfoListBiz SubList { get { return _SubList; } }
         protected override void SaveToDb()
         {   
             // As in the other bills, only a commit action writes anything to the database.

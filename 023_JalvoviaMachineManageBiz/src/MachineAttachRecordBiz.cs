@@ -2,9 +2,9 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using Jalvovia.Core;
-using Jalvovia.Business.Tools;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data;
 
 using System.ComponentModel.DataAnnotations;
@@ -22,6 +22,9 @@ namespace Jalvovia.MachineManageBiz
         private MachineInfoList _SubList1 = new MachineInfoList();
         private MachineInfoList _SubList2 = new MachineInfoList();
         private MachineInfoList _SubList3 = new MachineInfoList();
+        public MachineInfoList SubList1 { get { return _SubList1; } }
+        public MachineInfoList SubList2 { get { return _SubList2; } }
+        public MachineInfoList SubList3 { get { return _SubList3; } }
         #endregion 
 
 

@@ -7,14 +7,15 @@ using Csla.Data;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
-using Jalvovia.Core.DataCommon;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.MachineManageBiz
 {
     [Serializable]
     public partial class MachineDangerItemCheckBiz : BaseMachineBillBiz<MachineDangerItemCheckBiz>
     {
         MachineDangerInfoList _SubList = new MachineDangerInfoList(); //机械隐患子表信息记录
+        public MachineDangerInfoList SubList { get { return _SubList; } }
         
      
        

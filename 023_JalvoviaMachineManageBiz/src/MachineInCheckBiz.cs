@@ -1,16 +1,14 @@
 using System;
 using System.Linq;
 using Jalvovia.Core;
-using Jalvovia.Core.DataSerializing;
-using Jalvovia.Core.Services;
 
 using Csla;
 
-using Jalvovia.Select;
 using System.ComponentModel;
 using Csla.Core;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.MachineManageBiz
 {

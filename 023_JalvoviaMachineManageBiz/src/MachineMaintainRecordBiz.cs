@@ -4,11 +4,10 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Jalvovia.Core;
 using Csla;
-using Jalvovia.Biz;
 using Jalvovia.BizSelect;
-using Jalvovia.Utility.Util;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.MachineManageBiz
 {
     /// <summary>
@@ -198,6 +197,7 @@ namespace Jalvovia.MachineManageBiz
 
 
         private MachineInfoList _SubList = new MachineInfoList();
+        public MachineInfoList SubList { get { return _SubList; } }
 
         #endregion
         #region 业务规则

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Jalvovia.Core;
 
 namespace Jalvovia.MachineManageBiz
@@ -17,6 +18,7 @@ namespace Jalvovia.MachineManageBiz
        /// item's equipment to the receiving unit.
        /// </summary>
        private SYEquipmentTransferInfoListBiz _SubList = new SYEquipmentTransferInfoListBiz();
+       public SYEquipmentTransferInfoListBiz SubList { get { return _SubList; } }
        #endregion
 
        #region 属性

@@ -6,11 +6,21 @@ namespace Jalvovia.Dlg
     /// <summary>
     /// 单选列表：只选一行，可在上方显示一个过滤输入框
     /// </summary>
-    public class BaseSingleSelectDlg<T, C> : SimpleSelectDlg<T, C>
+    public class BaseSingleSelectDlg<T, C> : SimpleSelectDlg<T, C>, Jalvovia.Core.Interface.ISelect<C>
         where T : Csla.ReadOnlyListBase<T, C>
     {
         private Panel panelFilter;
         private TextBox txtFilter;
+
+        public BaseSingleSelectDlg(T list)
+            : this(list, false)
+        {
+        }
+
+        C Jalvovia.Core.Interface.ISelect<C>.Current
+        {
+            get { return (C)Current; }
+        }
 
         public BaseSingleSelectDlg(T list, bool ifshowpanel)
             : base(list)

@@ -89,7 +89,7 @@ namespace Jalvovia.Dlg
         /// <summary>
         /// 按列表和焦点节点设置右键菜单、工具栏的可用状态
         /// </summary>
-        protected virtual void SetContextMenuState()
+        public virtual bool SetContextMenuState()
         {
             bool hasList = _list != null;
             bool hasNode = hasList && treeList1.FocusedNode != null;
@@ -105,6 +105,7 @@ namespace Jalvovia.Dlg
                 barBtnRenameClass.Enabled = tMenuRename.Enabled;
                 barBtnDelClass.Enabled = tMenuDeleteDir.Enabled;
             }
+            return true;
         }
 
         private void SaveAndRebind()

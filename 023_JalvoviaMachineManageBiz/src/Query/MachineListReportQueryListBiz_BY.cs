@@ -6,9 +6,9 @@ using Jalvovia.Core;
 using Jalvovia.BizSelect;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 using Csla.Data;
-using Csla.Serialization;
 
 
 namespace Jalvovia.MachineManageBiz.Query

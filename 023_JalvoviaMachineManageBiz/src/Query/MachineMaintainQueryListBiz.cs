@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using Csla.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using Csla;
 using System.Data;
 using System.Data.Common;

@@ -2,6 +2,7 @@ using System;
 using Csla;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using System.Data.Common;
 namespace Jalvovia.MachineManageBiz.Query
 {

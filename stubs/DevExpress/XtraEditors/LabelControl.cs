@@ -71,7 +71,9 @@ namespace DevExpress.XtraEditors
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            if (autoSizeMode == LabelAutoSizeMode.Vertical) BeginInvoke((MethodInvoker)UpdateVerticalSize);
+            // Before the label has a window there is nothing to post to: fit it now.
+            if (autoSizeMode == LabelAutoSizeMode.Vertical && IsHandleCreated) BeginInvoke((MethodInvoker)UpdateVerticalSize);
+            else UpdateVerticalSize();
         }
     }
 }

@@ -109,6 +109,8 @@ namespace DevExpress.XtraTreeList
 
         public void UpdateRows(int count)
         {
+            // Mono's DataGridView takes no rows before it has a column; the rows come with the columns.
+            if (ColumnCount == 0) count = 0;
             syncing = true;
             try
             {

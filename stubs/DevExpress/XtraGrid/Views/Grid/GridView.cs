@@ -69,7 +69,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public string LevelName { get; set; }
         public string ChildGridLevelName { get; set; }
-        public int GroupCount { get { return 0; } }
+        public int GroupCount { get; set; }
         public int TopRowIndex { get; set; }
 
         public event RowCellCustomDrawEventHandler CustomDrawCell;

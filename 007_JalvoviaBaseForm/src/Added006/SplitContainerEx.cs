@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Jalvovia.BaseForm
+{
+    /// <summary>
+    /// 左右分栏容器
+    /// </summary>
+    public class SplitContainerEx : SplitContainer
+    {
+    }
+}

@@ -1,0 +1,37 @@
+//------------------------------------------------------------------------------
+// Strongly typed access to the images in Resources.resx (blank placeholders: the images did not come
+// with the source).
+//------------------------------------------------------------------------------
+
+namespace Jalvovia.BaseForm.Properties
+{
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("Jalvovia.BaseForm.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static global::System.Drawing.Bitmap 附件
+        {
+            get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("附件", resourceCulture))); }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+-- 006_JalvoviaBaseBizForm: what the screens of Jalvovia.BaseBizForm read.
+-- They add no table or procedure of their own; everything they read is defined by other db files:
+--   instance lists (InstanceQueryListForm, CorpInstanceQueryListForm and its relatives, BaseInstanceQueryListCtrl with
+--   Core's AllInstanceQueryListBiz(Ex) and AllInstanceModifyListBiz(Ex)), the flow forms' saved data (XmlPack,
+--   BaseInstanceBiz) and the commit state (UpdatePackDataStateCommand): PSYS_User_Data (db/012_JalvoviaCore.sql);
+--   the paged list (PageCorpFlowInstanceQueryListForm): procedure ST_SqlPageQueryList (012);
+--   attachments (FilesForm, FilesFormEx): psys_user_Accessory, psys_user_AccessorySegment (012);
+--   the project and department trees (SelectBuildingPrjControl, SelectBuildingPrjAndDeptControl, SelectDept):
+--   usys_dept, PSYS_PrjInfo, V_CON_Dept (012) and ST_GetSelectDepts, ST_GetSelectDeptsEx (db/029_JalvoviaPlatform.sql);
+--   the function that a list opens (Function.GetById, PubUtil.CreateReflectIActionForm) and what the user may do
+--   with it: T_E_Sys_FunNode, ST_GetFunNodeLimited (029).
+-- A screen of this part joins the program through the function rows of the module that uses it (its DllName and
+-- ClassName name the list form, its TransferId the flow form the list opens).

@@ -1,0 +1,2 @@
+-- 007_JalvoviaBaseForm: the form base classes read attachments (db/012_JalvoviaCore.sql) and the function rights
+-- (ST_GetFunNodeLimited, db/029_JalvoviaPlatform.sql); this part has no tables of its own.
