@@ -32,6 +32,15 @@ namespace DrareVik
         private DevExpress.XtraBars.BarButtonItem Update_barButtonItem;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup Login_ribbonPageGroup;
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

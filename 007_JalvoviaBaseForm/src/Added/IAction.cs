@@ -16,5 +16,7 @@ namespace Jalvovia.BaseForm
         bool Modify(string Id, IWin32Window pForm);
 
         bool Delete(string Id);
+
+        bool LoadInstance(string Id);
     }
 }

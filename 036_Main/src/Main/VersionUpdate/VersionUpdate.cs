@@ -2,16 +2,11 @@ using System;
 using System.Text;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using DR = Jalvovia.Framework.DataRow;
-using DA = Jalvovia.Framework.DataAccess;
-using CP = Jalvovia.GLib.Common.Para;
-using FS = Jalvovia.GLib.Common.GlobalVariable;
 using System.Configuration;
 using System.Net;
 using System.IO;
 using Jalvovia.BaseForm;
 using System.Linq;
-using Jalvovia.Framework;
 using System.Windows.Forms;
 
 namespace Main.VersionUpdate
@@ -82,7 +77,7 @@ namespace Main.VersionUpdate
                 string localXmlPath = Application.StartupPath + "/Version.xml";
                 if (!File.Exists(localXmlPath))
                 {
-                    XDocument xmlDoc = new XDocument(new XDeclaration("1.0", "gb2312", "yes"),
+                    XDocument xmlDoc = new XDocument(new XDeclaration("1.0", "utf-8", "yes"),
                         new XElement("FileUpdate",
                             new XElement("Version",
                                 new XAttribute("ID", "1.0.0.0"),
@@ -361,7 +356,7 @@ namespace Main.VersionUpdate
             string tempXmlPath = tempPath + "/UpdateFilesList.xml";
             if (!File.Exists(tempXmlPath))
             {
-                XDocument xmlDoc = new XDocument(new XDeclaration("1.0", "gb2312", "yes"),
+                XDocument xmlDoc = new XDocument(new XDeclaration("1.0", "utf-8", "yes"),
                         new XElement("FileUpdate",
                             new XElement("Version",
                                 new XAttribute("ID", "1.0.0.0"),
