@@ -50,8 +50,23 @@ namespace Jalvovia.BaseBizForm
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         public static extern bool AnimateWindow(IntPtr mHandle, int mTime, int mFlags);
 
-        [DllImport("User32.Dll")]
-        public static extern bool PostMessage(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam);
+        [DllImport("User32.Dll", EntryPoint = "PostMessage")]
+        static extern bool PostMessageUser32(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam);
+
+        /// <summary>
+        /// Posts through user32 on Windows; elsewhere (Mono) through Windows Forms' own message queue.
+        /// </summary>
+        public static bool PostMessage(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                return PostMessageUser32(hWnd, msg, wParam, lParam);
+            System.Reflection.Assembly forms = typeof(System.Windows.Forms.Control).Assembly;
+            Type msgType = forms.GetType("System.Windows.Forms.Msg");
+            System.Reflection.MethodInfo post = forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
+                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+                null, new Type[] { typeof(IntPtr), msgType, typeof(IntPtr), typeof(IntPtr) }, null);
+            return (bool)post.Invoke(null, new object[] { hWnd, Enum.ToObject(msgType, (int)msg), (IntPtr)wParam, (IntPtr)lParam });
+        }
 
         [DllImport("User32.Dll")]
         public static extern bool SendMessage(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam);        

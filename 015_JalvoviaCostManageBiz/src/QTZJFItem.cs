@@ -12,6 +12,8 @@ namespace Jalvovia.CostManageBiz
     {
         private int _NO = 0;
         private string _Name = "";
+        private decimal _CostMoney = 0;
+        private string _Memo = "";
 
         [PropertyBind("序号", 50, true, 0)]
         public int NO
@@ -25,6 +27,20 @@ namespace Jalvovia.CostManageBiz
         {
             get { return _Name; }
             set { _Name = value; }
+        }
+
+        [PropertyBind("金额", 120, true, 2)]
+        public decimal CostMoney
+        {
+            get { return _CostMoney; }
+            set { if (_CostMoney != value) { _CostMoney = value; PropertyHasChanged("CostMoney"); } }
+        }
+
+        [PropertyBind("备注", 200, true, 3)]
+        public string Memo
+        {
+            get { return _Memo; }
+            set { if (_Memo != value) { _Memo = value; PropertyHasChanged("Memo"); } }
         }
     }
 }

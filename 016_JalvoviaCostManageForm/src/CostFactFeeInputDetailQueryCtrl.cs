@@ -18,7 +18,6 @@ namespace Jalvovia.CostManageForm
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
-    using DevExpress.XtraTreeList.ViewInfo;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
@@ -45,7 +44,7 @@ namespace Jalvovia.CostManageForm
                 if (clm.FieldName=="Code")
                 {
                     clm.OptionsColumn.AllowEdit = true;
-                    clm.Fixed = FixedStyle.Left;
+                    clm.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
                 }
                 // Price, amount and total are money columns shown with separators and two
                 // decimals, e.g. 12.5 as 12.50.

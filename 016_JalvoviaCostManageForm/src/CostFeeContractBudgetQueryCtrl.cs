@@ -18,7 +18,6 @@ namespace Jalvovia.CostManageForm
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
-    using DevExpress.XtraTreeList.ViewInfo;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
@@ -50,7 +49,7 @@ namespace Jalvovia.CostManageForm
                 if (clm.FieldName == "UnitName")
                 {
                     clm.OptionsColumn.AllowEdit = true;
-                    clm.Fixed = FixedStyle.Left;
+                    clm.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
                 }
                 if (clm.FieldName == "PlanMoney")
                 {

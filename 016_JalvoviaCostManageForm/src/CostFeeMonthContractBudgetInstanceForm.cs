@@ -389,7 +389,7 @@ namespace Jalvovia.CostManageForm
                 // reports itself savable.
                 btmp = (Ctrl.BizObject as CostFactFeeInputSubDetailInfoListBiz).IsSavable 
                     && !ReadOnly && 
-                    (Ctrl.BizObject as CostFactFeeInputSubDetailInfoListBiz).Period.PeriodStyle  ==  Core.PeriodStyle.Month;
+                    (Ctrl.BizObject as CostFactFeeInputSubDetailInfoListBiz).Period.PeriodStyle  ==  Core.PeriodStyle.spMonth;
                 return btmp;
             }
         }
@@ -504,7 +504,7 @@ namespace Jalvovia.CostManageForm
                 // Saving is allowed only for monthly periods on an editable form.
                 btmp = (Ctrl.BizObject as CostFactFeeInputGJDetailListBiz).IsSavable
                     && !ReadOnly &&
-                    (Ctrl.BizObject as CostFactFeeInputGJDetailListBiz).Period.PeriodStyle == Core.PeriodStyle.Month;
+                    (Ctrl.BizObject as CostFactFeeInputGJDetailListBiz).Period.PeriodStyle == Core.PeriodStyle.spMonth;
                 return btmp;
             }
         }

@@ -18,7 +18,6 @@ namespace Jalvovia.CostManageForm
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
-    using DevExpress.XtraTreeList.ViewInfo;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;

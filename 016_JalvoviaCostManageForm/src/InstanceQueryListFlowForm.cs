@@ -1,5 +1,6 @@
 using System;
 using Jalvovia.BaseBizForm;
+using Jalvovia.InstancePrjForm;
 using Jalvovia.Core;
 
 namespace Jalvovia.CostManageForm

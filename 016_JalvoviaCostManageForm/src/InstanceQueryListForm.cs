@@ -6,6 +6,7 @@ using Jalvovia.Core;
 using Jalvovia.BizSelect;
 using Jalvovia.Dlg;
 using Jalvovia.BaseBizForm;
+using Jalvovia.InstancePrjForm;
 
 namespace Jalvovia.CostManageForm
 {

@@ -1,6 +1,7 @@
 using System;
 using Jalvovia.Core;
 using Jalvovia.BaseBizForm;
+using Jalvovia.InstancePrjForm;
 
 namespace Jalvovia.CostManageForm
 {

@@ -1,6 +1,4 @@
 using Jalvovia.BaseBizForm;
-using Jalvovia.Core.Message;
-using Jalvovia.Core.Utility;
 using Jalvovia.CostManageBiz;
 using System;
 using System.Data;

@@ -6,12 +6,10 @@ using System.Windows.Forms;
 using Jalvovia.Core;
 using Jalvovia.BaseForm;
 using Jalvovia.BaseBizForm;
-using Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid;
 using Jalvovia.CostManageBiz;
-using Jalvovia.Core.Attributes;
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect;
 using Jalvovia.Core.Interface;
@@ -478,7 +476,7 @@ namespace Jalvovia.CostManageForm
         {
             // The period is a single month. Begin year and month come from the business object, so
             // a month of 0 is passed on unchanged.
-            Core.StatPeriod period = new Jalvovia.Core.StatPeriod(PeriodStyle.YearMonth, PeriodType.Month);
+            Core.StatPeriod period = new Jalvovia.Core.StatPeriod(PeriodStyle.spMonth, PeriodType.ptCalendar);
             period.BeginYear = (this.BizObject as Core.Interface.IMonth).BizYear;
             period.BeginMonth = (this.BizObject as Core.Interface.IMonth).BizMonth;
             if (Current == null) return;
@@ -694,6 +692,8 @@ namespace Jalvovia.CostManageForm
             base.Rebind();
             // The DataSource is reassigned so the subListBindingSource chain, which uses
             // DataMember "SubList", picks up the current object and its list.
+            subListBindingSource.DataMember = "";
+            subListBindingSource.DataSource = (this.BizObject as RealCostInputExBiz_SM).SubList;
             bindingSource1.DataSource = this.BizObject;
             // The tree is expanded so every cost item is visible for entry after each load.
             treeList1.ExpandAll();

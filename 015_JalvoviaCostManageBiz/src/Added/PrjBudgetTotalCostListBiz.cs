@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalvovia.CostManageBiz
+{
+    /// <summary>
+    /// 项目成本月汇总(预算成本)的汇总行
+    /// </summary>
+    [Serializable]
+    public class PrjBudgetTotalCostListBiz : BasePrjTotalCostListBiz<PrjBudgetTotalCostListBiz>
+    {
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using Jalvovia.Core;
+using Jalvovia.CostManageBiz.Query;
+using Jalvovia.CostManageBiz.Query.Item;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
+namespace Jalvovia.CostManageBiz.Query.Item
+{
+    /// <summary>
+    /// 材料明细台账：期间内材料费录入中记在该科目(Code)下的各种材料
+    /// </summary>
+    [Serializable]
+    public class MatFeeInOutQueryListByMatType : BaseSqlListQueryBiz<MatFeeInOutQueryListByMatType, MatFeeInOutQueryItem>
+    {
+        private int _Flag = 0;
+
+        public int Flag
+        {
+            get { return _Flag; }
+            set { _Flag = value; }
+        }
+
+        protected override DbCommand CreateCommand(Database db, MatFeeInOutQueryListByMatType biz)
+        {
+            DbCommand cmd = db.GetStoredProcCommand("ST_MatFeeInOutQuery");
+            db.AddInParameter(cmd, "@PrjId", DbType.String, biz.PrjId);
+            AddPeriod(db, cmd, biz.Period);
+            db.AddInParameter(cmd, "@Code", DbType.String, biz.Code);
+            return cmd;
+        }
+    }
+}

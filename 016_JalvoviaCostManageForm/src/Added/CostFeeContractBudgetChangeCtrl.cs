@@ -1,0 +1,10 @@
+namespace Jalvovia.CostManageForm
+{
+    /// <summary>
+    /// 其他外包费合同预算修订录入
+    /// </summary>
+    [System.ComponentModel.ToolboxItem(false)]
+    public class CostFeeContractBudgetChangeCtrl : CostFeeBillCtrl
+    {
+    }
+}
