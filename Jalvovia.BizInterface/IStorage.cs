@@ -1,4 +1,4 @@
-namespace Jalvovia.MatManageBiz.Interface
+namespace Jalvovia.BizInterface
 {
     /// <summary>
     /// 仓库接口

@@ -8,6 +8,7 @@ namespace Jalvovia.MatManageBiz
     /// <summary>
     /// 计划基类
     /// </summary>
+    [System.Serializable]
     public class BaseMatPlanBiz<T>:BaseInstanceBiz<T>, Jalvovia.Core.Interface.IUnitActivity where T : BaseMatPlanBiz<T>
     {
         /// <summary>

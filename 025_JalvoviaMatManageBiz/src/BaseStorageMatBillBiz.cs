@@ -1,5 +1,6 @@
 using System;
 using Jalvovia.MatManageBiz.Interface;
+using Jalvovia.BizInterface;
 
 namespace Jalvovia.MatManageBiz
 {
@@ -7,7 +8,7 @@ namespace Jalvovia.MatManageBiz
     /// 仓库材料单据基类：在材料单据上加仓库、填报部门和材料明细
     /// </summary>
     [Serializable]
-    public class BaseStorageMatBillBiz<T> : BaseMatBillBiz<T>, IStorage where T : BaseStorageMatBillBiz<T>
+    public class BaseStorageMatBillBiz<T> : BaseMatBillBiz<T>, IStorage, IStorageBillMatList where T : BaseStorageMatBillBiz<T>
     {
         private string _StorageId = "";
         private string _StorageCode = "";

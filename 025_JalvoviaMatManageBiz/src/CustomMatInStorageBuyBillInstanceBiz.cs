@@ -6,9 +6,10 @@ namespace Jalvovia.MatManageBiz
     /// 材料入库(验收、收料)单据基类
     /// </summary>
     [Serializable]
-    public class CustomMatInStorageBuyBillInstanceBiz<T> : BaseStorageMatBillBiz<T> where T : CustomMatInStorageBuyBillInstanceBiz<T>
+    public class CustomMatInStorageBuyBillInstanceBiz<T> : BaseStorageMatBillBiz<T>, Jalvovia.BizInterface.IActivity where T : CustomMatInStorageBuyBillInstanceBiz<T>
     {
         private string _CheckNo = "";
+        private string _ActivityCode = "";
         private string _ActivityId = "";
         private string _ActivityName = "";
         private int _SupplyMode = 0;
@@ -23,6 +24,12 @@ namespace Jalvovia.MatManageBiz
         {
             get { return _CheckNo; }
             set { if (_CheckNo != value) { _CheckNo = value; PropertyHasChanged("CheckNo"); } }
+        }
+
+        public string ActivityCode
+        {
+            get { return _ActivityCode; }
+            set { if (_ActivityCode != value) { _ActivityCode = value; PropertyHasChanged("ActivityCode"); } }
         }
 
         public string ActivityId

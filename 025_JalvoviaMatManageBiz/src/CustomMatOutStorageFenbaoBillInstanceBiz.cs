@@ -6,11 +6,18 @@ namespace Jalvovia.MatManageBiz
     /// 分包(供料)出库单据基类
     /// </summary>
     [Serializable]
-    public class CustomMatOutStorageFenbaoBillInstanceBiz<T> : MatOutStorageInstanceBiz<T> where T : CustomMatOutStorageFenbaoBillInstanceBiz<T>
+    public class CustomMatOutStorageFenbaoBillInstanceBiz<T> : MatOutStorageInstanceBiz<T>, Jalvovia.BizInterface.IActivity where T : CustomMatOutStorageFenbaoBillInstanceBiz<T>
     {
+        private string _ActivityCode = "";
         private string _ActivityId = "";
         private string _ProxyCode = "";
         private string _Speciality = "";
+
+        public string ActivityCode
+        {
+            get { return _ActivityCode; }
+            set { if (_ActivityCode != value) { _ActivityCode = value; PropertyHasChanged("ActivityCode"); } }
+        }
 
         public string ActivityId
         {

@@ -9,9 +9,104 @@ namespace Jalvovia.MatManageBiz
     [Serializable]
     public class MatBuyTaskItem : BaseInfoBiz<MatBuyTaskItem>
     {
+        private string _MatId = "";
+        private string _MatCode = "";
+        private string _MatName = "";
+        private string _MatType = "";
+        private string _MatUnits = "";
+        private string _MatQuality = "";
+        private decimal _Amount = 0;
+        private decimal _Price = 0;
+        private decimal _TotalPrice = 0;
+        private string _Memo = "";
+        private string _PlanId = "";
+        private string _PlanBizDate = "";
+
         public MatBuyTaskItem()
         {
             MarkAsChild();
+        }
+
+        public string MatId
+        {
+            get { return _MatId; }
+            set { if (_MatId != value) { _MatId = value; PropertyHasChanged("MatId"); } }
+        }
+
+        [PropertyBind("材料编码", 90, true, 2)]
+        public string MatCode
+        {
+            get { return _MatCode; }
+            set { if (_MatCode != value) { _MatCode = value; PropertyHasChanged("MatCode"); } }
+        }
+
+        [PropertyBind("材料名称", 120, true, 3)]
+        public string MatName
+        {
+            get { return _MatName; }
+            set { if (_MatName != value) { _MatName = value; PropertyHasChanged("MatName"); } }
+        }
+
+        [PropertyBind("规格型号", 90, true, 4)]
+        public string MatType
+        {
+            get { return _MatType; }
+            set { if (_MatType != value) { _MatType = value; PropertyHasChanged("MatType"); } }
+        }
+
+        [PropertyBind("单位", 50, true, 5)]
+        public string MatUnits
+        {
+            get { return _MatUnits; }
+            set { if (_MatUnits != value) { _MatUnits = value; PropertyHasChanged("MatUnits"); } }
+        }
+
+        [PropertyBind("材质", 70, true, 6)]
+        public string MatQuality
+        {
+            get { return _MatQuality; }
+            set { if (_MatQuality != value) { _MatQuality = value; PropertyHasChanged("MatQuality"); } }
+        }
+
+        [PropertyBind("数量", 70, true, 7)]
+        public decimal Amount
+        {
+            get { return _Amount; }
+            set { if (_Amount != value) { _Amount = value; PropertyHasChanged("Amount"); } }
+        }
+
+        [PropertyBind("单价", 70, true, 8)]
+        public decimal Price
+        {
+            get { return _Price; }
+            set { if (_Price != value) { _Price = value; PropertyHasChanged("Price"); } }
+        }
+
+        [PropertyBind("金额", 80, true, 9)]
+        public decimal TotalPrice
+        {
+            get { return _TotalPrice; }
+            set { if (_TotalPrice != value) { _TotalPrice = value; PropertyHasChanged("TotalPrice"); } }
+        }
+
+        [PropertyBind("备注", 120, true, 10)]
+        public string Memo
+        {
+            get { return _Memo; }
+            set { if (_Memo != value) { _Memo = value; PropertyHasChanged("Memo"); } }
+        }
+
+        public string PlanId
+        {
+            get { return _PlanId; }
+            set { if (_PlanId != value) { _PlanId = value; PropertyHasChanged("PlanId"); } }
+        }
+
+        [PropertyBind("计划日期", 80, true, 12)]
+        public string PlanBizDate
+        {
+            get { return _PlanBizDate; }
+            set { if (_PlanBizDate != value) { _PlanBizDate = value; PropertyHasChanged("PlanBizDate"); } }
         }
     }
 }

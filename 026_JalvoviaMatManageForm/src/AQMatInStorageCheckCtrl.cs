@@ -11,8 +11,6 @@ using Jalvovia.MatManageBiz.Interface;
 using Jalvovia.BizInterface;
 using Jalvovia.Dlg;
 using Jalvovia.MatManageForm.Dlg;
-using Jalvovia.Dlg.UtilDlg;
-using Jalvovia.Utility;
 
 namespace Jalvovia.MatManageForm
 {
@@ -104,7 +102,7 @@ namespace Jalvovia.MatManageForm
                         {
                             Jalvovia.BizSelect.Contract.ContractInfo item = selectLog.GridView
                                     as Jalvovia.Dlg.Contract.SelectCGContractDlg
-                                        == null ? null : (selectLog.GridView as
+                                        == null ? null : (Jalvovia.BizSelect.Contract.ContractInfo)(selectLog.GridView as
                                     Jalvovia.Dlg.Contract.SelectCGContractDlg).Current;
                             (this.BizObject as IContract).ContractId = item.Id;
                             (this.BizObject as IContract).ContractCode = item.Code;
@@ -176,7 +174,7 @@ namespace Jalvovia.MatManageForm
             {
                 MatStorgeItem item = selectLog.GridView
                         as Jalvovia.MatManageForm.Dlg.SelectStorageDlg
-                            == null ? null : (selectLog.GridView as Jalvovia.MatManageForm.Dlg.SelectStorageDlg).Current;
+                            == null ? null : (MatStorgeItem)(selectLog.GridView as Jalvovia.MatManageForm.Dlg.SelectStorageDlg).Current;
                 (this.BizObject as IStorage).StorageId = item.Id;
                 (this.BizObject as IStorage).StorageCode = item.Code;
                 (this.BizObject as IStorage).StorageName = item.Name;
@@ -221,7 +219,7 @@ namespace Jalvovia.MatManageForm
                 // The material comes from the project's weekly plan rows.
                 Jalvovia.MatManageBiz.WELNOVEL.MatWeekPlanDetailItem item = selectLog.GridView
                         as Jalvovia.MatManageForm.Dlg.SelectMatFromWeekPlanDlg
-                            == null ? null : (selectLog.GridView as Jalvovia.MatManageForm.Dlg.SelectMatFromWeekPlanDlg).Current;
+                            == null ? null : (Jalvovia.MatManageBiz.WELNOVEL.MatWeekPlanDetailItem)(selectLog.GridView as Jalvovia.MatManageForm.Dlg.SelectMatFromWeekPlanDlg).Current;
 
                 StorageBillMatItem mat = new StorageBillMatItem();
 

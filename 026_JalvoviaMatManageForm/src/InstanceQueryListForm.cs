@@ -15,17 +15,12 @@ using Csla;
 
 
 using Jalvovia.Platform;
-using Jalvovia.Platform.Data;
-using Jalvovia.Platform.Data.Biz;
 using Jalvovia.Platform.Security;
-using Jalvovia.Platform.Params;
 using Jalvovia.Core;
-using Jalvovia.Pager;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseBiz;
-using Jalvovia.BaseForm.Common;
 using Jalvovia.Dlg;
+using Jalvovia.InstancePrjForm;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace Jalvovia.MatManageForm
@@ -57,8 +52,8 @@ namespace Jalvovia.MatManageForm
 					dlg.axInstacneActiveX1.PrjName = Context.CurrPrjInfo.Name;
 					dlg.axInstacneActiveX1.CanModify = false;
 
-					dlg.axInstacneActiveX1.UserId = ((CIdentity)ApplicationContext.User.Identity).Id;
-					dlg.axInstacneActiveX1.UserName = ((CIdentity)ApplicationContext.User.Identity).Name;
+					dlg.axInstacneActiveX1.UserId = ((CIdentity)Csla.ApplicationContext.User.Identity).Id;
+					dlg.axInstacneActiveX1.UserName = ((CIdentity)Csla.ApplicationContext.User.Identity).Name;
 					dlg.axInstacneActiveX1.FunId = Context.CurrFunction.Id;
 					dlg.axInstacneActiveX1.FunName = Context.CurrFunction.Name;
 					// FormClassName is the last segment of TransferId after its final dot, or all
@@ -131,8 +126,8 @@ namespace Jalvovia.MatManageForm
 					dlg.axInstacneActiveX1.PrjName = Context.CurrPrjInfo.Name;
 					dlg.axInstacneActiveX1.CanModify = false;
 					dlg.axInstacneActiveX1.ReadOnly = false;
-					dlg.axInstacneActiveX1.UserId = ((CIdentity)ApplicationContext.User.Identity).Id;
-					dlg.axInstacneActiveX1.UserName = ((CIdentity)ApplicationContext.User.Identity).Name;
+					dlg.axInstacneActiveX1.UserId = ((CIdentity)Csla.ApplicationContext.User.Identity).Id;
+					dlg.axInstacneActiveX1.UserName = ((CIdentity)Csla.ApplicationContext.User.Identity).Name;
 					dlg.axInstacneActiveX1.FunId = Context.CurrFunction.Id;
 					dlg.axInstacneActiveX1.FunName = Context.CurrFunction.Name;
 
@@ -167,8 +162,8 @@ namespace Jalvovia.MatManageForm
 					dlg.axInstacneActiveX1.PrjId = Context.CurrPrjInfo.Id;
 					dlg.axInstacneActiveX1.PrjName = Context.CurrPrjInfo.Name;
 					dlg.axInstacneActiveX1.CanModify = false;
-					dlg.axInstacneActiveX1.UserId = ((CIdentity)ApplicationContext.User.Identity).Id;
-					dlg.axInstacneActiveX1.UserName = ((CIdentity)ApplicationContext.User.Identity).Name;
+					dlg.axInstacneActiveX1.UserId = ((CIdentity)Csla.ApplicationContext.User.Identity).Id;
+					dlg.axInstacneActiveX1.UserName = ((CIdentity)Csla.ApplicationContext.User.Identity).Name;
 					dlg.axInstacneActiveX1.FunId = Context.CurrFunction.Id;
 					dlg.axInstacneActiveX1.FunName = Context.CurrFunction.Name;
 					dlg.axInstacneActiveX1.FormClassName = Context.CurrFunction.TransferId.Substring(Context.CurrFunction.TransferId.LastIndexOf(".") + 1);
@@ -227,8 +222,8 @@ namespace Jalvovia.MatManageForm
 					dlg.axInstacneActiveX1.PrjName = Context.CurrPrjInfo.Name;
 					dlg.axInstacneActiveX1.CanModify = false;
 
-					dlg.axInstacneActiveX1.UserId = ((CIdentity)ApplicationContext.User.Identity).Id;
-					dlg.axInstacneActiveX1.UserName = ((CIdentity)ApplicationContext.User.Identity).Name;
+					dlg.axInstacneActiveX1.UserId = ((CIdentity)Csla.ApplicationContext.User.Identity).Id;
+					dlg.axInstacneActiveX1.UserName = ((CIdentity)Csla.ApplicationContext.User.Identity).Name;
 					dlg.axInstacneActiveX1.FunId = Context.CurrFunction.Id;
 					dlg.axInstacneActiveX1.FunName = Context.CurrFunction.Name;
 					dlg.axInstacneActiveX1.FormClassName = Context.CurrFunction.TransferId.Substring(Context.CurrFunction.TransferId.LastIndexOf(".") + 1);
@@ -287,8 +282,8 @@ namespace Jalvovia.MatManageForm
 					dlg.axInstacneActiveX1.PrjName = Context.CurrPrjInfo.Name;
 					dlg.axInstacneActiveX1.CanModify = false;
 
-					dlg.axInstacneActiveX1.UserId = ((CIdentity)ApplicationContext.User.Identity).Id;
-					dlg.axInstacneActiveX1.UserName = ((CIdentity)ApplicationContext.User.Identity).Name;
+					dlg.axInstacneActiveX1.UserId = ((CIdentity)Csla.ApplicationContext.User.Identity).Id;
+					dlg.axInstacneActiveX1.UserName = ((CIdentity)Csla.ApplicationContext.User.Identity).Name;
 					dlg.axInstacneActiveX1.FunId = Context.CurrFunction.Id;
 					dlg.axInstacneActiveX1.FunName = Context.CurrFunction.Name;
 					dlg.axInstacneActiveX1.FormClassName = Context.CurrFunction.TransferId.Substring(Context.CurrFunction.TransferId.LastIndexOf(".") + 1);

@@ -1,8 +1,6 @@
-using Jalvovia.Pager;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;
 using Jalvovia.Core.Interface;
-using Jalvovia.ExcelObject;
 using Jalvovia.MatManageBiz.Query;
 using Jalvovia.MatManageForm.UserControl;
 

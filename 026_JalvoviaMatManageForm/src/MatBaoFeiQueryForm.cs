@@ -2,7 +2,6 @@ using Jalvovia.BaseBizForm;
 using TextBox = System.Windows.Forms.TextBox;
 using Label = System.Windows.Forms.Label;
 using Button = System.Windows.Forms.Button;
-using Jalvovia.Pager;
 using System.Windows;
 using Jalvovia.MatManageBiz;
 using DevExpress.XtraGrid.Views.Base;
@@ -17,7 +16,7 @@ namespace Jalvovia.MatManageForm
     {
         public MatBaoFeiQueryForm()
         {
-            StorageMatBill.MatBaoFeiQueryList _biz = new StorageMatBill.MatBaoFeiQueryList();
+            MatBaoFeiQueryList _biz = new MatBaoFeiQueryList();
 
             this.BizObject = _biz;
 

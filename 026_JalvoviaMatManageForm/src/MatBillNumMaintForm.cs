@@ -11,7 +11,6 @@ using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;
 using Jalvovia.MatManageBiz;
 using Jalvovia.BizSelect;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

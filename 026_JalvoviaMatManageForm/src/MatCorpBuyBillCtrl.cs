@@ -109,13 +109,13 @@ namespace Jalvovia.MatManageForm
                         if (Attribute.GetCustomAttributes(p, typeof(SummaryAttribute)).GetLength(0) == 1)
                         {
                             SummaryAttribute xAttribute2 = (SummaryAttribute)Attribute.GetCustomAttribute(p, typeof(SummaryAttribute));
-                            DevExpress.XtraGrid.GridGroupSummaryItem item = new DevExpress.XtraGrid.GridGroupSummaryItem(xAttribute2.SummaryType, p.Name, grid, xAttribute2.FormatString);
+                            DevExpress.XtraGrid.GridGroupSummaryItem item = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)xAttribute2.SummaryType, p.Name, grid, xAttribute2.FormatString);
                             this.gridView1.GroupSummary.Add(item);
                             gridView1.OptionsView.ShowGroupedColumns = true;
                             gridView1.OptionsView.ShowFooter = true;
                             grid.SummaryItem.DisplayFormat = xAttribute2.FormatString;
                             grid.SummaryItem.FieldName = grid.FieldName;
-                            grid.SummaryItem.SummaryType = xAttribute2.SummaryType;
+                            grid.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)xAttribute2.SummaryType;
                         }
                     }
                 }
@@ -181,7 +181,7 @@ namespace Jalvovia.MatManageForm
                         dlg = new FloatForm(sender as Control, new SelectCGContractDlg((this.BizObject as IPrj).PrjId));
                         if (dlg.Execute())
                         {
-                            selectInfo = (dlg.GridView as SelectCGContractDlg).Current;
+                            selectInfo = (ContractInfo)(dlg.GridView as SelectCGContractDlg).Current;
                             // Confirmation is asked only when lines exist and a different contract
                             // was already set. Declining or cancelling leaves the bill unchanged.
                             if ((this.BizObject as IStorageBillMatList).SubList.Count > 0 && !string.IsNullOrEmpty((this.BizObject as IContract).ContractId) && (this.BizObject as IContract).ContractId != selectInfo.Id)
@@ -203,7 +203,7 @@ namespace Jalvovia.MatManageForm
                         dlg = new FloatForm(sender as Control, new SelectYZContractDlg((this.BizObject as IPrj).PrjId));
                         if (dlg.Execute())
                         {
-                            selectInfo = (dlg.GridView as SelectYZContractDlg).Current;
+                            selectInfo = (ContractInfo)(dlg.GridView as SelectYZContractDlg).Current;
                             (this.BizObject as IContract).ContractId = selectInfo.Id;
                             (this.BizObject as IContract).ContractCode = selectInfo.Code;
                             (this.BizObject as IContract).ContractName = selectInfo.Name;

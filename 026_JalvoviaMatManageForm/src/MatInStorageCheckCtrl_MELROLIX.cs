@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Core;
 using Jalvovia.MatManageBiz.Query;
-using Jalvovia.CommonCtrl;
 
 namespace Jalvovia.MatManageForm
 {

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 namespace Jalvovia.MatManageForm
 {
     using Jalvovia.BaseBizForm;
-    using Jalvovia.BizInterface.Purchase;
     using Jalvovia.BizSelect.Contract;
-    using Jalvovia.CommonCtrl;
     using Jalvovia.Core;
     using Jalvovia.Core.Interface;
     using Jalvovia.Dlg;
@@ -15,7 +13,6 @@ namespace Jalvovia.MatManageForm
     using Jalvovia.MatManageBiz.Query;
     using Jalvovia.MatManageForm.Dlg;
     using DevExpress.XtraEditors.Controls;
-    using Platform.Operation.Service;
     using Jalvovia.Dlg.Contract;
 
     /// <summary>

@@ -1,10 +1,7 @@
-using Jalvovia.Pager;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Core.Interface;
-using Jalvovia.ExcelObject;
 using Jalvovia.MatManageBiz.Query;
 using Jalvovia.MatManageForm.UserControl;
-using Jalvovia.ExcelObject.Report;
 using Jalvovia.Core;
 using Jalvovia.Platform;
 

@@ -1,14 +1,8 @@
 using System.Windows.Forms;
 using Jalvovia.MatManageBiz;
-using Jalvovia.MatManageBiz.Enums;
 using Jalvovia.BizSelect;
-using Jalvovia.MatManageForm.MatAccountCtrls;
-using Jalvovia.Core.Enum;
 using Jalvovia.Core;
 using Jalvovia.BaseBizForm;
-using MatAccount.Common;
-using Jalvovia.BaseBizForm.BaseCtrls;
-using Jalvovia.BaseBizForm.Common;
 
 namespace Jalvovia.MatManageForm {
     //调拨出库控件的子类，修改了标签的显示文本

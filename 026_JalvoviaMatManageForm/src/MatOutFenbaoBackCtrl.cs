@@ -13,7 +13,6 @@ using Jalvovia.BizInterface;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.BaseBizForm;
-using Jalvovia.BizInterface.Enuns;
 
 using Jalvovia.MatManageBiz;
 using Jalvovia.MatManageBiz.Interface;

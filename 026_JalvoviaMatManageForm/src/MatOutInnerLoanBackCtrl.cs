@@ -2,12 +2,10 @@ using System.Windows.Forms;
 using Jalvovia.Platform;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Pager;
 using Jalvovia.Dlg;
 using Jalvovia.Dlg.Contract;
 using Jalvovia.MatManageBiz;
 using Jalvovia.MatManageForm.Dlg;
-using Jalvovia.Dlg.GWBS;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 

@@ -1,11 +1,8 @@
-using Jalvovia.Pager;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;
 using Jalvovia.Core.Interface;
-using Jalvovia.ExcelObject;
 using Jalvovia.MatManageBiz.Query;
 using Jalvovia.MatManageForm.UserControl;
-using Jalvovia.ExcelObject.Report;
 
 namespace Jalvovia.MatManageForm
 {

@@ -1,9 +1,6 @@
 using Jalvovia.BaseBizForm;
 using Jalvovia.Core.Interface;
-using Jalvovia.ExcelObject;
-using Jalvovia.Pager;
 using Jalvovia.MatManageBiz.Query;
-using Jalvovia.ExcelObject.Report;
 using Jalvovia.MatManageForm.QueryControl;
 using Jalvovia.Core;
 using Jalvovia.Platform;

@@ -211,7 +211,7 @@ namespace Jalvovia.MatManageForm
             this.buttonEdit1.Properties.BeginInit();
             this.Edit_Filter.Properties.BeginInit();
             this.gridControl1.BeginInit();
-            this.bindingSource1.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
             this.bandedGridView1.BeginInit();
             this.repositoryItemHyperLinkEdit1.BeginInit();
             base.SuspendLayout();
@@ -467,7 +467,7 @@ namespace Jalvovia.MatManageForm
             this.buttonEdit1.Properties.EndInit();
             this.Edit_Filter.Properties.EndInit();
             this.gridControl1.EndInit();
-            this.bindingSource1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
             this.bandedGridView1.EndInit();
             this.repositoryItemHyperLinkEdit1.EndInit();
             base.ResumeLayout(false);

@@ -8,7 +8,6 @@ using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;
 using Jalvovia.Core.Interface;
 using Jalvovia.Core;
-using Jalvovia.Core.Util;
 using Jalvovia.MatManageBiz.Query;
 using Jalvovia.MatManageBiz.Query.Item;
 using System.Collections;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jalvovia.Core;
 using Jalvovia.Platform;
-using Jalvovia.Pager;
 using Jalvovia.MatManageBiz;
 using Jalvovia.BaseBizForm;
 using Jalvovia.MatManageForm.UserControl;

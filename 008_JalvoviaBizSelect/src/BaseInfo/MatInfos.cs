@@ -19,6 +19,11 @@ namespace Jalvovia.BizSelect.BaseInfo
         public MatInfo()
         {
         }
+
+        /// <summary>
+        /// 材料类别标识
+        /// </summary>
+        public string ClassId { get; set; }
     }
 
     /// <summary>
@@ -73,12 +78,12 @@ namespace Jalvovia.BizSelect.BaseInfo
             SqlCommand cmd;
             if (c.classId != null)
             {
-                cmd = new SqlCommand("select MI_ID as Id,MI_Code as Code,MI_Name as Name,MI_Type as Type,MI_Unit as Units,MI_Price as Price,MI_Memo as Memo from Binf_MatInfo where MI_MCID=@ClassId order by MI_Code");
+                cmd = new SqlCommand("select MI_ID as Id,MI_Code as Code,MI_Name as Name,MI_Type as Type,MI_Unit as Units,MI_Price as Price,MI_Memo as Memo,MI_MCID as ClassId from Binf_MatInfo where MI_MCID=@ClassId order by MI_Code");
                 cmd.Parameters.Add("@ClassId", SqlDbType.VarChar).Value = c.classId;
             }
             else
             {
-                cmd = new SqlCommand("select MI_ID as Id,MI_Code as Code,MI_Name as Name,MI_Type as Type,MI_Unit as Units,MI_Price as Price,MI_Memo as Memo from Binf_MatInfo where MI_Code like @Filter or MI_Name like @Filter order by MI_Code");
+                cmd = new SqlCommand("select MI_ID as Id,MI_Code as Code,MI_Name as Name,MI_Type as Type,MI_Unit as Units,MI_Price as Price,MI_Memo as Memo,MI_MCID as ClassId from Binf_MatInfo where MI_Code like @Filter or MI_Name like @Filter order by MI_Code");
                 cmd.Parameters.Add("@Filter", SqlDbType.VarChar).Value = "%" + (c.filter ?? "") + "%";
             }
             this.IsReadOnly = false;
@@ -94,6 +99,7 @@ namespace Jalvovia.BizSelect.BaseInfo
                 info.Units = reader.GetString("Units");
                 info.Price = reader.GetDecimal("Price");
                 info.Memo = reader.GetString("Memo");
+                info.ClassId = reader.GetString("ClassId");
                 this.Add(info);
             }
             reader.Close();

@@ -108,6 +108,15 @@ namespace Jalvovia.Dlg
             return true;
         }
 
+        /// <summary>
+        /// 树节点(按节点 Id，即在列表中的位置)对应的项
+        /// </summary>
+        public C GetItemObject(int nodeId)
+        {
+            if (_list == null || nodeId < 0 || nodeId >= _list.Count) return null;
+            return _list[nodeId];
+        }
+
         private void SaveAndRebind()
         {
             ApplyEdit();

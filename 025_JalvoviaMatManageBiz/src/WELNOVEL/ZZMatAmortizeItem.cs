@@ -9,6 +9,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
     [Serializable]
     public class ZZMatAmortizeItem : BaseInfoBiz<ZZMatAmortizeItem>
     {
+        private decimal _TotalAmortizeValue = 0;
         private string _MatId = "";
         private string _MatName = "";
         private string _MatCode = "";
@@ -109,6 +110,15 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
         {
             get { return _ThisNetValue; }
             set { if (_ThisNetValue != value) { _ThisNetValue = value; PropertyHasChanged("ThisNetValue"); } }
+        }
+
+        /// <summary>
+        /// 以前期间累计摊销额(原值减上期净值)，不单独保存
+        /// </summary>
+        public decimal TotalAmortizeValue
+        {
+            get { return _TotalAmortizeValue; }
+            set { if (_TotalAmortizeValue != value) { _TotalAmortizeValue = value; PropertyHasChanged("TotalAmortizeValue"); } }
         }
 
         public string Memo

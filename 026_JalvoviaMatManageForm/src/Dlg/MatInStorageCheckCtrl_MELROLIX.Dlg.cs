@@ -7,17 +7,8 @@ using DevExpress.XtraTreeList.Nodes;
 using Jalvovia.MatManageBiz;
 using Jalvovia.Dlg.Contract;
 using Jalvovia.BizSelect.Contract;
-using Jalvovia.Dlg.Mat;
-using Jalvovia.Dlg.MatBasic.UI;
-using Jalvovia.Dlg.MatBasic;
 using Jalvovia.Dlg;
-using Jalvovia.BizSelect.Organization;
 using DevExpress.XtraEditors.Controls;
-using Jalvovia.Dlg.Mat.UI;
-using Jalvovia.Dlg.Mat.Query;
-using Jalvovia.MatManageBiz.Query.IBase;
-using Jalvovia.MatManageBiz.Utils;
-using Jalvovia.CommonCtrl;
 
 namespace Jalvovia.MatManageForm.Dlg
 {

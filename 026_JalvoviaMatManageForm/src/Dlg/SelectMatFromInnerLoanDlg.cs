@@ -11,7 +11,6 @@ using Jalvovia.Platform;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using Jalvovia.Pager;
 using Csla.Validation;
 using DevExpress.XtraTreeList.Nodes;
 

@@ -3,23 +3,15 @@ using System.Collections.Generic;
 
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.BaseForm.Management;
-using Jalvovia.BaseForm.Query;
-using Jalvovia.BaseForm.Report;
 using Jalvovia.MatManageBiz.Query;
 using Jalvovia.Platform;
 
 using Csla;
-using Jalvovia.MatManageBiz.BaseObject;
-using Jalvovia.MatManageBiz.Business;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseForm.BaseObject.BizTree;
-using Jalvovia.BaseForm.Input.TableCtrl;
 using Jalvovia.MatManageBiz;
 using Jalvovia.Dlg;
 using System.Windows.Forms;
 
-using Jalvovia.DlgBase;
 using Jalvovia.BaseBizForm;
 
 

@@ -571,7 +571,7 @@ namespace Jalvovia.MatManageForm.QueryControl
                 if (f.Execute())
                 {
                     MonthSelectDlg g = f.GridView as MonthSelectDlg;
-                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.BeginDate;
+                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
                     (BizObject as IStatPeriod).GetStatPeriod().BeginYear = g.Year;
                     (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = g.Month;
                     this.Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -584,7 +584,7 @@ namespace Jalvovia.MatManageForm.QueryControl
                 if (f.Execute())
                 {
                     SeasonSelectDlg g = f.GridView as SeasonSelectDlg;
-                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.OneSeason;
+                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
                     (BizObject as IStatPeriod).GetStatPeriod().BeginYear = g.Year;
                     (BizObject as IStatPeriod).GetStatPeriod().Season = g.Season;
                     this.Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -599,7 +599,7 @@ namespace Jalvovia.MatManageForm.QueryControl
                 if (f.Execute())
                 {
                     YearSelectDlg g = f.GridView as YearSelectDlg;
-                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.OneYear;
+                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
                     (BizObject as IStatPeriod).GetStatPeriod().BeginYear = g.Year;
                     this.Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
                 }
@@ -611,7 +611,7 @@ namespace Jalvovia.MatManageForm.QueryControl
                 if (f.Execute())
                 {
                     MonthSelectDlg g = f.GridView as MonthSelectDlg;
-                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.ToDate;
+                    (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spBeginToNow;
                     (BizObject as IStatPeriod).GetStatPeriod().BeginYear = 2000;
                     (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = 1;
                     (BizObject as IStatPeriod).GetStatPeriod().EndYear = g.Year;
@@ -626,7 +626,7 @@ namespace Jalvovia.MatManageForm.QueryControl
                     frm.EndDate = (DateTime)(BizObject as IStatPeriod).GetStatPeriod().EndDate;
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Period;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSelfDefine;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginDate = (Csla.SmartDate)frm.StartDate;
                         (BizObject as IStatPeriod).GetStatPeriod().EndDate = (Csla.SmartDate)frm.EndDate;
                         this.Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -642,7 +642,7 @@ namespace Jalvovia.MatManageForm.QueryControl
           try {
               // Casting the period dates to string can throw. In that case the tooltip keeps its
               // previous text.
-              this.Edit_Month.ToolTip=(BizObject as IStatPeriod).GetStatPeriod().DisplayName+"时间段:" + (string)(BizObject as IStatPeriod).GetStatPeriod().BeginDate + "至" + (string)(BizObject as IStatPeriod).GetStatPeriod().EndDate;            
+              this.Edit_Month.ToolTip=(BizObject as IStatPeriod).GetStatPeriod().DisplayName+"时间段:" + (BizObject as IStatPeriod).GetStatPeriod().BeginDate.ToString("yyyy-MM-dd") + "至" + (BizObject as IStatPeriod).GetStatPeriod().EndDate.ToString("yyyy-MM-dd");            
           }
           catch (Exception) { }
       }

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Jalvovia.Pager;
 using Jalvovia.MatManageBiz;
 using Jalvovia.Core;
 using Jalvovia.Platform;

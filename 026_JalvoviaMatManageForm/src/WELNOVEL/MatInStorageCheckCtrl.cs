@@ -14,7 +14,6 @@ using Jalvovia.MatManageBiz;
 using Jalvovia.MatManageBiz.Interface;
 using Jalvovia.Core.Interface;
 using Jalvovia.MatManageForm.Dlg;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using Jalvovia.BizInterface;
 using Jalvovia.BizSelect;
@@ -222,13 +221,13 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                         {
                             SummaryAttribute summaryAttribute = ((SummaryAttribute)Attribute.GetCustomAttribute(pInfo, typeof(SummaryAttribute)));
                             DevExpress.XtraGrid.GridGroupSummaryItem gridGroupSummaryItem = new DevExpress.XtraGrid.GridGroupSummaryItem(
-                                summaryAttribute.SummaryType,pInfo.Name, gr, summaryAttribute.FormatString);
+                                (DevExpress.Data.SummaryItemType)summaryAttribute.SummaryType,pInfo.Name, gr, summaryAttribute.FormatString);
                             this.gridView1.GroupSummary.Add(gridGroupSummaryItem);
                             this.gridView1.OptionsView.ShowGroupedColumns = true;
                             this.gridView1.OptionsView.ShowFooter = true;
                             gr.SummaryItem.DisplayFormat = summaryAttribute.FormatString;
                             gr.SummaryItem.FieldName = gr.FieldName;
-                            gr.SummaryItem.SummaryType = summaryAttribute.SummaryType;
+                            gr.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)summaryAttribute.SummaryType;
 
                         }
 

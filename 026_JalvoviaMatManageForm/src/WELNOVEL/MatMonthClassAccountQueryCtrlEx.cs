@@ -1,10 +1,9 @@
+using Jalvovia.MatManageBiz.WELNOVEL.Query;
 using System;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.MatManageBiz.Query;
-using Jalvovia.MatManageForm.Query;
-using Jalvovia.MatManageBiz.WELNOVEL.Query;
 
 namespace Jalvovia.MatManageForm.WELNOVEL
 {

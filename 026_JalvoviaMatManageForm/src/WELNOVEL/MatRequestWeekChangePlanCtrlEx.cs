@@ -11,7 +11,6 @@ using Jalvovia.BizSelect.BaseInfo;
 using Jalvovia.MatManageBiz;
 using Jalvovia.MatManageBiz.WELNOVEL;
 using Jalvovia.MatManageForm.Dlg;
-using Jalvovia.MatManageForm.Properties;
 using Jalvovia.Core.Interface;
 
 using Jalvovia.Dlg;

@@ -1,0 +1,15 @@
+// Added for 014 (named by ContractBudgetImportCtrl and CostMonthPlanModifyCtrl): the project picker shown in
+// a FloatForm: the department tree of MyDefaultDeptInfos under the given department.
+using Jalvovia.Platform;
+
+namespace Jalvovia.Dlg.SelectPrjDlg
+{
+    public class SelectPrjControl : TreeSelectDlg<MyDefaultDeptInfos, DeptInfo>
+    {
+        public SelectPrjControl(string deptId)
+        {
+            _list = MyDefaultDeptInfos.Get(deptId);
+            Rebind();
+        }
+    }
+}

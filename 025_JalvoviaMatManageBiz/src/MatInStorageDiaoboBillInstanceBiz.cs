@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using Csla.Data;
+using Jalvovia.Core;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
+namespace Jalvovia.MatManageBiz
+{
+    /// <summary>
+    /// 调拨入库单
+    /// </summary>
+    [Serializable]
+    public class MatInStorageDiaoboBillInstanceBiz : Jalvovia.MatManageBiz.CustomMatInStorageBuyBillInstanceBiz<MatInStorageDiaoboBillInstanceBiz>
+    {
+        /// <summary>
+        /// 由调出单生成调入明细：调入仓库为调出单的调入方仓库，明细按调出单的材料、数量、单价
+        /// </summary>
+        public void LoadDataFromDiaochuBill(string billId)
+        {
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            DbCommand cmd = db.GetSqlStringCommand("select OS_Code, OS_StorageID1, OS_StorageCode1, OS_StorageName1 from Mat_Out_OutDiaoBo where OS_ID=@Id");
+            db.AddInParameter(cmd, "@Id", DbType.String, billId);
+            string billCode = "";
+            using (SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd)))
+            {
+                if (!dr.Read())
+                    throw new DataException("调出单不存在！");
+                billCode = dr.GetString("OS_Code");
+                StorageId = dr.GetString("OS_StorageID1");
+                StorageCode = dr.GetString("OS_StorageCode1");
+                StorageName = dr.GetString("OS_StorageName1");
+            }
+            CheckNo = billCode;
+            cmd = db.GetSqlStringCommand("select OS_ID, OS_MatID, OS_MatCode, OS_MatName, OS_MatQuality, OS_MatType, OS_MatUnit, OS_Amount, OS_Price, OS_TotalPrice, OS_Memo from Mat_Out_OutDiaoBo_Sub where OS_LinkID=@Id order by OS_MatCode");
+            db.AddInParameter(cmd, "@Id", DbType.String, billId);
+            SubList.Clear();
+            using (SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd)))
+            {
+                while (dr.Read())
+                {
+                    StorageBillMatItem item = new StorageBillMatItem();
+                    item.Id = Guid.NewGuid().ToString();
+                    item.BillId = billId;
+                    item.BillCode = billCode;
+                    item.BillMatId = dr.GetString("OS_ID");
+                    item.MatId = dr.GetString("OS_MatID");
+                    item.MatCode = dr.GetString("OS_MatCode");
+                    item.MatName = dr.GetString("OS_MatName");
+                    item.MatQuality = dr.GetString("OS_MatQuality");
+                    item.MatType = dr.GetString("OS_MatType");
+                    item.MatUnits = dr.GetString("OS_MatUnit");
+                    item.Amount = dr.GetDecimal("OS_Amount");
+                    item.Price = dr.GetDecimal("OS_Price");
+                    item.TotalPrice = dr.GetDecimal("OS_TotalPrice");
+                    item.Memo = dr.GetString("OS_Memo");
+                    SubList.Add(item);
+                }
+            }
+        }
+    }
+}

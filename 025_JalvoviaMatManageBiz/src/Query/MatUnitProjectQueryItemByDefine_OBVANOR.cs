@@ -1,0 +1,74 @@
+using System;
+using Jalvovia.Core;
+
+namespace Jalvovia.MatManageBiz.Query
+{
+    /// <summary>
+    /// 单位工程材料耗用行(自定义期)
+    /// </summary>
+    [Serializable]
+    public class MatUnitProjectQueryItemByDefine_OBVANOR : BaseInfoBiz<MatUnitProjectQueryItemByDefine_OBVANOR>
+    {
+        private string _ActivityName = "";
+        private string _MatCode = "";
+        private string _MatName = "";
+        private string _MatType = "";
+        private string _MatUnits = "";
+        private decimal _Amount = 0;
+        private decimal _TotalPrice = 0;
+
+        public MatUnitProjectQueryItemByDefine_OBVANOR()
+        {
+            MarkAsChild();
+        }
+
+        [PropertyBind("单位工程", 140, true, 1)]
+        public string ActivityName
+        {
+            get { return _ActivityName; }
+            set { if (_ActivityName != value) { _ActivityName = value; PropertyHasChanged("ActivityName"); } }
+        }
+
+        [PropertyBind("材料编码", 90, true, 2)]
+        public string MatCode
+        {
+            get { return _MatCode; }
+            set { if (_MatCode != value) { _MatCode = value; PropertyHasChanged("MatCode"); } }
+        }
+
+        [PropertyBind("材料名称", 120, true, 3)]
+        public string MatName
+        {
+            get { return _MatName; }
+            set { if (_MatName != value) { _MatName = value; PropertyHasChanged("MatName"); } }
+        }
+
+        [PropertyBind("规格型号", 90, true, 4)]
+        public string MatType
+        {
+            get { return _MatType; }
+            set { if (_MatType != value) { _MatType = value; PropertyHasChanged("MatType"); } }
+        }
+
+        [PropertyBind("单位", 50, true, 5)]
+        public string MatUnits
+        {
+            get { return _MatUnits; }
+            set { if (_MatUnits != value) { _MatUnits = value; PropertyHasChanged("MatUnits"); } }
+        }
+
+        [PropertyBind("数量", 80, true, 6)]
+        public decimal Amount
+        {
+            get { return _Amount; }
+            set { if (_Amount != value) { _Amount = value; PropertyHasChanged("Amount"); } }
+        }
+
+        [PropertyBind("金额", 90, true, 7)]
+        public decimal TotalPrice
+        {
+            get { return _TotalPrice; }
+            set { if (_TotalPrice != value) { _TotalPrice = value; PropertyHasChanged("TotalPrice"); } }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Jalvovia.MatManageBiz.WELNOVEL
+{
+    /// <summary>
+    /// 周需用计划材料
+    /// </summary>
+    [Serializable]
+    public class SelectMatFromWeekPlanDetailQueryList : Jalvovia.MatManageBiz.MatSelectQueryList<SelectMatFromWeekPlanDetailQueryList, MatWeekPlanDetailItem>
+    {
+        public static SelectMatFromWeekPlanDetailQueryList GetByPrjId(string PrjId)
+        {
+            return Fetch("select s.ID as Id, s.ID as MatRequestId, s.MID as BillId, h.Code as BillCode, s.MatID as MatId, s.MatCode as MatCode, s.MatName as MatName, s.MatType as MatType, s.MatUnit as MatUnits, s.MatQuality as MatQuality, s.Amount as Amount, s.Price as Price, s.TotalPrice as TotalPrice, s.Memo as Memo from Mat_Plan_Request_Sub s inner join Mat_Plan_Request h on h.ID=s.MID where h.PrjID=@P0 and h.PlanType='Week' order by h.Code, s.MatCode", PrjId);
+        }
+    }
+}

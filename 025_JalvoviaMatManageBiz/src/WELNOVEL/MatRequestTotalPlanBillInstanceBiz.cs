@@ -1,0 +1,18 @@
+using System;
+using Jalvovia.Core;
+
+namespace Jalvovia.MatManageBiz.WELNOVEL
+{
+    /// <summary>
+    /// 材料总控计划
+    /// </summary>
+    [Serializable]
+    public class MatRequestTotalPlanBillInstanceBiz : Jalvovia.MatManageBiz.MatRequestPlanBaseBiz<MatRequestTotalPlanBillInstanceBiz>
+    {
+        protected override string PlanType
+        {
+            get { return "Total"; }
+        }
+
+    }
+}

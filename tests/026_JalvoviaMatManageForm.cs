@@ -1,0 +1,221 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Windows.Forms;
+using Jalvovia.Core;
+using Jalvovia.MatManageBiz;
+using Jalvovia.MatManageBiz.Query;
+using Jalvovia.MatManageBiz.StorageMatBill;
+using Jalvovia.MatManageForm;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Xunit;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+using MatInStorageBuyBillInstanceBiz = Jalvovia.MatManageBiz.MatInStorageBuyBillInstanceBiz;
+
+namespace Jalvovia.Tests
+{
+    /// <summary>Material screens of 026: a plan edited on its control and committed, then found by the plan picker and
+    /// the ledger; bill numbering by the project's rules; the month balance; the transfer-in bill loaded from a transfer-out; scrap taken off the stock.</summary>
+    public class MatManageFormTests
+    {
+        private static void Sql(string sql, params object[] args)
+        {
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            DbCommand cmd = db.GetSqlStringCommand(sql);
+            for (int i = 0; i < args.Length; i++)
+                db.AddInParameter(cmd, "@p" + i, DbType.String, args[i]);
+            db.ExecuteNonQuery(cmd);
+        }
+
+        private static string NewPrj()
+        {
+            return "T26-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        [Fact]
+        public void RequestPlanEditedOnItsControlIsCommittedAndFoundByThePickerAndTheLedger()
+        {
+            string prj = NewPrj();
+            MatRequestPlanBillInstanceBiz bill = BaseInstanceBiz<MatRequestPlanBillInstanceBiz>.New();
+            try
+            {
+                bill.PrjId = prj;
+                bill.PrjName = "示例项目";
+                bill.Code = "XQ-26";
+                bill.BizDate = new DateTime(2026, 3, 5);
+                MatRequestPlanCtrl ctrl = new MatRequestPlanCtrl(bill);
+                using (Form form = new Form())
+                {
+                    ctrl.Dock = DockStyle.Fill;
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    Application.DoEvents();
+                    bill.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), MatId = "MI0002", MatCode = "CL001", MatName = "水泥", MatUnits = "吨", Amount = 12, Price = 450, TotalPrice = 5400 });
+                    ctrl.Edit_Lister.Text = "张三";
+                    ctrl.ApplyEdit();
+                    Assert.Equal(1, ctrl.subListBindingSource.Count);
+                }
+                Assert.Equal("张三", bill.Lister);
+                bill = bill.Commit();
+
+                RequestPlanMatInfo picked = RequestPlanMatInfoQueryList.GetByPrjId(prj).Single();
+                Assert.Equal("CL001", picked.MatCode);
+                Assert.Equal(12m, picked.MatAmount);
+
+                MatRequestPlanQueryListBiz ledger = BaseInstanceBiz<MatRequestPlanQueryListBiz>.New();
+                ledger.PrjId = prj;
+                ledger.Period.BeginYear = 2026;
+                ledger.Period.BeginMonth = 3;
+                Assert.True(ledger.Execute());
+                Assert.Equal("XQ-26", ledger.ResultList.Single().Code);
+                ledger.Period.BeginMonth = 4;
+                ledger.Execute();
+                Assert.Empty(ledger.ResultList);
+            }
+            finally
+            {
+                BaseInstanceBiz<MatRequestPlanBillInstanceBiz>.Delete(bill.Id);
+                Sql("DELETE FROM Mat_Plan_Request_Sub WHERE MID=@p0", bill.Id);
+                Sql("DELETE FROM Mat_Plan_Request WHERE ID=@p0", bill.Id);
+            }
+        }
+
+        [Fact]
+        public void BillCodesCountOnAndFollowTheRuleKeptOnTheNumberingScreen()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Assert.Equal("YS0001", MatInStorageCheckBillCode.NewBillCode(prj));
+                Assert.Equal("YS0002", MatInStorageCheckBillCode.NewBillCode(prj));
+                Assert.Equal("FT0001", MatOutStorageFenbaoBackBillCode.NewBillCode(prj));
+
+                MaterialNumberList rules = MaterialNumberList.NewObject(new MaterialNumberList { PrjId = prj });
+                MaterialNumberItem check = rules.Single(r => r.BillType == "YS");
+                check.PRE = "JY";
+                check.CorpCode = "01";
+                check.PRJCode = "A";
+                rules.Save();
+
+                Assert.Equal("JY01A0003", MatInStorageCheckBillCode.NewBillCode(prj));
+            }
+            finally
+            {
+                Sql("DELETE FROM Mat_BillNumber WHERE MB_PRJID=@p0", prj);
+            }
+        }
+
+        [Fact]
+        public void MonthBalanceCarriesEarlierStockIntoTheMonthAndTakesOffItsIssues()
+        {
+            string prj = NewPrj();
+            string inId = prj + "-I", outId = prj + "-O";
+            try
+            {
+                Sql("INSERT INTO Mat_Inner_InBuyBill (OS_ID, OS_PrjID, OS_Code, OS_Date) VALUES (@p0, @p1, 'SL-1', '2026-03-10')", inId, prj);
+                Sql("INSERT INTO Mat_Inner_InBuyBill_Sub (OS_ID, OS_LinkID, OS_MatCode, OS_MatName, OS_MatUnit, OS_Amount, OS_TotalPrice) VALUES (@p0, @p1, 'CL001', '水泥', '吨', 5, 500)", inId + "-1", inId);
+                Sql("INSERT INTO Mat_Out_GongBan (OS_ID, OS_PrjID, OS_Code, OS_Date) VALUES (@p0, @p1, 'LL-1', '2026-04-08')", outId, prj);
+                Sql("INSERT INTO Mat_Out_GongBan_Sub (OS_ID, OS_LinkID, OS_MatCode, OS_MatName, OS_MatUnit, OS_Amount, OS_TotalPrice) VALUES (@p0, @p1, 'CL001', '水泥', '吨', 2, 200)", outId + "-1", outId);
+
+                MatMonthBalanceDetailQueryBiz april = BaseInstanceBiz<MatMonthBalanceDetailQueryBiz>.New();
+                april.PrjId = prj;
+                april.Period.BeginYear = 2026;
+                april.Period.BeginMonth = 4;
+                Assert.True(april.Execute());
+                MatMonthBalanceDetailQueryItem row = april.ResultList.Single();
+                Assert.Equal(5m, row.BeginAmount);
+                Assert.Equal(0m, row.InAmount);
+                Assert.Equal(2m, row.OutAmount);
+                Assert.Equal(3m, row.EndAmount);
+                Assert.Equal(300m, row.EndMoney);
+            }
+            finally
+            {
+                Sql("DELETE FROM Mat_Inner_InBuyBill_Sub WHERE OS_LinkID=@p0", inId);
+                Sql("DELETE FROM Mat_Inner_InBuyBill WHERE OS_ID=@p0", inId);
+                Sql("DELETE FROM Mat_Out_GongBan_Sub WHERE OS_LinkID=@p0", outId);
+                Sql("DELETE FROM Mat_Out_GongBan WHERE OS_ID=@p0", outId);
+            }
+        }
+
+        [Fact]
+        public void TransferInTakesItsLinesAndStorageFromTheTransferOutBill()
+        {
+            string outId = NewPrj() + "-DB";
+            try
+            {
+                Sql("INSERT INTO Mat_Out_OutDiaoBo (OS_ID, OS_Code, OS_StorageID1, OS_StorageCode1, OS_StorageName1) VALUES (@p0, 'DC-1', 'S-IN', '02', '调入库')", outId);
+                Sql("INSERT INTO Mat_Out_OutDiaoBo_Sub (OS_ID, OS_LinkID, OS_MatID, OS_MatCode, OS_MatName, OS_MatUnit, OS_Amount, OS_Price, OS_TotalPrice) VALUES (@p0, @p1, 'MI0002', 'CL001', '水泥', '吨', 4, 450, 1800)", outId + "-1", outId);
+
+                MatInStorageDiaoboBillInstanceBiz bill = MatInStorageDiaoboBillInstanceBiz.New();
+                bill.LoadDataFromDiaochuBill(outId);
+                Assert.Equal("S-IN", bill.StorageId);
+                Assert.Equal("DC-1", bill.CheckNo);
+                StorageBillMatItem line = bill.SubList.Single();
+                Assert.Equal(outId + "-1", line.BillMatId);
+                Assert.Equal(4m, line.Amount);
+
+                Assert.Throws<DataException>(() => MatInStorageDiaoboBillInstanceBiz.New().LoadDataFromDiaochuBill(outId + "-none"));
+            }
+            finally
+            {
+                Sql("DELETE FROM Mat_Out_OutDiaoBo_Sub WHERE OS_LinkID=@p0", outId);
+                Sql("DELETE FROM Mat_Out_OutDiaoBo WHERE OS_ID=@p0", outId);
+            }
+        }
+
+        [Fact]
+        public void ScrapTakesItsAmountOffTheBatchPickedFromStockAndRefusesMoreThanIsLeft()
+        {
+            string prj = NewPrj();
+            string storage = prj + "-S";
+            MatInStorageBuyBillInstanceBiz receipt = MatInStorageBuyBillInstanceBiz.New();
+            receipt.PrjId = prj;
+            receipt.Code = "SL-26";
+            receipt.BizDate = new DateTime(2026, 3, 1);
+            receipt.StorageId = storage;
+            receipt.StorageName = "一号库";
+            receipt.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), MatId = "MI0002", MatCode = "CL001", MatName = "水泥", MatUnits = "吨", Amount = 5, Price = 100, TotalPrice = 500 });
+            receipt = receipt.Commit();
+            MatOutStorageBaofeiBillInstanceBiz scrap = MatOutStorageBaofeiBillInstanceBiz.New();
+            try
+            {
+                StorageBillMatItem batch = StorageMatInfoQueryList.GetByStorageId(storage).Single();
+                scrap.PrjId = prj;
+                scrap.Code = "BF-26";
+                scrap.BizDate = new DateTime(2026, 3, 20);
+                scrap.StorageId = storage;
+                MatOutStorageBaofeiCtrl ctrl = new MatOutStorageBaofeiCtrl(scrap);
+                Assert.True(ctrl.CanSelectMatFromStorage);
+                StorageBillMatItem line = new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = batch.MatCode, MatName = batch.MatName, Amount = 2, Price = 100, TotalPrice = 200 };
+                scrap.SubList.Add(line);
+                scrap = scrap.Commit();
+                Assert.Equal(3m, StorageMatInfoQueryList.GetByStorageId(storage).Single().Amount);
+
+                MatBaoFeiQueryList ledger = BaseInstanceBiz<MatBaoFeiQueryList>.New();
+                ledger.PrjId = prj;
+                ledger.Period.BeginYear = 2026;
+                ledger.Period.BeginMonth = 3;
+                ledger.Execute();
+                Assert.Equal(2m, ledger.ResultList.Single().Amount);
+
+                MatOutStorageBaofeiBillInstanceBiz tooMuch = MatOutStorageBaofeiBillInstanceBiz.New();
+                tooMuch.PrjId = prj;
+                tooMuch.StorageId = storage;
+                tooMuch.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, Amount = 4, TotalPrice = 400 });
+                Assert.ThrowsAny<Exception>(() => tooMuch.Commit());
+                Assert.Equal(3m, StorageMatInfoQueryList.GetByStorageId(storage).Single().Amount);
+            }
+            finally
+            {
+                Sql("DELETE FROM Mat_Out_BaoFei_Sub WHERE OS_PrjID=@p0", prj);
+                Sql("DELETE FROM Mat_Out_BaoFei WHERE OS_PrjID=@p0", prj);
+                Sql("DELETE FROM Mat_Inner_InBuyBill_Sub WHERE OS_PrjID=@p0", prj);
+                Sql("DELETE FROM Mat_Inner_InBuyBill WHERE OS_PrjID=@p0", prj);
+                Sql("DELETE FROM Mat_RemainStore WHERE OS_PrjID=@p0", prj);
+                Sql("DELETE FROM PSYS_User_Data WHERE PU_PRJID=@p0", prj);
+            }
+        }
+    }
+}
