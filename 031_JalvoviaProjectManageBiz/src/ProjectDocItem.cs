@@ -1,9 +1,13 @@
 // Added: ProjectDocItem, which ProjectDocQueryItem, ProjectDocItem_OBVANOR and ProjectDocList build on and no file of the
 // first commit holds; written from its callers (ProjectDocQueryList, the 032 document list controls).
 using System;
+using System.Data;
+using System.Data.Common;
 using Csla;
 using Jalvovia.Core;
+using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect.BaseInfo;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.ProjectManageBiz
 {
@@ -171,6 +175,40 @@ namespace Jalvovia.ProjectManageBiz
         {
             get { return _DictNameList; }
             set { _DictNameList = value; }
+        }
+
+        /// <summary>
+        /// 写一行资料表(GC_ProjectDocList)，项目和单位工程取自所属的登记实例
+        /// </summary>
+        public void Insert(Database db, string instanceId, IPrj prj, IUnitActivity unit)
+        {
+            DbCommand cmd = db.GetSqlStringCommand("INSERT INTO GC_ProjectDocList (Id,InstanceId,PrjId,UnitActivityId,UnitActivityCode,UnitActivityName,BoxNo,BizDate,DocClass,Specialty,DocCode,DocName,DocContent,Memo,DocAmount) VALUES (@Id,@InstanceId,@PrjId,@UnitActivityId,@UnitActivityCode,@UnitActivityName,@BoxNo,@BizDate,@DocClass,@Specialty,@DocCode,@DocName,@DocContent,@Memo,@DocAmount)");
+            db.AddInParameter(cmd, "@Id", DbType.String, this.Id);
+            db.AddInParameter(cmd, "@InstanceId", DbType.String, instanceId);
+            db.AddInParameter(cmd, "@PrjId", DbType.String, prj.PrjId);
+            db.AddInParameter(cmd, "@UnitActivityId", DbType.String, unit.UnitActivityId);
+            db.AddInParameter(cmd, "@UnitActivityCode", DbType.String, unit.UnitActivityCode);
+            db.AddInParameter(cmd, "@UnitActivityName", DbType.String, unit.UnitActivityName);
+            db.AddInParameter(cmd, "@BoxNo", DbType.String, this.BoxNo);
+            db.AddInParameter(cmd, "@BizDate", DbType.DateTime, this.BizDate.DBValue);
+            db.AddInParameter(cmd, "@DocClass", DbType.String, this.DocClass);
+            db.AddInParameter(cmd, "@Specialty", DbType.String, this.Specialty);
+            db.AddInParameter(cmd, "@DocCode", DbType.String, this.DocCode);
+            db.AddInParameter(cmd, "@DocName", DbType.String, this.DocName);
+            db.AddInParameter(cmd, "@DocContent", DbType.String, this.DocContent);
+            db.AddInParameter(cmd, "@Memo", DbType.String, this.Memo);
+            db.AddInParameter(cmd, "@DocAmount", DbType.Int32, this.DocAmount);
+            db.ExecuteNonQuery(cmd);
+        }
+
+        /// <summary>
+        /// 删除一个登记实例写入的资料行
+        /// </summary>
+        public static void DeleteByInstanceId(Database db, string instanceId)
+        {
+            DbCommand cmd = db.GetSqlStringCommand("DELETE FROM GC_ProjectDocList WHERE InstanceId=@InstanceId");
+            db.AddInParameter(cmd, "@InstanceId", DbType.String, instanceId);
+            db.ExecuteNonQuery(cmd);
         }
     }
 }

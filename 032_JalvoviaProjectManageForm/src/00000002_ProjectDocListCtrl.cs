@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Configuration;
 
 using DevExpress.XtraEditors.Controls;

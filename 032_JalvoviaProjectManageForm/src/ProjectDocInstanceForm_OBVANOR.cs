@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Jalvovia.Core.Client.Controls;
-using Jalvovia.Engine.Shared;
 using Jalvovia.BaseForm;
 using Jalvovia.ProjectManageBiz;
 using Jalvovia.ProjectManageForm.UserCtrl;

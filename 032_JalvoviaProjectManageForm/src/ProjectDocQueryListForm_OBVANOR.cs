@@ -1,13 +1,11 @@
 using System;
 using Jalvovia.Core;
-using Jalvovia.Core.Util;
 using Jalvovia.BaseBizForm;
 using Jalvovia.ProjectManageBiz;
 using Jalvovia.ProjectManageBiz.Query;
 using Jalvovia.Core.Interface;
 using Jalvovia.BaseForm;
 using Jalvovia.ProjectManageForm.QueryCtrl;
-using Jalvovia.BaseBizForm.BaseQueryForm;
 
 
 namespace Jalvovia.ProjectManageForm

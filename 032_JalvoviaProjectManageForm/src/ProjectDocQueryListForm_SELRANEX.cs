@@ -1,12 +1,10 @@
 using System;
 using Jalvovia.Core;
-using Jalvovia.Core.Util;
 using Jalvovia.BaseBizForm;
 using Jalvovia.ProjectManageBiz;
 using Jalvovia.ProjectManageBiz.Query;
 using Jalvovia.Core.Interface;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseBizForm.BaseQueryForm;
 
 
 namespace Jalvovia.ProjectManageForm

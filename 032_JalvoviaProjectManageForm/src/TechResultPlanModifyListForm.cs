@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Data.Mask;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;

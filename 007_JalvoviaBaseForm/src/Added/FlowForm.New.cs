@@ -1,6 +1,7 @@
 // Added: FlowForm<T>.DoNew. The instance lists (CorpInstanceQueryListForm.DoNew and the others) create the flow form
 // of the function, call New() and show it; no file of the first commit creates the new record. It is created through
-// BaseInstanceBiz<T>.New() and stamped with the current function and project, which the instance lists filter by.
+// BaseInstanceBiz<T>.New() and stamped with the current function and project (the department where no project is
+// chosen, as on a flow form that a button opens directly), which the instance lists filter by.
 using System;
 
 namespace Jalvovia.BaseForm
@@ -15,11 +16,12 @@ namespace Jalvovia.BaseForm
                 source.FunId = Context.CurrFunction.Id;
                 source.FunName = Context.CurrFunction.Name;
             }
-            if (Context != null && Context.CurrPrjInfo != null)
+            Jalvovia.Platform.DeptInfo prj = Context == null ? null : (Context.CurrPrjInfo ?? Context.CurrDeptInfo);
+            if (prj != null)
             {
-                source.PrjId = Context.CurrPrjInfo.Id;
-                source.PrjCode = Context.CurrPrjInfo.Code;
-                source.PrjName = Context.CurrPrjInfo.Name;
+                source.PrjId = prj.Id;
+                source.PrjCode = prj.Code;
+                source.PrjName = prj.Name;
             }
             this.BizObject = source;
             (this.BizObject as Csla.Core.BindableBase).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(BizObject_PropertyChanged);

@@ -35,6 +35,7 @@ namespace Jalvovia.ProjectManageForm.QueryCtrl
 
 
         #region PrintGridControl
+        private string a;
         public string Filter
         {
             get { return a; }
@@ -129,7 +130,7 @@ namespace Jalvovia.ProjectManageForm.QueryCtrl
             {
                 MonthSelectDlg dlg = form.GridView as MonthSelectDlg ;
 
-                (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Month;
+                (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
                 (BizObject as IStatPeriod).GetStatPeriod().BeginYear = dlg.Year;
                 (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = dlg.Month;
 

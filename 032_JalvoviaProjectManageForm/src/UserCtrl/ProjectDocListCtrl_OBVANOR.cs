@@ -12,12 +12,12 @@ using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
 using Jalvovia.BizSelect.ActivityForm;
+using SelectActivityInfoDlg = Jalvovia.BizSelect.ActivityForm.SelectActivityInfoDlg;
 using Jalvovia.ProjectManageBiz.Query;
 using Jalvovia.ProjectManageBiz;
 using DevExpress.XtraEditors.Controls;
 using Jalvovia.Dlg;
 using Jalvovia.Dlg.BaseInfoDlg;
-using Jalvovia.BaseForm.CommonDocs;
 using Jalvovia.BizSelect.BaseInfo;
 
 namespace Jalvovia.ProjectManageForm.UserCtrl
@@ -50,7 +50,7 @@ namespace Jalvovia.ProjectManageForm.UserCtrl
                     FloatForm dropDown1 = new FloatForm(sender as Control, new DictSingleSelectDlg("C000001000000004578355"));
                     if (!dropDown1.Execute())
                         return;
-                    (this.gridView2.GetFocusedRow() as ProjectDocItem).Specialty = (dropDown1.GridView as DictSingleSelectDlg).Current.Name;
+                    (this.gridView2.GetFocusedRow() as ProjectDocItem).Specialty = ((CodeInfo)(dropDown1.GridView as DictSingleSelectDlg).Current).Name;
                     break;
                 case "DocName":
                     // The name picker is limited to the list stored on the row by a DocClass
@@ -59,8 +59,8 @@ namespace Jalvovia.ProjectManageForm.UserCtrl
                     FloatForm dropDown2 = new FloatForm(sender as Control, new DictSingleSelectDlg("C000002000000001033208", DocNameDictList));
                     if (!dropDown2.Execute())
                         return;
-                    (this.gridView2.GetFocusedRow() as ProjectDocItem).DocName = (dropDown2.GridView as DictSingleSelectDlg).Current.Name;
-                    (this.gridView2.GetFocusedRow() as ProjectDocItem).DocCode = (dropDown2.GridView as DictSingleSelectDlg).Current.Code;
+                    (this.gridView2.GetFocusedRow() as ProjectDocItem).DocName = ((CodeInfo)(dropDown2.GridView as DictSingleSelectDlg).Current).Name;
+                    (this.gridView2.GetFocusedRow() as ProjectDocItem).DocCode = ((CodeInfo)(dropDown2.GridView as DictSingleSelectDlg).Current).Code;
                     break;
 
                 // The AttachFileSaveAsFile setting selects the extended attachment dialog; any
@@ -106,14 +106,14 @@ namespace Jalvovia.ProjectManageForm.UserCtrl
                         if (dropDown.Execute())
                         {
                        
-                        (this.gridView2.GetFocusedRow() as ProjectDocItem).DocClass = (dropDown.GridView as DictSingleSelectDlg).Current.Name;
+                        (this.gridView2.GetFocusedRow() as ProjectDocItem).DocClass = ((CodeInfo)(dropDown.GridView as DictSingleSelectDlg).Current).Name;
                         // Picking a class rebuilds the row's document-name list from the name
                         // dictionary, filtered by the chosen class code, which DocName then
                         // offers.
                         DictCodeSelectList dictCode = new DictCodeSelectList();
                         dictCode.Id = "C000002000000001033208";
-                        dictCode.Flag = (dropDown.GridView as DictSingleSelectDlg).Current.Code;
-                        (this.gridView2.GetFocusedRow() as ProjectDocItem).DictNameList = DictCodeList.GetListData(dictCode);
+                        dictCode.Flag = ((CodeInfo)(dropDown.GridView as DictSingleSelectDlg).Current).Code;
+                        (this.gridView2.GetFocusedRow() as ProjectDocItem).DictNameList = DictCodeSelectList.GetListData(dictCode);
                         // Rebinding makes the grid show the changed row.
                         this.Rebind();
                     }

@@ -9,6 +9,7 @@ using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
 using Jalvovia.BizSelect.ActivityForm;
+using SelectActivityInfoDlg = Jalvovia.BizSelect.ActivityForm.SelectActivityInfoDlg;
 using Jalvovia.ProjectManageBiz.Query;
 using Jalvovia.ProjectManageBiz;
 using DevExpress.XtraEditors.Controls;

@@ -10,12 +10,11 @@ using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;
 using Jalvovia.BizSelect.ActivityForm;
+using SelectActivityInfoDlg = Jalvovia.BizSelect.ActivityForm.SelectActivityInfoDlg;
 using Jalvovia.ProjectManageBiz.Query;
 using Jalvovia.ProjectManageBiz;
 using DevExpress.XtraEditors.Controls;
 using Jalvovia.Dlg;
-using Jalvovia.ProjectManageBiz.Query.NewProject;
-using Jalvovia.BaseBizForm.UserCtrl;
 
 namespace Jalvovia.ProjectManageForm.UserCtrl
 {

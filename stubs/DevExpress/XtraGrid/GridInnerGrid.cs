@@ -255,12 +255,17 @@ namespace DevExpress.XtraGrid
             if (e.KeyCode == Keys.F2) { view.ShowEditor(); e.Handled = true; }
         }
 
+        private bool enterKeyDown;
+
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             GridView view = View;
             if (view != null && e.KeyCode == Keys.Enter && view.FocusedColumn != null && view.CanEditColumn(view.FocusedColumn))
             {
-                OnKeyDown(e);
+                // Mono's OnKeyDown comes back here: the inner call leaves the key to the handlers.
+                if (enterKeyDown) return false;
+                enterKeyDown = true;
+                try { OnKeyDown(e); } finally { enterKeyDown = false; }
                 if (!e.Handled) view.ShowEditor();
                 return true;
             }

@@ -1,0 +1,14 @@
+// Added: ProjectDocListInstanceBiz, which ProjectDocInstanceForm, ProjectDocInstanceForm_OBVANOR/_SELRANEX and their
+// ProjectDocListCtrl* bind and no file of the first commit holds.
+using System;
+
+namespace Jalvovia.ProjectManageBiz
+{
+    /// <summary>
+    /// 工程资料登记
+    /// </summary>
+    [Serializable]
+    public class ProjectDocListInstanceBiz : CustomProjectDocListInstanceBiz<ProjectDocListInstanceBiz>
+    {
+    }
+}

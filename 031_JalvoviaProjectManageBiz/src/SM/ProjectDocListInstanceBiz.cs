@@ -1,0 +1,14 @@
+// Added: ProjectManageBiz.SM.ProjectDocListInstanceBiz, which ProjectDocInstanceForm_SM and ProjectDocListCtrl_SM bind
+// and no file of the first commit holds.
+using System;
+
+namespace Jalvovia.ProjectManageBiz.SM
+{
+    /// <summary>
+    /// 资料登记(SM)
+    /// </summary>
+    [Serializable]
+    public class ProjectDocListInstanceBiz : CustomProjectDocListInstanceBiz<ProjectDocListInstanceBiz>
+    {
+    }
+}

@@ -1,0 +1,18 @@
+// Added: ProjectAmountStatMonthPlanBillBiz (月度工程量计划), which 030's forms and controls bind.
+using System;
+using Jalvovia.Core;
+
+namespace Jalvovia.ProjectAmountStatBiz
+{
+    /// <summary>
+    /// 月度工程量计划
+    /// </summary>
+    [Serializable]
+    public class ProjectAmountStatMonthPlanBillBiz : CustomProjectAmountStatBillBiz<ProjectAmountStatMonthPlanBillBiz>
+    {
+        public ProjectAmountStatMonthPlanBillBiz()
+        {
+            Period.PeriodStyle = PeriodStyle.spMonth;
+        }
+    }
+}

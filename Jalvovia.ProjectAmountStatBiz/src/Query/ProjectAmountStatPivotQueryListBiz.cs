@@ -1,0 +1,37 @@
+// Added: ProjectAmountStatPivotQueryListBiz, the query of 030's ProjectAmountStatPivotQueryForm; reads the rows that
+// the statistics bills write to TJ_ProjectAmountStat for the year of the period.
+using System;
+using System.Data;
+using System.Data.Common;
+using Jalvovia.Core;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
+namespace Jalvovia.ProjectAmountStatBiz.Query
+{
+    /// <summary>
+    /// 项目工程量统计(计划与完成对比)
+    /// </summary>
+    [Serializable]
+    public class ProjectAmountStatPivotQueryListBiz : CustomReportQueryBiz<ProjectAmountStatPivotQueryListBiz>
+    {
+        public ProjectAmountStatPivotQueryListBiz()
+        {
+            this.Period.PeriodStyle = PeriodStyle.spYear;
+        }
+
+        protected override void DataPortal_Fetch(ProjectAmountStatPivotQueryListBiz biz)
+        {
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            string sqlCommand = @"SELECT a.PrjName, a.Name, a.Units, a.StatKind,
+  CASE a.PeriodStyle WHEN 0 THEN '全年' WHEN 2 THEN CONCAT(a.Season, '季度') ELSE CONCAT(a.BizMonth, '月') END AS PeriodName,
+  a.Amount, a.Money
+  FROM TJ_ProjectAmountStat a
+  WHERE a.BizYear = @Year AND a.PrjId = @PrjId";
+            DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+            db.AddInParameter(dbCommand, "@PrjId", DbType.String, biz.PrjId);
+            db.AddInParameter(dbCommand, "@Year", DbType.Int32, biz.Period.BeginYear);
+            this.MasterDataset = db.ExecuteDataSet(dbCommand);
+        }
+    }
+}
