@@ -3,13 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BizSelect;
-using Jalvovia.BizSelect.CodeSelect;
-using Jalvovia.BizSelect.PrjSelect;
-using Jalvovia.Contract.Biz;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Util;
-using Jalvovia.Core.Util.Query;
 using Jalvovia.Dlg;
 using Jalvovia.Dlg.SelectPrjDlg;
 using DevExpress.Utils;
@@ -415,7 +410,7 @@ namespace Jalvovia.Contract.Form
             BizObject = new CGContractReportQueryListBiz();
             Ctrl = new CGConReportQueryListCtrl();
             Ctrl.BizObject = BizObject;
-            (Ctrl.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.月份统计;
+            (Ctrl.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
             Ctrl.Parent = this.Container1.Panel2;
             Ctrl.Dock = DockStyle.Fill;
         }

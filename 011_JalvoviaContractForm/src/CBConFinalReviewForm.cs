@@ -12,7 +12,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID, _myContext)
         {
             // Internal contract category (CBHT), matching the caption set below.
-            base.contractType = MContractClass.CBHT;
+            base.contractType = MContractClass.CB_CONTRACT;
             this.SetFormCaption("内部承包合同终止评价");
 
         }

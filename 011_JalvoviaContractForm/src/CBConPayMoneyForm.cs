@@ -11,7 +11,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID,_myContext)
         {
             // Internal contract category (CBHT), matching the caption below.
-            base.contractType =MContractClass.CBHT;
+            base.contractType =MContractClass.CB_CONTRACT;
             this.SetFormCaption("内部承包合同付款登记");
 
         }

@@ -15,7 +15,7 @@ namespace Jalvovia.Contract.Form
         {
             // Assigned only after base(_ID, _myContext) finishes; base constructor code cannot
             // rely on this type.
-            contractType = MContractClass.CB;
+            contractType = MContractClass.CB_CONTRACT;
             this.SetFormCaption("内部承包合同变更登记");
         }
     }

@@ -12,7 +12,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID, _myContext)
         {
             // Purchase contract category (CGHT), matching the caption set below.
-            base.contractType = MContractClass.CGHT;
+            base.contractType = MContractClass.CG_CONTRACT;
             this.SetFormCaption("采购合同终止评价");
 
         }

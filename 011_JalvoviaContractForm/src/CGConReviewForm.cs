@@ -11,7 +11,7 @@ namespace Jalvovia.Contract.Form
             : base(_ID, _myContext)
         {
             // Purchase contract category (CGHT), matching the caption below.
-            base.contractType = MContractClass.CGHT;
+            base.contractType = MContractClass.CG_CONTRACT;
             this.SetFormCaption("采购合同评审登记");
 
 

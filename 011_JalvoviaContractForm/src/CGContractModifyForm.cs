@@ -13,9 +13,9 @@ namespace Jalvovia.Contract.Form
         public CGContractModifyForm(string _ID, Jalvovia.Platform.MyContext _myContext)
             : base(_ID, _myContext)
         {
-            // Purchase changes use MContractClass.GD, assigned only after the base constructor has
+            // Purchase changes use MContractClass.CG_CONTRACT, assigned only after the base constructor has
             // run.
-            contractType = MContractClass.GD;
+            contractType = MContractClass.CG_CONTRACT;
             this.SetFormCaption("采购合同变更登记");
         }
     }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Jalvovia.BaseBizForm;
 using Jalvovia.Contract;
-using Jalvovia.Cbo;
 using Jalvovia.Platform;
 using Jalvovia.BaseForm;
 using Jalvovia.FoundationBiz;

@@ -240,22 +240,22 @@ namespace Jalvovia.Contract.Form
         {
             switch (contractType)
             {
-                case MContractClass.预算:
+                case MContractClass.YZ_CONTRACT:
                     CustomQueryListBiz<YZConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.采购:
+                case MContractClass.CG_CONTRACT:
                     CustomQueryListBiz<CGConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.财务:
+                case MContractClass.FB_CONTRACT:
                     CustomQueryListBiz<FBConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.成本:
+                case MContractClass.CB_CONTRACT:
                     CustomQueryListBiz<CBConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.其他:
+                case MContractClass.QT_CONTRACT:
                     CustomQueryListBiz<QTConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.租赁:
+                case MContractClass.ZL_CONTRACT:
                     CustomQueryListBiz<ZLConQueryListBiz>.DeleteItem(ItemId);
                     break;
             }

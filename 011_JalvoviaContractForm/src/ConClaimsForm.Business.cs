@@ -1,15 +1,9 @@
 using System.Windows.Forms;
-using Jalvovia.Contract.Biz;
-using Jalvovia.Core.Service;
 using Jalvovia.Dlg;
-using Jalvovia.Dlg.DCL.Command;
-using Jalvovia.Dlg.DCL.UI;
 using Jalvovia.FoundationBiz;
 using Jalvovia.Platform;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Jalvovia.Contract.Contracts;
-using Jalvovia.Dlg.Service;
 using Csla;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
@@ -35,7 +29,7 @@ namespace Jalvovia.Contract.Form
             : base(_ID, _myContext)
         {
             // The base constructor has already run at this point, so it cannot see this category.
-            this.contractType = MContractClass.Owner;
+            this.contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同索赔登记");
         }
 
@@ -56,7 +50,7 @@ namespace Jalvovia.Contract.Form
         public CBConClaimsForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Purchase;
+            this.contractType = MContractClass.CB_CONTRACT;
             this.SetFormCaption("内部承包合同索赔登记");
         }
 
@@ -77,7 +71,7 @@ namespace Jalvovia.Contract.Form
         public FBConClaimsForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Reconnassiance;
+            this.contractType = MContractClass.FB_CONTRACT;
             this.SetFormCaption("分包合同索赔登记");
         }
 
@@ -103,7 +97,7 @@ namespace Jalvovia.Contract.Form
         {
             // Unlike its sibling screens, this constructor sets no caption, only the
             // ReconnassianceGC category.
-            this.contractType = MContractClass.ReconnassianceGC;
+            this.contractType = MContractClass.FB_CONTRACT_GC;
         }
 
     }
@@ -126,7 +120,7 @@ namespace Jalvovia.Contract.Form
             : base(_ID, _myContext)
         {
             // No caption is set here either; only the ReconnassianceLW category differs.
-            this.contractType = MContractClass.ReconnassianceLW;
+            this.contractType = MContractClass.FB_CONTRACT_LW;
         }
 
     }
@@ -146,7 +140,7 @@ namespace Jalvovia.Contract.Form
         public CGConClaimsForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Procurement;
+            this.contractType = MContractClass.CG_CONTRACT;
             this.SetFormCaption("采购合同索赔登记");
         }
     }
@@ -165,7 +159,7 @@ namespace Jalvovia.Contract.Form
         public ZLConClaimsForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Rental;
+            this.contractType = MContractClass.ZL_CONTRACT;
             this.SetFormCaption("租赁合同索赔登记");
         }
 
@@ -185,7 +179,7 @@ namespace Jalvovia.Contract.Form
         public QTConClaimsForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.OtherCon;
+            this.contractType = MContractClass.QT_CONTRACT;
             this.SetFormCaption("其它合同索赔登记");
         }
 

@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using Jalvovia.Core;
-using Jalvovia.Contract.Biz;
-using Jalvovia.Contract.Client;
 
 using Jalvovia.Platform;
 using Jalvovia.FoundationForm.BaseForm;
-using Jalvovia.FoundationForm.Dlg;
 
 namespace Jalvovia.Contract.Form
 {

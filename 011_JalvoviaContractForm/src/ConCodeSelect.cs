@@ -26,7 +26,7 @@ namespace Jalvovia.Contract.Form
             QTContractInfos qtInfo = null;
             switch (conType)
             {
-                case MContractClass.ZJ:
+                case MContractClass.YZ_CONTRACT:
                     pInfo = new YZContractInfos();
                     pInfo.PrjId = prjId;
                     // The query object carries the project id as its filter and is replaced by the
@@ -34,31 +34,31 @@ namespace Jalvovia.Contract.Form
                     pInfo = CustomCodeList<YZContractInfos, ContractInfo>.GetListData(pInfo);
                     dlg = new BaseSingleSelectDlg<YZContractInfos, ContractInfo>(pInfo);
                     break;
-                case MContractClass.CG:
+                case MContractClass.CG_CONTRACT:
                     cgInfo = new CGContractInfos();
                     cgInfo.PrjId = prjId;
                     cgInfo = CustomCodeList<CGContractInfos, ContractInfo>.GetListData(cgInfo);
                     dlg = new BaseSingleSelectDlg<CGContractInfos, ContractInfo>(cgInfo);
                     break;
-                case MContractClass.FB:
+                case MContractClass.CB_CONTRACT:
                     cbInfo = new CBContractInfos();
                     cbInfo.PrjId = prjId;
                     cbInfo = CustomCodeList<CBContractInfos, ContractInfo>.GetListData(cbInfo);
                     dlg = new BaseSingleSelectDlg<CBContractInfos, ContractInfo>(cbInfo);
                     break;
-                case MContractClass.ZJH:
+                case MContractClass.FB_CONTRACT:
                     fbInfo = new FBContractInfos();
                     fbInfo.PrjId = prjId;
                     fbInfo = CustomCodeList<FBContractInfos, ContractInfo>.GetListData(fbInfo);
                     dlg = new BaseSingleSelectDlg<FBContractInfos, ContractInfo>(fbInfo);
                     break;
-                case MContractClass.ZL:
+                case MContractClass.ZL_CONTRACT:
                     zlInfo = new ZLContractInfos();
                     zlInfo.PrjId = prjId;
                     zlInfo = CustomCodeList<ZLContractInfos, ContractInfo>.GetListData(zlInfo);
                     dlg = new BaseSingleSelectDlg<ZLContractInfos, ContractInfo>(zlInfo);
                     break;
-                case MContractClass.QT:
+                case MContractClass.QT_CONTRACT:
                     qtInfo = new QTContractInfos();
                     qtInfo.PrjId = prjId;
                     qtInfo = CustomCodeList<QTContractInfos, ContractInfo>.GetListData(qtInfo);
@@ -66,14 +66,14 @@ namespace Jalvovia.Contract.Form
                     break;
                 // FB_X and FB_Y use the same list type as ZJH but narrow it by FBType 0 or 1
                 // before loading.
-                case MContractClass.FB_X:
+                case MContractClass.FB_CONTRACT_GC:
                     fbInfo = new FBContractInfos();
                     fbInfo.PrjId = prjId;
                     fbInfo.FBType = 0;
                     fbInfo = CustomCodeList<FBContractInfos, ContractInfo>.GetListData(fbInfo);
                     dlg = new BaseSingleSelectDlg<FBContractInfos, ContractInfo>(fbInfo);
                     break;
-                case MContractClass.FB_Y:
+                case MContractClass.FB_CONTRACT_LW:
                     fbInfo = new FBContractInfos();
                     fbInfo.PrjId = prjId;
                     fbInfo.FBType = 1;
@@ -92,23 +92,23 @@ namespace Jalvovia.Contract.Form
                 ISelect<ContractInfo> Grd = null;
                 switch (conType)
                 {
-                    case MContractClass.ZJ:
+                    case MContractClass.YZ_CONTRACT:
                         Grd = frm.GridView as BaseSingleSelectDlg<YZContractInfos, ContractInfo>; break;
-                    case MContractClass.CG:
+                    case MContractClass.CG_CONTRACT:
                         Grd = frm.GridView as BaseSingleSelectDlg<CGContractInfos, ContractInfo>; break;
-                    case MContractClass.FB:
+                    case MContractClass.CB_CONTRACT:
                         Grd = frm.GridView as BaseSingleSelectDlg<CBContractInfos, ContractInfo>; break;
                     // ZJH lists FBContractInfos with no FBType set, while FB lists
                     // CBContractInfos; the first switch pairs them the same way.
-                    case MContractClass.ZJH:
+                    case MContractClass.FB_CONTRACT:
                         Grd = frm.GridView as BaseSingleSelectDlg<FBContractInfos, ContractInfo>; break;
-                    case MContractClass.ZL:
+                    case MContractClass.ZL_CONTRACT:
                         Grd = frm.GridView as BaseSingleSelectDlg<ZLContractInfos, ContractInfo>; break;
-                    case MContractClass.QT:
+                    case MContractClass.QT_CONTRACT:
                         Grd = frm.GridView as BaseSingleSelectDlg<QTContractInfos, ContractInfo>; break;
-                    case MContractClass.FB_X:
+                    case MContractClass.FB_CONTRACT_GC:
                         Grd = frm.GridView as BaseSingleSelectDlg<FBContractInfos, ContractInfo>; break;
-                    case MContractClass.FB_Y:
+                    case MContractClass.FB_CONTRACT_LW:
                         Grd = frm.GridView as BaseSingleSelectDlg<FBContractInfos, ContractInfo>; break;
                 }
                 // Execute can succeed with no current row, so both the cast result and the

@@ -26,7 +26,7 @@ namespace Jalvovia.Contract.Form
         {
             // This value decides which kind of contract the handover briefing is recorded against;
             // a subclass that leaves it unset keeps whatever the base class gives it.
-            contractType = MContractClass.Owner;
+            contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同交底登记");
         }
     }
@@ -43,7 +43,7 @@ namespace Jalvovia.Contract.Form
         public CBConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            contractType = MContractClass.Inside;
+            contractType = MContractClass.CB_CONTRACT;
             this.SetFormCaption("内部承包合同交底登记");
         }
     }
@@ -62,7 +62,7 @@ namespace Jalvovia.Contract.Form
         {
             // General subcontract; the specialist (GC) and labour (LW) forms below use their own
             // contract types with the same base form.
-            contractType = MContractClass.FB;
+            contractType = MContractClass.FB_CONTRACT;
             this.SetFormCaption("分包合同交底登记");
         }
     }
@@ -77,7 +77,7 @@ namespace Jalvovia.Contract.Form
         public FBConExplanationForm_GC(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            contractType = MContractClass.GC;
+            contractType = MContractClass.FB_CONTRACT_GC;
             this.SetFormCaption("专业分包合同交底登记");
         }
     }
@@ -92,7 +92,7 @@ namespace Jalvovia.Contract.Form
         public FBConExplanationForm_LW(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            contractType = MContractClass.LW;
+            contractType = MContractClass.FB_CONTRACT_LW;
             this.SetFormCaption("劳务分包合同交底登记");
         }
     }
@@ -109,7 +109,7 @@ namespace Jalvovia.Contract.Form
         public CGConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            contractType = MContractClass.Buy;
+            contractType = MContractClass.CG_CONTRACT;
             this.SetFormCaption("采购合同交底登记");
         }
     }
@@ -145,7 +145,7 @@ namespace Jalvovia.Contract.Form
         {
             // The lease type here matches the type ZLPactCtl passes when the user picks the master
             // contract.
-            contractType = MContractClass.Lease;
+            contractType = MContractClass.ZL_CONTRACT;
             this.SetFormCaption("租赁合同交底登记");
         }
     }
@@ -162,7 +162,7 @@ namespace Jalvovia.Contract.Form
         public QTConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            contractType = MContractClass.Other;
+            contractType = MContractClass.QT_CONTRACT;
             this.SetFormCaption("其它合同交底登记");
         }
     }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Jalvovia.Contract.Biz;
 
 namespace Jalvovia.Contract.Form
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Jalvovia.Contract.Biz;
 using Jalvovia.Platform;
 
 using Jalvovia.Core;
@@ -18,6 +17,7 @@ namespace Jalvovia.Contract.Form
 
         public ConFinalReviewForm(string _ID, MyContext _myContext) : base(_ID,_myContext) { 
             InitializeComponent();
+            CheckStateBinding.Format(this.check_Protocol);
             DataTable dt = new DataTable();
             dt.Columns.Add("Name", typeof(string));
             dt.Columns.Add("Value", typeof(int));
@@ -61,22 +61,22 @@ namespace Jalvovia.Contract.Form
             // Values outside these six cases do nothing, leaving the code field unchanged.
             switch (this.contractType)
             {
-                case MContractClass.预算合同:
+                case MContractClass.YZ_CONTRACT:
                     GetMContractCode<YZContractInfoBiz>((Control)sender);
                     break;
-                case MContractClass.专列合同:
+                case MContractClass.ZL_CONTRACT:
                     GetMContractCode<ZLContractInfoBiz>((Control)sender);
                     break;
-                case MContractClass.策划合同:
+                case MContractClass.CB_CONTRACT:
                     GetMContractCode<CBContractInfoBiz>((Control)sender);
                     break;
-                case MContractClass.采购合同:
+                case MContractClass.CG_CONTRACT:
                     GetMContractCode<CGContractInfoBiz>((Control)sender);
                     break;
-                case MContractClass.服保协议:
+                case MContractClass.FB_CONTRACT:
                     GetMContractCode<FBContractInfoBiz>((Control)sender);
                     break;
-                case MContractClass.其他合同:
+                case MContractClass.QT_CONTRACT:
                     GetMContractCode<QTContractInfoBiz>((Control)sender);
                     break;
 

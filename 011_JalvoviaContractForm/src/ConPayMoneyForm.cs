@@ -6,8 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Jalvovia.Core;
 using Jalvovia.Platform;
-using Jalvovia.FoundationForm.Grid;
-using Jalvovia.Core.SQLBuilder;
 using Jalvovia.BizSelect.Contract;
 
 namespace Jalvovia.Contract.Form
@@ -125,7 +123,7 @@ namespace Jalvovia.Contract.Form
             // 
             // bindingSource
             // 
-            this.bindingSource.DataSource = typeof(Jalvovia.Contract.Form.ConPayMoneyInfoBiz);
+            this.bindingSource.DataSource = typeof(Jalvovia.Contract.ConPayMoneyInfoBiz);
             // 
             // imageList2
             // 

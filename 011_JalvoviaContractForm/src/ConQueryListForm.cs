@@ -14,7 +14,7 @@ namespace Jalvovia.Contract.Form
     {
         public YZConQueryListForm()
         {
-            this.contractType = MContractClass.业主合同;
+            this.contractType = MContractClass.YZ_CONTRACT;
 
             // Removing with a new delegate works because delegate equality compares target and
             // method; if the base never attached these handlers, the removal does nothing.
@@ -34,7 +34,7 @@ namespace Jalvovia.Contract.Form
     {
         public ZLConQueryListForm()
         {
-            this.contractType = MContractClass.租赁合同;
+            this.contractType = MContractClass.ZL_CONTRACT;
             SetFormCaption("租赁合同台账及查询");
         }
     }
@@ -47,7 +47,7 @@ namespace Jalvovia.Contract.Form
     {
         public CBConQueryListForm()
         {
-            this.contractType = MContractClass.承包合同;
+            this.contractType = MContractClass.CB_CONTRACT;
             this.gridView.MasterRowGetRelationName -= new MasterRowGetRelationNameEventHandler(gridView_MasterRowGetRelationName);
             this.gridView.MasterRowEmpty -= new MasterRowEmptyEventHandler(gridView_MasterRowEmpty);
             this.gridView.MasterRowGetChildList -= new MasterRowGetChildListEventHandler(gridView_MasterRowGetChildList);
@@ -63,7 +63,7 @@ namespace Jalvovia.Contract.Form
     {
         public FBConQueryListForm()
         {
-            this.contractType = MContractClass.分包合同;
+            this.contractType = MContractClass.FB_CONTRACT;
             SetFormCaption("分包合同台账及查询");
         }
     }
@@ -75,7 +75,7 @@ namespace Jalvovia.Contract.Form
     {
         public CGConQueryListForm()
         {
-            this.contractType = MContractClass.采购合同;
+            this.contractType = MContractClass.CG_CONTRACT;
             SetFormCaption("采购合同台账及查询");
         }
     }
@@ -87,7 +87,7 @@ namespace Jalvovia.Contract.Form
     {
         public QTConQueryListForm()
         {
-            this.contractType = MContractClass.其他合同;
+            this.contractType = MContractClass.QT_CONTRACT;
             this.gridView.MasterRowGetRelationName -= new MasterRowGetRelationNameEventHandler(gridView_MasterRowGetRelationName);
             this.gridView.MasterRowEmpty -= new MasterRowEmptyEventHandler(gridView_MasterRowEmpty);
             this.gridView.MasterRowGetChildList -= new MasterRowGetChildListEventHandler(gridView_MasterRowGetChildList);

@@ -382,22 +382,22 @@ namespace Jalvovia.Contract.Form
         {
             switch (this.contractType)
             {
-                case MContractClass.乙供:
+                case MContractClass.YZ_CONTRACT:
                     CustomQueryListBiz<YZConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.承包:
+                case MContractClass.CB_CONTRACT:
                     CustomQueryListBiz<CBConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.采购:
+                case MContractClass.CG_CONTRACT:
                     CustomQueryListBiz<CGConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.附表:
+                case MContractClass.FB_CONTRACT:
                     CustomQueryListBiz<FBConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.其它:
+                case MContractClass.QT_CONTRACT:
                     CustomQueryListBiz<QTConQueryListBiz>.DeleteItem(ItemId);
                     break;
-                case MContractClass.专列:
+                case MContractClass.ZL_CONTRACT:
                     CustomQueryListBiz<ZLConQueryListBiz>.DeleteItem(ItemId);
                     break;
             }

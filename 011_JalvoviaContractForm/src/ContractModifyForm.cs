@@ -4,7 +4,6 @@ using Jalvovia.FoundationForm.BaseForm;
 using Jalvovia.Platform;
 using Jalvovia.Core;
 using Jalvovia.FoundationBiz;
-using Jalvovia.BaseBiz;
 using Jalvovia.BaseBizForm;
 
 namespace Jalvovia.Contract.Form

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Jalvovia.BaseBizForm;
 using Jalvovia.Contract.ConBiz;
-using Jalvovia.Cbo;
 using Csla.Core;
 using Csla.Validation;
 

@@ -12,7 +12,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID, _myContext)
         {
             // Subcontract category (FBHT), matching the caption set below.
-            base.contractType = MContractClass.FBHT;
+            base.contractType = MContractClass.FB_CONTRACT;
             this.SetFormCaption("分包合同终止评价");
 
         }

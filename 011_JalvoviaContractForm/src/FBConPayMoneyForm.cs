@@ -13,7 +13,7 @@ namespace Jalvovia.Contract.Form
             : base(_ID, _myContext)
         {
             // Subcontract category (FBHT), matching the caption below.
-            base.contractType = MContractClass.FBHT;
+            base.contractType = MContractClass.FB_CONTRACT;
             this.SetFormCaption("分包合同付款登记");
 
             //设置联系人可编辑

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using Jalvovia.FoundationForm;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.FoundationForm.ConstForm;
-using Jalvovia.FoundationForm.StatisticsTable;
-using Jalvovia.Contract.Biz;
 
 namespace Jalvovia.Contract.Form
 {
@@ -19,7 +16,7 @@ namespace Jalvovia.Contract.Form
             // Must precede the period line, which casts Ctrl.BizObject to IStatPeriod.
             this.Ctrl.BizObject = this.BizObject;
 
-            (this.Ctrl.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Quarter;
+            (this.Ctrl.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
 
             this.Ctrl.Parent = this.Container1.Panel2;
             this.Ctrl.Dock = DockStyle.Fill;

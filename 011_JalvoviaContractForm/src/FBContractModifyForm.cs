@@ -20,7 +20,7 @@ namespace Jalvovia.Contract.Form
         {
             // Set after base construction completes, so the base constructor sees the earlier
             // value.
-            contractType = MContractClass.FB;
+            contractType = MContractClass.FB_CONTRACT;
             this.SetFormCaption("分包合同变更登记");
         }
     }
@@ -40,7 +40,7 @@ namespace Jalvovia.Contract.Form
         {
             // Derives from ContractModifyForm directly, not FBContractModifyForm; only
             // contractType and caption differ.
-            contractType = MContractClass.GC;
+            contractType = MContractClass.FB_CONTRACT_GC;
             this.SetFormCaption("专业分包合同变更登记");
         }
     }
@@ -59,7 +59,7 @@ namespace Jalvovia.Contract.Form
             : base(_ID, _myContext)
         {
             // Same pattern with LW; set after base construction.
-            contractType = MContractClass.LW;
+            contractType = MContractClass.FB_CONTRACT_LW;
             this.SetFormCaption("劳务分包合同变更登记");
         }
     }

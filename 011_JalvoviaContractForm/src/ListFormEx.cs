@@ -14,8 +14,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;
 using Csla;
 using Jalvovia.Dlg;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Menu;
 using Jalvovia.Platform.Security;
 using Jalvovia.Platform;
 
@@ -186,27 +184,27 @@ namespace Jalvovia.Contract.Form
                         if (this.AttachType == ConAttachType.ConProtocol)
                         {
                             //补充协议多个类型特殊处理
-                            if (this.ContractType == MContractClass.FB)
+                            if (this.ContractType == MContractClass.FB_CONTRACT)
                             {
                                 CustomQueryListBiz<FBConQueryListBiz>.DeleteItem(detailID);
                             }
-                            else if (this.ContractType == MContractClass.YZ)
+                            else if (this.ContractType == MContractClass.YZ_CONTRACT)
                             {
                                 CustomQueryListBiz<YZConQueryListBiz>.DeleteItem(detailID);
                             }
-                            else if (this.ContractType == MContractClass.CB)
+                            else if (this.ContractType == MContractClass.CB_CONTRACT)
                             {
                                 CustomQueryListBiz<CBConQueryListBiz>.DeleteItem(detailID);
                             }
-                            else if (this.ContractType == MContractClass.CG)
+                            else if (this.ContractType == MContractClass.CG_CONTRACT)
                             {
                                 CustomQueryListBiz<CGConQueryListBiz>.DeleteItem(detailID);
                             }
-                            else if (this.ContractType == MContractClass.ZL)
+                            else if (this.ContractType == MContractClass.ZL_CONTRACT)
                             {
                                 CustomQueryListBiz<ZLConQueryListBiz>.DeleteItem(detailID);
                             }
-                            else if (this.ContractType == MContractClass.QT)
+                            else if (this.ContractType == MContractClass.QT_CONTRACT)
                             {
                                 CustomQueryListBiz<QTConQueryListBiz>.DeleteItem(detailID);
                             }
@@ -289,7 +287,7 @@ namespace Jalvovia.Contract.Form
                 // the hyperlink editor while its text cannot be changed.
                 gridView.Columns["合同名称"].OptionsColumn.AllowEdit = true;
                 gridView.Columns["合同名称"].OptionsColumn.ReadOnly = true;
-                gridView.Columns["合同名称"].Fixed = FixedStyle.Left;
+                gridView.Columns["合同名称"].Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
 
                 //编辑模式下，字段不能编辑，单击查看合同
                 gridView.Columns["合同名称"].ColumnEdit = repositoryItemHyperLinkEdit;
@@ -316,25 +314,25 @@ namespace Jalvovia.Contract.Form
             string caption2 = string.Empty;
             switch (conType)
             {
-                case MContractClass.YZ:
+                case MContractClass.YZ_CONTRACT:
                     caption = "业主";
                     break;
-                case MContractClass.ZL:
+                case MContractClass.ZL_CONTRACT:
                     caption = "租赁";
                     break;
-                case MContractClass.CB:
+                case MContractClass.CB_CONTRACT:
                     caption = "承包";
                     break;
-                case MContractClass.CG:
+                case MContractClass.CG_CONTRACT:
                     caption = "采购";
                     break;
-                case MContractClass.FB:
+                case MContractClass.FB_CONTRACT:
                     caption = "分包";
                     break;
-                case MContractClass.QT:
+                case MContractClass.QT_CONTRACT:
                     caption = "其它";
                     break;
-                case MContractClass.ALL:
+                case MContractClass.TOTAL_CONTRACT:
                     caption = "所有";
                     break;
             }
@@ -490,7 +488,7 @@ namespace Jalvovia.Contract.Form
         public YZConCertificatesListForm()
             : base()
         {
-            SetCurFormCaption(MContractClass.YZ, ConAttachType.ConCertificate);
+            SetCurFormCaption(MContractClass.YZ_CONTRACT, ConAttachType.ConCertificate);
         }
     }
 

@@ -9,7 +9,6 @@ using Jalvovia.BaseForm;
 using Jalvovia.FoundationForm.BaseForm;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Platform;
-using Jalvovia.Core.Auth;
 using Jalvovia.Contract.Form.UserControl;
 
 namespace Jalvovia.Contract.Form
@@ -357,7 +356,7 @@ namespace Jalvovia.Contract.Form
         {
             // Each subclass fixes the contract type. That type drives both the stored flag and the
             // code picker.
-            this.contractType = MContractClass.Ywzb;
+            this.contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同评审登记");
         }
     }
@@ -378,7 +377,7 @@ namespace Jalvovia.Contract.Form
         public CBConReviewFormEx(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Cbht;
+            this.contractType = MContractClass.CB_CONTRACT;
             this.SetFormCaption("内部承包合同评审登记");
         }
     }
@@ -398,7 +397,7 @@ namespace Jalvovia.Contract.Form
         public FBConReviewFormEx(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Fbzb;
+            this.contractType = MContractClass.FB_CONTRACT;
             this.SetFormCaption("分包合同评审登记");
         }
     }
@@ -416,7 +415,7 @@ namespace Jalvovia.Contract.Form
         public FBConReviewFormEx_GC(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Fbgc;
+            this.contractType = MContractClass.FB_CONTRACT_GC;
         }
     }
 
@@ -433,7 +432,7 @@ namespace Jalvovia.Contract.Form
         public FBConReviewFormEx_LW(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Fblw;
+            this.contractType = MContractClass.FB_CONTRACT_LW;
         }
     }
 
@@ -453,7 +452,7 @@ namespace Jalvovia.Contract.Form
         public CGConReviewFormEx(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Xmcg;
+            this.contractType = MContractClass.CG_CONTRACT;
             this.SetFormCaption("采购合同评审登记");
         }
     }
@@ -473,7 +472,7 @@ namespace Jalvovia.Contract.Form
         public ZLConReviewFormEx(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Zl;
+            this.contractType = MContractClass.ZL_CONTRACT;
             this.SetFormCaption("租赁合同评审登记");
         }
     }
@@ -494,7 +493,7 @@ namespace Jalvovia.Contract.Form
         public QTConReviewFormEx(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Qt;
+            this.contractType = MContractClass.QT_CONTRACT;
             this.SetFormCaption("其它合同评审登记");
         }
     }

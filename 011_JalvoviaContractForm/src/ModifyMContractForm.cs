@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 
 using Jalvovia.BaseBizForm;
 using Jalvovia.Platform;
-using Jalvovia.BaseForm.Page;
 using Jalvovia.Contract.Form.UserControl;
 
 namespace Jalvovia.Contract.Form

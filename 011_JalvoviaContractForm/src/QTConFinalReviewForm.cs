@@ -12,7 +12,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID, _myContext)
         {
             // Other contract category (QTHT), matching the caption set below.
-            base.contractType = MContractClass.QTHT;
+            base.contractType = MContractClass.QT_CONTRACT;
             this.SetFormCaption("其它合同终止评价");
 
         }

@@ -14,7 +14,7 @@ namespace Jalvovia.Contract.Form
             : base(_ID, _myContext)
         {
             // Set after base construction, so base constructor logic sees the prior value.
-            contractType = MContractClass.QT;
+            contractType = MContractClass.QT_CONTRACT;
             this.SetFormCaption("其它合同变更登记");
         }
     }

@@ -171,7 +171,7 @@ namespace Jalvovia.Contract.Form
                 biz.PrjId = (((this.ParentForm as TotalConReportListFrom).BizObject as ContractTotalListBiz).PrjId);
                 // A custom period from 1900-01-02 to DateTime.MaxValue makes the ledger cover
                 // every contract date for the project.
-                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.定制时间;
+                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spSelfDefine;
                 biz.Period.BeginDate = Csla.SmartDate.Parse("1900-01-02");
                 biz.Period.EndDate = new Csla.SmartDate(System.DateTime.MaxValue);
                 YZConReportQueryListCtrl Ctrl = new YZConReportQueryListCtrl();
@@ -188,7 +188,7 @@ namespace Jalvovia.Contract.Form
                 // which matches the " 目标责任书台帐" caption.
                 CBContractReportQueryListBiz biz = new CBContractReportQueryListBiz();
                 biz.PrjId = (((this.ParentForm as TotalConReportListFrom).BizObject as ContractTotalListBiz).PrjId);
-                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.定制时间;
+                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spSelfDefine;
                 biz.Period.BeginDate = Csla.SmartDate.Parse("1900-01-02");
                 biz.Period.EndDate = new Csla.SmartDate(System.DateTime.MaxValue);
                 CBConReportQueryListCtrl Ctrl = new CBConReportQueryListCtrl();
@@ -203,7 +203,7 @@ namespace Jalvovia.Contract.Form
             {
                 FBContractReportQueryListBiz biz = new FBContractReportQueryListBiz();
                 biz.PrjId = (((this.ParentForm as TotalConReportListFrom).BizObject as ContractTotalListBiz).PrjId);
-                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.定制时间;
+                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spSelfDefine;
                 biz.Period.BeginDate = Csla.SmartDate.Parse("1900-01-02");
                 biz.Period.EndDate = new Csla.SmartDate(System.DateTime.MaxValue);
                 FBConReportQueryListCtrl Ctrl = new FBConReportQueryListCtrl();
@@ -218,7 +218,7 @@ namespace Jalvovia.Contract.Form
             {
                 CGContractReportQueryListBiz biz = new CGContractReportQueryListBiz();
                 biz.PrjId = (((this.ParentForm as TotalConReportListFrom).BizObject as ContractTotalListBiz).PrjId);
-                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.定制时间;
+                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spSelfDefine;
                 biz.Period.BeginDate = Csla.SmartDate.Parse("1900-01-02");
                 biz.Period.EndDate = new Csla.SmartDate(System.DateTime.MaxValue);
                 CGConReportQueryListCtrl Ctrl = new CGConReportQueryListCtrl();
@@ -233,7 +233,7 @@ namespace Jalvovia.Contract.Form
             {
                 ZLContractReportQueryListBiz biz = new ZLContractReportQueryListBiz();
                 biz.PrjId = (((this.ParentForm as TotalConReportListFrom).BizObject as ContractTotalListBiz).PrjId);
-                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.定制时间;
+                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spSelfDefine;
                 biz.Period.BeginDate = Csla.SmartDate.Parse("1900-01-02");
                 biz.Period.EndDate = new Csla.SmartDate(System.DateTime.MaxValue);
                 ZLConReportQueryListCtrl Ctrl = new ZLConReportQueryListCtrl();
@@ -248,7 +248,7 @@ namespace Jalvovia.Contract.Form
             {
                 QTContractReportQueryListBiz biz = new QTContractReportQueryListBiz();
                 biz.PrjId = (((this.ParentForm as TotalConReportListFrom).BizObject as ContractTotalListBiz).PrjId);
-                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.定制时间;
+                biz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spSelfDefine;
                 biz.Period.BeginDate = Csla.SmartDate.Parse("1900-01-02");
                 biz.Period.EndDate = new Csla.SmartDate(System.DateTime.MaxValue);
                 QTConReportQueryListCtrl Ctrl = new QTConReportQueryListCtrl();
@@ -304,7 +304,7 @@ namespace Jalvovia.Contract.Form
     {
         public CGConReportQueryListCtrl()
         {
-            contractType = MContractClass.采购合同;
+            contractType = MContractClass.CG_CONTRACT;
         }
         #region ILayoutStyle 成员
 
@@ -324,7 +324,7 @@ namespace Jalvovia.Contract.Form
     {
         public YZConReportQueryListCtrl()
         {
-            contractType = MContractClass.业主合同;
+            contractType = MContractClass.YZ_CONTRACT;
         }
         #region ILayoutStyle 成员
 
@@ -344,7 +344,7 @@ namespace Jalvovia.Contract.Form
     {
         public MBConReportQueryListCtrl()
         {
-            contractType = MContractClass.目标责任书;
+            contractType = MContractClass.CB_CONTRACT;
         }
         #region ILayoutStyle 成员
 
@@ -364,7 +364,7 @@ namespace Jalvovia.Contract.Form
     {
         public ZLConReportQueryListCtrl()
         {
-            contractType = MContractClass.租赁合同;
+            contractType = MContractClass.ZL_CONTRACT;
         }
         #region ILayoutStyle 成员
 
@@ -384,7 +384,7 @@ namespace Jalvovia.Contract.Form
     {
         public CBConReportQueryListCtrl()
         {
-            contractType = MContractClass.目标责任书;
+            contractType = MContractClass.CB_CONTRACT;
         }
         #region ILayoutStyle 成员
 
@@ -404,7 +404,7 @@ namespace Jalvovia.Contract.Form
     {
         public FBConReportQueryListCtrl()
         {
-            contractType = MContractClass.分包合同;
+            contractType = MContractClass.FB_CONTRACT;
         }
         #region ILayoutStyle 成员
 
@@ -424,7 +424,7 @@ namespace Jalvovia.Contract.Form
     {
         public QTConReportQueryListCtrl()
         {
-            contractType = MContractClass.其它合同;
+            contractType = MContractClass.QT_CONTRACT;
         }
         #region ILayoutStyle 成员
 

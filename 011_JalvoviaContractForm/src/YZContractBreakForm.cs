@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Jalvovia.BaseBizForm;
 using Jalvovia.Contract.ConBiz;
-using Jalvovia.Cbo;
 using Csla.Core;
 using Csla.Validation;
 using Jalvovia.Contract.Form.UserControl;
@@ -10,7 +9,7 @@ using Jalvovia.Contract.Form.UserControl;
 namespace Jalvovia.Contract.Form
 {
     /// <summary>
-    /// Breach form for owner contracts. The control is scoped to MContractClass.YZHT before it is
+    /// Breach form for owner contracts. The control is scoped to MContractClass.YZ_CONTRACT before it is
     /// added.
     /// </summary>
     public class YZContractBreakForm : CustomFlowForm<ContractBreakBiz>
@@ -19,7 +18,7 @@ namespace Jalvovia.Contract.Form
         public YZContractBreakForm()
         {
             part = new ContractBreakCtrl();
-            part.ContractType = MContractClass.YZHT;
+            part.ContractType = MContractClass.YZ_CONTRACT;
             AddWinPart(part);
         }
     }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Jalvovia.BaseBizForm;
 using Jalvovia.Contract.ConBiz;
-using Jalvovia.Cbo;
 using Csla.Core;
 using Csla.Validation;
 using Jalvovia.Contract.Form.UserControl;
@@ -21,7 +20,7 @@ namespace Jalvovia.Contract.Form
             part = new ContractStateChangeCtrl();
             // ContractType is set before AddWinPart so the control is registered already scoped to
             // this class.
-            part.ContractType = MContractClass.YZHT;
+            part.ContractType = MContractClass.YZ_CONTRACT;
             AddWinPart(part);
         }
     }
@@ -31,7 +30,7 @@ namespace Jalvovia.Contract.Form
         public CBContractStateChangeForm()
         {
             part = new ContractStateChangeCtrl();
-            part.ContractType = MContractClass.CBHT;
+            part.ContractType = MContractClass.CB_CONTRACT;
             AddWinPart(part);
         }
     }
@@ -41,12 +40,12 @@ namespace Jalvovia.Contract.Form
         public FBContractStateChangeForm()
         {
             part = new ContractStateChangeCtrl();
-            part.ContractType = MContractClass.FBHT;
+            part.ContractType = MContractClass.FB_CONTRACT;
             AddWinPart(part);
         }
     }
     /// <summary>
-    /// Works subcontracts use MContractClass.GC rather than FBHT, so their status changes stay
+    /// Works subcontracts use MContractClass.FB_CONTRACT_GC rather than FBHT, so their status changes stay
     /// separate from the general subcontract form.
     /// </summary>
     public class FBContractStateChangeForm_GC : CustomFlowForm<ContractStateChangeBiz>
@@ -55,12 +54,12 @@ namespace Jalvovia.Contract.Form
         public FBContractStateChangeForm_GC()
         {
             part = new ContractStateChangeCtrl();
-            part.ContractType = MContractClass.GC;
+            part.ContractType = MContractClass.FB_CONTRACT_GC;
             AddWinPart(part);
         }
     }
     /// <summary>
-    /// Labour subcontracts use MContractClass.Lw.
+    /// Labour subcontracts use MContractClass.FB_CONTRACT_LW.
     /// </summary>
     public class FBContractStateChangeForm_Lw : CustomFlowForm<ContractStateChangeBiz>
     {
@@ -68,7 +67,7 @@ namespace Jalvovia.Contract.Form
         public FBContractStateChangeForm_Lw()
         {
             part = new ContractStateChangeCtrl();
-            part.ContractType = MContractClass.Lw;
+            part.ContractType = MContractClass.FB_CONTRACT_LW;
             AddWinPart(part);
         }
     }
@@ -78,7 +77,7 @@ namespace Jalvovia.Contract.Form
         public ZLContractStateChangeForm()
         {
             part = new ContractStateChangeCtrl();
-            part.ContractType = MContractClass.ZLHT;
+            part.ContractType = MContractClass.ZL_CONTRACT;
             AddWinPart(part);
         }
     }
@@ -88,7 +87,7 @@ namespace Jalvovia.Contract.Form
         public CGContractStateChangeForm()
         {
             part = new ContractStateChangeCtrl();
-            part.ContractType = MContractClass.CGHT;
+            part.ContractType = MContractClass.CG_CONTRACT;
             AddWinPart(part);
         }
     }
@@ -98,7 +97,7 @@ namespace Jalvovia.Contract.Form
         public QTContractStateChangeForm()
         {
             part = new ContractStateChangeCtrl();
-            part.ContractType = MContractClass.QTHT;
+            part.ContractType = MContractClass.QT_CONTRACT;
             AddWinPart(part);
         }
     }

@@ -12,7 +12,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID, _myContext)
         {
             // Owner contract category (YZHT), matching the caption set below.
-            base.contractType = MContractClass.YZHT;
+            base.contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同终止评价");
 
         }

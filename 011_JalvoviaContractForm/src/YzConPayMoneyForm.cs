@@ -21,7 +21,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID,_myContext)
         {
             // Fixes the base form to owner contracts (YZHT), matching the caption.
-            base.contractType = MContractClass.YZHT;
+            base.contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同付款登记");
 
 

@@ -17,7 +17,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID,_myContext)
         {
             // Owner contract category (YZHT), matching the caption below.
-            base.contractType = MContractClass.YZHT;
+            base.contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同评审登记");
 
 

@@ -3,8 +3,6 @@ using Jalvovia.Platform;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.FoundationBiz;
-using Jalvovia.Core.Error;
-using Jalvovia.FoundationBiz.Info;
 using Jalvovia.Contract.Form.UserControl;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;

@@ -15,7 +15,7 @@ namespace Jalvovia.Contract.Form
         {
             // Runs after the base constructor, so base construction still sees the previous
             // contractType.
-            contractType = MContractClass.YZ;
+            contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同变更登记");
         }
     }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Platform;
 using Jalvovia.BaseForm;
-using Jalvovia.Cbo;
 using Jalvovia.Contract;
 using Jalvovia.FoundationBiz;
 using Jalvovia.Contract.Form.UserControl;

@@ -12,7 +12,7 @@ namespace Jalvovia.Contract.Form
             :base(_ID, _myContext)
         {
             // Lease contract category (ZLHT), matching the caption set below.
-            base.contractType = MContractClass.ZLHT;
+            base.contractType = MContractClass.ZL_CONTRACT;
             this.SetFormCaption("租赁合同终止评价");
 
         }

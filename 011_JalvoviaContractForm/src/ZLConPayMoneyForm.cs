@@ -11,7 +11,7 @@ namespace Jalvovia.Contract.Form
             : base(_ID, _myContext)
         {
             // Lease contract category (ZLHT), matching the caption set below.
-            base.contractType = MContractClass.ZLHT;
+            base.contractType = MContractClass.ZL_CONTRACT;
             this.SetFormCaption("租赁合同付款登记");
 
         }

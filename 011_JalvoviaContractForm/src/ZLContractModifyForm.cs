@@ -15,7 +15,7 @@ namespace Jalvovia.Contract.Form
         {
             // Overwrites whatever the base constructor left; base code runs before this
             // assignment.
-            contractType = MContractClass.ZL;
+            contractType = MContractClass.ZL_CONTRACT;
             this.SetFormCaption("租赁合同变更登记");
         }
     }

@@ -28,6 +28,17 @@ namespace Jalvovia.Core
         /// <summary>
         /// 新建一个子项(标记为子对象)，所属列表标识为 prjId
         /// </summary>
+        private string _PrjName = "";
+
+        /// <summary>
+        /// 所属工程的名称
+        /// </summary>
+        public string PrjName
+        {
+            get { return _PrjName; }
+            set { _PrjName = value; }
+        }
+
         public static C CreateChildItem(string prjId)
         {
             C item = DataPortal.Create<C>(new SingleCriteria<C, string>(prjId));

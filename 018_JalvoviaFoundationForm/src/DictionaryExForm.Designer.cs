@@ -347,7 +347,7 @@ namespace Jalvovia.FoundationForm
         private DevExpress.XtraBars.BarLargeButtonItem btnAddSubDic;
         private DevExpress.XtraBars.BarLargeButtonItem btnEditDic;
         private DevExpress.XtraBars.BarLargeButtonItem btnDelDic;
-        private BaseForm.SplitContainerEx splitContainerEx1;
+        private Jalvovia.BaseForm.SplitContainerEx splitContainerEx1;
         private DevExpress.XtraTreeList.TreeList treeList1;
         private DevExpress.XtraTreeList.Columns.TreeListColumn colZJCode;
         private DevExpress.XtraTreeList.Columns.TreeListColumn colName;

@@ -11,7 +11,7 @@ using DevExpress.XtraTreeList;
 
 namespace Jalvovia.FoundationForm
 {
-    public partial class DictionaryExForm : BaseForm.BaseForm
+    public partial class DictionaryExForm : Jalvovia.BaseForm.BaseForm
     {
         /// <summary>
         /// Category tree on the left. The right-hand tree shows the entries of whichever category

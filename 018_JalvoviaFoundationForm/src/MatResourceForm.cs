@@ -9,7 +9,6 @@ using Jalvovia.BaseBizForm;
 using Jalvovia.FoundationBiz;
 using Csla;
 using Jalvovia.Core;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jalvovia.FoundationForm.MatDicInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;

@@ -90,7 +90,7 @@ namespace Jalvovia.FoundationForm
             if (SuperPower) return;
             // Only the login "kfz" (current-culture, case-insensitive) gets the undo item. Other
             // users return here with SuperPower still false, so every Ctrl+F1 re-checks the login.
-            if (!((ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase)))
+            if (!((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase)))
                 return;
             this.SuperPower = true;
             this.tMenuCommitUndo = new System.Windows.Forms.ToolStripMenuItem();
@@ -159,7 +159,7 @@ namespace Jalvovia.FoundationForm
         public override bool SetContextMenuState()
         {
             //当主界面栏目树是专家咨询站模版时候所有的菜单全部隐藏
-            if ((this.ParentForm != null) && ((this.ParentForm as BaseForm.BaseForm).Context.CurrPrjInfo.Flag == 4))
+            if ((this.ParentForm != null) && ((this.ParentForm as Jalvovia.BaseForm.BaseForm).Context.CurrPrjInfo.Flag == 4))
             {
                 tMenuAddDir.Enabled = tMenuAddSubDir.Enabled = tMenuRename.Enabled = tMenuDeleteDir.Enabled = tMenuOutput.Enabled =
               this.barBtnAddClass.Enabled = barBtnAddSubClass.Enabled = barBtnRenameClass.Enabled = barBtnDelClass.Enabled = false;
@@ -178,7 +178,7 @@ namespace Jalvovia.FoundationForm
                 tMenuCommitWBS.Enabled = true;
                 if (_list.Where(item => item.Status == (int?)1).Count() > 0)
                 {
-                    if ((ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+                    if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
                     {
                         // tMenuCommitUndo stays null until Ctrl+F1 registers it, so every use is
                         // null-checked.
@@ -188,7 +188,7 @@ namespace Jalvovia.FoundationForm
                 }
                 else
                 {
-                    if ((ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+                    if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
                         if (this.tMenuCommitUndo != null)
                             this.tMenuCommitUndo.Enabled = false;
                 }
@@ -198,7 +198,7 @@ namespace Jalvovia.FoundationForm
                 // This branch is reached when every item is 1, and also when the list is empty.
                 // Either way submit is disabled and undo is enabled.
                 tMenuCommitWBS.Enabled = false;
-                if ((ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+                if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
                     if (this.tMenuCommitUndo != null)
                         this.tMenuCommitUndo.Enabled = true;
             }

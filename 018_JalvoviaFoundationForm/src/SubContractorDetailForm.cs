@@ -12,6 +12,18 @@ namespace Jalvovia.FoundationForm
 	{
 		private Jalvovia.FoundationForm.Subcontractor.SubContractorDetailCtrl part;
 
+		public SubContractorDetailForm(Jalvovia.Platform.MyContext context, object current, object parent)
+		{
+			Context = context;
+			part = new Jalvovia.FoundationForm.Subcontractor.SubContractorDetailCtrl();
+			AddWinPart(part);
+			if (current is AllSubContractorBiz)
+			{
+				BizObject = (AllSubContractorBiz)current;
+				Rebind();
+			}
+		}
+
 		public void DoNewBizobject()
 		{
 			DoNew();

@@ -11,7 +11,6 @@ using Jalvovia.BaseForm;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Core;
 using Jalvovia.Platform;
-using Jalvovia.Pager;
 using Jalvovia.Dlg;
 using Jalvovia.FoundationBiz;
 

@@ -1,24 +1,17 @@
 using System;
 using System.Windows.Forms;
-using Jalvovia.Core.DScript;
-using Jalvovia.Core.Util;
 using Jalvovia.Dlg;
-using Jalvovia.Pager;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jalvovia.Core;
-using Jalvovia.Core.I18N;
 using Jalvovia.FoundationBiz;
 using Csla;
 using Jalvovia.BaseForm;
 
-using Jalvovia.Dlg.DlgFrame.User;
-using Jalvovia.Core.Util.Table;
 using DevExpress.XtraTreeList.Columns;
 using Jalvovia.Platform;
-using Jalvovia.Core.ResManager.Template;
 
 namespace Jalvovia.FoundationForm
 {

@@ -76,7 +76,7 @@ namespace Jalvovia.FoundationForm
             this.FormCaption = "DictionaryForm";
             this.Name = "WBSTemplateForm";
             this.Text = "DictionaryForm";
-            this.Shown += new System.EventHandler(this.PrjPrjWBSCtl_PrjChanged);
+            this.Shown += new System.EventHandler(this.PrjWBSForm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.panel_Title)).EndInit();
             this.panel_Title.ResumeLayout(false);
             this.panel_Title.PerformLayout();

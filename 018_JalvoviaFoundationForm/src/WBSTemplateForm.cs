@@ -6,7 +6,6 @@ using Jalvovia.Core;
 using Jalvovia.FoundationBiz;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Jalvovia.Pager;
 
 using Microsoft.Office.Interop.MSProject;
 

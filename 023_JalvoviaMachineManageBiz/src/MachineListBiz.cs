@@ -16,6 +16,23 @@ namespace Jalvovia.MachineManageBiz
     [Serializable]
     public class MachineListBiz : BaseMachineInstanceBiz<MachineListBiz>
     {
+        private string _MatClassCode = "";
+        /// <summary>
+        /// 设备类别编码：选取材料时取材料编码，登记时补成设备编码
+        /// </summary>
+        public string MatClassCode
+        {
+            get { return _MatClassCode; }
+            set
+            {
+                if (_MatClassCode != value)
+                {
+                    _MatClassCode = value;
+                    PropertyHasChanged("MatClassCode");
+                }
+            }
+        }
+
         private decimal _OriginalValue = 0;
         [PropertyBind("原值", 80, true)]
         public decimal OriginalValue

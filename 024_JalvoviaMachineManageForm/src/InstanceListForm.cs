@@ -1,6 +1,4 @@
 using Jalvovia.Core;
-using Jalvovia.Core.Windows.Forms;
-using Jalvovia.Core.Handler;
 using Jalvovia.MachineManageBiz;
 using Jalvovia.Core.Interface;
 using Jalvovia.MachineManageForm.Dlg;

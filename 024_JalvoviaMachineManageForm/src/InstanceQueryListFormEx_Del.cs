@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.Platform.Security;
+using Jalvovia.InstancePrjForm;
 using Csla.Data;
 using Csla;
 

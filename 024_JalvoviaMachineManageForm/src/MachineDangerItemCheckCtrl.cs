@@ -7,8 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using Jalvovia.Core;
 using Jalvovia.BaseBizForm;
 using Jalvovia.MachineManageBiz;
-using Jalvovia.Core.Handler;
-using Jalvovia.Core.Windows.Forms;
 using Jalvovia.MachineManageForm.Dlg;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;

@@ -3,9 +3,7 @@ namespace Jalvovia.MachineManageForm
     using System.Windows.Forms;
 
     using Csla;
-    using Jalvovia.Core.Framework;
     using Jalvovia.Core.Interface;
-    using Jalvovia.Core.Framework.Interface;
     
     using Jalvovia.BaseForm;
     using Jalvovia.BaseBizForm;

@@ -1,6 +1,5 @@
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Windows.Forms;
 using Jalvovia.Dlg;
 using Jalvovia.MachineManageBiz;
 using System.Windows.Forms;

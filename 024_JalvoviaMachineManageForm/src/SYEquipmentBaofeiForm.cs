@@ -26,7 +26,7 @@ namespace Jalvovia.MachineManageForm
             {
                 // Runs only after base.DoNew succeeds, so BizObject holds the new record; the
                 // department name is copied from the current project.
-                BizObject.DeptName = BizPrj.PrjName;
+                BizObject.DeptName = ((IPrj)BizObject).PrjName;
             }
             return rtn;
         }        

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Jalvovia.BizSelect.ApprovalTask;
-using Jalvovia.BizSelect.Base;
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.Core;
 using Jalvovia.Dlg;

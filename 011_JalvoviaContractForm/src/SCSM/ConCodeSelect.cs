@@ -4,10 +4,10 @@ using Jalvovia.BizSelect.Contract;
 using Jalvovia.Core;
 using Jalvovia.Dlg;
 using Jalvovia.Core.Interface;
-using Jalvovia.Contract.SCSM;
 
 namespace Jalvovia.Contract.Form.SCSM
 {
+    using Jalvovia.Contract.SCSM;
     /// <summary>
     /// Static helpers that let the user pick a main contract of one category from the current
     /// project.
@@ -33,37 +33,37 @@ namespace Jalvovia.Contract.Form.SCSM
             // then replaced by the loaded list.
             switch (conType)
             {
-                case MContractClass.YZHT:
+                case MContractClass.YZ_CONTRACT:
                     YZContractInfos _YZConInfoList = new YZContractInfos();
                     _YZConInfoList.PrjId = deptId;
                     _YZConInfoList = CustomCodeList<YZContractInfos, ContractInfo>.GetListData(_YZConInfoList);
                     dlg = new BaseSingleSelectDlg<YZContractInfos, ContractInfo>(_YZConInfoList);
                     break;
-                case MContractClass.CGHT:
+                case MContractClass.CG_CONTRACT:
                     CGContractInfos _CGConInfoList = new CGContractInfos();
                     _CGConInfoList.PrjId = deptId;
                     _CGConInfoList = CustomCodeList<CGContractInfos, ContractInfo>.GetListData(_CGConInfoList);
                     dlg = new BaseSingleSelectDlg<CGContractInfos, ContractInfo>(_CGConInfoList);
                     break;
-                case MContractClass.CBHT:
+                case MContractClass.CB_CONTRACT:
                     CBContractInfos _CBConInfoList = new CBContractInfos();
                     _CBConInfoList.PrjId = deptId;
                     _CBConInfoList = CustomCodeList<CBContractInfos, ContractInfo>.GetListData(_CBConInfoList);
                     dlg = new BaseSingleSelectDlg<CBContractInfos, ContractInfo>(_CBConInfoList);
                     break;
-                case MContractClass.FBHT:
+                case MContractClass.FB_CONTRACT:
                     FBContractInfos _FBConInfoList = new FBContractInfos();
                     _FBConInfoList.PrjId = deptId;
                     _FBConInfoList = CustomCodeList<FBContractInfos, ContractInfo>.GetListData(_FBConInfoList);
                     dlg = new BaseSingleSelectDlg<FBContractInfos, ContractInfo>(_FBConInfoList);
                     break;
-                case MContractClass.ZLHT:
+                case MContractClass.ZL_CONTRACT:
                     ZLContractInfos _ZLConInfoList = new ZLContractInfos();
                     _ZLConInfoList.PrjId = deptId;
                     _ZLConInfoList = CustomCodeList<ZLContractInfos, ContractInfo>.GetListData(_ZLConInfoList);
                     dlg = new BaseSingleSelectDlg<ZLContractInfos, ContractInfo>(_ZLConInfoList);
                     break;
-                case MContractClass.QTHT:
+                case MContractClass.QT_CONTRACT:
                     QTContractInfos _QTConInfoList = new QTContractInfos();
                     _QTConInfoList.PrjId = deptId;
                     _QTConInfoList = CustomCodeList<QTContractInfos, ContractInfo>.GetListData(_QTConInfoList);
@@ -78,22 +78,22 @@ namespace Jalvovia.Contract.Form.SCSM
                 // 'as' cast yield null, and the method then returns null even after a pick.
                 switch (conType)
                 {
-                    case MContractClass.YZHT:
+                    case MContractClass.YZ_CONTRACT:
                         gridView = form.GridView as BaseSingleSelectDlg<YZContractInfos, ContractInfo>;
                         break;
-                    case MContractClass.CGHT:
+                    case MContractClass.CG_CONTRACT:
                         gridView = form.GridView as BaseSingleSelectDlg<CGContractInfos, ContractInfo>;
                         break;
-                    case MContractClass.CBHT:
+                    case MContractClass.CB_CONTRACT:
                         gridView = form.GridView as BaseSingleSelectDlg<CBContractInfos, ContractInfo>;
                         break;
-                    case MContractClass.FBHT:
+                    case MContractClass.FB_CONTRACT:
                         gridView = form.GridView as BaseSingleSelectDlg<FBContractInfos, ContractInfo>;
                         break;
-                    case MContractClass.ZLHT:
+                    case MContractClass.ZL_CONTRACT:
                         gridView = form.GridView as BaseSingleSelectDlg<ZLContractInfos, ContractInfo>;
                         break;
-                    case MContractClass.QTHT:
+                    case MContractClass.QT_CONTRACT:
                         gridView = form.GridView as BaseSingleSelectDlg<QTContractInfos, ContractInfo>;
                         break;
                 }

@@ -1,14 +1,9 @@
 using System.Windows.Forms;
-using Jalvovia.Contract.Biz;
-using Jalvovia.Core.Service;
 using Jalvovia.Dlg;
-using Jalvovia.Dlg.DCL.Command;
-using Jalvovia.Dlg.DCL.UI;
 using Jalvovia.FoundationBiz;
 using Jalvovia.Platform;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Jalvovia.Contract.Contracts;
 using Csla;
 
 namespace Jalvovia.Contract.Form.SCSM
@@ -34,7 +29,7 @@ namespace Jalvovia.Contract.Form.SCSM
         {
             // The base constructor runs first, so any base-constructor logic sees the field's
             // earlier value, not this category.
-            this.contractType = MContractClass.Owner;
+            this.contractType = MContractClass.YZ_CONTRACT;
             this.SetFormCaption("业主合同交底登记");
         }
 
@@ -55,7 +50,7 @@ namespace Jalvovia.Contract.Form.SCSM
         public CBConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Purchase;
+            this.contractType = MContractClass.CB_CONTRACT;
             this.SetFormCaption("内部承包合同交底登记");
         }
 
@@ -75,7 +70,7 @@ namespace Jalvovia.Contract.Form.SCSM
         public FBConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Reconnassiance;
+            this.contractType = MContractClass.FB_CONTRACT;
             this.SetFormCaption("分包合同交底登记");
         }
 
@@ -95,7 +90,7 @@ namespace Jalvovia.Contract.Form.SCSM
         public CGConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Procurement;
+            this.contractType = MContractClass.CG_CONTRACT;
             this.SetFormCaption("采购合同交底登记");
         }
 
@@ -115,7 +110,7 @@ namespace Jalvovia.Contract.Form.SCSM
         public ZLConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.Rental;
+            this.contractType = MContractClass.ZL_CONTRACT;
             this.SetFormCaption("租赁合同交底登记");
         }
 
@@ -135,7 +130,7 @@ namespace Jalvovia.Contract.Form.SCSM
         public QTConExplanationForm(string _ID, MyContext _myContext)
             : base(_ID, _myContext)
         {
-            this.contractType = MContractClass.OtherCon;
+            this.contractType = MContractClass.QT_CONTRACT;
             this.SetFormCaption("其它合同交底登记");
         }
 

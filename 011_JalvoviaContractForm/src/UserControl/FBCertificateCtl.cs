@@ -11,6 +11,7 @@ namespace Jalvovia.Contract.Form.UserControl
         public FBCertificateCtl()
         {
             InitializeComponent();
+            CheckStateBinding.Format(this.ckBoxNeedCertFromOutside);
 
         }
 
@@ -22,7 +23,7 @@ namespace Jalvovia.Contract.Form.UserControl
         /// </summary>
         private void Edit_MContractCode_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            ConCodeSelect.GetMContractCode(MContractClass.fbzl, ((Jalvovia.BaseForm.BaseModifyForm)this.ParentForm).Context, (System.Windows.Forms.Control)sender, (IMContractSelect)this.BizObject);
+            ConCodeSelect.GetMContractCode(MContractClass.FB_CONTRACT, ((Jalvovia.BaseForm.BaseModifyForm)this.ParentForm).Context, (System.Windows.Forms.Control)sender, (IMContractSelect)this.BizObject);
         }
 
         private void Edit_YiFangName_ButtonClick(object sender, ButtonPressedEventArgs e)

@@ -11,8 +11,6 @@ using Csla;
 using Csla.Validation;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Core;
-using Jalvovia.Core.MainControler;
-using Jalvovia.Core.Business.Access;
 using Jalvovia.BizSelect;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -123,7 +121,7 @@ namespace Jalvovia.Contract.Form.UserControl
             // bindingSource
             // 
             this.bindingSource.DataMember = "FBPrjInfoList";
-            this.bindingSource.DataSource = typeof(Jalvovia.Contract.Business.FBContractInfoBizEx);
+            this.bindingSource.DataSource = typeof(Jalvovia.Contract.FBContractInfoBizEx);
             // 
             // gridControl
             // 

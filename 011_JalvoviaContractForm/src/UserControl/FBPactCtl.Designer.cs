@@ -41,7 +41,7 @@ namespace Jalvovia.Contract.Form.UserControl
             // 
             // bindingSource
             // 
-            this.bindingSource.DataSource = typeof(Jalvovia.ContractBiz.FBContractInfoBiz);
+            this.bindingSource.DataSource = typeof(Jalvovia.Contract.FBContractInfoBiz);
 
             // 
             // labelControl22

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Jalvovia.BaseBizForm;
 using DevExpress.XtraEditors;
-using Jalvovia.ContractBiz;
 using DevExpress.XtraEditors.Controls;
 
 namespace Jalvovia.Contract.Form.UserControl
@@ -56,12 +55,12 @@ namespace Jalvovia.Contract.Form.UserControl
         private void Edit_MContractCode_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             // Any FBType other than 0 or 1, including the default -1, falls back to this class.
-            MContractClass _classType = MContractClass.产权交易合同;
+            MContractClass _classType = MContractClass.FB_CONTRACT;
 
             if (this.FBType == 0)
-                _classType = MContractClass.开发合同;
+                _classType = MContractClass.FB_CONTRACT_GC;
             if (this.FBType == 1)
-                _classType = MContractClass.服务合同;
+                _classType = MContractClass.FB_CONTRACT_LW;
 
             // Casts assume the panel sits on a BaseModifyForm and the bound record implements
             // IMContractSelect; otherwise this throws InvalidCastException.

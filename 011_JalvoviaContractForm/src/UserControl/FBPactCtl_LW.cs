@@ -60,7 +60,7 @@ namespace Jalvovia.Contract.Form.UserControl
 			// 
 			// bindingSource
 			// 
-			this.bindingSource.DataSource = typeof(Jalvovia.Contract.Form.FBContractInfoBiz_LW);
+			this.bindingSource.DataSource = typeof(Jalvovia.Contract.FBContractInfoBiz_LW);
 			// 
 			// labelControl22
 			// 
@@ -72,8 +72,8 @@ namespace Jalvovia.Contract.Form.UserControl
 			// 
 			// Edit_MContractCode
 			// 
-			this.Edit_MContractCode.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bindingSource, "Con_MCode", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation)});
+			this.Edit_MContractCode.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.bindingSource, "Con_MCode", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
 			this.Edit_MContractCode.Location = new System.Drawing.Point(108, 10);
 			this.Edit_MContractCode.Name = "Edit_MContractCode";
 			this.Edit_MContractCode.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -85,8 +85,8 @@ namespace Jalvovia.Contract.Form.UserControl
 			// 
 			// Edit_MContractName
 			// 
-			this.Edit_MContractName.DataBindings.AddRange(new System.Windows.Forms.Binding[] {
-            new System.Windows.Forms.Binding("Text", this.bindingSource, "Con_MName", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation)});
+			this.Edit_MContractName.DataBindings.Add(
+            new System.Windows.Forms.Binding("Text", this.bindingSource, "Con_MName", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
 			this.Edit_MContractName.EditValue = "";
 			this.Edit_MContractName.Location = new System.Drawing.Point(348, 10);
 			this.Edit_MContractName.Name = "Edit_MContractName";
@@ -178,11 +178,11 @@ namespace Jalvovia.Contract.Form.UserControl
 		private void Edit_MContractCode_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 		{
 			// FB is the fallback when FBType is neither 0 nor 1, including the initial -1.
-			MContractClass mContractClass = MContractClass.FB;
+			MContractClass mContractClass = MContractClass.FB_CONTRACT;
 
 			//优先获取分包法务合同
-			if (this.FBType == 0) mContractClass = MContractClass.FB_Law;
-			if (this.FBType == 1) mContractClass = MContractClass.FB_Produce;
+			if (this.FBType == 0) mContractClass = MContractClass.FB_CONTRACT_GC;
+			if (this.FBType == 1) mContractClass = MContractClass.FB_CONTRACT_LW;
 
 			// This assumes the parent form is a BaseModifyForm and BizObject implements
 			// IMContractSelect; otherwise the casts throw.

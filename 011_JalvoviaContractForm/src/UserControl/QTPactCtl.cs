@@ -52,7 +52,7 @@ namespace Jalvovia.Contract.Form.UserControl
         {
             // The cast assumes this panel is hosted in a BaseModifyForm; the record is passed as
             // IMContractSelect so the lookup can fill the main contract code and name.
-            ConCodeSelect.GetMContractCode(MContractClass.质保金合同, ((BaseModifyForm)this.ParentForm).Context, sender as Control, this.BizObject as IMContractSelect); 
+            ConCodeSelect.GetMContractCode(MContractClass.QT_CONTRACT, ((BaseModifyForm)this.ParentForm).Context, sender as Control, this.BizObject as IMContractSelect); 
         }      
 
     }

@@ -22,7 +22,7 @@ namespace Jalvovia.Contract.Form.UserControl
         {
             // Edit_MContractCode is read-only, so users set it only here; the casts fail if
             // ParentForm is not a BaseModifyForm or BizObject not an IMContractSelect.
-            ConCodeSelect.GetMContractCode(MContractClass.YZ, ((Jalvovia.BaseForm.BaseModifyForm)this.ParentForm).Context, (Control)sender, (IMContractSelect)this.BizObject);
+            ConCodeSelect.GetMContractCode(MContractClass.YZ_CONTRACT, ((Jalvovia.BaseForm.BaseModifyForm)this.ParentForm).Context, (Control)sender, (IMContractSelect)this.BizObject);
         }
     }
 }

@@ -8,9 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Jalvovia.FoundationForm.BaseForm;
 using Jalvovia.BaseForm;
-using Jalvovia.Core.Biz.CommonBize;
 using Jalvovia.BaseBizForm;
-using Jalvovia.QueryStruct;
 using System.Windows.Forms.Design ;
 using System.ComponentModel.Design ;
 using Jalvovia.BizSelect;
@@ -1095,6 +1093,7 @@ namespace Jalvovia.Contract.Form.UserControl
         public YZContractCtl()
         {
             InitializeComponent();
+            CheckStateBinding.Format(this.ckBoxBackupCon);
             // The money fields share one display handler, which shows amounts in the wan form. The
             // bound value itself is not changed.
             this.Edit_Money.CustomDisplayText += new CustomDisplayTextEventHandler(Edit_CustomDisplayText);

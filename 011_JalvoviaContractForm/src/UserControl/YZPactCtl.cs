@@ -40,11 +40,11 @@ namespace Jalvovia.Contract.Form.UserControl
         {
             get
             {
-                return this._Context;
+                return base.Context;
             }
             set
             {
-                this._Context = value; 
+                base.Context = value; 
                 // The inner control always shares this panel's context.
                 this.yzContractCtl1.Context = value;
             }
@@ -54,7 +54,7 @@ namespace Jalvovia.Contract.Form.UserControl
         {
             // ParentForm must be a BaseModifyForm and BizObject an IMContractSelect, otherwise
             // these casts throw.
-            Jalvovia.BizSelect.ConCodeSelect.GetMContractCode(Jalvovia.BizSelect.MContractClass.主合同 ,((Jalvovia.BaseForm.BaseModifyForm)this.ParentForm).Context,(System.Windows.Forms.Control)sender, (Jalvovia.BizSelect.IMContractSelect)this.BizObject);
+            ConCodeSelect.GetMContractCode(MContractClass.YZ_CONTRACT ,((Jalvovia.BaseForm.BaseModifyForm)this.ParentForm).Context,(System.Windows.Forms.Control)sender, (IMContractSelect)this.BizObject);
         }
     }
 }

@@ -60,12 +60,12 @@ namespace Jalvovia.Contract.Form.UserControl
         {
             get
             {
-                return this._Context;
+                return base.Context;
             }
             set
             {
                 // Forwarded on every assignment, without a change check.
-                this._Context = value;
+                base.Context = value;
                 ((BaseWinControl)yzContractCtl1).Context = value;
             }
         }
@@ -74,7 +74,7 @@ namespace Jalvovia.Contract.Form.UserControl
         {
             // The host must be a BaseModifyForm and the record an IMContractSelect, or the casts
             // throw; the parent form's context is used.
-            ConCodeSelect.GetMContractCode(MContractClass.房源类, ((BaseModifyForm)this.ParentForm).Context, (Control)sender, (IMContractSelect)this.BizObject);
+            ConCodeSelect.GetMContractCode(MContractClass.YZ_CONTRACT, ((BaseModifyForm)this.ParentForm).Context, (Control)sender, (IMContractSelect)this.BizObject);
         }
         /// <summary>
         /// Dispose

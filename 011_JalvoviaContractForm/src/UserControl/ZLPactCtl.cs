@@ -165,7 +165,7 @@ namespace Jalvovia.Contract.Form.UserControl
         /// </summary>
         private void Edit_MContractCode_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            ConCodeSelect.GetMContractCode(MContractClass.Lease, ((BaseModifyForm)this.ParentForm).Context, (Control)sender, (IMContractSelect)BizObject);
+            ConCodeSelect.GetMContractCode(MContractClass.ZL_CONTRACT, ((BaseModifyForm)this.ParentForm).Context, (Control)sender, (IMContractSelect)BizObject);
         }
     }
 }

@@ -125,7 +125,7 @@ namespace Jalvovia.FoundationForm.BaseForm
                 grid_Edit.ContextMenuStrip = gridMenu;
             }
 
-            gridMenu.ImageList = barManager1.Images;
+            gridMenu.ImageList = barManager1.Images as ImageList;
 
             //遍历bar4中的动态加载工具条，生成菜单图文并茂
             foreach (DevExpress.XtraBars.LinkPersistInfo item in bar4.LinksPersistInfo)
@@ -230,6 +230,12 @@ namespace Jalvovia.FoundationForm.BaseForm
 
         public T EditBizObject
         {
+            get
+            {
+                if (_EditBizObject == null)
+                    _EditBizObject = Activator.CreateInstance<T>();
+                return _EditBizObject;
+            }
             set
             {
                 _EditBizObject = value;

@@ -3,7 +3,6 @@ using Jalvovia.Core;
 using Jalvovia.Dlg;
 using System.Windows.Forms;
 using Jalvovia.BizSelect;
-using Jalvovia.BizSelect.CommonSelectEx;
 using Jalvovia.Core.Interface;
 using Jalvovia.Platform;
 using Jalvovia.BizSelect.BaseInfo;

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using Jalvovia.Core;
-using Jalvovia.Core.DataValidate;
 using Csla;
 using Jalvovia.BaseForm;
 using Jalvovia.FoundationBiz;
-using Jalvovia.Dlg.DlgFrame.Org;
 
 
 namespace Jalvovia.FoundationForm.MatDicInfo

@@ -1,12 +1,10 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Jalvovia.FoundationBiz.Supplier;
 using DevExpress.XtraEditors.Repository;
 using Jalvovia.FoundationBiz;
 using System.Windows.Forms;
 using Jalvovia.Core;
 using Jalvovia.Dlg;
-using Jalvovia.Pager;
 
 namespace Jalvovia.FoundationForm.Supplier
 {

@@ -7,7 +7,6 @@ namespace Jalvovia.MachineManageForm.QueryControl
     using System.Windows.Forms;
 
     using Jalvovia.Core.Interface;
-    using Jalvovia.Core.Framework;
     using Jalvovia.BaseForm;
     using Jalvovia.BaseBizForm;
     using Jalvovia.MachineManageBiz.Interface;

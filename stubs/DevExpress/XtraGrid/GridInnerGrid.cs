@@ -121,6 +121,8 @@ namespace DevExpress.XtraGrid
             int col = view.FocusedColumn != null ? GetDisplayIndex(view.FocusedColumn) : -1;
             if (col < 0) col = CurrentCell != null ? CurrentCell.ColumnIndex : 0;
             if (col < 0 || col >= Columns.Count) col = 0;
+            // The view focuses the cell's column too, so a click or typing on it edits it.
+            if (view.FocusedColumn == null) view.SetFocusedColumnFromGrid((GridColumn)Columns[col].Tag);
             syncing = true;
             try
             {
@@ -270,6 +272,22 @@ namespace DevExpress.XtraGrid
                 return true;
             }
             return base.ProcessDataGridViewKey(e);
+        }
+
+        // Enter, Tab and Esc in a cell's editor go to the editor, and so to the view, before the DataGridView's own handling.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            GridView view = View;
+            Keys key = keyData & Keys.KeyCode;
+            BaseEdit editor = view == null ? null : view.ActiveEditor;
+            Console.Error.WriteLine("DBG PDK " + keyData + " editor=" + (editor == null ? "null" : editor.GetType().Name + " cf=" + editor.ContainsFocus + " v=" + editor.EditValue));
+            if (editor != null && editor.ContainsFocus && (key == Keys.Enter || key == Keys.Tab || key == Keys.Escape))
+            {
+                KeyEventArgs e = new KeyEventArgs(keyData);
+                editor.SendKey(null, e);
+                if (e.Handled) return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
 
         // A typed character opens the focused cell's editor and goes into it.

@@ -21,6 +21,7 @@ namespace DevExpress.XtraTreeList
         private readonly TreeListGrid grid;
         private readonly TreeListFooter footer;
         private readonly TreeListColumnCollection columns;
+        private bool autoColumns;
         private readonly TreeListNodes nodes;
         private readonly List<TreeListNode> allNodes = new List<TreeListNode>();
         private readonly List<TreeListNode> visibleNodes = new List<TreeListNode>();
@@ -293,6 +294,23 @@ namespace DevExpress.XtraTreeList
             nodes.ClearInternal();
             properties = list != null ? ListBindingHelper.GetListItemProperties(list) : null;
             PropertyDescriptor key = GetProperty(keyFieldName), parent = GetProperty(parentFieldName);
+            // A tree without columns bound to a table gets one for each field but its key and parent fields, as the tree
+            // list does by default; a key or parent field named later is hidden then.
+            if (list is System.Data.DataView && properties != null && columns.Count == 0)
+            {
+                autoColumns = true;
+                foreach (PropertyDescriptor pd in properties)
+                {
+                    TreeListColumn c = new TreeListColumn();
+                    c.FieldName = pd.Name;
+                    c.Caption = pd.DisplayName;
+                    c.Name = "col" + pd.Name;
+                    columns.Add(c);
+                    c.Visible = pd.Name != keyFieldName && pd.Name != parentFieldName;
+                }
+            }
+            else if (autoColumns)
+                foreach (TreeListColumn c in columns) if (c.FieldName == keyFieldName || c.FieldName == parentFieldName) c.Visible = false;
             if (list != null)
             {
                 for (int i = 0; i < list.Count; i++) allNodes.Add(new TreeListNode(this, i, list[i]));

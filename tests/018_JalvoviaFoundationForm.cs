@@ -1,0 +1,196 @@
+using System;
+using System.Linq;
+using Jalvovia.Core;
+using Jalvovia.FoundationBiz;
+using Xunit;
+
+namespace Jalvovia.Tests
+{
+    public class FoundationFormTests
+    {
+        [Fact]
+        public void SupplierPageListsTheSuppliers()
+        {
+            SupplierPageQueryList query = new SupplierPageQueryList();
+            query.PageIndex = 1;
+            query.PageSize = 20;
+            SupplierPageQueryList list = SupplierPageQueryList.Get(query);
+            Assert.True(list.TotalCount >= 1);
+            Assert.Equal(list.TotalCount > 20 ? 20 : list.TotalCount, list.Count);
+            Assert.Contains(list, s => s.Id == "SI0001" && s.Name == "华建建材公司");
+        }
+
+        [Fact]
+        public void SupplierSavedFromTheDetailFormIsFoundAgainAndDeleted()
+        {
+            SupplierAllInfoBiz biz = new SupplierAllInfoBiz();
+            biz.Code = "T18-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            biz.Name = "测试供货商" + biz.Code;
+            biz.PrjId = "D01";
+            biz.IsHeGe = true;
+            biz.MarkCommited(true);
+            biz.Save();
+            SupplierPageQueryList query = new SupplierPageQueryList();
+            query.PageIndex = 1;
+            query.PageSize = 20;
+            query.QueryStr = biz.Code;
+            SupplierAllInfoBiz found = SupplierPageQueryList.Get(query).Single();
+            Assert.Equal(biz.Name, found.Name);
+            Assert.True(found.IsHeGe);
+            found.DoMarkDeleted();
+            found.DeleteItem(found.Id);
+            Assert.Equal(0, SupplierPageQueryList.Get(query).TotalCount);
+        }
+
+        [Fact]
+        public void SubcontractorWithManagersSavesAndQualifiedListFiltersByType()
+        {
+            AllSubContractorBiz biz = BaseInstanceBiz<AllSubContractorBiz>.New();
+            biz.Code = "T18-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            biz.Name = "测试劳务" + biz.Code;
+            biz.Type = 1;
+            biz.Flag = 1;
+            ManagerBiz manager = EditChildItem<ManagerBiz>.CreateChildItem(biz.Id);
+            manager.TeamManager = "班组长甲";
+            biz.ManagerList.Add(manager);
+            biz.Save();
+            try
+            {
+                Assert.Equal("班组长甲", AllSubContractorBiz.GetById(biz.Id).ManagerList.Single().TeamManager);
+                PageAllSubContractorQueryList labour = new PageAllSubContractorQueryList();
+                labour.PageIndex = 1;
+                labour.PageSize = 50;
+                labour.QueryStr = biz.Code;
+                labour.FenBaoType = 2;
+                labour.Execute();
+                Assert.Equal(1, labour.TotalCount);
+                labour.FenBaoType = 1;
+                labour.Execute();
+                Assert.Equal(0, labour.TotalCount);
+            }
+            finally
+            {
+                biz.DeleteByInstanceId(biz.Id);
+            }
+        }
+
+        [Fact]
+        public void DictionaryEntryGetsTheNextWbsUnderItsParent()
+        {
+            Jalvovia.FoundationBiz.Dictionary.FoundationDicBiz first = Jalvovia.FoundationBiz.Dictionary.EditTreeInfo<Jalvovia.FoundationBiz.Dictionary.FoundationDicListBiz, Jalvovia.FoundationBiz.Dictionary.FoundationDicBiz>.New();
+            string cls = "T18" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            first.MID = cls;
+            first.Pwbs = "";
+            first.Name = "一";
+            first = first.Save();
+            Jalvovia.FoundationBiz.Dictionary.FoundationDicBiz child = Jalvovia.FoundationBiz.Dictionary.EditTreeInfo<Jalvovia.FoundationBiz.Dictionary.FoundationDicListBiz, Jalvovia.FoundationBiz.Dictionary.FoundationDicBiz>.New();
+            child.MID = cls;
+            child.Pwbs = first.Wbs;
+            child.Name = "一之一";
+            child = child.Save();
+            Assert.Equal("001", first.Wbs);
+            Assert.Equal("001001", child.Wbs);
+            Jalvovia.FoundationBiz.Dictionary.FoundationDicListBiz list = Jalvovia.FoundationBiz.Dictionary.FoundationDicListBiz.Get(new Jalvovia.FoundationBiz.Dictionary.FoundationDicListBiz { MID = cls });
+            Assert.Equal(2, list.Count);
+            PKPTBizTests.Sql("Jalvovia", "DELETE FROM DSYS_Data_DictInfo WHERE DI_DCID = @p0", cls);
+        }
+
+        [Fact]
+        public void NewDictionaryClassNumbersAfterTheLegacyClasses()
+        {
+            Jalvovia.FoundationBiz.Dictionary.FoundationCatalogBiz cls = Jalvovia.FoundationBiz.Dictionary.EditTreeInfo<Jalvovia.FoundationBiz.Dictionary.FoundationCatalogListBiz, Jalvovia.FoundationBiz.Dictionary.FoundationCatalogBiz>.New();
+            cls.Pwbs = "";
+            cls.Name = "测试目录";
+            cls = cls.Save();
+            try
+            {
+                Assert.Matches("^[0-9]{3}$", cls.Wbs);
+                Assert.Contains(Jalvovia.FoundationBiz.Dictionary.FoundationCatalogListBiz.Get(), c => c.Id == cls.Id && c.Wbs == cls.Wbs);
+            }
+            finally
+            {
+                PKPTBizTests.Sql("Jalvovia", "DELETE FROM DSYS_Data_DictClass WHERE DC_ID = @p0", cls.Id);
+            }
+        }
+
+        [Fact]
+        public void NewResourceItemTakesTheNextCodeOfItsClass()
+        {
+            MatInfoEx item = BaseInstanceBiz<MatInfoEx>.New();
+            item.MID = "MC0101";
+            item.MCode = "T18" + Guid.NewGuid().ToString("N").Substring(0, 4);
+            MatInfoEx e = new MatInfoEx();
+            e.Code = item.MCode;
+            item.Code = item.MCode + MatInfoEx.GetCodeByMCode(e).Code;
+            item.Name = "测试资源";
+            item.Save();
+            try
+            {
+                Assert.Equal(item.MCode + "001", item.Code);
+                Assert.Equal("002", MatInfoEx.GetCodeByMCode(e).Code);
+                Assert.Contains(MatInfoListEx.Get(new MatInfoListEx { MID = "MC0101" }), m => m.Code == item.Code);
+            }
+            finally
+            {
+                PKPTBizTests.Sql("Jalvovia", "DELETE FROM Binf_MatInfo WHERE MI_MCode = @p0", item.MCode);
+            }
+        }
+    }
+}
+namespace Jalvovia.Tests
+{
+    public class FoundationFormUiTests
+    {
+        [Fact]
+        public void SupplierSelectCtrlShowsQualifiedSuppliers()
+        {
+            using (System.Windows.Forms.Form host = new System.Windows.Forms.Form())
+            {
+                Jalvovia.FoundationForm.SupplierSelectCtrl ctrl = new Jalvovia.FoundationForm.SupplierSelectCtrl();
+                ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
+                host.Controls.Add(ctrl);
+                host.Show();
+                System.Windows.Forms.Application.DoEvents();
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Jalvovia.FoundationForm.SupplierCtrlEx)
+                    .GetField("gridView1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctrl);
+                Assert.True(view.RowCount >= 1);
+                view.FocusedRowHandle = 0;
+                view.SelectRow(0);
+                Assert.Equal("SI0001", ctrl.Current.Id);
+            }
+        }
+    }
+}
+namespace Jalvovia.Tests
+{
+    public class FoundationOwnerTests
+    {
+        [Fact]
+        public void ProprietorListReadsTheOwners()
+        {
+            Jalvovia.FoundationBiz.ProprietorList list = new Jalvovia.FoundationBiz.ProprietorList();
+            list.Execute();
+            System.Data.DataTable table = list.MasterDataset.Tables[0];
+            Assert.Contains(table.Rows.Cast<System.Data.DataRow>(), r => (string)r["ID"] == "PP0001");
+        }
+
+        [Fact]
+        public void ProprietorFormListsTheOwners()
+        {
+            using (System.Windows.Forms.Form main = new System.Windows.Forms.Form())
+            using (Jalvovia.FoundationForm.ProprietorForm form = new Jalvovia.FoundationForm.ProprietorForm())
+            {
+                main.IsMdiContainer = true;
+                main.Show();
+                form.MdiParent = main;
+                form.InitForm();
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Jalvovia.FoundationForm.BaseForm.BaseQueryTreeListForm<Jalvovia.FoundationBiz.ProprietorList>)
+                    .GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Assert.True(view.RowCount >= 1);
+                Assert.False(view.Columns["ID"].Visible);
+            }
+        }
+    }
+}

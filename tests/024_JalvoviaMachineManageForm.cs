@@ -1,0 +1,197 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Windows.Forms;
+using Jalvovia.Core;
+using Jalvovia.MachineManageBiz;
+using Jalvovia.MachineManageBiz.Query;
+using Jalvovia.MachineManageForm.UserControl;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Xunit;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
+namespace Jalvovia.Tests
+{
+    /// <summary>Machine screens of 024: a request plan edited on its control and committed, then found by the plan
+    /// query of its kind and the plan totals; the ledger's additions by period; instrument registration and scrapping;
+    /// scrap bill numbering.</summary>
+    public class MachineManageFormTests
+    {
+        private static void Sql(string sql, params object[] args)
+        {
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            DbCommand cmd = db.GetSqlStringCommand(sql);
+            for (int i = 0; i < args.Length; i++)
+                db.AddInParameter(cmd, "@p" + i, DbType.String, args[i]);
+            db.ExecuteNonQuery(cmd);
+        }
+
+        private static string NewPrj()
+        {
+            string prj = "T24-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Sql("INSERT INTO usys_dept (dt_deptID, dt_deptCaption, Dt_DeptCode, dt_wbs, dt_Pwbs, dt_deptFlag, OrderID) VALUES (@p0, @p0, @p0, @p0, '', 4, 0)", prj);
+            return prj;
+        }
+
+        private static void DropPrj(string prj)
+        {
+            Sql("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
+        }
+
+        private static DataRow[] Rows(DataSet ds)
+        {
+            return ds.Tables[0].Rows.Cast<DataRow>().ToArray();
+        }
+
+        [Fact]
+        public void RequestPlanEditedOnItsControlIsCommittedAndFoundByItsKindAndInTheTotals()
+        {
+            string prj = NewPrj();
+            TMachineRequestPlanBiz plan = BaseInstanceBiz<TMachineRequestPlanBiz>.New();
+            try
+            {
+                plan.PrjId = prj;
+                plan.PrjName = "示例项目";
+                plan.BizDate = new DateTime(2026, 3, 5);
+                TMachineRequestPlanControl ctrl = new TMachineRequestPlanControl();
+                ctrl.IsMonthPlan = true;
+                using (Form form = new Form())
+                {
+                    ctrl.Dock = DockStyle.Fill;
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    ctrl.BizObject = plan;
+                    ctrl.Rebind();
+                    Application.DoEvents();
+                    ((DevExpress.XtraEditors.BaseEdit)ctrl.panel_Top.Controls.Find("Edit_Code", false).Single()).EditValue = "XQ-24";
+                    MachineBillItem line = (MachineBillItem)((System.ComponentModel.IBindingList)plan.SubList).AddNew();
+                    line.MatCode = "JX001";
+                    line.MatName = "塔式起重机";
+                    line.Amount = 2;
+                    line.Price = 15000;
+                    ctrl.ApplyEdit();
+                    Assert.Equal(1, ctrl.subListBindingSource.Count);
+                }
+                Assert.Equal("XQ-24", plan.Code);
+                Assert.Equal(30000m, plan.SubList[0].Money);
+                plan = plan.Commit();
+
+                TMachineRequestPlanQueryListBiz month = new TMachineRequestPlanQueryListBiz();
+                month.PrjId = prj;
+                month.Period.BeginYear = 2026;
+                month.Period.BeginMonth = 3;
+                Assert.True(month.Execute());
+                Assert.Equal("XQ-24", Rows(month.MasterDataset).Single()["Code"]);
+
+                TMachineRequestPlanQueryListBiz total = new TMachineRequestPlanQueryListBiz();
+                total.IsMonthPlan = false;
+                total.PrjId = prj;
+                total.Period.BeginYear = 2026;
+                total.Period.BeginMonth = 3;
+                total.Execute();
+                Assert.Empty(Rows(total.MasterDataset));
+
+                MachineRequestPlanTotalQueryBiz sums = new MachineRequestPlanTotalQueryBiz();
+                sums.PrjId = prj;
+                sums.Period.BeginYear = 2026;
+                sums.Period.BeginMonth = 3;
+                sums.Execute();
+                DataRow sum = Rows(sums.MasterDataset).Single();
+                Assert.Equal(2m, Convert.ToDecimal(sum["Amount"]));
+                Assert.Equal(30000m, Convert.ToDecimal(sum["Money"]));
+            }
+            finally
+            {
+                BaseInstanceBiz<TMachineRequestPlanBiz>.Delete(plan.Id);
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void PlanWithoutCodeIsNotCommitted()
+        {
+            TMachineRequestPlanBiz plan = BaseInstanceBiz<TMachineRequestPlanBiz>.New();
+            Assert.Throws<Exception>(() => plan.Commit());
+        }
+
+        [Fact]
+        public void AdditionRecordListsOnlyMachinesThatCameInDuringThePeriod()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Sql("INSERT INTO JX_MachineList (ID, PrjID, PrjName, MatCode, MatName, InDate) VALUES (@p0, @p1, 'P', 'M1', '挖掘机', '2026-04-03')", prj + "-1", prj);
+                Sql("INSERT INTO JX_MachineList (ID, PrjID, PrjName, MatCode, MatName, InDate) VALUES (@p0, @p1, 'P', 'M2', '装载机', '2026-05-20')", prj + "-2", prj);
+                MachineAddRecordQueryList april = new MachineAddRecordQueryList();
+                april.PrjId = prj;
+                april.Period.BeginYear = 2026;
+                april.Period.BeginMonth = 4;
+                april.Execute();
+                Assert.Equal("M1", Rows(april.MasterDataset).Single()["MatCode"]);
+            }
+            finally
+            {
+                Sql("DELETE FROM JX_MachineList WHERE PrjID=@p0", prj);
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void RegisteredInstrumentIsPickedUntilItIsScrapped()
+        {
+            string prj = NewPrj();
+            SYEquipmentListBiz register = BaseInstanceBiz<SYEquipmentListBiz>.New();
+            SYEquipmentBaoFeiBiz scrap = BaseInstanceBiz<SYEquipmentBaoFeiBiz>.New();
+            try
+            {
+                register.PrjId = prj;
+                register.Code = "SY-1";
+                MachineBillItem item = (MachineBillItem)((System.ComponentModel.IBindingList)register.SubList).AddNew();
+                item.MatCode = "SY001";
+                item.MatName = "压力试验机";
+                register = register.Commit();
+
+                SelectSYEquipmentInfoList list = new SelectSYEquipmentInfoList();
+                list.PrjId = prj;
+                SYEquipmentInfo picked = CustomCodeList<SelectSYEquipmentInfoList, SYEquipmentInfo>.GetListData(list).Single();
+                Assert.Equal("SY001", picked.MatCode);
+
+                scrap.PrjId = prj;
+                scrap.Code = "BF-1";
+                MachineBillItem gone = (MachineBillItem)((System.ComponentModel.IBindingList)scrap.SubList).AddNew();
+                gone.MachineId = picked.Id;
+                scrap = scrap.Commit();
+
+                list = new SelectSYEquipmentInfoList();
+                list.PrjId = prj;
+                Assert.Empty(CustomCodeList<SelectSYEquipmentInfoList, SYEquipmentInfo>.GetListData(list));
+            }
+            finally
+            {
+                BaseInstanceBiz<SYEquipmentListBiz>.Delete(register.Id);
+                BaseInstanceBiz<SYEquipmentBaoFeiBiz>.Delete(scrap.Id);
+                Sql("DELETE FROM SY_EquipmentList WHERE PrjID=@p0", prj);
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void ScrapBillCodesCountOnWithinTheProjectAndMonth()
+        {
+            string prj = NewPrj();
+            string first = WXBaoFeiBillCode.NewBillCode(prj);
+            try
+            {
+                Assert.Equal("BF" + DateTime.Today.ToString("yyyyMM") + "001", first);
+                Sql("INSERT INTO JX_MachineBill (ID, BillType, PrjID, Code) VALUES (@p0, 'WXEquipmentBaoFeiBiz', @p1, @p2)", prj + "-B", prj, first);
+                Assert.Equal("BF" + DateTime.Today.ToString("yyyyMM") + "002", WXBaoFeiBillCode.NewBillCode(prj));
+            }
+            finally
+            {
+                Sql("DELETE FROM JX_MachineBill WHERE PrjID=@p0", prj);
+                DropPrj(prj);
+            }
+        }
+    }
+}
