@@ -30,3 +30,51 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- Data entry statistics (CountModuleBillAmountQueryBiz and its drill-down levels): the business forms entered, as
+-- the instances of PSYS_User_Data (db/012) with their creation date, per project, per module (a head node of the
+-- function tree: FunPwbs '') of one project, and per function under one module. PreAmount counts what was entered
+-- before EndDate, Amount what was entered from BeginDate to before EndDate.
+USE Jalvovia;
+
+DELIMITER //
+
+CREATE OR REPLACE PROCEDURE ST_CountModuleBillAmount(IN BeginDate DATETIME, IN EndDate DATETIME)
+BEGIN
+  SELECT p.PrjID AS PrjId, p.PrjName,
+         SUM(CASE WHEN CAST(d.PU_CreateDate AS DATETIME) < EndDate THEN 1 ELSE 0 END) AS PreAmount,
+         SUM(CASE WHEN CAST(d.PU_CreateDate AS DATETIME) >= BeginDate AND CAST(d.PU_CreateDate AS DATETIME) < EndDate THEN 1 ELSE 0 END) AS Amount
+  FROM PSYS_PrjInfo p
+  LEFT JOIN PSYS_User_Data d ON d.PU_PRJID = p.PrjID
+  GROUP BY p.PrjID, p.PrjName, p.PrjCode
+  ORDER BY p.PrjCode;
+END //
+
+CREATE OR REPLACE PROCEDURE ST_CountPrjModuleBillAmount(IN PrjId VARCHAR(48), IN BeginDate DATETIME, IN EndDate DATETIME)
+BEGIN
+  SELECT m.FunID AS FunId, m.FunName, PrjId AS PrjId,
+         SUM(CASE WHEN CAST(d.PU_CreateDate AS DATETIME) < EndDate THEN 1 ELSE 0 END) AS PreAmount,
+         SUM(CASE WHEN CAST(d.PU_CreateDate AS DATETIME) >= BeginDate AND CAST(d.PU_CreateDate AS DATETIME) < EndDate THEN 1 ELSE 0 END) AS Amount
+  FROM PSYS_User_Data d
+  INNER JOIN Platform.T_E_Sys_FunNode f ON f.FunID = d.PU_PFunID
+  INNER JOIN Platform.T_E_Sys_FunNode m ON m.FunPwbs = '' AND LEFT(f.FunWBS, CHAR_LENGTH(m.FunWBS)) = m.FunWBS
+  WHERE d.PU_PRJID = PrjId
+  GROUP BY m.FunID, m.FunName, m.FunWBS
+  ORDER BY m.FunWBS;
+END //
+
+CREATE OR REPLACE PROCEDURE ST_CountPrjFunNodeBillAmount(IN PrjId VARCHAR(48), IN FunId VARCHAR(48), IN BeginDate DATETIME,
+  IN EndDate DATETIME)
+BEGIN
+  SELECT f.FunID AS FunId, f.FunName, PrjId AS PrjId,
+         SUM(CASE WHEN CAST(d.PU_CreateDate AS DATETIME) < EndDate THEN 1 ELSE 0 END) AS PreAmount,
+         SUM(CASE WHEN CAST(d.PU_CreateDate AS DATETIME) >= BeginDate AND CAST(d.PU_CreateDate AS DATETIME) < EndDate THEN 1 ELSE 0 END) AS Amount
+  FROM PSYS_User_Data d
+  INNER JOIN Platform.T_E_Sys_FunNode f ON f.FunID = d.PU_PFunID
+  INNER JOIN Platform.T_E_Sys_FunNode m ON m.FunID = FunId AND LEFT(f.FunWBS, CHAR_LENGTH(m.FunWBS)) = m.FunWBS
+  WHERE d.PU_PRJID = PrjId
+  GROUP BY f.FunID, f.FunName, f.FunWBS
+  ORDER BY f.FunWBS;
+END //
+
+DELIMITER ;

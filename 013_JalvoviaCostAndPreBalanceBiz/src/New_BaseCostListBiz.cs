@@ -27,6 +27,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             get { return _Sum; }
         }
 
+        public string GetNewWbs(string pwbs)
+        {
+            return WbsCoder.NewChildWbs(this, pwbs);
+        }
+
         private string _MId = "";
         public string MId
         {

@@ -10,12 +10,8 @@ using Jalvovia.Platform;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using Jalvovia.CostAndPreBalanceBiz.Desginfo;
 using Jalvovia.CostAndPreBalanceBiz.BaseInfo;
-using Jalvovia.CostAndPreBalanceBiz.Desginfo.BaseInfo;
-using Jalvovia.CostAndPreBalanceForm.BaseInfo;
 
-using Jalvovia.CostAndPreBalanceForm.BaseCtrl;
 
 
 namespace Jalvovia.CostAndPreBalanceForm

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Jalvovia.BaseForm;
-using Jalvovia.CostAndPreBalanceForm.BaseCtrl;
 using Jalvovia.CostAndPreBalanceForm.QueryControl;
 using Jalvovia.CostAndPreBalanceBiz.BaseInfo;
 using DevExpress.XtraTreeList;

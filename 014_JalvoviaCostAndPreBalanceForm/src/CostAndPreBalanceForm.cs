@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Jalvovia.Dlg;
 using Jalvovia.Core;
 using DevExpress.XtraGrid.Columns;
-using Jalvovia.Core.Attribute;
 using DevExpress.Utils;
 using DevExpress.Data;
 using DevExpress.XtraTreeList;
@@ -19,7 +18,6 @@ using Csla;
 using DevExpress.XtraGrid.Views.Base;
 using Jalvovia.Core.Interface;
 using Jalvovia.BaseForm;
-using DevExpress.XtraEditors.Container;
 using System.ComponentModel;
 using Jalvovia.Platform.Security;
 

@@ -3,7 +3,6 @@ using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using Jalvovia.BaseForm;
 using Jalvovia.BaseBizForm;
-using Jalvovia.UISet;
 using Jalvovia.CostAndPreBalanceBiz.Analysis;
 using Jalvovia.CostAndPreBalanceForm.QueryControl;
 

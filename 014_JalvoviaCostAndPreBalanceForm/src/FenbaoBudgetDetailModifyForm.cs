@@ -5,7 +5,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Jalvovia.Platform;
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.CostAndPreBalanceBiz.Service;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BizSelect;
 using Jalvovia.BaseForm;

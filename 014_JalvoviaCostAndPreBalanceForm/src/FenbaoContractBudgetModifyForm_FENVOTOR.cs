@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Jalvovia.Dlg;
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.CostAndPreBalanceBiz.Service;
 using Jalvovia.Platform;
 using Jalvovia.BaseForm;
 

@@ -8,7 +8,6 @@ using Jalvovia.BaseForm;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BizSelect;
 using Jalvovia.Platform;
-using Jalvovia.UISet;
 using Jalvovia.CostAndPreBalanceForm.QueryControl;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.CostAndPreBalanceBiz;

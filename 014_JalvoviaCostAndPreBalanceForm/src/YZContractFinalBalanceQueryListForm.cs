@@ -7,7 +7,6 @@ using Jalvovia.BaseForm;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BizSelect;
 using Jalvovia.Platform;
-using Jalvovia.UISet;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.CostAndPreBalanceBiz;
 

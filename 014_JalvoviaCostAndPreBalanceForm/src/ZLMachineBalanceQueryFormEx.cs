@@ -9,7 +9,6 @@ using Jalvovia.BaseBizForm;
 using Jalvovia.BizSelect;
 using Jalvovia.Dlg;
 using Jalvovia.Platform;
-using Jalvovia.UISet;
 using Jalvovia.CostAndPreBalanceForm.QueryControl;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.CostAndPreBalanceBiz;

@@ -4,7 +4,6 @@ using Jalvovia.BaseBizForm;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.Platform;
-using Jalvovia.Platform.DAL;
 using Jalvovia.ProjectManageBiz;
 
 namespace Jalvovia.LeaderAnalysisForm

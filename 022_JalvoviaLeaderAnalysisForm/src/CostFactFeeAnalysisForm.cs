@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
+using Jalvovia.LeaderAnalysisForm.ListControl;
 
 namespace Jalvovia.LeaderAnalysisForm
 {

@@ -82,7 +82,7 @@ namespace Jalvovia.LeaderAnalysisForm
                     String prjId = (String)((System.Data.DataRowView)seriesPoint.Tag).Row["PrjId"];
                     CountPrjModuleBillAmountControl ctrl = new CountPrjModuleBillAmountControl();
                     ctrl.PrjId = prjId;
-                    (ctrl.BizObject as CountPrjModuleBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.MonthToNow;
+                    (ctrl.BizObject as CountPrjModuleBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.spSelfDefine;
                     (ctrl.BizObject as CountPrjModuleBillAmountQueryBiz).Period.BeginDate = (this.BizObject as CountModuleBillAmountQueryBiz).Period.BeginDate;
                     (ctrl.BizObject as CountPrjModuleBillAmountQueryBiz).Period.EndDate = (this.BizObject as CountModuleBillAmountQueryBiz).Period.EndDate;
                     ctrl.label1.Text = label1.Text;
@@ -139,7 +139,7 @@ namespace Jalvovia.LeaderAnalysisForm
         /// </summary>
         protected override void trackBar1_ValueChanged(object sender, EventArgs e)
         {
-            (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.MonthToNow;
+            (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.spSelfDefine;
             (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.BeginDate = DateTime.Now.AddMonths(trackBar1.Value - 13);
             (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.EndDate = DateTime.Now.AddMonths(trackBar1.Value - 12);
 
@@ -171,7 +171,7 @@ namespace Jalvovia.LeaderAnalysisForm
                     CountPrjFunNodeBillAmountControl ctrl = new CountPrjFunNodeBillAmountControl();
                     ctrl.PrjId = prjId;
                     (ctrl.BizObject as CountPrjFunNodeBillAmountQueryBiz).FunId = funId;
-                    (ctrl.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.MonthToNow;
+                    (ctrl.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.spSelfDefine;
                     (ctrl.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.BeginDate = (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.BeginDate;
                     (ctrl.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.EndDate = (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.EndDate;
                     ctrl.label1.Text = label1.Text;
@@ -213,7 +213,7 @@ namespace Jalvovia.LeaderAnalysisForm
 
         protected override void trackBar1_ValueChanged(object sender, EventArgs e)
         {
-            (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.MonthToNow;
+            (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.PeriodStyle = PeriodStyle.spSelfDefine;
             (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.BeginDate = DateTime.Now.AddMonths(trackBar1.Value - 13);
             (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.EndDate = DateTime.Now.AddMonths(trackBar1.Value - 12);
 

@@ -8,15 +8,9 @@ using DevExpress.XtraEditors;
 
 using Jalvovia.Platform;
 using Jalvovia.Core;
-using Jalvovia.Consts;
-using Jalvovia.Utils;
 using Jalvovia.Dlg;
-using Jalvovia.Grid;
-using Jalvovia.ModelData;
-using Jalvovia.EnumSet;
 
 using Jalvovia.BaseForm;
-using Jalvovia.MenuButton;
 using Jalvovia.FoundationBiz;
 
 using Jalvovia.LeaderAnalysisBiz;

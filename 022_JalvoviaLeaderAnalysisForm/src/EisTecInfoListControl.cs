@@ -1,6 +1,6 @@
 namespace Jalvovia.LeaderAnalysisForm
 {
-    public class EisTecInfoListControl : Jalvovia.LeaderAnalysisForm.ListControl.EisAQInfoListControl
+    public class EisTecInfoListControl : Jalvovia.LeaderAnalysisForm.EisAQInfoListControl
     {
         public EisTecInfoListControl()
         {

@@ -4,7 +4,6 @@ using Jalvovia.BaseBizForm;
 using Jalvovia.LeaderAnalysisForm.ListControl;
 using Jalvovia.Core.Interface;
 using Jalvovia.Core;
-using Jalvovia.BaseBizForm.DimCodeSelectCtrl;
 using Jalvovia.Platform;
 
 namespace Jalvovia.LeaderAnalysisForm

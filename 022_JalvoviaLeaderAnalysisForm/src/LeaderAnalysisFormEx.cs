@@ -37,7 +37,7 @@ namespace Jalvovia.LeaderAnalysisForm
 
             this.supplierCtrl = new Jalvovia.BaseBizForm.CustomGridReportListCtrl();
 
-            supplierCtrl.BizObject = new Jalvovia.FoundationBiz.SupplierQueryListEx();
+            supplierCtrl.BizObject = new Jalvovia.FoundationBiz.Query.SupplierQueryListEx();
             supplierCtrl.InitForm(typeof(Jalvovia.FoundationBiz.SupplierInfoBizEx));
             supplierCtrl.CanSelectMonth = false;
             supplierCtrl.CanTraceOriginaBill = false;

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Jalvovia.Core;
-using Jalvovia.Core.SessionInfo;
-using Jalvovia.Core.Attribute;
 using Jalvovia.Core.Interface;
 using Jalvovia.BaseBizForm;
 using Jalvovia.LeaderAnalysisBiz;

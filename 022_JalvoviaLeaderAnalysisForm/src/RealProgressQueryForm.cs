@@ -1,6 +1,5 @@
 using Jalvovia.Core.Interface;
 using Jalvovia.Platform;
-using Jalvovia.Foundation;
 
 namespace Jalvovia.LeaderAnalysisForm
 {

@@ -1,6 +1,5 @@
 using Jalvovia.Contract.Form;
 using Jalvovia.Core.Interface;
-using Jalvovia.Foundation;
 using Jalvovia.Platform;
 
 namespace Jalvovia.LeaderAnalysisForm

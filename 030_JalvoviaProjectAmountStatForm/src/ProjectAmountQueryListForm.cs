@@ -4,23 +4,16 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseForm.Interface;
 using DevExpress.XtraBars;
-using Jalvovia.BaseBiz.Core;
+using Jalvovia.Contract;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using Jalvovia.BaseForm.Enums;
-using Jalvovia.Core.BaiscClass;
 using System.Data.Common;
 using DevExpress.XtraEditors.Controls;
 using Jalvovia.Dlg;
 using Jalvovia.Core;
-using Jalvovia.IBizObject;
 using Jalvovia.ProjectAmountStatBiz.Query;
 using Jalvovia.FoundationForm.BaseForm;
-using SystemFrame.Entity;
-using SystemFrame.Core;
-using Jalvovia.BaseForm.EditForm;
 
 namespace Jalvovia.ProjectAmountStatForm
 {

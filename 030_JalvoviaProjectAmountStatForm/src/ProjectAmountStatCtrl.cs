@@ -8,15 +8,12 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Jalvovia.Core;
 using System.Reflection;
-using Jalvovia.Core.BaiscClass;
 using DevExpress.XtraGrid.Columns;
-using Jalvovia.BaseBiz.Core;
-using DevExpress.XtraGrid.Repository;
+using DevExpress.XtraEditors.Repository;
 using Jalvovia.ProjectAmountStatBiz;
 using Jalvovia.ProjectAmountStatForm.QueryControl;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;
-using SystemFrame.Core;
 
 namespace Jalvovia.ProjectAmountStatForm
 {

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using SystemFrame.Entity;
 using Jalvovia.BaseForm;
 using Jalvovia.ProjectAmountStatBiz.Query;
 

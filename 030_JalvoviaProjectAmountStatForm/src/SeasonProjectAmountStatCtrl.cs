@@ -6,15 +6,11 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Jalvovia.Core;
-using Jalvovia.Core.BaiscClass;
 using DevExpress.XtraGrid.Columns;
-using Jalvovia.BaseBiz.Core;
-using DevExpress.XtraGrid.Repository;
 using Jalvovia.ProjectAmountStatBiz;
 using Jalvovia.ProjectAmountStatForm.QueryControl;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;
-using SystemFrame.Core;
 using DevExpress.XtraEditors.Controls;
 using Jalvovia.ProjectAmountStatForm;
 
@@ -49,7 +45,7 @@ namespace Jalvovia.ProjectAmountStatForm
             {
                 SeasonSelectDlg selectDlg = dlg.GridView as SeasonSelectDlg;
 
-                (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Season;
+                (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
                 (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = selectDlg.Year;
                 (this.BizObject as IStatPeriod).GetStatPeriod().Season = selectDlg.Season;
                 // The label is refreshed from DisplayName only after style, year and season have

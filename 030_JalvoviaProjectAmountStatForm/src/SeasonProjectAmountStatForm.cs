@@ -28,7 +28,7 @@ namespace Jalvovia.ProjectAmountStatForm
             // The base call's result is ignored, and the period style is set afterwards so nothing
             // base.DoNew resets can undo quarterly.
             base.DoNew();
-            this.BizObject.Period.PeriodStyle = PeriodStyle.Season;
+            this.BizObject.Period.PeriodStyle = PeriodStyle.spSeason;
             return true;
         }
     }

@@ -6,15 +6,11 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Jalvovia.Core;
-using Jalvovia.Core.BaiscClass;
 using DevExpress.XtraGrid.Columns;
-using Jalvovia.BaseBiz.Core;
-using DevExpress.XtraGrid.Repository;
 using Jalvovia.ProjectAmountStatBiz;
 using Jalvovia.ProjectAmountStatForm.QueryControl;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;
-using SystemFrame.Core;
 using DevExpress.XtraEditors.Controls;
 using Jalvovia.ProjectAmountStatForm;
 
@@ -48,7 +44,7 @@ namespace Jalvovia.ProjectAmountStatForm
             {
                 YearSelectDlg selectDlg = dlg.GridView as YearSelectDlg;
 
-                (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Year;
+                (this.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
                 (this.BizObject as IStatPeriod).GetStatPeriod().BeginYear = selectDlg.Year;
                 // The label is refreshed from DisplayName after the year has been stored.
                 this.Edit_Month.Text = (this.BizObject as IStatPeriod).GetStatPeriod().DisplayName;

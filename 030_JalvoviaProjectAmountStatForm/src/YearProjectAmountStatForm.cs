@@ -28,7 +28,7 @@ namespace Jalvovia.ProjectAmountStatForm
             // Setting the yearly style after base.DoNew keeps anything the base call resets from
             // overriding it.
             base.DoNew();
-            this.BizObject.Period.PeriodStyle = PeriodStyle.Year;
+            this.BizObject.Period.PeriodStyle = PeriodStyle.spYear;
             return true;
         }
     }

@@ -13,11 +13,49 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     [Serializable()]
-    public class BudgetBookInfoListBiz : BaseSubListBiz<BudgetBookInfoListBiz, BudgetBookInfo>
+    public class BudgetBookInfoListBiz : BaseSubListBiz<BudgetBookInfoListBiz, BudgetBookInfo>, IContractMoney, ISubjectMoney
     {
         public BudgetBookInfoListBiz()
         {
             WbsUnique = true;
+        }
+
+        /// <summary>
+        /// The books' money: a book's Money already holds its children's, so only the top books
+        /// (whose parent is not in the list) are summed.
+        /// </summary>
+        public double ContractMoney
+        {
+            get
+            {
+                double sum = 0;
+                foreach (BudgetBookInfo book in this)
+                    if (IsTop(book)) sum += book.Money;
+                return sum;
+            }
+        }
+
+        public double SubjectMoney
+        {
+            get
+            {
+                double sum = 0;
+                foreach (BudgetBookInfo book in this)
+                    if (IsTop(book)) sum += book.Money1;
+                return sum;
+            }
+        }
+
+        private bool IsTop(BudgetBookInfo book)
+        {
+            foreach (BudgetBookInfo other in this)
+                if (other != book && other.Wbs == book.Pwbs) return false;
+            return true;
+        }
+
+        public string GetNewWbs(string pwbs)
+        {
+            return WbsCoder.NewChildWbs(this, pwbs);
         }
 
         public static BudgetBookInfoListBiz GetByContractId(string contractId)

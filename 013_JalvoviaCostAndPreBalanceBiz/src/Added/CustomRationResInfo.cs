@@ -64,6 +64,20 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
 
+        private string _ResType = "";
+        public string ResType
+        {
+            get { return _ResType; }
+            set
+            {
+                if (_ResType != value)
+                {
+                    _ResType = value;
+                    PropertyHasChanged("ResType");
+                }
+            }
+        }
+
         private string _Memo = "";
         public string Memo
         {

@@ -11,7 +11,7 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     [Serializable()]
-    public class RealCostSubjectInput : ModifyTreeInfo<RealCostSubjectInput>
+    public class RealCostSubjectInput : EditTreeChildItem<RealCostSubjectInput>
     {
         public static RealCostSubjectInput CreateChildItem(string id)
         {

@@ -10,7 +10,7 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
 
-namespace Jalvovia.CostAndPreBalanceForm.Analysis
+namespace Jalvovia.CostAndPreBalanceForm.QueryControl
 {
     /// <summary>
     /// Analysis view with the cost list in the top panel and two charts side by side below it.

@@ -1,6 +1,7 @@
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.Dlg;
+using Jalvovia.BizSelect;
 using Jalvovia.Core;
 
 namespace Jalvovia.CostAndPreBalanceForm.Dlg

@@ -3,9 +3,9 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Jalvovia.Platform;
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.CostAndPreBalanceBiz.Service;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BizSelect;
+using Jalvovia.Dlg;
 
 namespace Jalvovia.CostAndPreBalanceForm.Dlg
 {

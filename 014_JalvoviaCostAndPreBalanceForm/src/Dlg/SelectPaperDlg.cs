@@ -1,8 +1,6 @@
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect;
-using Jalvovia.BizSelect.Query;
 using Jalvovia.CostAndPreBalanceBiz.Query;
-using Jalvovia.Dlg.Helper;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 

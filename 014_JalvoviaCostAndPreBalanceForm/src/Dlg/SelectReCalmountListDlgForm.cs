@@ -11,7 +11,6 @@ using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect;
-using Jalvovia.ImportData.Factory;
 using DevExpress.XtraTreeList.Nodes;
 using System.Xml.Linq;
 

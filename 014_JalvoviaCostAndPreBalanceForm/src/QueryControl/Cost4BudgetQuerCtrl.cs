@@ -5,13 +5,11 @@ using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Analysis;
-using Jalvovia.Util;
 using DevExpress.XtraGrid.Views.Base;
 using Jalvovia.Core.Interface;
 using Jalvovia.Core;
 using DevExpress.XtraPivotGrid;
 using Jalvovia.CostAndPreBalanceBiz.Query;
-using Jalvovia.FlowConstant;
 using Jalvovia.BaseForm;
 
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Jalvovia.BaseForm.Interface;
 using Jalvovia.Core;
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.Core.Interface;

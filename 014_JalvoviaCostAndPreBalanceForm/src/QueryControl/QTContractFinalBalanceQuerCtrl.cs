@@ -5,6 +5,7 @@ using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BaseBizForm;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid;
 using Jalvovia.Dlg;
 using Jalvovia.Core.Interface;
 using Jalvovia.BizSelect;

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Container;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Windows.Forms;
@@ -9,8 +8,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using Jalvovia.BaseBizForm;
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.Core;
-using Jalvovia.Core.Attribute;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid;
 using DevExpress.Utils;
 using DevExpress.Data;
 using Jalvovia.Dlg;

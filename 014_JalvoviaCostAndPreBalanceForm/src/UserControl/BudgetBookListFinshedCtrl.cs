@@ -13,7 +13,6 @@ using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect.Contract;
-using Jalvovia.BaseBizForm.UserControl;
 namespace Jalvovia.CostAndPreBalanceForm.UserControl
 {
     /// <summary>

@@ -11,7 +11,6 @@ using Csla;
 using Csla.Data;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Menu;
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.Dlg;
 using Jalvovia.Core;

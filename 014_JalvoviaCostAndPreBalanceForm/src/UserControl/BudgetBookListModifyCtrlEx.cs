@@ -15,7 +15,6 @@ using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect.Contract;
-using Jalvovia.BaseBizForm.UserControl;
 namespace Jalvovia.CostAndPreBalanceForm.UserControl
 {
     /// <summary>

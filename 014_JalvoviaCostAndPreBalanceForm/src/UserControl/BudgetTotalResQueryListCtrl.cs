@@ -29,7 +29,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         {
             // Columns and query come from ResItemQueryInfo; changing that type changes what the
             // list shows.
-            base.InitForm(typeof(ResItemQueryInfo));
+            base.InitForm(typeof(Jalvovia.CostAndPreBalanceBiz.GeneralResInfo));
         }
         #region Component Designer generated code
         /// <summary> 

@@ -8,8 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraPivotGrid;
@@ -22,8 +20,7 @@ using Jalvovia.BaseForm;
 using Jalvovia.BizInterface;
 
 using Jalvovia.Dlg;
-using Jalvovia.ImportData.Factory;
-using Jalvovia.ImporTendOffer.Factory;
+using Jalvovia.ImportTendOffer.Factory;
 
 
 

@@ -1,10 +1,8 @@
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.CostAndPreBalanceBiz.User.Budget;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BaseBizForm;
-using Jalvovia.CostAndPreBalanceBiz.User.Budget.Calc;
 using Jalvovia.Dlg;
 
 using Jalvovia.BizSelect;

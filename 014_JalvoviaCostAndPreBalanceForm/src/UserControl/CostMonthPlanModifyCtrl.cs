@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.CostAndPreBalanceBiz.User.Budget;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BaseBizForm;
-using Jalvovia.CostAndPreBalanceBiz.User.Budget.Calc;
 using Jalvovia.Dlg;
 
 using Jalvovia.BizSelect;

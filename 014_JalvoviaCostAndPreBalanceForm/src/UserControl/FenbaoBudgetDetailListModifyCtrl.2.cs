@@ -99,7 +99,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
         public override void InitForm()
         {
-            InitForm(typeof(FenbaoItemFinishedInfoEx), gridView2);
+            InitForm(typeof(FenbaoItemFinishedInfo), gridView2);
             //初始化资源列表
             InitForm(typeof(BuildRationResInfo), gridView3);
             foreach (GridColumn col in gridView2.Columns)

@@ -25,7 +25,6 @@ using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 using Jalvovia.Core.Interface;
-using Jalvovia.Core.Util;
 using Jalvovia.Dlg;
 using Jalvovia.Core;
 using Jalvovia.Platform;
@@ -279,7 +278,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                         {
                             SummaryAttribute summaryAttr = (SummaryAttribute)System.Attribute.GetCustomAttribute(property, typeof(SummaryAttribute));
                             GridGroupSummaryItem item = new DevExpress.XtraGrid.GridGroupSummaryItem(
-                                summaryAttr.SummaryType, property.Name, column, summaryAttr.FormatString);
+                                (DevExpress.Data.SummaryItemType)summaryAttr.SummaryType, property.Name, column, summaryAttr.FormatString);
                             view.GroupSummary.Add(item);
                             // must specify property for lookAndFeel path to view group summary
                             view.OptionsView.ShowGroupedColumns = true;
@@ -287,7 +286,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                             view.OptionsView.ShowFooter = true;
                             column.SummaryItem.FieldName = column.FieldName;
                             column.SummaryItem.DisplayFormat = summaryAttr.FormatString;
-                            column.SummaryItem.SummaryType = summaryAttr.SummaryType;
+                            column.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)summaryAttr.SummaryType;
                         }
 
                         if (column.FieldName == "Name"
@@ -491,7 +490,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                     resInfo.Name = info.Name;
                     resInfo.ResType = info.Type;
                     resInfo.Units = info.Units;
-                    resInfo.Price = info.Price;
+                    resInfo.Price = (double)info.Price;
                     resInfo.FlagName = "材料";
                     resInfo.DoMarkAsChild();
                     resInfo.DoMarkAsNew();

@@ -8,16 +8,9 @@ using Jalvovia.Dlg;
 using Jalvovia.BaseForm;
 using DevExpress.XtraEditors;
 using Jalvovia.BizSelect.Contract;
-using Jalvovia.BizSelect.Common;
-using Jalvovia.BizSelect.SelectUtilForm;
 using Jalvovia.Core.Interface;
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.Core.Exceptions;
-using Jalvovia.BizInterface.SubProcess;
-using Jalvovia.BizInterface.MainProcess;
-using Jalvovia.Core.Interface.BillState;
 using Jalvovia.CostAndPreBalanceBiz.Query;
-using Jalvovia.Core.Exceptions.Messages;
 
 
 namespace Jalvovia.CostAndPreBalanceForm.UserControl

@@ -15,9 +15,9 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
     {
         private XtraTabControl xtraTabControl1;
         private XtraTabPage xtraTabPage1;
-        private XtraTabPage xtraTabPage2;
+        protected XtraTabPage xtraTabPage2;
         public FenbaoContractFinalBalanceCtrl fenbaoContractFinalBalanceCtrl1;
-        private FenbaoItemListModifyCtrl fenbaoItemListModifyCtrl1;
+        protected FenbaoBudgetDetailListFinishedModifyCtrl fenbaoItemListModifyCtrl1;
         private IContainer components = null;
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.xtraTabPage1 = new XtraTabPage();
             this.fenbaoContractFinalBalanceCtrl1 = new FenbaoContractFinalBalanceCtrl();
             this.xtraTabPage2 = new XtraTabPage();
-            this.fenbaoItemListModifyCtrl1 = new FenbaoItemListModifyCtrl();
+            this.fenbaoItemListModifyCtrl1 = new FenbaoBudgetDetailListFinishedModifyCtrl();
             ((ISupportInitialize)(this.xtraTabControl1)).BeginInit();
             this.xtraTabControl1.SuspendLayout();
             this.xtraTabPage1.SuspendLayout();

@@ -11,7 +11,6 @@ using Jalvovia.BizSelect;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.ImportData.Factory;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 using Csla;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Collections;
 using Jalvovia.Dlg;
-using Jalvovia.Core.CodeGen;
 
 using System.ComponentModel;
 using Csla;
@@ -15,29 +14,23 @@ using Csla.Validation;
 using System.Text;
 using Jalvovia.Core;
 using System.Xml.Linq;
-using Jalvovia.Core.Extend;
 using Jalvovia.Platform;
 using DevExpress.XtraTab;
-using Jalvovia.Core.CodeGen;
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect;
 using Jalvovia.BaseBizForm;
-using Jalvovia.ImporTendOffer.Factory;
+using Jalvovia.ImportTendOffer.Factory;
 using Jalvovia.BaseForm;
-using Jalvovia.BizSelect.Factory;
-using Jalvovia.ImportData.Factory;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
-using Jalvovia.Core.Extend;
 using DevExpress.XtraTreeList;
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 using Jalvovia.Dlg;
-using Jalvovia.ImporTendOffer.Factory;
+using Jalvovia.ImportTendOffer.Factory;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
 
 using System.ComponentModel;
@@ -46,7 +39,6 @@ using Jalvovia.Core;
 using Jalvovia.BaseBizForm;
 using Jalvovia.CostAndPreBalanceBiz;
 using System.Collections.Generic;
-using Jalvovia.CostAndPreBalanceBiz.Factory;
 
 namespace Jalvovia.CostAndPreBalanceForm.UserControl
 {

@@ -220,12 +220,12 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
                             SummaryAttribute summary = (SummaryAttribute)System.Attribute.GetCustomAttribute(property, typeof(SummaryAttribute));
                             DevExpress.XtraGrid.GridGroupSummaryItem item = new DevExpress.XtraGrid.GridGroupSummaryItem(
-                                summary.SummaryType, property.Name, newColumn, summary.FormatString);
+                                (DevExpress.Data.SummaryItemType)summary.SummaryType, property.Name, newColumn, summary.FormatString);
                             this.gridView1.GroupSummary.Add(item);
                             this.gridView1.OptionsView.ShowGroupedColumns = true;
                             newColumn.SummaryItem.FieldName = newColumn.FieldName;
                             newColumn.SummaryItem.DisplayFormat = summary.FormatString;
-                            newColumn.SummaryItem.SummaryType = summary.SummaryType;
+                            newColumn.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)summary.SummaryType;
                             this.gridView1.OptionsView.ShowFooter = true;
                         }
                          this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { newColumn });

@@ -284,7 +284,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         }
         public override void InitForm()
         {
-            this.InitForm(typeof(ProjectAmountSubjectItem));
+            this.InitForm(typeof(ProjectAmountItem));
             treeList1.KeyFieldName = "";
         }
         public override void InitForm(Type T)

@@ -34,7 +34,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         {
             // The tree's columns are built from BudgetTotalFeeItem, not from the bound record's
             // type.
-            base.InitForm(typeof(BudgetTotalFeeItem));
+            base.InitForm(typeof(BudgetFeeItem));
         }
 
         public override void Rebind()

@@ -13,8 +13,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraExport;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using Jalvovia.CostAndPreBalanceBiz;
 using Csla.Core;
 
@@ -164,7 +162,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
         public override void InitForm()
         {
-            InitForm(typeof(BudgetTotalFeeItem));
+            InitForm(typeof(BudgetFeeItem));
         }
 
         public virtual void InitForm(System.Type T)
@@ -200,7 +198,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                         if (System.Attribute.GetCustomAttributes(P, typeof(SummaryAttribute)).GetLength(0) == 1)
                         {
                             SummaryAttribute SA = (SummaryAttribute)System.Attribute.GetCustomAttribute(P, typeof(SummaryAttribute));
-                            GridGroupSummaryItem Item = new GridGroupSummaryItem(SA.SummaryType, P.Name, C, SA.FormatString);
+                            GridGroupSummaryItem Item = new GridGroupSummaryItem((DevExpress.Data.SummaryItemType)SA.SummaryType, P.Name, C, SA.FormatString);
                             gridView1.GroupSummary.Add(Item);
 
                             //强制尾部显示使用总部
@@ -209,7 +207,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
                             C.SummaryItem.DisplayFormat = SA.FormatString;
                             C.SummaryItem.FieldName = C.FieldName;
-                            C.SummaryItem.SummaryType = SA.SummaryType;
+                            C.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)SA.SummaryType;
 
                         }
 
@@ -319,7 +317,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
         public override void InitForm()
         {
- 	        base.InitForm(typeof(BudgetTotalFeeFinishedItem));
+ 	        base.InitForm(typeof(TotalFeeFinishedItem));
         }
     }
 

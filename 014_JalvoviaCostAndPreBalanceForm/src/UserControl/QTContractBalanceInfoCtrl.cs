@@ -9,7 +9,6 @@ using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.Dlg;
 using Jalvovia.BizSelect.Contract;
-using Jalvovia.BizSelect.Manager.SystemConfig;
 using Jalvovia.Platform;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 

@@ -8,8 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using Jalvovia.Core;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;
-using Jalvovia.BaseForm.UserControls;
-using Jalvovia.Dlg.Dlg;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 using Jalvovia.BizSelect;
 using Jalvovia.Core.Interface;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using System.Drawing;
-using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraTreeList;
 using Jalvovia.CostAndPreBalanceBiz;
 using System.ComponentModel;

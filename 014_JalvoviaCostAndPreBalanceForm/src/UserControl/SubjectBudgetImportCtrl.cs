@@ -3,10 +3,9 @@ using Jalvovia.Platform;
 using Jalvovia.BizSelect;
 using Jalvovia.BaseBizForm;
 using Jalvovia.Dlg;
-using Jalvovia.ImportData.Factory;
 using System.ComponentModel;
 using Jalvovia.CostAndPreBalanceBiz;
-using Jalvovia.ImporTendOffer.Factory;
+using Jalvovia.ImportTendOffer.Factory;
 using DevExpress.XtraEditors;
 using Jalvovia.Core;
 using Jalvovia.BaseForm;
@@ -58,16 +57,16 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
             // Total fees keep their action buttons; only the quantity and fee lists below hide
             // them.
-            this.projectTotalFeeListModifyCtrl1.InitForm(typeof(SubjectTotalFeeItem));
-            this.projectAmountListModifyCtrl1.InitForm(typeof(ProjectAmountSubjectItem));
+            this.projectTotalFeeListModifyCtrl1.InitForm(typeof(BudgetFeeItem));
+            this.projectAmountListModifyCtrl1.InitForm(typeof(ProjectAmountItem));
             this.projectAmountListModifyCtrl1.ActionButtonVisible = false;
 
             // The CS-fee and other-fee lists reuse ProjectAmountSubjectItem, the same type as the
             // quantity list.
-            this.projectCSFeeListModifyCtrl1.InitForm(typeof(ProjectAmountSubjectItem));
+            this.projectCSFeeListModifyCtrl1.InitForm(typeof(ProjectAmountItem));
             this.projectCSFeeListModifyCtrl1.ActionButtonVisible = false;
 
-            this.projectOtherFeeListModifyCtrl1.InitForm(typeof(ProjectAmountSubjectItem));
+            this.projectOtherFeeListModifyCtrl1.InitForm(typeof(ProjectAmountItem));
             this.projectOtherFeeListModifyCtrl1.ActionButtonVisible = false;
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Jalvovia.BaseBizForm;
 using System.Windows.Forms;
-using Jalvovia.BaseForm.Interface;
 using Jalvovia.BizSelect;
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Query;

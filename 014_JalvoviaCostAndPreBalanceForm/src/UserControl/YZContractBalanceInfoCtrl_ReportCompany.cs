@@ -10,7 +10,7 @@ using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BizSelect;
 using Jalvovia.Dlg;
-using Jalvovia.ImporTendOffer.Factory;
+using Jalvovia.ImportTendOffer.Factory;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.CostAndPreBalanceForm.Dlg;

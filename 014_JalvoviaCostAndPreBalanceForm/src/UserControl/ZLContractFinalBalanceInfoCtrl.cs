@@ -6,7 +6,6 @@ using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.Core.Interface;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
 using Jalvovia.Dlg;
-using Jalvovia.Dlg.BizOperation;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System;

@@ -10,8 +10,6 @@ using System.Data.SqlClient;
 using Csla;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using Jalvovia.Core.ValidationRules;
-using Jalvovia.Core.GridUI;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -21,7 +19,7 @@ namespace Jalvovia.LeaderAnalysisForm.ListControl
     /// Kept out of the designer toolbox.
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
-    public class LeadEisAQInfoListCtrl : Jalvovia.LeaderAnalysisForm.ListControl.EisAQInfoListControl
+    public class LeadEisAQInfoListCtrl : Jalvovia.LeaderAnalysisForm.EisAQInfoListControl
     {
         public LeadEisAQInfoListCtrl()
         {

@@ -10,16 +10,10 @@ using DevExpress.XtraPivotGrid;
 
 using Jalvovia.Platform;
 using Jalvovia.Core;
-using Jalvovia.Consts;
-using Jalvovia.Utils;
 using Jalvovia.Dlg;
-using Jalvovia.Grid;
-using Jalvovia.ModelData;
-using Jalvovia.EnumSet;
 using Jalvovia.BizSelect;
 
 using Jalvovia.BaseForm;
-using Jalvovia.MenuButton;
 using Jalvovia.FoundationBiz;
 
 using Jalvovia.LeaderAnalysisBiz;

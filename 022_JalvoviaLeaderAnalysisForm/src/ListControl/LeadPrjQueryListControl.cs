@@ -7,7 +7,6 @@ using Jalvovia.BaseBizForm;
 using Jalvovia.LeaderAnalysisBiz;
 using Jalvovia.Core.Interface;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.ViewInfo;
 
 namespace Jalvovia.LeaderAnalysisForm.ListControl
 {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Reflection;
 using Jalvovia.Core;
+using Jalvovia.Core.Interface;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
@@ -12,7 +13,7 @@ namespace Jalvovia.MatManageBiz.Query
     /// 材料报表查询(结果为数据集 MasterDataset)：参数同 MatSqlListQueryBiz
     /// </summary>
     [Serializable]
-    public abstract class MatSqlDataQueryBiz<T> : CustomReportQueryBiz<T> where T : MatSqlDataQueryBiz<T>
+    public abstract class MatSqlDataQueryBiz<T> : CustomReportQueryBiz<T>, IGetDataSet where T : MatSqlDataQueryBiz<T>
     {
         protected abstract string QuerySql { get; }
 
@@ -29,6 +30,11 @@ namespace Jalvovia.MatManageBiz.Query
                 if (p.PropertyType == typeof(string) && p.CanRead)
                     db.AddInParameter(cmd, "@" + p.Name, DbType.String, (string)p.GetValue(biz, null) ?? "");
             base.MasterDataset = db.ExecuteDataSet(cmd);
+        }
+
+        public DataSet GetDataSet()
+        {
+            return MasterDataset;
         }
     }
 }

@@ -57,7 +57,10 @@ namespace DevExpress.XtraEditors
             PopupBaseForm form = popupForm;
             bool accept = closeMode != PopupCloseMode.Cancel;
             CloseUpEventArgs e = new CloseUpEventArgs(form.ResultValue, accept, closeMode);
+            // Under Mono the drop-down takes the focus; it comes back to the editor when the drop-down closes.
+            bool refocus = form.ContainsFocus;
             form.HidePopup();
+            if (refocus) Focus();
             Properties.RaiseCloseUp(e);
             if (e.AcceptValue && !Properties.ReadOnly && !InplaceReadOnly) EditValue = e.Value;
             Properties.RaiseClosed(new ClosedEventArgs(closeMode));

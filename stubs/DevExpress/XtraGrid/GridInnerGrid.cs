@@ -169,6 +169,7 @@ namespace DevExpress.XtraGrid
             if (syncing || view == null || !view.OptionsSelection.MultiSelect) return;
             List<int> rows = new List<int>();
             foreach (DataGridViewRow r in SelectedRows) rows.Add(r.Index);
+            Console.Error.WriteLine("DBG OSC " + string.Join(",", rows) + "\n" + Environment.StackTrace);
             view.SetSelection(rows);
         }
 

@@ -1,0 +1,68 @@
+-- 014_JalvoviaCostAndPreBalanceForm: what the budget and balance screens read that the Biz file (013) lacks, and the
+-- screens' function rows.
+USE Jalvovia;
+
+-- the final balance of a subcontract (FenbaoContractFinalBalanceInstanceBiz)
+CREATE TABLE IF NOT EXISTS JS_FenbaoFinalBalanceConfirm (
+  ID VARCHAR(48) NOT NULL PRIMARY KEY,
+  PRJID VARCHAR(48) NULL,
+  PRJName VARCHAR(200) NULL,
+  ContractID VARCHAR(48) NULL,
+  ContractCode VARCHAR(200) NULL,
+  ContractName VARCHAR(200) NULL,
+  UnitId VARCHAR(48) NULL,
+  UnitCode VARCHAR(200) NULL,
+  UnitName VARCHAR(200) NULL,
+  JiafangProjectValue DECIMAL(18,4) NULL,
+  JiafangChangeValue DECIMAL(18,4) NULL,
+  JiafangCompensationValue DECIMAL(18,4) NULL,
+  TotalJiafangProjectValue DECIMAL(18,4) NULL,
+  TotalJiafangChangeValue DECIMAL(18,4) NULL,
+  TotalJiafangCompensationValue DECIMAL(18,4) NULL,
+  TotalJiaFangShouldPayValue DECIMAL(18,4) NULL,
+  MatMoney DECIMAL(18,4) NULL,
+  QualityMoney DECIMAL(18,4) NULL,
+  QualityPeriod VARCHAR(200) NULL,
+  OtherMoney DECIMAL(18,4) NULL,
+  TaxMoney DECIMAL(18,4) NULL,
+  SubMoney DECIMAL(18,4) NULL,
+  FinalBalanceMoney DECIMAL(18,4) NULL,
+  ScheduleDescription VARCHAR(2000) NULL,
+  Memo VARCHAR(2000) NULL,
+  BizDate DATETIME NULL,
+  ReportPerson VARCHAR(200) NULL,
+  KEY IX_JS_FenbaoFinalBalanceConfirm_Contract (ContractID)
+);
+
+-- the month balances of subcontracts, summed by the final balance
+ALTER TABLE JS_FenbaoMonthBalanceConfirm
+  ADD COLUMN IF NOT EXISTS JiafangProjectValue DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS JiafangChangeValue DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS JiafangCompensationValue DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS MatMoney DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS OtherMoney DECIMAL(18,4) NULL;
+
+-- the drawings as the drawing picker (ProjectPaperQueryItemInfo) reads them
+ALTER TABLE CB_Drawing
+  ADD COLUMN IF NOT EXISTS ClassName VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS PageCode VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS Version VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS FlagName VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Remark VARCHAR(2000) NULL;
+
+-- the screens: ribbon page F03 成本, group 预算与结算 (03014); bills open from the part's instance list
+-- (InstanceListForm) by TransferId, queries directly
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType) VALUES
+  ('F03014', '预算与结算', '03', '03014', 2);
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014001', '合同预算', '03014', '03014001', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ContractBudgetInstanceForm'),
+  ('F03014002', '责任成本预算', '03014', '03014002', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.SubjectBudgetInstanceForm'),
+  ('F03014003', '其他合同竣工结算', '03014', '03014003', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.QTContractFinalBalanceInstanceForm'),
+  ('F03014004', '租赁合同竣工结算', '03014', '03014004', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLContractFinalBalanceInstanceForm'),
+  ('F03014005', '其他合同结算查询', '03014', '03014005', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.QTContractBalanceQueryListForm', NULL),
+  ('F03014006', '其他合同竣工结算查询', '03014', '03014006', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.QTContractFinalBalanceQueryListForm', NULL),
+  ('F03014007', '业主合同竣工结算查询', '03014', '03014007', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceQueryListForm', NULL),
+  ('F03014008', '产值上报查询', '03014', '03014008', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.YZContractValueReportQueryListForm', NULL),
+  ('F03014009', '机械租赁结算查询', '03014', '03014009', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.ZLMachineBalanceQueryForm', NULL),
+  ('F03014010', '预算成本分析', '03014', '03014010', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.Cost4BudgerQueryForm', NULL);
