@@ -46,7 +46,6 @@ namespace DevExpress.Data
                 catch (ArgumentException) { list = ListBindingHelper.GetList(source) as IList; }
             }
             bindingList = list as IBindingList;
-            Console.Error.WriteLine("DBG SDS " + (source == null ? "null" : source.GetType().Name) + " m=" + dataMember + " list=" + (list == null ? "null" : list.GetType().Name + " " + list.Count));
             if (bindingList != null) bindingList.ListChanged += OnListChanged;
             properties = list == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(list);
             if (properties.Count == 0 && list != null && list.Count > 0 && list[0] != null) properties = TypeDescriptor.GetProperties(list[0]);
@@ -58,7 +57,6 @@ namespace DevExpress.Data
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            Console.Error.WriteLine("DBG LC " + list.GetType().Name + " " + e.ListChangedType + " count=" + list.Count + " lock=" + lockCount);
             if (lockCount > 0) return;
             if (e.ListChangedType == ListChangedType.ItemChanged && rows.Count == list.Count && sortField == null && filter == null)
             {

@@ -169,7 +169,6 @@ namespace DevExpress.XtraGrid
             if (syncing || view == null || !view.OptionsSelection.MultiSelect) return;
             List<int> rows = new List<int>();
             foreach (DataGridViewRow r in SelectedRows) rows.Add(r.Index);
-            Console.Error.WriteLine("DBG OSC " + string.Join(",", rows) + "\n" + Environment.StackTrace);
             view.SetSelection(rows);
         }
 
@@ -281,7 +280,6 @@ namespace DevExpress.XtraGrid
             GridView view = View;
             Keys key = keyData & Keys.KeyCode;
             BaseEdit editor = view == null ? null : view.ActiveEditor;
-            Console.Error.WriteLine("DBG PDK " + keyData + " editor=" + (editor == null ? "null" : editor.GetType().Name + " cf=" + editor.ContainsFocus + " v=" + editor.EditValue));
             if (editor != null && editor.ContainsFocus && (key == Keys.Enter || key == Keys.Tab || key == Keys.Escape))
             {
                 KeyEventArgs e = new KeyEventArgs(keyData);

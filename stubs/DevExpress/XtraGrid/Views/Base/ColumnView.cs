@@ -110,12 +110,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (dataController.RowCount == 0) rowHandle = GridControl.InvalidRowHandle;
             int prev = focusedRowHandle;
             if (prev == rowHandle && !force) return;
-            if (prev == rowHandle && force && ReferenceEquals(focusedRowObject, dataController.GetRow(rowHandle)) && rowHandle >= 0)
-            {
-                // A new data source cleared the selection: the focused row stays selected.
-                if (selectedRows.Count == 0) selectedRows.Add(rowHandle);
-                SyncFocusedCell(); Invalidate(); return;
-            }
+            // The same row again (a new data source cleared the selection): it stays focused and selected.
+            if (prev == rowHandle && force && ReferenceEquals(focusedRowObject, dataController.GetRow(rowHandle)) && rowHandle >= 0) { if (selectedRows.Count == 0) selectedRows.Add(rowHandle); SyncFocusedCell(); Invalidate(); return; }
             if (prev != rowHandle)
             {
                 CloseEditor();
@@ -401,7 +397,6 @@ namespace DevExpress.XtraGrid.Views.Base
         // Selection: row handles the user selected; the focused row alone when MultiSelect is off.
         public int[] GetSelectedRows()
         {
-            Console.Error.WriteLine("DBG GSR focus=" + focusedRowHandle + " sel=" + string.Join(",", selectedRows) + " ms=" + OptionsSelectionCore.MultiSelect);
             if (!OptionsSelectionCore.MultiSelect) return IsValidRowHandle(focusedRowHandle) ? new[] { focusedRowHandle } : new int[0];
             List<int> list = new List<int>(selectedRows);
             list.RemoveAll(h => !IsValidRowHandle(h));

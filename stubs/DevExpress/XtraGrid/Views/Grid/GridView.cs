@@ -398,7 +398,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridInnerGrid grid = InnerGrid;
             GridColumn column = FocusedColumn;
             int rowHandle = FocusedRowHandle;
-            Console.Error.WriteLine("DBG Show " + (column == null ? "" : column.FieldName) + " row=" + rowHandle + " active=" + (activeEditor != null));
             if (grid == null || column == null || !IsValidRowHandle(rowHandle) || activeEditor != null) return;
             if (!CanEditColumn(column)) return;
             if (!RaiseShowingEditor()) return;
@@ -432,7 +431,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnEditorKeyDown(object sender, KeyEventArgs e)
         {
-            Console.Error.WriteLine("DBG EKD " + e.KeyCode + " active=" + (sender == activeEditor) + " v=" + (activeEditor == null ? null : activeEditor.EditValue));
             if (sender != activeEditor) return;
             PopupBaseEdit popup = activeEditor as PopupBaseEdit;
             if (popup != null && popup.IsPopupOpen) return;
@@ -479,7 +477,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override bool PostEditor()
         {
             BaseEdit editor = activeEditor;
-            Console.Error.WriteLine("DBG Post " + (editor == null ? "null" : editor.EditValue + " init=" + editorInitialValue + " col=" + editorColumn.FieldName + " row=" + editorRowHandle) + " closing=" + closingEditor + "\n" + Environment.StackTrace);
             if (editor == null || closingEditor) return true;
             if (!editor.DoValidate()) return false;
             object value = editor.EditValue;
