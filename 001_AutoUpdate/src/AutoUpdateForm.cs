@@ -50,7 +50,7 @@ namespace AutoUpdate
             this.Close();
             this.Dispose();
             System.Diagnostics.Process p = new System.Diagnostics.Process();
-            p.StartInfo.FileName = Application.StartupPath + "/Main.exe";
+            p.StartInfo.FileName = Application.StartupPath + "/DrareVik.exe";
             p.Start();
         }
 
@@ -76,7 +76,7 @@ namespace AutoUpdate
             System.Diagnostics.Process[] ps = System.Diagnostics.Process.GetProcesses();
             foreach (System.Diagnostics.Process p in ps)
             {
-                if (p.ProcessName.ToUpper() == "MAIN")
+                if (p.ProcessName.ToUpper() == "DRAREVIK")
                 {
                     p.Kill();
                 }

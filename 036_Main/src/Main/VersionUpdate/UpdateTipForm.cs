@@ -263,7 +263,7 @@ namespace Main.VersionUpdate
                 this.MainForm.Close();
                 this.MainForm.Dispose();
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo.FileName = Application.StartupPath + @"/Main.exe";
+                p.StartInfo.FileName = Application.StartupPath + @"/DrareVik.exe";
                 p.Start();
             }
         }
