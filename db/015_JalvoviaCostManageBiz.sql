@@ -276,6 +276,8 @@ ALTER TABLE CB_CostFactFeeInput
   ADD COLUMN IF NOT EXISTS ReportPerson     VARCHAR(50)   NULL;
 ALTER TABLE CB_CostFactFeeInput
   ADD COLUMN IF NOT EXISTS MonthDate DATE AS (DATE_ADD(MAKEDATE(BizYear, 1), INTERVAL BizMonth - 1 MONTH)) VIRTUAL;
+-- the code also names this table as Daldetra.dbo.CB_CostFactFeeInput (Daldetra was this database's name)
+CREATE OR REPLACE VIEW Daldetra.CB_CostFactFeeInput AS SELECT * FROM Jalvovia.CB_CostFactFeeInput;
 
 CREATE TABLE IF NOT EXISTS CB_CostFactFeeInput_Sub (ID VARCHAR(48) NOT NULL PRIMARY KEY);
 ALTER TABLE CB_CostFactFeeInput_Sub

@@ -12,9 +12,8 @@ namespace Jalvovia.MachineManageForm
             this.BizObject = new MachineApplyQueryList();
             this.Ctrl = new MachineApplyQueryCtrl(BizObject);
             ((BaseWinControl)Ctrl).InitForm();
-            // Placed in panel_Main rather than the Container1.Panel2 used by the other query
-            // forms. InitForm takes no item type.
-            this.Ctrl.Parent = this.panel_Main;
+            // InitForm takes no item type.
+            this.Ctrl.Parent = this.Container1.Panel2;
             this.Ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
             
         }

@@ -18,7 +18,7 @@ namespace Jalvovia.MatManageForm
             // InitForm runs before docking so the grid is laid out before it is shown.
             this.Ctrl.InitForm();
 
-            Ctrl.Parent = this.panel_Main;
+            Ctrl.Parent = this.Container1.Panel2;
             Ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
 
         }

@@ -7,7 +7,7 @@ namespace Jalvovia.MatManageForm
     public class MatPivotUseStatQueryForm : CustomQueryListForm
     {
         /// <summary>
-        /// Pivot usage statistics; the control is placed in panel_Main, not in a split pane.
+        /// Pivot usage statistics.
         /// </summary>
         public MatPivotUseStatQueryForm()
         {
@@ -18,7 +18,7 @@ namespace Jalvovia.MatManageForm
             // InitForm runs after BizObject is set, so the pivot is set up against this query
             // object.
             Ctrl.InitForm();
-            Ctrl.Parent = panel_Main;
+            Ctrl.Parent = Container1.Panel2;
             Ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
         }
     }
@@ -26,8 +26,7 @@ namespace Jalvovia.MatManageForm
     public class RentMatPivotMonthStatQueryForm : CustomQueryListForm
     {
         /// <summary>
-        /// Monthly rental pivot statistics; unlike the usage pivot above, it is placed in
-        /// Container1.Panel2.
+        /// Monthly rental pivot statistics.
         /// </summary>
         public RentMatPivotMonthStatQueryForm()
         {

@@ -30,6 +30,16 @@ namespace Jalvovia.LeaderAnalysisForm.ListControl
             set { ReadOnly = !value; }
         }
 
+        /// <summary>
+        /// 查询窗体中：取当前项目(BizObject.PrjId)的项目实施管理记录，没有时为该项目的空记录
+        /// </summary>
+        public override bool Execute()
+        {
+            BizObject = (BizObject as Jalvovia.LeaderAnalysisBiz.ProjectImplementManageBiz).GetData();
+            Rebind();
+            return true;
+        }
+
         public override void Rebind()
         {
             bindingSource1.DataSource = this.BizObject;

@@ -81,6 +81,8 @@ namespace Jalvovia.LeaderAnalysisForm.ListControl
                 // BizObject must be a LeadPrjQueryListBiz whose MasterDataset has at least one
                 // table. Only the first table is bound.
                 PrjQueryListTreeList.DataSource = (BizObject as LeadPrjQueryListBiz).MasterDataset.Tables[0];
+                // Captions follow the bound columns, so they are set after each binding.
+                InitForm();
         }
 
         private void LeadPrj_groupControl_DoubleClick(object sender, EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using Jalvovia.Core;
+using Jalvovia.Core.Interface;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
@@ -12,7 +13,7 @@ namespace Jalvovia.MachineManageBiz.Query
     /// 及派生类另加的参数，结果放入 MasterDataset
     /// </summary>
     [Serializable]
-    public abstract class MachineSqlQueryListBiz<T> : CustomReportQueryBiz<T> where T : MachineSqlQueryListBiz<T>
+    public abstract class MachineSqlQueryListBiz<T> : CustomReportQueryBiz<T>, IGetDataSet where T : MachineSqlQueryListBiz<T>
     {
         /// <summary>
         /// 当前项目及其下属单位
@@ -40,6 +41,11 @@ namespace Jalvovia.MachineManageBiz.Query
             db.AddInParameter(cmd, "@EndDate", DbType.String, biz.Period.EndDate.ToString("yyyy-MM-dd"));
             biz.AddParameters(db, cmd);
             this.MasterDataset = db.ExecuteDataSet(cmd);
+        }
+
+        public DataSet GetDataSet()
+        {
+            return MasterDataset;
         }
     }
 }
