@@ -13,7 +13,7 @@ namespace Jalvovia.FoundationBiz
     /// 工程基础信息(PSYS_PrjInfo)：编码、名称、项目经理、合同额、地点、合同类型、专业类别、省份和业主单位
     /// </summary>
     [Serializable()]
-    public class PrjBaseInfoBiz : BaseInfoBiz<PrjBaseInfoBiz>
+    public partial class PrjBaseInfoBiz : BaseInfoBiz<PrjBaseInfoBiz>
     {
         private string _PrjCode = "";
         private string _PrjName = "";
@@ -114,6 +114,7 @@ namespace Jalvovia.FoundationBiz
                     _RealEndDate = dr.IsDBNull("RealEndDate") ? (DateTime?)null : dr.GetDateTime("RealEndDate");
                 }
             }
+            FetchDetail(db, criteria.Value ?? string.Empty);
         }
     }
 }

@@ -29,5 +29,44 @@ namespace Jalvovia.FoundationBiz
             get { return _ContactPhone; }
             set { _ContactPhone = value ?? ""; }
         }
+
+        private string _Address = "";
+        private string _Fax = "";
+        private string _DoBody = "";
+        private string _SignBody = "";
+        private string _UnionSignBody = "";
+
+        public string Address
+        {
+            get { return _Address; }
+            set { _Address = value ?? ""; }
+        }
+
+        public string Fax
+        {
+            get { return _Fax; }
+            set { _Fax = value ?? ""; }
+        }
+
+        /// <summary>实施主体</summary>
+        public string DoBody
+        {
+            get { return _DoBody; }
+            set { _DoBody = value ?? ""; }
+        }
+
+        /// <summary>签约主体</summary>
+        public string SignBody
+        {
+            get { return _SignBody; }
+            set { _SignBody = value ?? ""; }
+        }
+
+        /// <summary>联合签约主体</summary>
+        public string UnionSignBody
+        {
+            get { return _UnionSignBody; }
+            set { _UnionSignBody = value ?? ""; }
+        }
     }
 }

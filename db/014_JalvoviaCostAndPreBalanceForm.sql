@@ -65,4 +65,14 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F03014007', '业主合同竣工结算查询', '03014', '03014007', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceQueryListForm', NULL),
   ('F03014008', '产值上报查询', '03014', '03014008', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.YZContractValueReportQueryListForm', NULL),
   ('F03014009', '机械租赁结算查询', '03014', '03014009', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.ZLMachineBalanceQueryForm', NULL),
-  ('F03014010', '预算成本分析', '03014', '03014010', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.Cost4BudgerQueryForm', NULL);
+  ('F03014010', '预算成本分析', '03014', '03014010', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.Cost4BudgerQueryForm', NULL),
+  ('F03014011', '其他合同月结算', '03014', '03014011', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.QTMonthBalanceInstanceForm'),
+  ('F03014012', '租赁合同月结算', '03014', '03014012', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMonthBalanceInstanceForm'),
+  ('F03014013', '业主合同月结算', '03014', '03014013', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthBalanceInstanceSimpleForm'),
+  ('F03014014', '分包合同月结算', '03014', '03014014', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceSimpleForm'),
+  ('F03014015', '分包合同竣工结算', '03014', '03014015', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractFinalBalanceInstanceForm'),
+  ('F03014016', '业主合同结算查询', '03014', '03014016', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.YZContractBalanceQueryListForm', NULL),
+  ('F03014017', '分包合同结算查询', '03014', '03014017', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FBContractBalanceQueryListForm', NULL),
+  ('F03014018', '租赁合同结算查询', '03014', '03014018', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.ZLContractBalanceQueryListForm', NULL),
+  ('F03014019', '成本透视查询', '03014', '03014019', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.CostPivotQueryForm', NULL),
+  ('F03014020', '其他合同结算汇总', '03014', '03014020', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.QTContractFinalBalanceQueryListFormEx', NULL);

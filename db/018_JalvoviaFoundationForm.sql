@@ -169,6 +169,103 @@ INSERT IGNORE INTO BINF_CustomTemplate (CT_ID, CT_PrjID, CT_Code, CT_Name, CT_WB
   ('CT0001', '', '01', '合同模板', '001', '');
 
 -- 基础信息 / 基础信息维护
+-- project details (PrjDetailInfoCtl through PrjBaseInfoBiz): state (PrjState 0 立项 .. 6 终止, the second-level state
+-- TwoPrjState 1..8 with its name), tax rate, survey fields and settlement; the time each state was entered
+-- (PSYS_PrjStateTime); the units of a project with address, fax and signing bodies (PSYS_PrjUnit, UnitType YZ owner,
+-- JL supervisor, SJ and SJ2 designers, JF party A, QT other); the second-level state tree (PSYS_PrjState2j3, empty: the screen
+-- then offers the seven first-level states)
+ALTER TABLE PSYS_PrjInfo
+  ADD COLUMN IF NOT EXISTS PrjStateName    VARCHAR(100)  NULL,
+  ADD COLUMN IF NOT EXISTS TwoPrjState     INT           NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TaxRate         DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS PrjQuatity      VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS Area            VARCHAR(100)  NULL,
+  ADD COLUMN IF NOT EXISTS PrjScope        VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS BidsType        VARCHAR(100)  NULL,
+  ADD COLUMN IF NOT EXISTS PrjStyle        VARCHAR(100)  NULL,
+  ADD COLUMN IF NOT EXISTS PrjTele         VARCHAR(50)   NULL,
+  ADD COLUMN IF NOT EXISTS QualityAim      VARCHAR(200)  NULL,
+  ADD COLUMN IF NOT EXISTS DomainType      VARCHAR(100)  NULL,
+  ADD COLUMN IF NOT EXISTS SettlementMoney DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS SettlementDate  DATETIME      NULL;
+
+CREATE TABLE IF NOT EXISTS PSYS_PrjStateTime (
+  PrjID     VARCHAR(48) NOT NULL,
+  PrjState  INT         NOT NULL,
+  StateTime DATETIME    NOT NULL,
+  KEY IX_PSYS_PrjStateTime_Prj (PrjID)
+);
+
+CREATE TABLE IF NOT EXISTS PSYS_PrjUnit (
+  PrjID         VARCHAR(48)  NOT NULL,
+  UnitType      VARCHAR(10)  NOT NULL,
+  Name          VARCHAR(200) NULL,
+  Contact       VARCHAR(50)  NULL,
+  ContactPhone  VARCHAR(50)  NULL,
+  Address       VARCHAR(200) NULL,
+  Fax           VARCHAR(50)  NULL,
+  DoBody        VARCHAR(200) NULL,
+  SignBody      VARCHAR(200) NULL,
+  UnionSignBody VARCHAR(200) NULL,
+  PRIMARY KEY (PrjID, UnitType)
+);
+
+CREATE TABLE IF NOT EXISTS PSYS_PrjState2j3 (
+  PS_ID       VARCHAR(48)  NOT NULL PRIMARY KEY,
+  PS_Code     VARCHAR(50)  NOT NULL DEFAULT '',
+  PS_Caption  VARCHAR(100) NOT NULL DEFAULT '',
+  PS_RootFlag INT          NOT NULL DEFAULT 0,
+  PS_TwoFlag  INT          NOT NULL DEFAULT 0
+);
+
+-- the quality acceptance division of a project (ZL_UnitProjectDivide of db/031, ZL_Level 5 unit project .. 10
+-- inspection batch) with the quality engineer's acceptance (QualityExamineForm)
+ALTER TABLE ZL_UnitProjectDivide
+  ADD COLUMN IF NOT EXISTS ZL_Memo       VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS ZL_Receipt    VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS ZL_ReceiptNum INT          NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ZL_CheckPNum  INT          NOT NULL DEFAULT 0;
+
+-- contacts of an owner (ProprietorContractForm)
+CREATE TABLE IF NOT EXISTS BINF_ProprietorContact (
+  PC_ID     VARCHAR(48)  NOT NULL PRIMARY KEY,
+  PC_PPID   VARCHAR(48)  NOT NULL DEFAULT '',
+  PC_Name   VARCHAR(50)  NULL,
+  PC_Post   VARCHAR(50)  NULL,
+  PC_Tel    VARCHAR(50)  NULL,
+  PC_Mobile VARCHAR(50)  NULL,
+  PC_Email  VARCHAR(100) NULL,
+  PC_Memo   VARCHAR(500) NULL,
+  KEY IX_BINF_ProprietorContact_PP (PC_PPID)
+);
+
+-- drawings of a project and where each was forwarded (DrawingForm)
+CREATE TABLE IF NOT EXISTS GC_Drawing (
+  ID           VARCHAR(48)  NOT NULL PRIMARY KEY,
+  PrjID        VARCHAR(48)  NOT NULL DEFAULT '',
+  PrjCode      VARCHAR(50)  NULL,
+  PrjName      VARCHAR(100) NULL,
+  DrawingNo    VARCHAR(50)  NOT NULL DEFAULT '',
+  SheetNo      VARCHAR(50)  NOT NULL DEFAULT '',
+  Edition      VARCHAR(20)  NOT NULL DEFAULT '',
+  DrawingName  VARCHAR(200) NULL,
+  Major        VARCHAR(50)  NULL,
+  ReceiveDate  DATETIME     NULL,
+  ReceiveCount INT          NOT NULL DEFAULT 0,
+  Memo         VARCHAR(500) NULL,
+  KEY IX_GC_Drawing_Prj (PrjID, DrawingNo)
+);
+
+CREATE TABLE IF NOT EXISTS GC_DrawingSend (
+  ID        VARCHAR(48)  NOT NULL PRIMARY KEY,
+  DrawingID VARCHAR(48)  NOT NULL,
+  SendUnit  VARCHAR(200) NULL,
+  SendDate  DATETIME     NULL,
+  SendCount INT          NOT NULL DEFAULT 0,
+  Receiver  VARCHAR(50)  NULL,
+  KEY IX_GC_DrawingSend_Drawing (DrawingID)
+);
+
 USE Platform;
 INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType) VALUES
   ('F01018', '基础信息维护', '01', '01018', 2);
@@ -185,4 +282,11 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F01018010', '工程WBS', '01018', '01018010', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.PrjWBSForm'),
   ('F01018011', '合格专业分包商', '01018', '01018011', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.PageHeGeFenBaoQueryListForm_ZY'),
   ('F01018012', '合格劳务分包商', '01018', '01018012', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.PageHeGeFenBaoQueryListForm_Lw'),
-  ('F01018013', '工程供应商登记', '01018', '01018013', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.SupplierPrjForm');
+  ('F01018013', '工程供应商登记', '01018', '01018013', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.SupplierPrjForm'),
+  ('F01018014', '工程基础信息', '01018', '01018014', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.PrjBaseInfoForm'),
+  ('F01018015', '费用科目', '01018', '01018015', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.CostSubjectForm'),
+  ('F01018016', '图纸管理', '01018', '01018016', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.DrawingForm'),
+  ('F01018017', '质量验收划分', '01018', '01018017', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.UnitProjectDivideForm'),
+  ('F01018018', '质量验收审核', '01018', '01018018', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.QualityExamineForm'),
+  ('F01018019', '分包商支付统计', '01018', '01018019', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.SubContractForm_selranex'),
+  ('F01018020', '供应商支付统计', '01018', '01018020', 0, 'Jalvovia.FoundationForm.dll', 'Jalvovia.FoundationForm.MatSupperForm_selranex');

@@ -193,4 +193,156 @@ namespace Jalvovia.Tests
             }
         }
     }
+
+    public class FoundationFormScreenJobTests
+    {
+        private static void Exec(string sql, params object[] values)
+        {
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");
+            System.Data.Common.DbCommand command = db.GetSqlStringCommand(sql);
+            for (int i = 0; i < values.Length; i++)
+                db.AddInParameter(command, "@p" + i, System.Data.DbType.Object, values[i]);
+            db.ExecuteNonQuery(command);
+        }
+
+        [Fact]
+        public void ProjectDetailSaveRecordsTheTimeOfANewStateAndTheNextCodeFollowsTheUsedOnes()
+        {
+            PrjBaseInfoBiz prj = PrjBaseInfoBiz.GetById("D0101");
+            int oldState = prj.PrjState;
+            try
+            {
+                prj.PrjState = oldState == 3 ? 1 : 3;
+                prj.QualityAim = "优良";
+                prj.JFUnit.Fax = "010-1234";
+                prj.DoMarkDirty();
+                prj.Save();
+                PrjBaseInfoBiz again = PrjBaseInfoBiz.GetById("D0101");
+                Assert.Equal(prj.PrjState, again.PrjState);
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), again.PrjStateTime[again.PrjState]);
+                Assert.Equal("优良", again.QualityAim);
+                Assert.Equal("010-1234", again.JFUnit.Fax);
+                Assert.Equal("0101001", PrjBaseInfoBiz.GetPrjSNCode("0101"));
+            }
+            finally
+            {
+                Exec("UPDATE PSYS_PrjInfo SET PrjState = @p0, QualityAim = NULL WHERE PrjID = 'D0101'", oldState);
+                Exec("DELETE FROM PSYS_PrjStateTime WHERE PrjID = 'D0101'");
+                Exec("DELETE FROM PSYS_PrjUnit WHERE PrjID = 'D0101'");
+            }
+        }
+
+        [Fact]
+        public void CostSubjectAddedToTheTreeIsSavedUnderItsParent()
+        {
+            CostSubjectList list = EditTreeList<CostSubjectList, CostSubject>.Get(string.Empty);
+            CostSubject parent = EditTreeChildItem<CostSubject>.CreateChildItem(string.Empty);
+            parent.Name = "测试科目" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            parent.Code = "T18";
+            parent.Pwbs = "T18";
+            list.Add(parent);
+            list = list.Save();
+            try
+            {
+                CostSubject saved = EditTreeList<CostSubjectList, CostSubject>.Get(string.Empty).Single(c => c.Name == parent.Name);
+                Assert.Equal("T18001", saved.Wbs);
+            }
+            finally
+            {
+                Exec("DELETE FROM YWCB_CostSubject WHERE Ja_Pwbs = 'T18'");
+            }
+        }
+
+        [Fact]
+        public void QualityExamineReadsTheDivisionLevelsAndSavesTheAcceptance()
+        {
+            string prj = "T18" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            UnitProjectList division = EditTreeList<UnitProjectList, UnitProjectDivide>.Get(prj);
+            UnitProjectDivide unit = EditTreeChildItem<UnitProjectDivide>.CreateChildItem(prj);
+            unit.Name = "1号楼";
+            unit.LevelClass = "分部工程";
+            unit.Pwbs = "";
+            unit.Wbs = division.GetNewWbs("");
+            division.Add(unit);
+            division.Save();
+            try
+            {
+                Assert.Equal("00001", unit.Wbs);
+                QualityUnitProjectList quality = EditTreeList<QualityUnitProjectList, QualityUnitProject>.Get(prj);
+                Assert.Equal(7, quality.Single().Level);
+                Assert.Equal("分部工程", quality.Single().LevelClass);
+                quality.Single().ReceiptNum = 4;
+                quality.Save();
+                Assert.Equal(4, EditTreeList<QualityUnitProjectList, QualityUnitProject>.Get(prj).Single().ReceiptNum);
+            }
+            finally
+            {
+                Exec("DELETE FROM ZL_UnitProjectDivide WHERE ZL_PrjID = @p0", prj);
+            }
+        }
+
+        [Fact]
+        public void SubcontractPaymentStatisticSplitsEarlierPaymentsByKindAndCountsThisPeriod()
+        {
+            string pact = "T18" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Exec("INSERT INTO YWHT_FBPACT (FA_ID, FA_PrjID, FA_YiFangID, FA_YiFangName, FA_PactMoney) VALUES (@p0, 'D0101', @p0, @p0, 1000)", pact);
+            Exec("INSERT INTO YWHT_ContractPay (ID, ContractID, ContractType, MoneyStyle, PayMoney, BizDate) VALUES (@p0, @p1, '分包合同', '预付款', 100, @p2)",
+                pact + "a", pact, DateTime.Today.AddMonths(-2));
+            Exec("INSERT INTO YWHT_ContractPay (ID, ContractID, ContractType, MoneyStyle, PayMoney, BizDate) VALUES (@p0, @p1, '分包合同', '进度款', 200, @p2)",
+                pact + "b", pact, DateTime.Today.AddMonths(-2));
+            Exec("INSERT INTO YWHT_ContractPay (ID, ContractID, ContractType, MoneyStyle, PayMoney, BizDate) VALUES (@p0, @p1, '分包合同', '进度款', 50, @p2)",
+                pact + "c", pact, DateTime.Today);
+            try
+            {
+                SubContractBiz_2j3List stat = new SubContractBiz_2j3List();
+                stat.PrjId = "D01";
+                stat.Execute();
+                SubContractBiz_selranex row = stat.ResultList.Single(r => r.SubContractor == pact);
+                Assert.Equal(100m, row.PreMoney);
+                Assert.Equal(200m, row.BalanceMoney);
+                Assert.Equal(50m, row.ThisPreMoney);
+                Assert.Equal(650m, row.OweMoney);
+                Assert.Equal(35m, row.Rate);
+            }
+            finally
+            {
+                Exec("DELETE FROM YWHT_ContractPay WHERE ContractID = @p0", pact);
+                Exec("DELETE FROM YWHT_FBPACT WHERE FA_ID = @p0", pact);
+            }
+        }
+
+        [Fact]
+        public void DrawingListShowsForwardingRowsAndOnlyTheNewestEditionWhenAsked()
+        {
+            string no = "T18" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            foreach (string edition in new string[] { "A", "B" })
+            {
+                DrawingItem item = Csla.DataPortal.Create<DrawingItem>();
+                item.PrjId = "D0101";
+                item.DrawingNo = no;
+                item.SheetNo = "1";
+                item.Edition = edition;
+                item.SendRecords.Add(new DrawingSendRecord { SendUnit = "监理", SendCount = 2 });
+                item.SendRecords.Add(new DrawingSendRecord { SendUnit = "分包", SendCount = 1 });
+                item.Save();
+            }
+            try
+            {
+                DrawingList list = new DrawingList();
+                list.PrjId = "D0101";
+                list.Execute();
+                Assert.Equal(4, list.MasterDataset.Tables[0].Select("图号 = '" + no + "'").Length);
+                list.IsOnlyNew = true;
+                list.Execute();
+                System.Data.DataRow[] rows = list.MasterDataset.Tables[0].Select("图号 = '" + no + "'");
+                Assert.Equal(2, rows.Length);
+                Assert.All(rows, r => Assert.Equal("B", r["版次"]));
+            }
+            finally
+            {
+                Exec("DELETE s FROM GC_DrawingSend s JOIN GC_Drawing d ON d.ID = s.DrawingID WHERE d.DrawingNo = @p0", no);
+                Exec("DELETE FROM GC_Drawing WHERE DrawingNo = @p0", no);
+            }
+        }
+    }
 }

@@ -33,7 +33,7 @@ namespace Jalvovia.BaseBizForm
         public DevExpress.XtraEditors.ButtonEdit Edit_Filter;
         protected DevExpress.XtraGrid.GridControl DbGrid;
         public System.Windows.Forms.BindingSource bindingSource1;
-        protected DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        public DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         protected DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ButtonEdit1;
         protected DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit MemoEdit1;
         protected DevExpress.XtraEditors.Repository.RepositoryItemProgressBar ProgressBar1;

@@ -39,6 +39,24 @@ namespace Jalvovia.Core
             set { _PrjName = value; }
         }
 
+        private int _Level;
+
+        /// <summary>
+        /// 项在树中的层次(如单位工程分解的 5 单位工程 .. 10 检验批)，由 TreeEditCtl.DoAddDir(pwbs, level) 给定
+        /// </summary>
+        public int Level
+        {
+            get { return _Level; }
+            set
+            {
+                if (_Level != value)
+                {
+                    _Level = value;
+                    PropertyHasChanged("Level");
+                }
+            }
+        }
+
         public static C CreateChildItem(string prjId)
         {
             C item = DataPortal.Create<C>(new SingleCriteria<C, string>(prjId));

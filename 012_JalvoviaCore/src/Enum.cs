@@ -22,7 +22,9 @@ namespace Jalvovia.Core
         spMonthsPeriod = 4,
         spBeginToNow = 5,
         spSelfDefine = 6,
-        NoPeriod = 7
+        NoPeriod = 7,
+        // 开始至截止年月(EndYear/EndMonth)
+        spToMonth = 8
     }
     #endregion
 

@@ -96,6 +96,8 @@ namespace Jalvovia.Core
                         return new DateTime(_BeginYear, _BeginMonth <= 6 ? 1 : 7, 1);
                     case PeriodStyle.spSeason:
                         return new DateTime(_BeginYear, Season * 3 - 2, 1);
+                    case PeriodStyle.spToMonth:
+                        return new DateTime(1900, 1, 1);
                     case PeriodStyle.spSelfDefine:
                         return _BeginDate;
                     default:
@@ -127,6 +129,7 @@ namespace Jalvovia.Core
                         return BeginDate.AddMonths(3).AddDays(-1);
                     case PeriodStyle.spMonth:
                         return BeginDate.AddMonths(1).AddDays(-1);
+                    case PeriodStyle.spToMonth:
                     case PeriodStyle.spMonthsPeriod:
                         return new DateTime(_EndYear, _EndMonth, 1).AddMonths(1).AddDays(-1);
                     case PeriodStyle.spBeginToNow:

@@ -56,7 +56,7 @@ namespace Jalvovia.CostAndPreBalanceForm
         public YZContractBalanceQueryListForm_selranex()
         {
             this.BizObject = new YZContractBalanceQueryListBiz1();
-            (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.年;
+            (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
             // The query control is given the query object at construction, so BizObject must be
             // assigned first.
             Ctrl =new Jalvovia.CostAndPreBalanceForm.QueryControl.YZContractBalanceQueryCtrl(BizObject);

@@ -37,7 +37,7 @@ namespace Jalvovia.FoundationForm
             costSubject.Dock = DockStyle.Fill;
             // Loads the whole tree with an empty key. Assigning through the property runs
             // SetActionState before the change handlers below are attached.
-            BizObject = EditTreeList<CostSubjectList, CostSubject>.Get(string.Empty);
+            BizObject = EditTreeList<CostSubjectList, Jalvovia.FoundationBiz.CostSubject>.Get(string.Empty);
             // Any list or child change re-evaluates the toolbar state.
             BizObject.ListChanged += new ListChangedEventHandler(BizObject_PropertyChanged);
             BizObject.ChildChanged += new EventHandler<ChildChangedEventArgs>(BizObject_OnChildChanged);
@@ -172,7 +172,7 @@ namespace Jalvovia.FoundationForm
     /// <summary>
     /// Tree editor for cost subjects, in which Code is editable only on leaf nodes.
     /// </summary>
-    public class CostSubjectCtl : TreeEditCtl<CostSubjectList, CostSubject>
+    public class CostSubjectCtl : TreeEditCtl<CostSubjectList, Jalvovia.FoundationBiz.CostSubject>
     {
         public CostSubjectCtl()
         {

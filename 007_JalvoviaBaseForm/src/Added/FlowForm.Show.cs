@@ -13,7 +13,9 @@ namespace Jalvovia.BaseForm
         /// </summary>
         protected virtual Boolean DoShowInstance(String Id)
         {
-            return LoadInstance(Id);
+            // Loads only: LoadInstance overrides (014, 016) call this, so calling LoadInstance here recursed
+            this.BizObject = Jalvovia.Core.BaseInstanceBiz<T>.Get(Id);
+            return true;
         }
 
         /// <summary>
@@ -23,6 +25,7 @@ namespace Jalvovia.BaseForm
         {
             if (!LoadInstance(id))
                 return false;
+            this.Rebind();  // LoadInstance overrides that only load (014/016 CustomCostInstanceForm) leave the form unbound
             if (pForm != null)
                 this.ShowDialog(pForm);
             else

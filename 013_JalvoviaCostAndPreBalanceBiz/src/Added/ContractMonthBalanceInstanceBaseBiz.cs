@@ -243,6 +243,22 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
 
+        /// <summary>
+        /// 扣款小计 = 预付款+质保金+材料款+税金+其他扣款(只读)
+        /// </summary>
+        public double SubMoney
+        {
+            get { return PreMoney + QualityMoney + MatMoney + TaxMoney + OtherMoney; }
+        }
+
+        /// <summary>
+        /// 本期应付 = 工程款+变更+索赔 - 扣款小计(只读)
+        /// </summary>
+        public double JiaFangShouldPayValue
+        {
+            get { return JiafangProjectValue + JiafangChangeValue + JiafangCompensationValue - SubMoney; }
+        }
+
         private string _ScheduleDescription = "";
         public string ScheduleDescription
         {
@@ -280,9 +296,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             DeleteMonthBalance(tableName, Id);
             SqlCommand cmd = new SqlCommand("INSERT INTO " + tableName
                 + " (ID,PRJID,PRJName,BizYear,BizMonth,ContractID,ContractCode,ContractName,UnitId,UnitCode," + unitNameColumn
-                + ",JiafangProjectValue,JiafangChangeValue,JiafangCompensationValue,PreMoney,QualityMoney,MatMoney,TaxMoney,OtherMoney,ScheduleDescription,Memo,BizDate,ReportPerson)"
+                + ",JiafangProjectValue,JiafangChangeValue,JiafangCompensationValue,PreMoney,QualityMoney,MatMoney,TaxMoney,OtherMoney,JiaFangShouldPayValue,ScheduleDescription,Memo,BizDate,ReportPerson)"
                 + " VALUES (@ID,@PRJID,@PRJName,@BizYear,@BizMonth,@ContractID,@ContractCode,@ContractName,@UnitId,@UnitCode,@UnitName"
-                + ",@JiafangProjectValue,@JiafangChangeValue,@JiafangCompensationValue,@PreMoney,@QualityMoney,@MatMoney,@TaxMoney,@OtherMoney,@ScheduleDescription,@Memo,@BizDate,@ReportPerson)");
+                + ",@JiafangProjectValue,@JiafangChangeValue,@JiafangCompensationValue,@PreMoney,@QualityMoney,@MatMoney,@TaxMoney,@OtherMoney,@JiaFangShouldPayValue,@ScheduleDescription,@Memo,@BizDate,@ReportPerson)");
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             cmd.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = PrjId;
             cmd.Parameters.Add("@PRJName", SqlDbType.VarChar).Value = PrjName;
@@ -302,6 +318,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             cmd.Parameters.Add("@MatMoney", SqlDbType.Decimal).Value = MatMoney;
             cmd.Parameters.Add("@TaxMoney", SqlDbType.Decimal).Value = TaxMoney;
             cmd.Parameters.Add("@OtherMoney", SqlDbType.Decimal).Value = OtherMoney;
+            cmd.Parameters.Add("@JiaFangShouldPayValue", SqlDbType.Decimal).Value = JiaFangShouldPayValue;
             cmd.Parameters.Add("@ScheduleDescription", SqlDbType.VarChar).Value = ScheduleDescription;
             cmd.Parameters.Add("@Memo", SqlDbType.VarChar).Value = Memo;
             cmd.Parameters.Add("@BizDate", SqlDbType.VarChar).Value = BizDate.Date.ToString("yyyy-MM-dd");

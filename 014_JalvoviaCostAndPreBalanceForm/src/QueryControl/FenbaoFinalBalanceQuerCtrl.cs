@@ -105,7 +105,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
  
                     // The ledger spans all periods, so every settlement of the project is listed
                     // before narrowing to this contract's code.
-                    fbcfblbiz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.All;
+                    fbcfblbiz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spToMonth;
                     f.BizObject = fbcfblbiz;
                     (f.BizObject as Jalvovia.Core.Interface.IPrj).PrjId = prjId;
                     (f.BizObject as Jalvovia.Core.Interface.IExecute).Execute();
@@ -123,7 +123,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     f1.BizObject = fbcBlbiz;
                     
                     (f1.BizObject as Jalvovia.Core.Interface.IPrj).PrjId = prjId;
-                    (f1.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.All;
+                    (f1.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spToMonth;
                     (f1.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndDate = DateTime.Now;
                     (f1.BizObject as Jalvovia.Core.Interface.IExecute).Execute();
                     f1.Rebind();

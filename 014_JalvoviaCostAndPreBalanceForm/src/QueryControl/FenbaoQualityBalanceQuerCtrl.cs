@@ -97,7 +97,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     f.InitForm(typeof(Jalvovia.CostAndPreBalanceBiz.FenbaoContractFinalBalanceInstanceBiz));
                     Jalvovia.CostAndPreBalanceBiz.Query.FBContractFinalBalanceQueryListBiz fbcfblbiz = Jalvovia.Core.BaseInstanceBiz<FBContractFinalBalanceQueryListBiz>.New();
 
-                    fbcfblbiz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.All;
+                    fbcfblbiz.Period.PeriodStyle = Jalvovia.Core.PeriodStyle.spToMonth;
                     f.BizObject = fbcfblbiz;
                     (f.BizObject as Jalvovia.Core.Interface.IPrj).PrjId = prjId;
                     (f.BizObject as Jalvovia.Core.Interface.IExecute).Execute();
@@ -113,7 +113,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     f1.BizObject = fbcBlbiz;
 
                     (f1.BizObject as Jalvovia.Core.Interface.IPrj).PrjId = prjId;
-                    (f1.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.All;
+                    (f1.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().PeriodStyle = Jalvovia.Core.PeriodStyle.spToMonth;
                     (f1.BizObject as Jalvovia.Core.Interface.IStatPeriod).GetStatPeriod().EndDate = DateTime.Now;
                     (f1.BizObject as Jalvovia.Core.Interface.IExecute).Execute();
                     f1.Rebind();

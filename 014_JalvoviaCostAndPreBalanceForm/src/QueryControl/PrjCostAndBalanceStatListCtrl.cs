@@ -142,7 +142,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     if (ff0.Execute())
                     {
                         MonthSelectDlg datePicker = ff0.GridView as MonthSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Month;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonth;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = datePicker.Year;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = datePicker.Month;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -153,7 +153,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     if (ff1.Execute())
                     {
                         SeasonSelectDlg datePicker = ff1.GridView as SeasonSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Season;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSeason;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = datePicker.Year;
                         (BizObject as IStatPeriod).GetStatPeriod().Season = datePicker.Season;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -165,7 +165,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     if (ff2.Execute())
                     {
                         YearSelectDlg datePicker = ff2.GridView as YearSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.Year;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spYear;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear = datePicker.Year;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
                     }
@@ -177,7 +177,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     if (ff3.Execute())
                     {
                         MonthSelectDlg datePicker = ff3.GridView as MonthSelectDlg;
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.FromBeginToSelect;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spMonthsPeriod;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginYear =2000;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginMonth = 1;
                         (BizObject as IStatPeriod).GetStatPeriod().EndYear = datePicker.Year;
@@ -193,7 +193,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     ff4.EndDate=(DateTime)(BizObject as IStatPeriod).GetStatPeriod().EndDate;
                     if (ff4.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.FromTo;
+                        (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSelfDefine;
                         (BizObject as IStatPeriod).GetStatPeriod().BeginDate = (Csla.SmartDate)ff4.StartDate;
                         (BizObject as IStatPeriod).GetStatPeriod().EndDate = (Csla.SmartDate)ff4.EndDate;
                         Edit_Month.Text = (BizObject as IStatPeriod).GetStatPeriod().DisplayName;
@@ -249,7 +249,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
         {
             try
             {
-                Edit_Month.ToolTip = (BizObject as IStatPeriod).GetStatPeriod().DisplayName + "时间段:" + (string)(BizObject as IStatPeriod).GetStatPeriod().BeginDate + "至" + (string)(BizObject as IStatPeriod).GetStatPeriod().EndDate;
+                Edit_Month.ToolTip = (BizObject as IStatPeriod).GetStatPeriod().DisplayName + "时间段:" + (string)(Csla.SmartDate)(BizObject as IStatPeriod).GetStatPeriod().BeginDate + "至" + (string)(Csla.SmartDate)(BizObject as IStatPeriod).GetStatPeriod().EndDate;
             }
             catch (System.Exception)
             {

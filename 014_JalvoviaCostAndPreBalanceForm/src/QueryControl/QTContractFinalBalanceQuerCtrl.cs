@@ -113,7 +113,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     priceFinalCtrl.InitForm(typeof(QTContractFinalBalanceInstanceBiz));
                     QTContractFinalBalanceQueryListBiz finalBiz = BaseInstanceBiz<QTContractFinalBalanceQueryListBiz>.New();
                     // The settlement ledger covers all periods, not just the current month.
-                    finalBiz.Period.PeriodStyle = PeriodStyle.All;
+                    finalBiz.Period.PeriodStyle = PeriodStyle.spToMonth;
                     priceFinalCtrl.BizObject = finalBiz;
                     ((IPrj)priceFinalCtrl.BizObject).PrjId = prjId;
                     ((IExecute)priceFinalCtrl.BizObject).Execute();
@@ -130,7 +130,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     QTContractBalanceQueryListBiz outGoPriceBiz = BaseInstanceBiz<QTContractBalanceQueryListBiz>.New();
                     outGoLstCtrl2.BizObject = outGoPriceBiz;
                     ((IPrj)outGoLstCtrl2.BizObject).PrjId = prjId;
-                    ((IStatPeriod)outGoLstCtrl2.BizObject).GetStatPeriod().PeriodStyle = PeriodStyle.All;
+                    ((IStatPeriod)outGoLstCtrl2.BizObject).GetStatPeriod().PeriodStyle = PeriodStyle.spToMonth;
                     ((IStatPeriod)outGoLstCtrl2.BizObject).GetStatPeriod().EndDate = DateTime.Now;
                     ((IExecute)outGoLstCtrl2.BizObject).Execute();
                     outGoLstCtrl2.Rebind();

@@ -158,7 +158,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
     /// <summary>
     /// 月度产值明细台账
     /// </summary>
-    public class YZContractDetailBalanceQueryCtrl : YZContractBalanceQueryCtrl
+    public partial class YZContractDetailBalanceQueryCtrl : YZContractBalanceQueryCtrl
     {
         /// <summary>
         /// The detail ledger reuses the parent's formatting and colouring. Its hyperlink opens the

@@ -121,7 +121,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                         contractBalanceListCtrl.InitForm(typeof(Jalvovia.CostAndPreBalanceBiz.ZLContractFinalBalanceInstanceBiz));
                         ZLContractFinalBalanceQueryListBiz contractBalanceListBiz = BaseInstanceBiz<ZLContractFinalBalanceQueryListBiz>.New();
 
-                        contractBalanceListBiz.Period.PeriodStyle = Core.PeriodStyle.All;
+                        contractBalanceListBiz.Period.PeriodStyle = Core.PeriodStyle.spToMonth;
                         contractBalanceListCtrl.BizObject = contractBalanceListBiz;
                         (contractBalanceListCtrl.BizObject as IPrj).PrjId = prjId;
                         (contractBalanceListCtrl.BizObject as IExecute).Execute();
@@ -139,7 +139,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
 
                         contractBalanceListCtrl.BizObject = contractBalanceListBiz;
                         (contractBalanceListCtrl.BizObject as IPrj).PrjId = prjId;
-                        (contractBalanceListCtrl.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Core.PeriodStyle.All;
+                        (contractBalanceListCtrl.BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = Core.PeriodStyle.spToMonth;
                         (contractBalanceListCtrl.BizObject as IStatPeriod).GetStatPeriod().EndDate = DateTime.Now;
                         (contractBalanceListCtrl.BizObject as IExecute).Execute();
                         contractBalanceListCtrl.Rebind();

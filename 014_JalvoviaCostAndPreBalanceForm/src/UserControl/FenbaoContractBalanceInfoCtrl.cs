@@ -315,7 +315,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
           
 
             // 构造时间段
-            StatPeriod period = new StatPeriod(PeriodStyle.AllTime, PeriodType.Other);
+            StatPeriod period = new StatPeriod(PeriodStyle.spBeginToNow, PeriodType.ptCalendar);
             // The period starts at the settlement's own year and month. The query object receives
             // it before Execute, so it takes effect on this run.
             period.BeginYear = ((IMonth)this.BizObject).BizYear;

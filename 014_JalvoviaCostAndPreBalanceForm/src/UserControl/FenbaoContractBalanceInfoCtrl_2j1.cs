@@ -250,8 +250,8 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             report.BizObject = query;
 
             StatPeriod Period = new StatPeriod(
-                PeriodStyle.YearMonth,
-                PeriodType.月度期间
+                PeriodStyle.spMonth,
+                PeriodType.ptCalendar
             );
             Period.BeginYear = (BizObject as IMonth).BizYear;
             Period.BeginMonth = (BizObject as IMonth).BizMonth;

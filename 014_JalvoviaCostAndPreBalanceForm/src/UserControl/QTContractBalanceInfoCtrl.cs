@@ -239,7 +239,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             ctrl.BizObject = biz;
             // This is a custom monthly period that starts at this settlement's year and month. The
             // title below calls the rows those before that month.
-            StatPeriod period = new StatPeriod(PeriodStyle.Custom, PeriodType.Month);
+            StatPeriod period = new StatPeriod(PeriodStyle.spBeginToNow, PeriodType.ptCalendar);
             period.BeginYear = (this.BizObject as IMonth).BizYear;
             period.BeginMonth = (this.BizObject as IMonth).BizMonth;
 

@@ -8,6 +8,8 @@ using Jalvovia.CostAndPreBalanceBiz.Query;
 
 using Jalvovia.Dlg;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
+using SelectPrjDlg = Jalvovia.Dlg.SelectPrjDlg;
+using SelectActivityInfoDlg = Jalvovia.CostAndPreBalanceForm.Dlg.SelectActivityInfoDlg;
 using Jalvovia.Core.Interface;
 using Jalvovia.Core;
 namespace Jalvovia.CostAndPreBalanceForm.UserControl
@@ -283,7 +285,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             ctrl.BizObject = listObj;
             // The period begins at the settlement's own year and month; the caption below calls
             // the result the settlements before that month.
-            StatPeriod period = new StatPeriod(PeriodStyle.CustomCode, PeriodType.YEAR_MONTH);
+            StatPeriod period = new StatPeriod(PeriodStyle.spBeginToNow, PeriodType.ptCalendar);
 
             period.BeginYear = (this.BizObject as IMonth).BizYear;
             period.BeginMonth = (this.BizObject as IMonth).BizMonth;

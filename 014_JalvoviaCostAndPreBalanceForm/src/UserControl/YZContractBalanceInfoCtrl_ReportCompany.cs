@@ -14,6 +14,7 @@ using Jalvovia.ImportTendOffer.Factory;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
+using SelectActivityInfoDlg = Jalvovia.CostAndPreBalanceForm.Dlg.SelectActivityInfoDlg;
 
 namespace Jalvovia.CostAndPreBalanceForm.UserControl
 {
@@ -233,7 +234,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             ctrl.BizObject = biz;
             // A single-month period starting at this record's month; for example BizYear 2020 and
             // BizMonth 3 give a period beginning in month 3 of 2020.
-            StatPeriod period = new StatPeriod(PeriodStyle.SelfMonth, PeriodType.None);
+            StatPeriod period = new StatPeriod(PeriodStyle.spMonth, PeriodType.ptCalendar);
             period.BeginYear = (this.BizObject as IMonth).BizYear;
             period.BeginMonth = (this.BizObject as IMonth).BizMonth;
             (ctrl.BizObject as YZContractBalanceQueryByContractIdListBiz).Period = period;

@@ -11,6 +11,8 @@ using Jalvovia.Dlg;
 using Jalvovia.BizSelect;
 using Jalvovia.Platform;
 using Jalvovia.CostAndPreBalanceForm.Dlg;
+using SelectPrjDlg = Jalvovia.Dlg.SelectPrjDlg;
+using SelectActivityInfoDlg = Jalvovia.CostAndPreBalanceForm.Dlg.SelectActivityInfoDlg;
 using Jalvovia.BizSelect.Contract;
 
 namespace Jalvovia.CostAndPreBalanceForm.UserControl
@@ -252,7 +254,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             // Period starts at the record's own year and month with PeriodType.Before, so the list
             // covers settlements before this month; for BizYear 2023, BizMonth 6 the query is
             // anchored at 2023-06.
-            StatPeriod period = new StatPeriod(PeriodStyle.Month, PeriodType.Before);
+            StatPeriod period = new StatPeriod(PeriodStyle.spMonth, PeriodType.ptCalendar);
             period.BeginYear = (this.BizObject as IMonth).BizYear;
             period.BeginMonth = (this.BizObject as IMonth).BizMonth;
 

@@ -280,7 +280,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             qBiz.ContractId = (BizObject as IContract).ContractId;
             (ctr.BizObject) = qBiz;
 
-            StatPeriod period = new StatPeriod(PeriodStyle.YearMonth, PeriodType.None);
+            StatPeriod period = new StatPeriod(PeriodStyle.spToMonth, PeriodType.ptCalendar);
             period.EndYear = (BizObject as IMonth).BizYear;
             period.EndMonth = (BizObject as IMonth).BizMonth;
             (ctr.BizObject as ZLContractBalanceQueryByContractIdListBiz).Period = period;

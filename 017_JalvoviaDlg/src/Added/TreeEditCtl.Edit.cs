@@ -53,6 +53,25 @@ namespace Jalvovia.Dlg
         }
 
         /// <summary>
+        /// 在上级 pwbs 之下增加一个指定层次的项(按层次分解的树，如单位工程分解)；每级编码为五位顺序号
+        /// </summary>
+        public virtual bool DoAddDir(string pwbs, int level)
+        {
+            if (_list == null || !CanNew) return false;
+            string name = InputName("新增", string.Empty);
+            if (string.IsNullOrEmpty(name)) return false;
+
+            C item = EditTreeChildItem<C>.CreateChildItem(_PrjID);
+            item.Name = name;
+            item.Level = level;
+            item.Pwbs = pwbs ?? string.Empty;
+            item.Wbs = NextWbs(item.Pwbs, 5);
+            _list.Add(item);
+            SaveAndRebind();
+            return true;
+        }
+
+        /// <summary>
         /// 重命名当前目录
         /// </summary>
         public virtual bool DoChangeName()
@@ -127,16 +146,21 @@ namespace Jalvovia.Dlg
 
         private string NextWbs(string pwbs)
         {
+            return NextWbs(pwbs, 2);
+        }
+
+        private string NextWbs(string pwbs, int width)
+        {
             int max = 0;
             foreach (C c in _list)
             {
-                if (c.Pwbs == pwbs && c.Wbs != null && c.Wbs.Length == pwbs.Length + 2)
+                if (c.Pwbs == pwbs && c.Wbs != null && c.Wbs.Length == pwbs.Length + width)
                 {
                     int n;
                     if (int.TryParse(c.Wbs.Substring(pwbs.Length), out n) && n > max) max = n;
                 }
             }
-            return pwbs + (max + 1).ToString("00");
+            return pwbs + (max + 1).ToString(new string('0', width));
         }
 
         private static string InputName(string caption, string value)

@@ -1,0 +1,40 @@
+using System;
+using Csla;
+using Csla.Data;
+using Jalvovia.Core;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
+
+namespace Jalvovia.FoundationBiz
+{
+    /// <summary>
+    /// 项目状态(一级与二级)列表，按编码排序
+    /// </summary>
+    [Serializable]
+    public class PrjState2j3InfoList : CustomCodeList<PrjState2j3InfoList, PrjState2j3InfoBiz>
+    {
+        protected void DataPortal_Fetch()
+        {
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            var command = db.GetSqlStringCommand("SELECT PS_ID, PS_Code, PS_Caption, PS_RootFlag, PS_TwoFlag FROM PSYS_PrjState2j3 ORDER BY PS_Code");
+            RaiseListChangedEvents = false;
+            IsReadOnly = false;
+            using (var reader = new SafeDataReader(db.ExecuteReader(command)))
+            {
+                while (reader.Read())
+                {
+                    var m = new PrjState2j3InfoBiz();
+                    m.Id = reader.GetString("PS_ID");
+                    m.Code = reader.GetString("PS_Code");
+                    m.Name = reader.GetString("PS_Caption");
+                    m.Caption = reader.GetString("PS_Caption");
+                    m.RootFlag = reader.GetInt32("PS_RootFlag");
+                    m.TwoFlag = reader.GetInt32("PS_TwoFlag");
+                    Add(m);
+                }
+            }
+            IsReadOnly = true;
+            RaiseListChangedEvents = true;
+        }
+    }
+}
