@@ -153,6 +153,7 @@ namespace Jalvovia.MatManageForm
             this.gridView1.GridControl = this.grid_Edit;
             this.gridView1.OptionsView.ShowGroupPanel = false;
             this.gridView1.OptionsSelection.MultiSelect = true;
+            this.gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView1_CellValueChanged);
             this.groupControl1.Text = "材料明细";
             this.groupControl1.Dock = DockStyle.Fill;
             this.groupControl1.Controls.Add(this.grid_Edit);
@@ -518,6 +519,16 @@ namespace Jalvovia.MatManageForm
 
         protected virtual void Menu_Add_Click(object sender, EventArgs e)
         {
+            Menu_AddFromResList_Click(sender, e);
+        }
+
+        /// <summary>
+        /// A changed quantity or price moves the amount to quantity times price.
+        /// </summary>
+        private void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            if (e.Column == null || (e.Column.FieldName != "Amount" && e.Column.FieldName != "Price")) return;
+            gridView1.SetRowCellValue(e.RowHandle, "TotalPrice", Convert.ToDecimal(gridView1.GetRowCellValue(e.RowHandle, "Amount")) * Convert.ToDecimal(gridView1.GetRowCellValue(e.RowHandle, "Price")));
         }
 
         /// <summary>
