@@ -76,3 +76,99 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F03014018', '租赁合同结算查询', '03014', '03014018', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.ZLContractBalanceQueryListForm', NULL),
   ('F03014019', '成本透视查询', '03014', '03014019', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.CostPivotQueryForm', NULL),
   ('F03014020', '其他合同结算汇总', '03014', '03014020', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.QTContractFinalBalanceQueryListFormEx', NULL);
+
+-- second round: tables/procedures of the real cost input and the owner final balance (JY) screens
+USE Jalvovia;
+-- the owner contract final balance of YZContractFinalBalanceInstance_JY (YZContractFinalBalanceInstanceBiz1)
+CREATE TABLE IF NOT EXISTS JS_JiaFangFinalBalanceConfirm1 (
+  ID VARCHAR(48) NOT NULL PRIMARY KEY,
+  PRJID VARCHAR(48),
+  PRJName VARCHAR(200),
+  ContractID VARCHAR(48),
+  ContractCode VARCHAR(200),
+  ContractName VARCHAR(200),
+  UnitId VARCHAR(48),
+  UnitCode VARCHAR(200),
+  UnitName VARCHAR(200),
+  JiafangProjectValue DECIMAL(18,4),
+  JiafangChangeValue DECIMAL(18,4),
+  JiafangCompensationValue DECIMAL(18,4),
+  OtherMoney DECIMAL(18,4),
+  SubMoney DECIMAL(18,4),
+  JiaFangShouldPayValue DECIMAL(18,4),
+  FinalBalanceMoney DECIMAL(18,4),
+  ContractMoney DECIMAL(18,4),
+  MatMoney DECIMAL(18,4),
+  SelfValue DECIMAL(18,4),
+  JiafangFenbaoValue DECIMAL(18,4),
+  ProjectValue DECIMAL(18,4),
+  ChangeValue DECIMAL(18,4),
+  CompensationValue DECIMAL(18,4),
+  ThisMonthvalue DECIMAL(18,4),
+  JiaFangProjectValue1 DECIMAL(18,4),
+  JiafangChangeValue1 DECIMAL(18,4),
+  JiafangCompensationValue1 DECIMAL(18,4),
+  JiafangFenbaoValue1 DECIMAL(18,4),
+  SelfValue1 DECIMAL(18,4),
+  OtherMoney1 DECIMAL(18,4),
+  MatMoney1 DECIMAL(18,4),
+  SubMoney1 DECIMAL(18,4),
+  JiaFangShouldPayValue1 DECIMAL(18,4),
+  PriceType VARCHAR(200),
+  BalanceMemo VARCHAR(2000),
+  ContentMemo VARCHAR(2000),
+  NoConfirmMemo VARCHAR(2000),
+  Memo VARCHAR(2000),
+  BizDATE DATETIME,
+  ReportPerson VARCHAR(200)
+);
+
+DELIMITER //
+-- the actual cost bills of a project (PrjID, all projects when empty) whose date lies in BeginDate..EndDate, with the
+-- amount summed over their subjects
+CREATE OR REPLACE PROCEDURE ST_RealCostPrjList(IN BeginDate VARCHAR(10), IN EndDate VARCHAR(10), IN PrjID VARCHAR(48))
+BEGIN
+  SELECT a.ID AS Id, a.PRJName AS PrjName, a.BizYear, a.BizMonth, a.BizDATE AS BizDate, a.ReportPerson, a.Memo,
+         IFNULL((SELECT SUM(b.CostMoney) FROM CB_CostFactFeeInput_Sub b WHERE b.MID = a.ID), 0) AS CostMoney
+  FROM CB_CostFactFeeInput a
+  WHERE (IFNULL(PrjID, '') = '' OR a.PRJID = PrjID)
+    AND a.BizDATE >= BeginDate AND a.BizDATE < DATE_ADD(EndDate, INTERVAL 1 DAY)
+  ORDER BY a.BizYear, a.BizMonth, a.PRJName;
+END //
+DELIMITER ;
+
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014021', '实际成本录入', '03014', '03014021', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.RealCostInputForm'),
+  ('F03014022', '实际成本录入(二级)', '03014', '03014022', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.RealCostInputForm_2j1'),
+  ('F03014023', '实际成本录入(合同)', '03014', '03014023', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.RealCostInputFormEx'),
+  ('F03014024', '实际成本查询', '03014', '03014024', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.RealCostListForm', NULL),
+  ('F03014025', '业主合同竣工结算(JY)', '03014', '03014025', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceInstance_JY');
+
+-- owner final balance forms: the building type of an owner contract, and contracts finished without a final balance
+USE Jalvovia;
+ALTER TABLE YWHT_YZPACT
+  ADD COLUMN IF NOT EXISTS FA_BuildingType VARCHAR(100) NULL;
+CREATE TABLE IF NOT EXISTS JS_JiaFangFinalNoBalance (
+  ID VARCHAR(48) NOT NULL PRIMARY KEY,
+  PRJID VARCHAR(48),
+  PRJName VARCHAR(200),
+  ContractID VARCHAR(48),
+  ContractCode VARCHAR(200),
+  ContractName VARCHAR(200),
+  UnitId VARCHAR(48),
+  UnitName VARCHAR(200),
+  FinishDate DATETIME,
+  EstimateMoney DECIMAL(18,4),
+  Reason VARCHAR(2000),
+  Memo VARCHAR(2000),
+  BizDATE DATETIME,
+  ReportPerson VARCHAR(50)
+);
+
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014026', '业主合同竣工结算', '03014', '03014026', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceInstanceSimpleForm'),
+  ('F03014027', '业主合同竣工结算(二级)', '03014', '03014027', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceInstanceSimpleForm_2j1'),
+  ('F03014028', '业主合同竣工结算(集团)', '03014', '03014028', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceForm_SM'),
+  ('F03014029', '业主合同竣工未结算', '03014', '03014029', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalNoBalanceInstanceSimpleForm');

@@ -40,5 +40,22 @@ namespace Jalvovia.Tests
             Assert.Contains(found, b => b.Code == "YS-14" && b.BudgetType == "实体工程");
             Assert.Equal(bill.Id, ContractBudgetInstanceBiz.GetByContractId(contract).Id);
         }
+
+        [Fact]
+        public void RealCostEnteredInTheSubjectTreeIsCommittedAndReadBack()
+        {
+            Assert.True(Jalvovia.Platform.Security.CPrincipal.Login("admin", "admin123"));
+            RealCostInputBiz bill = BaseInstanceBiz<RealCostInputBiz>.New();
+            bill.PrjId = "D0101";
+            bill.PrjName = "示例项目";
+            RealCostInputCtl ctrl = new RealCostInputCtl();
+            ctrl.BizObject = bill;
+            ctrl.Rebind();
+            RealCostSubjectInput leaf = bill.CostInputList.First(s => !bill.CostInputList.Any(c => c.Pwbs == s.Wbs));
+            leaf.CostMoney = 321.5m;
+            bill = bill.Commit();
+            RealCostInputBiz found = RealCostInputBiz.Get(bill.Id);
+            Assert.Equal(321.5m, found.CostInputList.Single(s => s.CostID == leaf.CostID).CostMoney);
+        }
     }
 }

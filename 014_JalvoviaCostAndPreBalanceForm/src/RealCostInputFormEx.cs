@@ -1,5 +1,7 @@
 using Jalvovia.Core;
 using Jalvovia.CostAndPreBalanceBiz;
+using Jalvovia.CostManageBiz;
+using Jalvovia.CostManageForm;
 using Jalvovia.BaseBizForm;
 using System.Windows.Forms;
 using Jalvovia.Platform;
