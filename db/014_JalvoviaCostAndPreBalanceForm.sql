@@ -172,3 +172,12 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F03014027', '业主合同竣工结算(二级)', '03014', '03014027', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceInstanceSimpleForm_2j1'),
   ('F03014028', '业主合同竣工结算(集团)', '03014', '03014028', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalBalanceForm_SM'),
   ('F03014029', '业主合同竣工未结算', '03014', '03014029', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractFinalNoBalanceInstanceSimpleForm');
+
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014030', '租赁合同月结算(确认)', '03014', '03014030', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMonthBalanceInstanceFormEx'),
+  ('F03014031', '周转材料租赁月结算', '03014', '03014031', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMonthBalanceInstanceFormEx_ZC'),
+  ('F03014032', '机械租赁月结算', '03014', '03014032', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMachineMonthBalanceInstanceFormEx'),
+  ('F03014033', '机械租赁月结算(设备明细)', '03014', '03014033', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMachineMonthBalanceInstanceFormEx1'),
+  ('F03014034', '机械租赁月结算(机械)', '03014', '03014034', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMachineMonthBalanceInstanceFormEx1_JX'),
+  ('F03014035', '监理签证单(结算)', '03014', '03014035', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthBalanceInstanceForm');

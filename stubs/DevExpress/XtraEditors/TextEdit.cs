@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors
             HorzAlignment h = Properties.Appearance.TextOptions.HAlignment;
             textBox.TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center
                 : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
-            textBox.BackColor = BackColor;
+            if (BackColor.A == 255) textBox.BackColor = BackColor;
             if (!Properties.Appearance.ForeColor.IsEmpty) textBox.ForeColor = Properties.Appearance.ForeColor;
             if (Properties.Appearance.IsFontSet) textBox.Font = Properties.Appearance.Font;
         }
@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            if (textBox != null) textBox.BackColor = BackColor;
+            if (textBox != null && BackColor.A == 255) textBox.BackColor = BackColor;
         }
 
         protected override void UpdateDisplayText()
