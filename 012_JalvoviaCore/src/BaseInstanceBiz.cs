@@ -286,6 +286,7 @@ namespace Jalvovia.Core
             if (result != null)
             {
                 result.DoMarkAsOld();
+                MarkChildrenOld(result);
                 result.MarkSaved(true);
             }
             return result;
@@ -360,6 +361,8 @@ namespace Jalvovia.Core
             _IsCommitAction = false;
             try
             {
+                // 实例数据连同明细一并保存，明细随之成为旧的、未修改的(保存在副本上进行)
+                MarkChildrenOld(this);
                 dataInfo = MyFormatter.Serialize(this);
             }
             finally
@@ -384,6 +387,31 @@ namespace Jalvovia.Core
             db.AddInParameter(cmd, "@DataInfo", DbType.String, dataInfo);
             db.AddInParameter(cmd, "@KeyWord", DbType.String, GetDefaultKeyWord());
             db.ExecuteNonQuery(cmd);
+        }
+
+        /// <summary>
+        /// 把对象所带的明细列表(及其下级)标为旧的、未修改的，删除的行不再留待保存
+        /// </summary>
+        private static void MarkChildrenOld(object obj)
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType)
+                foreach (System.Reflection.FieldInfo field in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    System.Collections.IList list = field.GetValue(obj) as System.Collections.IList;
+                    if (field.IsNotSerialized || !(list is Csla.Core.IParent))
+                        continue;
+                    for (Type lt = list.GetType(); lt != null; lt = lt.BaseType)
+                    {
+                        System.Reflection.FieldInfo deleted = lt.GetField("_deletedList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        if (deleted != null)
+                            (deleted.GetValue(list) as System.Collections.IList).Clear();
+                    }
+                    foreach (object child in list)
+                    {
+                        typeof(Csla.Core.BusinessBase).GetMethod("MarkOld", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(child, null);
+                        MarkChildrenOld(child);
+                    }
+                }
         }
         #endregion
     }
