@@ -181,3 +181,8 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F03014033', '机械租赁月结算(设备明细)', '03014', '03014033', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMachineMonthBalanceInstanceFormEx1'),
   ('F03014034', '机械租赁月结算(机械)', '03014', '03014034', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.ZLMachineMonthBalanceInstanceFormEx1_JX'),
   ('F03014035', '监理签证单(结算)', '03014', '03014035', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthBalanceInstanceForm');
+
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014036', '分包合同月结算', '03014', '03014036', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm'),
+  ('F03014037', '分包合同明细修改', '03014', '03014037', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractDetailListModifyForm', NULL);
