@@ -533,6 +533,24 @@ namespace DrareVik
         
         private void Update_barButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
+            // 从升级地址下载新版本到 UpdateTemp，有待升级的版本时才启动升级程序
+            Main.VersionUpdate.VersionUpdate update = new Main.VersionUpdate.VersionUpdate();
+            update.ServerAddress = UpdateUrlStr;
+            try
+            {
+                if (update.CheckNewVersion())
+                    update.DownForUpdate();
+            }
+            catch (Exception sle)
+            {
+                MessageBox.Show(sle.Message.ToString());
+                return;
+            }
+            if (!update.IsRequireUpdate())
+            {
+                MessageBox.Show("当前已是最新版本！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             // The form is closed and disposed before the updater starts. The updater is started by
             // file name only, so it must be found from the working directory or the search path.
             Close();

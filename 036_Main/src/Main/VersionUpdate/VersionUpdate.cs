@@ -408,7 +408,7 @@ namespace Main.VersionUpdate
             if (File.Exists(downName))
             {
 
-                FileInfo targetFolder = new FileInfo(Application.StartupPath + "/AutoUpdate.exe");
+                FileInfo targetFolder = new FileInfo(Application.StartupPath + "/FENBEVOUpdate.exe");
                 if ((targetFolder.Attributes).ToString().IndexOf("ReadOnly") != -1)
                 {
                     targetFolder.Attributes = FileAttributes.Normal;
