@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace Jalvovia.MatManageBiz
 {
@@ -90,6 +91,25 @@ namespace Jalvovia.MatManageBiz
                 else
                     MarkOld();
             }
+        }
+
+        /// <summary>
+        /// 入库单提交时写 Mat_Inner_InBuyBill 与明细，每行入一个库存批次(billType 为批次类型)；
+        /// 冲账单与退货单(billType 为 null)的明细数量、金额取负，并从明细所指的批次(BillMatId)中减去
+        /// </summary>
+        protected void SaveInBuyBill(string billType)
+        {
+            if (!IsCommitAction) return;
+            bool back = IsBalance || billType == null;
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            InsertBill(db, "Mat_Inner_InBuyBill", IsBalance, "OS_CheckNo", CheckNo, "OS_ActivityName", ActivityName, "OS_SupplyMode", SupplyMode,
+                "OS_ContractCode", ContractCode, "OS_ContractID", ContractId, "OS_ContractName", ContractName, "OS_SendNO", SendNO,
+                "OS_QualityMan", QualityMan, "OS_SendMan", SendMan);
+            InsertSubList(db, "Mat_Inner_InBuyBill_Sub", back ? -1 : 1);
+            if (back)
+                TakeFromStore(db);
+            else
+                AddToStore(db, billType, null);
         }
 
         /// <summary>

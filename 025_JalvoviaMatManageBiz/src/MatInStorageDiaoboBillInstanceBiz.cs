@@ -59,5 +59,13 @@ namespace Jalvovia.MatManageBiz
                 }
             }
         }
+
+        /// <summary>
+        /// 提交时写入库单与明细，每行在调入仓库入一个库存批次(调拨类型 D)；冲账单从这些批次减回
+        /// </summary>
+        protected override void SaveToDb()
+        {
+            SaveInBuyBill("D");
+        }
     }
 }

@@ -9,5 +9,12 @@ namespace Jalvovia.MatManageBiz
     [Serializable]
     public class ZGMatInStorageBuyBillBackInstanceBiz : Jalvovia.MatManageBiz.CustomMatInStorageBuyBillInstanceBiz<ZGMatInStorageBuyBillBackInstanceBiz>
     {
+        /// <summary>
+        /// 提交时如退货单写入库单与取负的明细，并从明细所指的批次减库存
+        /// </summary>
+        protected override void SaveToDb()
+        {
+            SaveInBuyBill(null);
+        }
     }
 }

@@ -8,5 +8,12 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
     [Serializable]
     public class ZGMatInStorageBuyBillInstanceBiz : CustomMatInStorageBuyBillInstanceBiz<ZGMatInStorageBuyBillInstanceBiz>
     {
+        /// <summary>
+        /// 提交时如收料单写入库单与明细，每行入一个库存批次
+        /// </summary>
+        protected override void SaveToDb()
+        {
+            SaveInBuyBill("S");
+        }
     }
 }
