@@ -263,5 +263,92 @@ namespace Jalvovia.Tests
             Exception ex = Assert.ThrowsAny<Exception>(() => plan.Commit());
             Assert.Contains("编码", ex.Message);
         }
+
+        // stock movement
+        [Fact]
+        public void TransferInAddsBatchAndTransferOutEmptiesIt()
+        {
+            string storage = Guid.NewGuid().ToString();
+            MatInStorageTransferInBillInstanceBiz transferIn = Head(MatInStorageTransferInBillInstanceBiz.New(), storage);
+            transferIn.SubList.Add(Line("", 4));
+            string batch = transferIn.Commit().SubList[0].Id;
+            Assert.Equal(4m, Stock(batch));
+            Assert.Equal("D", Scalar("select OS_BillType from Mat_RemainStore where OS_ID=@P", batch));
+
+            MatOutStorageTransferOutBillInstanceBiz transferOut = Head(MatOutStorageTransferOutBillInstanceBiz.New(), storage);
+            transferOut.SubList.Add(Line(batch, 4));
+            transferOut.Commit();
+            Assert.Null(Stock(batch));
+            Assert.Contains(TransferOutBillQueryList.GetByPrjId(Prj), b => b.Id == transferOut.Id);
+        }
+
+        [Fact]
+        public void BalancingTransferInTakesItsBatchBack()
+        {
+            string storage = Guid.NewGuid().ToString();
+            MatInStorageDiaoboBillInstanceBiz bill = Head(MatInStorageDiaoboBillInstanceBiz.New(), storage);
+            bill.SubList.Add(Line("", 3));
+            bill = bill.Commit();
+            string batch = bill.SubList[0].Id;
+            Assert.Equal(3m, Stock(batch));
+
+            bill.FormateBalanceData();
+            bill.Commit();
+            Assert.Null(Stock(batch));
+            Assert.Equal(-3m, Convert.ToDecimal(Scalar("select OS_Amount from Mat_Inner_InBuyBill_Sub where OS_MID=@P", bill.Id)));
+        }
+
+        [Fact]
+        public void HZIssueIsOfferedToTheHZReceiptAndMissingBatchStopsScrap()
+        {
+            string storage = Guid.NewGuid().ToString();
+            string batch = Receive(storage, 5).Id;
+            MatOutStorageHZMaterialBillInstanceBiz issue = Head(MatOutStorageHZMaterialBillInstanceBiz.New(), storage);
+            issue.LoanMan = "航站一队";
+            issue.SubList.Add(Line(batch, 2));
+            issue.Commit();
+            Assert.Equal(3m, Stock(batch));
+            Assert.Contains(HZMatShouldInStorageDetailQueryList.GetByFenBaoUnitName(Prj, "航站一队"), l => l.BillMatId == batch);
+
+            MatOutStorageBaofeiBillInstanceBiz scrap = Head(MatOutStorageBaofeiBillInstanceBiz.New(), storage);
+            scrap.SubList.Add(Line(Guid.NewGuid().ToString(), 1));
+            Assert.Contains("当前批次不存在", Assert.ThrowsAny<Exception>(() => scrap.Commit()).Message);
+        }
+
+        [Fact]
+        public void LoanReturnRecreatesAnEmptiedBatch()
+        {
+            string storage = Guid.NewGuid().ToString();
+            string batch = Receive(storage, 2).Id;
+            MatOutStorageInnerLoanBillInstanceBiz loan = Head(MatOutStorageInnerLoanBillInstanceBiz.New(), storage);
+            loan.UnitName = loan.LoanMan = "班组";
+            loan.MatUse = "施工";
+            loan.SubList.Add(Line(batch, 2));
+            loan.Commit();
+            Assert.Null(Stock(batch));
+
+            MatOutStorageInnerLoanBackBillInstanceBiz back = Head(MatOutStorageInnerLoanBackBillInstanceBiz.New(), storage);
+            back.UnitName = back.LoanMan = "班组";
+            back.MatUse = "退库";
+            back.SubList.Add(Line(batch, 1));
+            string line = back.Commit().SubList[0].Id;
+            Assert.Equal(1m, Stock(line));
+            Assert.Equal("L", Scalar("select OS_BillType from Mat_RemainStore where OS_ID=@P", line));
+        }
+
+        [Fact]
+        public void AdjustmentRepricesTheBatch()
+        {
+            string storage = Guid.NewGuid().ToString();
+            string batch = Receive(storage, 2).Id;
+            MatStorageAdjustBillInstanceBiz adjust = Head(MatStorageAdjustBillInstanceBiz.New(), storage);
+            StorageBillMatItem line = Line(batch, 2);
+            line.Price = 4500;
+            line.TotalPrice = 9000;
+            adjust.SubList.Add(line);
+            adjust.Commit();
+            Assert.Equal(9000m, Convert.ToDecimal(Scalar("select OS_TotalPrice from Mat_RemainStore where OS_ID=@P", batch)));
+            Assert.Equal(2m, Stock(batch));
+        }
     }
 }
