@@ -313,3 +313,10 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F04526014', '结算确认明细', '04526', '04526014', 0, 'Jalvovia.MatManageForm.dll', 'Jalvovia.MatManageForm.MatBalanceAndPayConfirmQueryListForm', NULL),
   ('F04526015', '结算确认汇总', '04526', '04526015', 0, 'Jalvovia.MatManageForm.dll', 'Jalvovia.MatManageForm.MatBalanceAndPayConfirmTotalQueryListForm', NULL),
   ('F04526016', '多项目材料查询', '04526', '04526016', 0, 'Jalvovia.MatManageForm.dll', 'Jalvovia.MatManageForm.MatMultiSelectPrjQueryForm', NULL);
+
+-- the terminal's (HZ) and hand-over bills, which move stock and had no button
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F04126014', '航站材料入库单', '04126', '04126014', 0, 'Jalvovia.MatManageForm.dll', 'Jalvovia.MatManageForm.MatInstanceQueryListFormEx', 'Jalvovia.MatManageForm.MatInStorageHZInstanceForm_WELNOVEL'),
+  ('F04126015', '移交入库单', '04126', '04126015', 0, 'Jalvovia.MatManageForm.dll', 'Jalvovia.MatManageForm.MatInstanceQueryListFormEx', 'Jalvovia.MatManageForm.MatInStorageTransferInInstanceForm_WELNOVEL'),
+  ('F04226012', '航站材料出库单', '04226', '04226012', 0, 'Jalvovia.MatManageForm.dll', 'Jalvovia.MatManageForm.MatInstanceQueryListFormEx', 'Jalvovia.MatManageForm.MatOutStorageHZMaterialInstanceForm_WELNOVEL'),
+  ('F04226013', '调出出库单', '04226', '04226013', 0, 'Jalvovia.MatManageForm.dll', 'Jalvovia.MatManageForm.MatInstanceQueryListFormEx', 'Jalvovia.MatManageForm.MatOutStorageTransferOutInstanceForm_WELNOVEL');

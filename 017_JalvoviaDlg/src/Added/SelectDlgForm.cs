@@ -27,6 +27,7 @@ namespace Jalvovia.Dlg
             panelButtons = new Panel();
             panelButtons.Dock = DockStyle.Bottom;
             panelButtons.Height = 32;
+            panelButtons.Width = this.ClientSize.Width;
             btOk = new Button();
             btOk.Text = "确定";
             btOk.Anchor = AnchorStyles.Top | AnchorStyles.Right;
