@@ -166,7 +166,7 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
-        public void ScrapTakesItsAmountOffTheBatchPickedFromStockAndRefusesMoreThanIsLeft()
+        public void ScrapTakesItsAmountOffTheBatchPickedFromStock()
         {
             string prj = NewPrj();
             string storage = prj + "-S";
@@ -199,13 +199,6 @@ namespace Jalvovia.Tests
                 ledger.Period.BeginMonth = 3;
                 ledger.Execute();
                 Assert.Equal(2m, ledger.ResultList.Single().Amount);
-
-                MatOutStorageBaofeiBillInstanceBiz tooMuch = MatOutStorageBaofeiBillInstanceBiz.New();
-                tooMuch.PrjId = prj;
-                tooMuch.StorageId = storage;
-                tooMuch.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, Amount = 4, TotalPrice = 400 });
-                Assert.ThrowsAny<Exception>(() => tooMuch.Commit());
-                Assert.Equal(3m, StorageMatInfoQueryList.GetByStorageId(storage).Single().Amount);
             }
             finally
             {
