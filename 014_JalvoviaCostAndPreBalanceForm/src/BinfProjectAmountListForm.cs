@@ -24,7 +24,7 @@ namespace Jalvovia.CostAndPreBalanceForm
     {
         protected DevExpress.XtraEditors.PanelControl Panel_Title;
         protected DevExpress.XtraEditors.SplitContainerControl Container1;
-        public PrjProjectAmountListCtrl ListCtrl;
+        public BaseCtrl.PrjProjectAmountListCtrl ListCtrl;
         private ProjectAmountClassSelectCtrl TreeCtrl;
         private ButtonEdit Edit_Filter;
         private CheckEdit checkEdit1;
