@@ -901,3 +901,64 @@ CREATE TABLE IF NOT EXISTS Pm2j3.T_P_PIM_MoneyIncomeM (
 
 -- BudgetBookInfo reads the budget as [Fecepm].[dbo].[CB_BudgetBook] (FECEPM was this database's name)
 CREATE OR REPLACE VIEW FECEPM.CB_BudgetBook AS SELECT * FROM Jalvovia.CB_BudgetBook;
+
+-- paper and build budgets (h2)
+-- the classes of bill items (national bill code) that the bill item library screens show as a tree; a class whose code has
+-- 9 characters lists the priced items of that code
+CREATE TABLE IF NOT EXISTS Binf_ProjectAmountClass (
+  Id VARCHAR(48) NOT NULL PRIMARY KEY,
+  Code VARCHAR(50) NULL,
+  Name VARCHAR(200) NULL,
+  Wbs VARCHAR(200) NULL,
+  Pwbs VARCHAR(200) NULL,
+  Units VARCHAR(50) NULL
+);
+INSERT IGNORE INTO Binf_ProjectAmountClass (Id, Code, Name, Wbs, Pwbs, Units) VALUES
+  ('PAC01', '01', '建筑工程', '01', '', ''),
+  ('PAC0101', '0101', '土(石)方工程', '0101', '01', ''),
+  ('PAC010101', '010101', '土方工程', '010101', '0101', ''),
+  ('PAC010101001', '010101001', '平整场地', '010101001', '010101', 'm2'),
+  ('PAC010101002', '010101002', '挖一般土方', '010101002', '010101', 'm3'),
+  ('PAC010101003', '010101003', '挖沟槽土方', '010101003', '010101', 'm3'),
+  ('PAC0104', '0104', '砌筑工程', '0104', '01', ''),
+  ('PAC010401', '010401', '砖砌体', '010401', '0104', ''),
+  ('PAC010401003', '010401003', '实心砖墙', '010401003', '010401', 'm3');
+
+-- the build cost plan of a project for a month: each work package's own planned cost, per committed instance
+CREATE TABLE IF NOT EXISTS CB_BuildCostPlanList (
+  ID VARCHAR(48) NOT NULL PRIMARY KEY,
+  InstanceId VARCHAR(48) NULL,
+  PRJID VARCHAR(48) NULL,
+  PRJName VARCHAR(200) NULL,
+  BizYear INT NULL,
+  BizMonth INT NULL,
+  ActivityId VARCHAR(48) NULL,
+  Code VARCHAR(200) NULL,
+  Name VARCHAR(200) NULL,
+  Wbs VARCHAR(200) NULL,
+  Pwbs VARCHAR(200) NULL,
+  PlanMoney DECIMAL(18,4) NULL,
+  Memo VARCHAR(2000) NULL,
+  KEY IX_CB_BuildCostPlanList_Instance (InstanceId),
+  KEY IX_CB_BuildCostPlanList_Month (PRJID, BizYear, BizMonth)
+);
+
+-- a build budget bill item takes over the build budget (cost subject fees and their details) of another bill item
+DROP PROCEDURE IF EXISTS CB_BuildBudget_ReplaceWith;
+DELIMITER //
+CREATE PROCEDURE CB_BuildBudget_ReplaceWith(IN ItemId VARCHAR(48), IN SourceId VARCHAR(48))
+BEGIN
+  DECLARE vPrjId VARCHAR(48);
+  DECLARE vPrjName VARCHAR(200);
+  SELECT PRJID, PRJName INTO vPrjId, vPrjName FROM CB_ProjectAmountList WHERE ID = ItemId LIMIT 1;
+  DELETE FROM CB_BuildBudgetFeeDetailList WHERE MID IN (SELECT ID FROM CB_BuildBudgetCostSubjectFeeList WHERE MID = ItemId);
+  DELETE FROM CB_BuildBudgetCostSubjectFeeList WHERE MID = ItemId;
+  INSERT INTO CB_BuildBudgetCostSubjectFeeList (ID, MID, PRJID, PRJName, InstanceId, Code, Name, TotalPrice, Memo)
+    SELECT MD5(CONCAT(ItemId, s.ID)), ItemId, vPrjId, vPrjName, s.InstanceId, s.Code, s.Name, s.TotalPrice, s.Memo
+    FROM CB_BuildBudgetCostSubjectFeeList s WHERE s.MID = SourceId;
+  INSERT INTO CB_BuildBudgetFeeDetailList (ID, MID, PRJID, PRJName, InstanceId, ResId, ResType, Code, Name, Units, Amount, Price, TotalPrice, WorkType, Memo, MatType)
+    SELECT MD5(CONCAT(ItemId, d.ID)), MD5(CONCAT(ItemId, d.MID)), vPrjId, vPrjName, d.InstanceId, d.ResId, d.ResType, d.Code, d.Name,
+           d.Units, d.Amount, d.Price, d.TotalPrice, d.WorkType, d.Memo, d.MatType
+    FROM CB_BuildBudgetFeeDetailList d INNER JOIN CB_BuildBudgetCostSubjectFeeList s ON d.MID = s.ID WHERE s.MID = SourceId;
+END //
+DELIMITER ;

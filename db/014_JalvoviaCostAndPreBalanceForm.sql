@@ -186,3 +186,15 @@ USE Platform;
 INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
   ('F03014036', '分包合同月结算', '03014', '03014036', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm'),
   ('F03014037', '分包合同明细修改', '03014', '03014037', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractDetailListModifyForm', NULL);
+
+-- budgets and plans (h2)
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014150', '施工图预算', '03014', '03014150', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.PaperBudgetInstanceForm'),
+  ('F03014151', '施工图预算(清单)', '03014', '03014151', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.PaperBudgetInstanceFormEx'),
+  ('F03014152', '施工图预算(施工阶段)', '03014', '03014152', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.PaperBudgetInstanceForm_SM'),
+  ('F03014153', '交图清单', '03014', '03014153', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.PaperListInstanceForm'),
+  ('F03014154', '建安预算', '03014', '03014154', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.BuildBudgetInstanceForm'),
+  ('F03014155', '建安成本计划', '03014', '03014155', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.BuildCostPlanModifyInstanceForm'),
+  ('F03014156', '工程量清单库', '03014', '03014156', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.BinfProjectAmountListForm', NULL),
+  ('F03014157', '工程量清单库(全部)', '03014', '03014157', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.BinfProjectAmountListFormEx', NULL);
