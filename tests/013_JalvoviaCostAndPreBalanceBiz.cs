@@ -197,5 +197,29 @@ namespace Jalvovia.Tests
             Assert.Contains("合同编码", e.Message);
             Assert.False(InstanceExistsCommand.Exists(bill.Id));
         }
+            // budgets and plans
+        [Fact]
+        public void SecondBuildCostPlanOfTheSameMonthIsRefused()
+        {
+            BuildCostPlanInstanceBiz first = BaseInstanceBiz<BuildCostPlanInstanceBiz>.New();
+            first.PrjId = "D0101";
+            first.BizYear = 2091;
+            Assert.NotNull(first.PlanList);
+            BuildCostPlanInstanceBiz second = BaseInstanceBiz<BuildCostPlanInstanceBiz>.New();
+            second.PrjId = "D0101";
+            second.BizYear = 2091;
+            try
+            {
+                first = first.Commit();
+                Assert.NotNull(second.PlanList);
+                Exception e = Assert.Throws<Exception>(() => second.Commit());
+                Assert.Contains("已提交", e.Message);
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_BuildCostPlanList WHERE InstanceId=@p0", first.Id);
+                Exec("DELETE FROM PSYS_User_Data WHERE PU_KeyID=@p0", first.Id);
+            }
+        }
     }
 }

@@ -57,5 +57,63 @@ namespace Jalvovia.Tests
             RealCostInputBiz found = RealCostInputBiz.Get(bill.Id);
             Assert.Equal(321.5m, found.CostInputList.Single(s => s.CostID == leaf.CostID).CostMoney);
         }
+            // budgets and plans
+        private static void Exec(string sql, params object[] values)
+        {
+            Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sql, values.Select((v, i) => "p" + i).ToArray(), values);
+        }
+
+        [Fact]
+        public void PaperBudgetFeeOfAWorkPackageIsSavedAndReadBackWhenReopened()
+        {
+            PaperBudgetInstanceBiz bill = BaseInstanceBiz<PaperBudgetInstanceBiz>.New();
+            bill.PrjId = "D0101";
+            bill.PrjName = "示例项目";
+            PaperBudgetModifyCtrl ctrl = new PaperBudgetModifyCtrl();
+            ctrl.BizObject = bill;
+            ctrl.Rebind();
+            ActivityCostInfo package = bill.ActivityInfoList.Single(a => a.Id == "AC0002");
+            package.LoadData();
+            package.ProjectTotalFeeList.Single(f => f.Code == "5").TotalPrice = 88;
+            try
+            {
+                bill = bill.Save();
+                PaperBudgetInstanceBiz found = PaperBudgetInstanceBiz.Get(bill.Id);
+                found.LoadSubList();
+                ActivityCostInfo again = found.ActivityInfoList.Single(a => a.Id == "AC0002");
+                again.LoadData();
+                Assert.Equal(88d, again.ContractMoney);
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_PaperProjectTotalFeeList WHERE MID=@p0", "AC0002");
+                Exec("DELETE FROM PSYS_User_Data WHERE PU_KeyID=@p0", bill.Id);
+            }
+        }
+
+        [Fact]
+        public void BuildCostPlanOfAMonthIsCommittedWithTheParentPackageSummingItsChildren()
+        {
+            BuildCostPlanInstanceBiz plan = BaseInstanceBiz<BuildCostPlanInstanceBiz>.New();
+            plan.PrjId = "D0101";
+            plan.BizYear = 2090;
+            BuildCostPlanModifyCtrl ctrl = new BuildCostPlanModifyCtrl();
+            ctrl.BizObject = plan;
+            ctrl.Rebind();
+            plan.PlanList.Single(p => p.Id == "AC0001").PlanMoney = 100;
+            plan.PlanList.Single(p => p.Id == "AC0002").PlanMoney = 500;
+            try
+            {
+                plan = plan.Commit();
+                BuildCostPlanListBiz found = BuildCostPlanListBiz.GetByInstance("D0101", plan.Id);
+                Assert.Equal(600d, found.Single(p => p.Id == "AC0001").PlanMoney);
+                Assert.Equal(600d, BuildCostPlanInstanceBiz.Get(plan.Id).PlanMoney);
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_BuildCostPlanList WHERE InstanceId=@p0", plan.Id);
+                Exec("DELETE FROM PSYS_User_Data WHERE PU_KeyID=@p0", plan.Id);
+            }
+        }
     }
 }

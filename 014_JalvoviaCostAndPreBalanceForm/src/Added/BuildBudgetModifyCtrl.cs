@@ -36,6 +36,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             xtraTabControl1.SelectedPageChanged += new TabPageChangedEventHandler(xtraTabControl1_SelectedPageChanged);
             split.Panel2.Controls.Add(xtraTabControl1);
             Controls.Add(split);
+            Size = new System.Drawing.Size(801, 477);
         }
 
         private void AddPage(string text, Control ctrl)

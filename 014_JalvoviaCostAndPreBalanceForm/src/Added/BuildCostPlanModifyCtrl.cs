@@ -35,6 +35,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             bindingSource1.CurrentItemChanged += new EventHandler(bindingSource1_CurrentItemChanged);
             Controls.Add(activityCostListModifyCtrl1);
             Controls.Add(panel_Top);
+            Size = new System.Drawing.Size(849, 495);
         }
 
         private void AddEditor(PanelControl panel, string caption, TextEdit editor, int x, string field)
