@@ -82,7 +82,7 @@ namespace Jalvovia.Tests
                 found.LoadSubList();
                 ActivityCostInfo again = found.ActivityInfoList.Single(a => a.Id == "AC0002");
                 again.LoadData();
-                Assert.Equal(88d, again.ContractMoney);
+                Assert.Equal(88d, again.ProjectTotalFeeList.Single(f => f.Code == "5").TotalPrice);
             }
             finally
             {
