@@ -901,3 +901,39 @@ CREATE TABLE IF NOT EXISTS Pm2j3.T_P_PIM_MoneyIncomeM (
 
 -- BudgetBookInfo reads the budget as [Fecepm].[dbo].[CB_BudgetBook] (FECEPM was this database's name)
 CREATE OR REPLACE VIEW FECEPM.CB_BudgetBook AS SELECT * FROM Jalvovia.CB_BudgetBook;
+
+-- subcontract balances (h1): the return of a subcontract's quality money (FenbaoContractQualityBalanceInstanceBiz)
+-- and a month balance split over the cost subjects (FenbaoContractMonthBalanceInstanceBizEx)
+USE Jalvovia;
+CREATE TABLE IF NOT EXISTS JS_FenbaoQualityBalanceConfirm (
+  ID VARCHAR(48) NOT NULL PRIMARY KEY,
+  PRJID VARCHAR(48) NULL,
+  PRJName VARCHAR(200) NULL,
+  ContractID VARCHAR(48) NULL,
+  ContractCode VARCHAR(200) NULL,
+  ContractName VARCHAR(200) NULL,
+  UnitId VARCHAR(48) NULL,
+  UnitName VARCHAR(200) NULL,
+  FinalBalanceMoney DECIMAL(18,4) NULL,
+  FinalBalanceDate DATETIME NULL,
+  QualityMoney DECIMAL(18,4) NULL,
+  QualityPeriod VARCHAR(200) NULL,
+  RepairMoney DECIMAL(18,4) NULL,
+  OtherMoney DECIMAL(18,4) NULL,
+  PayQualityMoney DECIMAL(18,4) NULL,
+  ScheduleDescription VARCHAR(2000) NULL,
+  Memo VARCHAR(2000) NULL,
+  BizDate DATETIME NULL,
+  ReportPerson VARCHAR(200) NULL,
+  KEY IX_JS_FenbaoQualityBalanceConfirm_Contract (ContractID)
+);
+
+CREATE TABLE IF NOT EXISTS JS_FenbaoMonthBalanceCostItem (
+  MID VARCHAR(48) NOT NULL,
+  CostId VARCHAR(48) NOT NULL,
+  Code VARCHAR(200) NULL,
+  Name VARCHAR(200) NULL,
+  CostMoney DECIMAL(18,4) NULL,
+  Memo VARCHAR(2000) NULL,
+  PRIMARY KEY (MID, CostId)
+);

@@ -29,6 +29,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         private string _ContractCode = "";
+        [PropertyBind("合同编码", 100, true, 0)]
         public string ContractCode
         {
             get { return _ContractCode; }
@@ -43,6 +44,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         private string _ContractName = "";
+        [PropertyBind("合同名称", 160, true, 1)]
         public string ContractName
         {
             get { return _ContractName; }
@@ -85,6 +87,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         private string _UnitName = "";
+        [PropertyBind("单位", 140, true, 2)]
         public string UnitName
         {
             get { return _UnitName; }
@@ -126,12 +129,14 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
 
+        [PropertyBind("月份", 80, true, 3)]
         public string DisplayMonth
         {
             get { return BizYear + "年" + BizMonth + "月"; }
         }
 
         private double _JiafangProjectValue = 0;
+        [PropertyBind("合同内产值", 100, true, 4)]
         public double JiafangProjectValue
         {
             get { return _JiafangProjectValue; }
@@ -146,6 +151,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         private double _JiafangChangeValue = 0;
+        [PropertyBind("变更产值", 100, true, 5)]
         public double JiafangChangeValue
         {
             get { return _JiafangChangeValue; }
@@ -160,6 +166,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         private double _JiafangCompensationValue = 0;
+        [PropertyBind("索赔产值", 100, true, 6)]
         public double JiafangCompensationValue
         {
             get { return _JiafangCompensationValue; }
@@ -246,6 +253,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// <summary>
         /// 扣款小计 = 预付款+质保金+材料款+税金+其他扣款(只读)
         /// </summary>
+        [PropertyBind("扣款合计", 100, true, 7)]
         public double SubMoney
         {
             get { return PreMoney + QualityMoney + MatMoney + TaxMoney + OtherMoney; }
@@ -254,6 +262,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// <summary>
         /// 本期应付 = 工程款+变更+索赔 - 扣款小计(只读)
         /// </summary>
+        [PropertyBind("本期应付", 100, true, 8)]
         public double JiaFangShouldPayValue
         {
             get { return JiafangProjectValue + JiafangChangeValue + JiafangCompensationValue - SubMoney; }
@@ -274,6 +283,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         private string _Memo = "";
+        [PropertyBind("备注", 150, true, 9)]
         public string Memo
         {
             get { return _Memo; }

@@ -13,7 +13,16 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     [Serializable]
-    public class FenbaoContractFinalBalanceInstanceBiz : CustomContractFinalBalanceInstanceBiz<FenbaoContractFinalBalanceInstanceBiz>
+    public class FenbaoContractFinalBalanceInstanceBiz : FenbaoContractFinalBalanceInstanceBiz<FenbaoContractFinalBalanceInstanceBiz>
+    {
+    }
+
+    /// <summary>
+    /// 分包合同竣工结算的内容，BaoYie 的竣工结算(带结算明细)同此
+    /// </summary>
+    [Serializable]
+    public class FenbaoContractFinalBalanceInstanceBiz<T> : CustomContractFinalBalanceInstanceBiz<T>
+        where T : FenbaoContractFinalBalanceInstanceBiz<T>
     {
         private double _TotalJiafangProjectValue = 0;
         public double TotalJiafangProjectValue

@@ -29,7 +29,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
             // month.
             CanSelectMonth = false;
             // The grid columns are built from the properties of ResItemQueryInfo.
-            InitForm(typeof(ResItemQueryInfo));
+            InitForm(typeof(GeneralResInfo));
 
 
         }
