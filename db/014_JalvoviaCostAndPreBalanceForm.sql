@@ -186,3 +186,22 @@ USE Platform;
 INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
   ('F03014036', '分包合同月结算', '03014', '03014036', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm'),
   ('F03014037', '分包合同明细修改', '03014', '03014037', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractDetailListModifyForm', NULL);
+
+-- subcontract balances (h1)
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014100', '分包合同月结算(送审)', '03014', '03014100', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceFormEx'),
+  ('F03014101', '分包合同月结算(不含协议)', '03014', '03014101', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm_2J3Ex'),
+  ('F03014102', '劳务分包月结算', '03014', '03014102', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm_Lw'),
+  ('F03014103', '分包合同月结算(清单)', '03014', '03014103', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm_SELRANEX'),
+  ('F03014104', '专业分包月结算', '03014', '03014104', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm_ZY'),
+  ('F03014105', '分包合同月结算(成本科目)', '03014', '03014105', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenBaoContractMonthBalanceFormEx1'),
+  ('F03014106', '分包合同竣工结算(明细)', '03014', '03014106', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractFinalBalanceInstanceFormEx'),
+  ('F03014107', '分包合同竣工结算(累计清单)', '03014', '03014107', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractFinalBalanceInstanceForm_SELRANEX'),
+  ('F03014108', '分包质保金结算', '03014', '03014108', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractQualityBalanceInstanceForm'),
+  ('F03014109', '劳务分包结算查询', '03014', '03014109', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FBContractBalanceQueryListForm_Lw', NULL),
+  ('F03014110', '专业分包结算查询', '03014', '03014110', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FBContractBalanceQueryListForm_ZY', NULL),
+  ('F03014111', '分包合同竣工结算汇总', '03014', '03014111', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoFinalBalanceQueryForm', NULL),
+  ('F03014112', '分包质保金查询', '03014', '03014112', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoFinalBalanceQueryFormEx', NULL),
+  ('F03014113', '分包预算', '03014', '03014113', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractBudgetModifyForm_SELRANEX', NULL),
+  ('F03014114', '二级分包预算', '03014', '03014114', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractBudgetModifyForm_FENVOTOR', NULL);

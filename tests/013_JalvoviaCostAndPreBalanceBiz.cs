@@ -198,4 +198,126 @@ namespace Jalvovia.Tests
             Assert.False(InstanceExistsCommand.Exists(bill.Id));
         }
     }
+
+    // subcontract balances
+    public class SubcontractBalanceTests
+    {
+        private static void Exec(string sql, params object[] values)
+        {
+            Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sql, values.Select((v, i) => "p" + i).ToArray(), values);
+        }
+
+        // A subcontract of its own project with two items of the contract's bill (10 x 5.0 and 4 x 2.5).
+        private static string NewContract(string prj)
+        {
+            string id = "T13FB-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Exec("INSERT INTO YWHT_FBPact (FA_ID, FA_PrjID, FA_PactNo, FA_PactName, FA_YiFangName, FA_FenBaoType, FA_PactMoney) VALUES (@p0, @p1, @p0, '测试分包合同', '测试分包单位', 1, 1000)", id, prj);
+            Exec("INSERT INTO CB_FenbaoItemList (ID, PrjId, ContractId, Code, Name, Units, Amount, Price, TotalPrice, TimeDate) VALUES (@p0, @p1, @p2, '01', '土方', 'm3', 10, 5, 50, '2026-01-01')", id + "-1", prj, id);
+            Exec("INSERT INTO CB_FenbaoItemList (ID, PrjId, ContractId, Code, Name, Units, Amount, Price, TotalPrice, TimeDate) VALUES (@p0, @p1, @p2, '02', '回填', 'm3', 4, 2.5, 10, '2026-01-02')", id + "-2", prj, id);
+            return id;
+        }
+
+        private static T NewBalance<T>(string prj, string contractId) where T : ContractMonthBalanceInstanceBaseBiz<T>
+        {
+            T bill = BaseInstanceBiz<T>.New();
+            bill.PrjId = prj;
+            bill.ContractId = contractId;
+            bill.ContractCode = contractId;
+            return bill;
+        }
+
+        [Fact]
+        public void BalanceTakesItsContractValueFromTheConfirmedDetailAndTheNextBalanceCountsItAsFinished()
+        {
+            string contract = NewContract("D0101");
+            var bill = NewBalance<CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz>("D0101", contract);
+            bill.LoadSubList();
+            Assert.Equal(2, bill.SubList.Count);
+            bill.SubList[0].ConfirmAmount = 4;
+            Assert.Equal(20d, bill.JiafangProjectValue);
+            bill = bill.Commit();
+            Assert.Equal(20d, CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz.Get(bill.Id).JiafangProjectValue);
+
+            var next = NewBalance<CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz>("D0101", contract);
+            next.LoadSubList();
+            Assert.Equal(4d, next.SubList.Single(i => i.Code == "01").TotalFinishedAmount);
+            Assert.Equal(0d, next.JiafangProjectValue);
+
+            FBContractBalanceQueryListBiz query = FBContractBalanceQueryListBiz.New();
+            query.PrjId = "D0101";
+            query.FBType = 1;
+            query.Execute();
+            Assert.Equal(20d, query.ResultList.Single(r => r.ContractId == contract).JiafangProjectValue);
+            BaseInstanceBiz<CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz>.Delete(bill.Id);
+            Assert.False(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "CB_FenbaoItemFinishedList", "InstanceId", bill.Id));
+        }
+
+        [Fact]
+        public void DetailIsLoadedAgainWhenTheContractIsPickedAgain()
+        {
+            string prj = "T13P-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var bill = NewBalance<CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw>(prj, NewContract(prj));
+            bill.LoadSubList();
+            var first = bill.SubList;
+            bill.LoadSubList();
+            Assert.Same(first, bill.SubList);
+            bill.ContractId = NewContract(prj);
+            Assert.False(bill.SubListLoaded);
+            bill.LoadSubList();
+            Assert.NotSame(first, bill.SubList);
+            Assert.All(bill.SubList, i => Assert.StartsWith(bill.ContractId, i.Id));
+        }
+
+        [Fact]
+        public void QualityMoneyReturnIsOnlyOfSettledContractsAndShownWithItsDeductions()
+        {
+            string prj = "T13P-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string settled = NewContract(prj), open = NewContract(prj);
+            FenbaoContractFinalBalanceInstanceBiz final = BaseInstanceBiz<FenbaoContractFinalBalanceInstanceBiz>.New();
+            final.PrjId = prj;
+            final.ContractId = settled;
+            final.FinalBalanceMoney = 900;
+            final.QualityMoney = 45;
+            final.Commit();
+
+            FBContractQualityBalanceQueryListBiz criteria = new FBContractQualityBalanceQueryListBiz();
+            criteria.PrjId = prj;
+            FenbaoFinalBalanceQueryItemEx row = CustomCodeList<FBContractQualityBalanceQueryListBiz, FenbaoFinalBalanceQueryItemEx>.GetListData(criteria).Single();
+            Assert.Equal(settled, row.ContractId);
+            Assert.Equal(45m, row.QualityMoney);
+
+            FenbaoContractQualityBalanceInstanceBiz quality = BaseInstanceBiz<FenbaoContractQualityBalanceInstanceBiz>.New();
+            quality.PrjId = prj;
+            quality.ContractId = settled;
+            quality.QualityMoney = 45;
+            quality.RepairMoney = 10;
+            quality.OtherMoney = 5;
+            Assert.Equal(30d, quality.PayQualityMoney);
+            quality = quality.Commit();
+            row = CustomCodeList<FBContractQualityBalanceQueryListBiz, FenbaoFinalBalanceQueryItemEx>.GetListData(criteria).Single();
+            Assert.Equal(quality.Id, row.QualityBillId);
+            Assert.Equal(30m, row.PayQualityMoney);
+
+            FBContractFinalBalanceTotalQueryListBiz total = new FBContractFinalBalanceTotalQueryListBiz();
+            total.PrjId = prj;
+            total.Execute();
+            Assert.Equal(new[] { 900m, 0m }, total.ResultList.OrderBy(r => r.ContractId == open).Select(r => r.FinalBalanceMoney));
+        }
+
+        [Fact]
+        public void CostSplitBalanceIsFoundByContractAndMonthOnlyOnceCommitted()
+        {
+            string prj = "T13P-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            FenbaoContractMonthBalanceInstanceBizEx bill = NewBalance<FenbaoContractMonthBalanceInstanceBizEx>(prj, NewContract(prj));
+            bill.SubList = FenBaoCostItemListEx.Get();
+            FenBaoCostItemEx subject = bill.SubList.First();
+            subject.CostMoney = 75m;
+            Assert.Equal(string.Empty, FenbaoContractMonthBalanceInstanceBizEx.GetBiz(bill).Id);
+            bill = bill.Save();
+            Assert.Equal(string.Empty, FenbaoContractMonthBalanceInstanceBizEx.GetBiz(bill).Id);
+            bill = bill.Commit();
+            Assert.Equal(bill.Id, FenbaoContractMonthBalanceInstanceBizEx.GetBiz(bill).Id);
+            Assert.True(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "JS_FenbaoMonthBalanceCostItem", "MID", bill.Id, "CostId", subject.CostId));
+        }
+    }
 }

@@ -58,4 +58,69 @@ namespace Jalvovia.Tests
             Assert.Equal(321.5m, found.CostInputList.Single(s => s.CostID == leaf.CostID).CostMoney);
         }
     }
+
+    // subcontract balances
+    public class SubcontractBalanceFormTests
+    {
+        // The screen of a function row as the ribbon opens it (MainRibbonForm), the department being project D0101.
+        private static Jalvovia.BaseForm.BaseForm Open(string funId, out Jalvovia.Platform.MyContext context)
+        {
+            Assert.True(Jalvovia.Platform.Security.CPrincipal.Login("admin", "admin123"));
+            context = new Jalvovia.Platform.MyContext();
+            context.CurrFunction = Jalvovia.Platform.Function.GetFunInfo(funId);
+            Jalvovia.Platform.SelectDeptInfos depts = new Jalvovia.Platform.SelectDeptInfos();
+            typeof(Jalvovia.Platform.SelectDeptInfos).GetProperty("IsReadOnly").SetValue(depts, false);
+            depts.Add(Jalvovia.Platform.DeptInfo.NewDeptInfo("D0101"));
+            context.CurrDeptInfos = depts;
+            Type type = System.Reflection.Assembly.LoadFrom(context.CurrFunction.DllName).GetType(context.CurrFunction.ClassName);
+            Jalvovia.BaseForm.BaseForm form = (Jalvovia.BaseForm.BaseForm)Activator.CreateInstance(type);
+            form.Context = context;
+            Assert.True(form.InitForm() && form.InitData());
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Theory]
+        [InlineData("F03014100"), InlineData("F03014101"), InlineData("F03014103"), InlineData("F03014104"), InlineData("F03014105")]
+        [InlineData("F03014106"), InlineData("F03014107"), InlineData("F03014108"), InlineData("F03014109"), InlineData("F03014110")]
+        [InlineData("F03014111"), InlineData("F03014112"), InlineData("F03014113"), InlineData("F03014114")]
+        public void ScreenOpensFromItsFunctionRow(string funId)
+        {
+            Jalvovia.Platform.MyContext context;
+            using (Jalvovia.BaseForm.BaseForm form = Open(funId, out context))
+                Assert.True(form.Visible);
+        }
+
+        [Fact]
+        public void LabourBalanceEnteredOnItsBillIsCommittedAndListed()
+        {
+            Jalvovia.Platform.MyContext context;
+            using (Jalvovia.BaseForm.BaseForm list = Open("F03014102", out context))
+            {
+                context.CurrPrjInfo = Jalvovia.Platform.DeptInfo.NewDeptInfo("D0101");
+                var bill = (Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm_Lw)Jalvovia.BaseForm.PubUtil.CreateReflectIActionForm(context);
+                bill.New();
+                bill.Show();
+                var biz = bill.BizObject;
+                biz.ContractId = "FBHT0001";
+                biz.ContractCode = "FBHT-001";
+                biz.BalancePart = "一层";
+                biz.LoadSubList();
+                bill.Rebind();
+                Assert.True(bill.Commit());
+                bill.Close();
+
+                AllInstanceQueryListBizEx query = new AllInstanceQueryListBizEx();
+                query.PrjId = "D0101";
+                query.FunId = "F03014102";
+                query.BizObject = new Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw();
+                query.Execute();
+                var found = query.ResultList.Cast<Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw>().Single(b => b.Id == biz.Id);
+                Assert.Equal("一层", found.BalancePart);
+                Assert.True(found.IsCommited);
+                BaseInstanceBiz<Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw>.Delete(biz.Id);
+            }
+        }
+    }
 }

@@ -101,6 +101,23 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
 
+        private string _UnitActivityName = "";
+        /// <summary>
+        /// 单位工程(分包结算卡片显示)
+        /// </summary>
+        public string UnitActivityName
+        {
+            get { return _UnitActivityName; }
+            set
+            {
+                if (_UnitActivityName != value)
+                {
+                    _UnitActivityName = value;
+                    PropertyHasChanged("UnitActivityName");
+                }
+            }
+        }
+
         private int _BizYear = DateTime.Today.Year;
         public int BizYear
         {
