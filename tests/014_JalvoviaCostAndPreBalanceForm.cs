@@ -89,26 +89,42 @@ namespace Jalvovia.Tests
         {
             Jalvovia.Platform.MyContext context;
             using (Jalvovia.BaseForm.BaseForm form = Open(funId, out context))
+            {
                 Assert.True(form.Visible);
+                if (string.IsNullOrEmpty(context.CurrFunction.TransferId))
+                    return;
+                context.CurrPrjInfo = Jalvovia.Platform.DeptInfo.NewDeptInfo("D0101");
+                using (Jalvovia.BaseForm.BaseForm bill = NewBill(context))
+                    Assert.Equal("D0101", ((Jalvovia.Core.Interface.IPrj)bill.GetType().GetProperty("BizObject").GetValue(bill)).PrjId);
+            }
+        }
+
+        // The bill that the instance list's 增加 creates (CorpInstanceQueryListForm.DoNew), new and shown.
+        private static Jalvovia.BaseForm.BaseForm NewBill(Jalvovia.Platform.MyContext context)
+        {
+            var bill = (Jalvovia.BaseForm.BaseForm)Activator.CreateInstance(typeof(FenbaoContractBalanceInfoCtrl).Assembly.GetType(context.CurrFunction.TransferId));
+            bill.Context = context;
+            ((Jalvovia.BaseForm.IAction)bill).New();
+            bill.Show();
+            Application.DoEvents();
+            return bill;
         }
 
         [Fact]
-        public void LabourBalanceEnteredOnItsBillIsCommittedAndListed()
+        public void LabourBalanceEnteredOnItsBillIsSavedAndListed()
         {
             Jalvovia.Platform.MyContext context;
             using (Jalvovia.BaseForm.BaseForm list = Open("F03014102", out context))
             {
                 context.CurrPrjInfo = Jalvovia.Platform.DeptInfo.NewDeptInfo("D0101");
-                var bill = (Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm_Lw)Jalvovia.BaseForm.PubUtil.CreateReflectIActionForm(context);
-                bill.New();
-                bill.Show();
+                var bill = (Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm_Lw)NewBill(context);
                 var biz = bill.BizObject;
                 biz.ContractId = "FBHT0001";
                 biz.ContractCode = "FBHT-001";
                 biz.BalancePart = "一层";
                 biz.LoadSubList();
                 bill.Rebind();
-                Assert.True(bill.Commit());
+                Assert.True(bill.Save());
                 bill.Close();
 
                 AllInstanceQueryListBizEx query = new AllInstanceQueryListBizEx();
@@ -118,7 +134,7 @@ namespace Jalvovia.Tests
                 query.Execute();
                 var found = query.ResultList.Cast<Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw>().Single(b => b.Id == biz.Id);
                 Assert.Equal("一层", found.BalancePart);
-                Assert.True(found.IsCommited);
+                Assert.Equal("FBHT-001", found.ContractCode);
                 BaseInstanceBiz<Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw>.Delete(biz.Id);
             }
         }

@@ -17,7 +17,8 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         /// </summary>
         public override void Rebind()
         {
-            base.Rebind();
+            this.fenbaoContractFinalBalanceCtrl1.BizObject = this.BizObject;
+            this.fenbaoContractFinalBalanceCtrl1.Rebind();
             this.fenbaoItemListModifyCtrl1.BizObject = (this.BizObject as Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractFinalBalanceInstanceBiz)?.SubList;
             this.fenbaoItemListModifyCtrl1.Rebind();
         }
