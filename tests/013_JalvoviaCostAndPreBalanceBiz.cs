@@ -250,6 +250,9 @@ namespace Jalvovia.Tests
             Assert.Equal(20d, query.ResultList.Single(r => r.ContractId == contract).JiafangProjectValue);
             BaseInstanceBiz<CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz>.Delete(bill.Id);
             Assert.False(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "CB_FenbaoItemFinishedList", "InstanceId", bill.Id));
+            Exec("DELETE FROM CB_FenbaoItemFinishedList WHERE ContractId=@p0", contract);
+            Exec("DELETE FROM CB_FenbaoItemList WHERE ContractId=@p0", contract);
+            Exec("DELETE FROM YWHT_FBPact WHERE FA_ID=@p0", contract);
         }
 
         [Fact]
