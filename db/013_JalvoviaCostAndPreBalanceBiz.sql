@@ -901,3 +901,25 @@ CREATE TABLE IF NOT EXISTS Pm2j3.T_P_PIM_MoneyIncomeM (
 
 -- BudgetBookInfo reads the budget as [Fecepm].[dbo].[CB_BudgetBook] (FECEPM was this database's name)
 CREATE OR REPLACE VIEW FECEPM.CB_BudgetBook AS SELECT * FROM Jalvovia.CB_BudgetBook;
+
+-- value reports, tender offers, analyses (h3)
+-- the templates of a tender offer summary (TendOfferSummarizeInfoListBiz.Get): 0001 is the unit project's summary
+CREATE TABLE IF NOT EXISTS CB_TendOfferSummarizeTemplate (
+  TemplateId VARCHAR(48) NOT NULL,
+  Code VARCHAR(50) NULL,
+  Name VARCHAR(200) NULL,
+  Wbs VARCHAR(100) NOT NULL,
+  Pwbs VARCHAR(100) NOT NULL DEFAULT '',
+  PRIMARY KEY (TemplateId, Wbs)
+);
+INSERT IGNORE INTO CB_TendOfferSummarizeTemplate (TemplateId, Code, Name, Wbs, Pwbs) VALUES
+  ('0001', '1', '分部分项工程', '1', ''),
+  ('0001', '2', '措施项目', '2', ''),
+  ('0001', '2.1', '安全文明施工费', '2.1', '2'),
+  ('0001', '3', '其他项目', '3', ''),
+  ('0001', '3.1', '暂列金额', '3.1', '3'),
+  ('0001', '3.2', '专业工程暂估价', '3.2', '3'),
+  ('0001', '3.3', '计日工', '3.3', '3'),
+  ('0001', '3.4', '总承包服务费', '3.4', '3'),
+  ('0001', '4', '规费', '4', ''),
+  ('0001', '5', '税金', '5', '');

@@ -186,3 +186,12 @@ USE Platform;
 INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
   ('F03014036', '分包合同月结算', '03014', '03014036', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.FenbaoMonthBalanceInstanceForm'),
   ('F03014037', '分包合同明细修改', '03014', '03014037', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractDetailListModifyForm', NULL);
+
+-- reports and analyses (h3)
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014200', '监理产值月报', '03014', '03014200', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceForm'),
+  ('F03014201', '监理产值月报(措施按清单)', '03014', '03014201', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceFormEx'),
+  ('F03014202', '监理产值月报(按预算)', '03014', '03014202', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceFormEx2'),
+  ('F03014203', '投标报价汇总', '03014', '03014203', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceForm'),
+  ('F03014204', '投标报价汇总(一级)', '03014', '03014204', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceExForm');

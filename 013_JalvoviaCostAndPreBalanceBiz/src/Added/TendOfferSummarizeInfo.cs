@@ -19,6 +19,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// <summary>
         /// 金额
         /// </summary>
+        [PropertyBind("金额(元)", 120, true, 2)]
         public decimal Money
         {
             get { return _Money; }

@@ -1,58 +1,23 @@
-// Added for 013 (named by YZContractValueReportQueryListBizEx): the company's month value report of an owner contract, written on commit
-// to JS_CorpMonthValueReportConfirm; its fields are those of the owner month balance.
+// Added for 013 (named by YZContractValueReportQueryListBizEx and the Form part's YZContractMonthValueReportInstanceFormEx2):
+// the company's month value report of an owner contract, settled by the contract's budgets (BudgetBookFinishedList).
 using System;
-using System.Data;
-using System.Data.SqlClient;
-using Microsoft.Practices.EnterpriseLibrary.Data;
-using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {
     [Serializable()]
-    public class YZContractMonthValueReportInstanceBizEx : CustomYZContractMonthBalanceInstanceBiz<YZContractMonthValueReportInstanceBizEx>
+    public class YZContractMonthValueReportInstanceBizEx : CustomYZContractMonthValueReportInstanceBiz<YZContractMonthValueReportInstanceBizEx, CorpBudgetBookFinishedListBiz>
     {
-        protected override void SaveToDb()
+        /// <summary>
+        /// 预算结算明细(LoadSubList 读取)
+        /// </summary>
+        public CorpBudgetBookFinishedListBiz BudgetBookFinishedList
         {
-            if (!IsCommitAction) return;
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cmd = new SqlCommand("DELETE FROM JS_CorpMonthValueReportConfirm WHERE Id=@ID");
-            cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
-            db.ExecuteNonQuery(cmd);
-            if (IsDeleted) return;
-            cmd = new SqlCommand("INSERT INTO JS_CorpMonthValueReportConfirm (ID,PRJID,PRJName,BizYear,BizMonth,ContractID,ContractCode,ContractName,UnitId,UnitCode,UnitName,"
-                + "ProjectValue,ChangeValue,CompensationValue,JiaZhiFenBaoValue,ThisMonthValue,ScheduleDescription,Memo,BizDate,ReportPerson) VALUES "
-                + "(@ID,@PRJID,@PRJName,@BizYear,@BizMonth,@ContractID,@ContractCode,@ContractName,@UnitId,@UnitCode,@UnitName,"
-                + "@ProjectValue,@ChangeValue,@CompensationValue,@JiaZhiFenBaoValue,@ThisMonthValue,@ScheduleDescription,@Memo,@BizDate,@ReportPerson)");
-            cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
-            cmd.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = PrjId;
-            cmd.Parameters.Add("@PRJName", SqlDbType.VarChar).Value = PrjName;
-            cmd.Parameters.Add("@BizYear", SqlDbType.Int).Value = BizYear;
-            cmd.Parameters.Add("@BizMonth", SqlDbType.Int).Value = BizMonth;
-            cmd.Parameters.Add("@ContractID", SqlDbType.VarChar).Value = ContractId;
-            cmd.Parameters.Add("@ContractCode", SqlDbType.VarChar).Value = ContractCode;
-            cmd.Parameters.Add("@ContractName", SqlDbType.VarChar).Value = ContractName;
-            cmd.Parameters.Add("@UnitId", SqlDbType.VarChar).Value = UnitId;
-            cmd.Parameters.Add("@UnitCode", SqlDbType.VarChar).Value = UnitCode;
-            cmd.Parameters.Add("@UnitName", SqlDbType.VarChar).Value = UnitName;
-            cmd.Parameters.Add("@ProjectValue", SqlDbType.Decimal).Value = ProjectValue;
-            cmd.Parameters.Add("@ChangeValue", SqlDbType.Decimal).Value = ChangeValue;
-            cmd.Parameters.Add("@CompensationValue", SqlDbType.Decimal).Value = CompensationValue;
-            cmd.Parameters.Add("@JiaZhiFenBaoValue", SqlDbType.Decimal).Value = JiaZhiFenBaoValue;
-            cmd.Parameters.Add("@ThisMonthValue", SqlDbType.Decimal).Value = ThisMonthValue;
-            cmd.Parameters.Add("@ScheduleDescription", SqlDbType.VarChar).Value = ScheduleDescription;
-            cmd.Parameters.Add("@Memo", SqlDbType.VarChar).Value = Memo;
-            cmd.Parameters.Add("@BizDate", SqlDbType.VarChar).Value = BizDate.Date.ToString("yyyy-MM-dd");
-            cmd.Parameters.Add("@ReportPerson", SqlDbType.VarChar).Value = ReportPerson;
-            db.ExecuteNonQuery(cmd);
+            get { return _SubList; }
         }
 
-        protected override void DataPortal_Delete(string id)
+        protected override CorpBudgetBookFinishedListBiz FetchSubList()
         {
-            base.DataPortal_Delete(id);
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cmd = new SqlCommand("DELETE FROM JS_CorpMonthValueReportConfirm WHERE Id=@ID");
-            cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = id;
-            db.ExecuteNonQuery(cmd);
+            return CorpBudgetBookFinishedListBiz.GetByBillObject(this);
         }
     }
 }

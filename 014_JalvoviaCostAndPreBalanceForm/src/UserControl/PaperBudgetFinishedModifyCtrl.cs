@@ -268,7 +268,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             // told, and ProjectValue is kept equal to the list's ReportMoney.
             if ((((BizObject as YZContractMonthValueReportInstanceBiz).ActivityInfoList) as ITrackStatus).IsDirty)
             {
-                ((BizObject as IInstanceState).MarkSaved(false));
+                (BizObject as IInstanceState).MarkSaved(false);
                 OnBizDataChanged(BizObject, e);
 
                 (BizObject as YZContractMonthValueReportInstanceBiz).ProjectValue = (BizObject as YZContractMonthValueReportInstanceBiz).ActivityInfoList.ReportMoney;
