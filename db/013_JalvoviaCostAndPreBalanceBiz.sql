@@ -923,3 +923,56 @@ INSERT IGNORE INTO CB_TendOfferSummarizeTemplate (TemplateId, Code, Name, Wbs, P
   ('0001', '3.4', '总承包服务费', '3.4', '3'),
   ('0001', '4', '规费', '4', ''),
   ('0001', '5', '税金', '5', '');
+
+-- the statistics of project cost and balances (PrjCostAndBalanceStatQueryListBiz): each project under the department
+-- PrjId, with what it holds at the end (contracts, budgets, stock) and what happened in BeginDate..EndDate
+DROP PROCEDURE IF EXISTS ST_PrjCostAndBalanceStat;
+DELIMITER //
+CREATE PROCEDURE ST_PrjCostAndBalanceStat(IN PrjId VARCHAR(48), IN BeginDate DATE, IN EndDate DATE)
+BEGIN
+  SELECT s.*,
+    CASE WHEN s.PrjMoney > 0 THEN ROUND(s.ReportMoney / s.PrjMoney * 100, 2) END AS ReportRate,
+    CASE WHEN s.ReportMoney > 0 THEN ROUND(s.ConfirmMoney / s.ReportMoney * 100, 2) END AS ConfirmRate,
+    CASE WHEN s.ConfirmMoney > 0 THEN ROUND(s.ReceiveMoney / s.ConfirmMoney * 100, 2) END AS ReceiveRate
+  FROM (
+    SELECT p.dt_deptID AS PrjId, p.dt_deptCaption AS PrjName,
+      IFNULL((SELECT SUM(c.FA_PactMoney) FROM YWHT_YZPACT c WHERE c.FA_PrjID = p.dt_deptID), 0) AS ContractMoney,
+      IFNULL((SELECT SUM(b.Money) FROM CB_BudgetBook b WHERE b.PRJID = p.dt_deptID), 0) AS PrjMoney,
+      IFNULL((SELECT SUM(m.ThisMonthValue) FROM JS_JiaFangMonthBalanceConfirm m
+              WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0) AS ReportMoney,
+      IFNULL((SELECT SUM(m.JiaFangAffirmValue) FROM JS_JiaFangMonthBalanceConfirm m
+              WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0) AS ConfirmMoney,
+      IFNULL((SELECT SUM(r.MP_LowerMoney) FROM Pm2j3.T_P_PIM_MoneyIncomeM r
+              WHERE r.ProjectId = p.dt_deptID AND r.workflowend = 1 AND r.MP_EditDate >= BeginDate AND r.MP_EditDate < EndDate + INTERVAL 1 DAY), 0) AS ReceiveMoney,
+      IFNULL((SELECT SUM(f.CostMoney) FROM CB_CostFactFeeInput i JOIN CB_CostFactFeeInput_Sub f ON f.MID = i.ID
+              WHERE i.PRJID = p.dt_deptID AND i.MonthDate BETWEEN BeginDate AND EndDate), 0) AS FactCostMoney,
+      IFNULL((SELECT SUM(c.FA_PactMoney) FROM YWHT_FBPACT c WHERE c.FA_PrjID = p.dt_deptID), 0)
+        + IFNULL((SELECT SUM(c.FA_PactMoney) FROM YWHT_ZLPACT c WHERE c.FA_PrjID = p.dt_deptID AND c.FA_ZLType = 1), 0) AS FBContractMoney,
+      IFNULL((SELECT SUM(m.JiaFangShouldPayValue) FROM JS_FenbaoMonthBalanceConfirm m
+              WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0)
+        + IFNULL((SELECT SUM(IFNULL(m.JiafangProjectValue, 0) + IFNULL(m.JiafangChangeValue, 0) + IFNULL(m.JiafangCompensationValue, 0))
+              FROM JS_ZLMachineMonthBalanceConfirm m WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0) AS TotalFBPreBalanceMoney,
+      IFNULL((SELECT SUM(f.FinalBalanceMoney) FROM JS_FenbaoFinalBalanceConfirm f
+              WHERE f.PRJID = p.dt_deptID AND f.BizDate >= BeginDate AND f.BizDate < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL((SELECT SUM(f.FinalBalanceMoney) FROM JS_ZLContractFinalBalanceConfirm f JOIN YWHT_ZLPACT c ON c.FA_ID = f.ContractID AND c.FA_ZLType = 1
+              WHERE f.PRJID = p.dt_deptID AND f.BizDATE >= BeginDate AND f.BizDATE < EndDate + INTERVAL 1 DAY), 0) AS TotalFBFinalBalanceMoney,
+      IFNULL((SELECT SUM(d.OS_TotalPrice) FROM Mat_Out_Lingyong h JOIN Mat_Out_Lingyong_Sub d ON d.OS_LinkID = h.OS_ID
+              WHERE h.OS_PrjID = p.dt_deptID AND h.OS_Date >= BeginDate AND h.OS_Date < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL(z.ZCMoney, 0) AS TotalMatCostMoney,
+      IFNULL((SELECT SUM(b.BalanceMoney) FROM JS_MatBalanceAndPayConfirm b
+              WHERE b.PrjId = p.dt_deptID AND b.BizDate >= BeginDate AND b.BizDate < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL((SELECT SUM(d.OS_TotalPrice) FROM Mat_Out_JGJMaterial h JOIN Mat_Out_JGJMaterial_Sub d ON d.OS_LinkID = h.OS_ID
+              WHERE h.OS_PrjID = p.dt_deptID AND h.OS_Date >= BeginDate AND h.OS_Date < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL(z.ZCMoney, 0) AS TotalMatBalanceMoney,
+      IFNULL((SELECT SUM(r.OS_Amount * r.OS_Price) FROM Mat_RemainStore r WHERE r.OS_PrjID = p.dt_deptID), 0) AS TotalMatStorageMoney
+    FROM usys_dept d
+    JOIN usys_dept p ON p.dt_wbs LIKE CONCAT(d.dt_wbs, '%') AND p.dt_deptFlag = 4
+    -- the month balances of turnover material leases (周转材料, FA_ZLType 0)
+    LEFT JOIN (SELECT m.PRJID, SUM(m.JiaFangShouldPayValue) AS ZCMoney FROM JS_ZLContractMonthBalanceConfirm m
+               JOIN YWHT_ZLPACT c ON c.FA_ID = m.ContractId AND c.FA_ZLType = 0
+               WHERE m.MonthDate BETWEEN BeginDate AND EndDate GROUP BY m.PRJID) z ON z.PRJID = p.dt_deptID
+    WHERE d.dt_deptID = PrjId
+  ) s
+  ORDER BY s.PrjName;
+END //
+DELIMITER ;

@@ -194,4 +194,5 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F03014201', '监理产值月报(措施按清单)', '03014', '03014201', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceFormEx'),
   ('F03014202', '监理产值月报(按预算)', '03014', '03014202', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceFormEx2'),
   ('F03014203', '投标报价汇总', '03014', '03014203', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceForm'),
-  ('F03014204', '投标报价汇总(一级)', '03014', '03014204', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceExForm');
+  ('F03014204', '投标报价汇总(一级)', '03014', '03014204', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceExForm'),
+  ('F03014205', '项目成本与结算统计', '03014', '03014205', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.PrjCostAndBalanceStatListForm', NULL);

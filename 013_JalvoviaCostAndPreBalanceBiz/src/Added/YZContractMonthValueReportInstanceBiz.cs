@@ -8,16 +8,20 @@ namespace Jalvovia.CostAndPreBalanceBiz
     public class YZContractMonthValueReportInstanceBiz : CustomYZContractMonthValueReportInstanceBiz<YZContractMonthValueReportInstanceBiz, PaperActivityCostFinishedListBiz>
     {
         /// <summary>
-        /// 工作包结算明细(LoadSubList 读取)
+        /// 工作包结算明细，选定项目后读取
         /// </summary>
         public PaperActivityCostFinishedListBiz ActivityInfoList
         {
-            get { return _SubList; }
+            get
+            {
+                LoadSubList();
+                return _SubList;
+            }
         }
 
         protected override PaperActivityCostFinishedListBiz FetchSubList()
         {
-            return PaperActivityCostFinishedListBiz.GetByBillObject(this);
+            return string.IsNullOrEmpty(PrjId) ? null : PaperActivityCostFinishedListBiz.GetByBillObject(this);
         }
     }
 }

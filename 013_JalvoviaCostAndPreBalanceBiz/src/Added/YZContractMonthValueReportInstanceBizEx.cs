@@ -8,16 +8,20 @@ namespace Jalvovia.CostAndPreBalanceBiz
     public class YZContractMonthValueReportInstanceBizEx : CustomYZContractMonthValueReportInstanceBiz<YZContractMonthValueReportInstanceBizEx, CorpBudgetBookFinishedListBiz>
     {
         /// <summary>
-        /// 预算结算明细(LoadSubList 读取)
+        /// 预算结算明细，选定合同后读取
         /// </summary>
         public CorpBudgetBookFinishedListBiz BudgetBookFinishedList
         {
-            get { return _SubList; }
+            get
+            {
+                LoadSubList();
+                return _SubList;
+            }
         }
 
         protected override CorpBudgetBookFinishedListBiz FetchSubList()
         {
-            return CorpBudgetBookFinishedListBiz.GetByBillObject(this);
+            return string.IsNullOrEmpty(ContractId) ? null : CorpBudgetBookFinishedListBiz.GetByBillObject(this);
         }
     }
 }

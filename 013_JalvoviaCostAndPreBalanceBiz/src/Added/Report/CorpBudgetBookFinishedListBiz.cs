@@ -40,6 +40,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             return list;
         }
 
+        /// <summary>
+        /// 合同的预算树(没有 Wbs 的行是预算所占的签证，不是预算节点)
+        /// </summary>
         private void DataPortal_Fetch(Criteria2ID criteria)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
@@ -48,7 +51,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 + " (SELECT SUM(f.ConfirmTotalPrice) FROM CB_PaperProjectTotalFeeFinishedList f WHERE f.MID=a.Id AND f.InstanceId<>@InstanceId) AS FinishedMoney, "
                 + " (SELECT SUM(f.ReportTotalPrice) FROM CB_PaperProjectTotalFeeFinishedList f WHERE f.MID=a.Id AND f.InstanceId=@InstanceId) AS ReportMoney, "
                 + " (SELECT SUM(f.ConfirmTotalPrice) FROM CB_PaperProjectTotalFeeFinishedList f WHERE f.MID=a.Id AND f.InstanceId=@InstanceId) AS ConfirmMoney "
-                + " FROM CB_BudgetBook a WHERE a.ContractId=@ContractId ORDER BY a.Wbs");
+                + " FROM CB_BudgetBook a WHERE a.ContractId=@ContractId AND a.Wbs<>'' ORDER BY a.Wbs");
             cmd.Parameters.Add("@ContractId", SqlDbType.VarChar).Value = criteria.Id1;
             cmd.Parameters.Add("@InstanceId", SqlDbType.VarChar).Value = criteria.Id2;
             RaiseListChangedEvents = false;

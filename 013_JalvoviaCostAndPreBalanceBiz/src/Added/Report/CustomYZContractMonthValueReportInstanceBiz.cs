@@ -19,7 +19,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         protected L _SubList;
 
         /// <summary>
-        /// 读结算明细，派生类重写
+        /// 读结算明细，派生类重写；所需的项目或合同未定时为空
         /// </summary>
         protected virtual L FetchSubList()
         {
@@ -30,14 +30,14 @@ namespace Jalvovia.CostAndPreBalanceBiz
         bool _SubListLoaded = false;
 
         /// <summary>
-        /// 结算明细只在选定合同后加载一次
+        /// 结算明细只加载一次
         /// </summary>
         public void LoadSubList()
         {
-            if (!this.SubListLoaded && !string.IsNullOrEmpty(this.ContractId))
+            if (!this.SubListLoaded)
             {
                 _SubList = FetchSubList();
-                this._SubListLoaded = true;
+                this._SubListLoaded = _SubList != null;
             }
         }
 
