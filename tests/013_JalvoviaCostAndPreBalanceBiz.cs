@@ -197,5 +197,47 @@ namespace Jalvovia.Tests
             Assert.Contains("合同编码", e.Message);
             Assert.False(InstanceExistsCommand.Exists(bill.Id));
         }
+
+        // reports and analyses
+        [Fact]
+        public void CompanyValueReportSettlesTheContractBudgetsAndTheNextReportCountsThemFinished()
+        {
+            string contractId = Guid.NewGuid().ToString();
+            string budgetId = "", march = "", april = "";
+            try
+            {
+                budgetId = CommitBudget(contractId).Id;
+                // a certificate taken up by the budget: a row of the contract without Wbs, not a budget node
+                Exec("INSERT INTO CB_BudgetBook (ID, PRJID, Name, ContractId) VALUES (@p0, 'D0101', '签证', @p1)", Guid.NewGuid().ToString(), contractId);
+
+                YZContractMonthValueReportInstanceBizEx bill = BaseInstanceBiz<YZContractMonthValueReportInstanceBizEx>.New();
+                march = bill.Id;
+                bill.PrjId = "D0101"; bill.PrjName = "示例项目"; bill.FunId = "TEST-013-VALUE";
+                Assert.Null(bill.BudgetBookFinishedList);
+                Assert.False(bill.SubListLoaded);
+                bill.ContractId = contractId; bill.ContractCode = "C-1"; bill.BizYear = 2024; bill.BizMonth = 3;
+                CorpBudgetBookFinishedInfo book = bill.BudgetBookFinishedList.Single();
+                Assert.Equal(125, book.ContractMoney);
+                book.LoadData();
+                book.ProjectTotalFeeList[0].ReportTotalPrice = 60;
+                Assert.Equal(60, bill.BudgetBookFinishedList.ReportMoney);
+                bill.Commit();
+
+                YZContractMonthValueReportInstanceBizEx next = BaseInstanceBiz<YZContractMonthValueReportInstanceBizEx>.New();
+                april = next.Id;
+                next.PrjId = "D0101"; next.ContractId = contractId;
+                Assert.Equal(60, next.BudgetBookFinishedList.Single().TotalFinishedMoney);
+
+                YZContractMonthValueReportInstanceBizEx.Delete(march);
+                next.SubListLoaded = false;
+                Assert.Equal(0, next.BudgetBookFinishedList.Single().TotalFinishedMoney);
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_PaperProjectTotalFeeFinishedList WHERE MID IN (SELECT Id FROM CB_BudgetBook WHERE ContractId=@p0)", contractId);
+                Exec("DELETE FROM JS_CorpMonthValueReportConfirm WHERE ContractId=@p0", contractId);
+                Clean(contractId, budgetId, march, april);
+            }
+        }
     }
 }

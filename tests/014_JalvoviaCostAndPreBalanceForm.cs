@@ -58,4 +58,124 @@ namespace Jalvovia.Tests
             Assert.Equal(321.5m, found.CostInputList.Single(s => s.CostID == leaf.CostID).CostMoney);
         }
     }
+
+    // reports and analyses
+    public class ReportsAndAnalysesFormTests
+    {
+        private static void Exec(string sql, params object[] values)
+        {
+            Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sql, values.Select((v, i) => "p" + i).ToArray(), values);
+        }
+
+        private static Form Host(Control ctrl)
+        {
+            Form form = new Form();
+            ctrl.Dock = DockStyle.Fill;
+            form.Controls.Add(ctrl);
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void ValueReportSettledByWorkPackageIsCommittedAndFoundByItsContract()
+        {
+            string prj = "T14P-" + Guid.NewGuid().ToString("N").Substring(0, 8), activity = Guid.NewGuid().ToString(), contract = Guid.NewGuid().ToString();
+            YZContractMonthValueReportInstanceBiz bill = BaseInstanceBiz<YZContractMonthValueReportInstanceBiz>.New();
+            try
+            {
+                Exec("INSERT INTO Xm_ActivityClass (AC_ID, AC_PrjID, AC_Code, AC_Name, AC_WBS, AC_PWBS) VALUES (@p0, @p1, '01', '基础', '01', '')", activity, prj);
+                Exec("INSERT INTO CB_PaperProjectTotalFeeList (ID, MID, PRJID, Code, Name, TotalPrice) VALUES (@p0, @p1, @p2, '1', '分部分项', 1000)", Guid.NewGuid().ToString(), activity, prj);
+                bill.PrjId = prj; bill.ContractId = contract; bill.ContractCode = "C-14"; bill.BizYear = 2024; bill.BizMonth = 3;
+                YZContractMonthValueReportMainCtrl ctrl = new YZContractMonthValueReportMainCtrl();
+                using (Host(ctrl))
+                {
+                    ctrl.BizObject = bill;
+                    ctrl.Rebind();
+                    PaperActivityCostFinishedInfo package = bill.ActivityInfoList.Single();
+                    Assert.Equal(1000, package.ContractMoney);
+                    package.LoadData();
+                    package.ProjectTotalFeeList.Single().ReportTotalPrice = 300;
+                    Assert.Equal(300, bill.ProjectValue);
+                }
+                bill = bill.Commit();
+
+                Jalvovia.CostAndPreBalanceBiz.Query.YZContractValueReportQueryListBiz query = BaseInstanceBiz<Jalvovia.CostAndPreBalanceBiz.Query.YZContractValueReportQueryListBiz>.New();
+                query.ContractId = contract;
+                query.Execute();
+                Assert.Equal(300, query.ResultList.Single(r => r.Id == bill.Id).ProjectValue);
+                Assert.Equal(300, YZContractMonthValueReportInstanceBiz.Get(bill.Id).ActivityInfoList.Single().ReportMoney);
+            }
+            finally
+            {
+                YZContractMonthValueReportInstanceBiz.Delete(bill.Id);
+                Exec("DELETE FROM CB_PaperProjectTotalFeeList WHERE MID=@p0", activity);
+                Exec("DELETE FROM Xm_ActivityClass WHERE AC_ID=@p0", activity);
+            }
+        }
+
+        [Fact]
+        public void TenderOfferSummaryFromTheTemplateShowsItsTopLevelAndKeepsTheAmounts()
+        {
+            TendOfferSummarizeInstanceBiz bill = BaseInstanceBiz<TendOfferSummarizeInstanceBiz>.New();
+            bill.PrjId = "D0101";
+            TendOfferSummarizeExCtrl ctrl = new TendOfferSummarizeExCtrl();
+            using (Host(ctrl))
+            {
+                ctrl.BizObject = bill;
+                ctrl.Rebind();
+                bill.SubList = TendOfferSummarizeInfoListBiz.Get("0001");
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" }, ctrl.treeList1.Nodes.Select(n => n.GetValue("Code")));
+                Assert.True(ctrl.treeList1.Nodes.All(n => n.Visible));
+                Assert.Contains(ctrl.treeList1.Nodes, n => n.Nodes.Count > 0);
+                Assert.True(ctrl.treeList1.Nodes.SelectMany(n => n.Nodes).All(n => !n.Visible));
+            }
+            bill.SubList.Single(i => i.Code == "2.1").Money = 8000m;
+            try
+            {
+                bill = bill.Save();
+                Assert.Equal(8000m, TendOfferSummarizeInstanceBiz.Get(bill.Id).SubList.Single(i => i.Code == "2.1").Money);
+            }
+            finally
+            {
+                TendOfferSummarizeInstanceBiz.Delete(bill.Id);
+            }
+        }
+
+        [Fact]
+        public void CostAndBalanceStatisticsSumEachProjectOverThePeriod()
+        {
+            string prj = "T14D-" + Guid.NewGuid().ToString("N").Substring(0, 8), pact = Guid.NewGuid().ToString();
+            try
+            {
+                Exec("INSERT INTO usys_dept (dt_deptID, dt_deptCaption, Dt_DeptCode, dt_wbs, dt_Pwbs, dt_deptFlag) VALUES (@p0, '统计项目', @p0, @p0, '', 4)", prj);
+                Exec("INSERT INTO YWHT_YZPACT (FA_ID, FA_PrjID, FA_PactName, FA_PactMoney) VALUES (@p0, @p1, '统计合同', 5000)", pact, prj);
+                Exec("INSERT INTO CB_BudgetBook (ID, PRJID, Name, Wbs, Money, ContractId) VALUES (@p0, @p1, '预算', '01', 4000, @p0)", pact, prj);
+                foreach (int month in new[] { 2, 3, 4 })
+                    Exec("INSERT INTO JS_JiaFangMonthBalanceConfirm (Id, ContractId, PRJID, BizYear, BizMonth, ThisMonthValue, JiaFangAffirmValue) VALUES (@p0, @p1, @p2, 2024, @p3, 1000, 800)",
+                        Guid.NewGuid().ToString(), pact, prj, month);
+                Jalvovia.CostAndPreBalanceBiz.Query.PrjCostAndBalanceStatQueryListBiz stat = new Jalvovia.CostAndPreBalanceBiz.Query.PrjCostAndBalanceStatQueryListBiz();
+                stat.PrjId = prj;
+                stat.Period.PeriodStyle = PeriodStyle.spSelfDefine;
+                stat.Period.BeginDate = new DateTime(2024, 3, 1);
+                stat.Period.EndDate = new DateTime(2024, 4, 30);
+                Jalvovia.CostAndPreBalanceForm.QueryControl.PrjCostAndBalanceStatListCtrl ctrl = new Jalvovia.CostAndPreBalanceForm.QueryControl.PrjCostAndBalanceStatListCtrl(stat);
+                Assert.True(stat.Execute());
+                ctrl.Rebind();
+                System.Data.DataRow row = stat.ResultList.Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(5000m, Convert.ToDecimal(row["ContractMoney"]));
+                Assert.Equal(2000m, Convert.ToDecimal(row["ReportMoney"]));
+                Assert.Equal(1600m, Convert.ToDecimal(row["ConfirmMoney"]));
+                Assert.Equal(50m, Convert.ToDecimal(row["ReportRate"]));
+                Assert.Equal(80m, Convert.ToDecimal(row["ConfirmRate"]));
+                Assert.Equal(0m, Convert.ToDecimal(row["ReceiveRate"]));
+            }
+            finally
+            {
+                Exec("DELETE FROM JS_JiaFangMonthBalanceConfirm WHERE ContractId=@p0", pact);
+                Exec("DELETE FROM CB_BudgetBook WHERE ID=@p0", pact);
+                Exec("DELETE FROM YWHT_YZPACT WHERE FA_ID=@p0", pact);
+                Exec("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
+            }
+        }
+    }
 }
