@@ -976,3 +976,21 @@ BEGIN
   ORDER BY s.PrjName;
 END //
 DELIMITER ;
+
+-- the owner contracts of a project with their budget, actual cost and month balances (Cost4BudgetQueryListBizEx);
+-- drawing budgets belong to work packages, not contracts, so their columns are not given
+DROP PROCEDURE IF EXISTS ST_Cost4BudgetQueryList;
+DELIMITER //
+CREATE PROCEDURE ST_Cost4BudgetQueryList(IN PrjId VARCHAR(48))
+BEGIN
+  SELECT c.FA_ID AS ContractId, c.FA_PactNo AS ContractCode, c.FA_PactName AS ContractName, c.FA_PrjID AS PrjId, p.dt_deptCaption AS PrjName,
+    (SELECT SUM(b.Money) FROM CB_BudgetBook b WHERE b.ContractId = c.FA_ID) AS ContractMoney,
+    (SELECT SUM(b.Money1) FROM CB_BudgetBook b WHERE b.ContractId = c.FA_ID) AS SubjectMoney,
+    (SELECT SUM(s.CostMoney) FROM CB_CostFactFeeInput i JOIN CB_CostFactFeeInput_Sub s ON s.MID = i.ID WHERE i.ContractID = c.FA_ID) AS FactMoney,
+    (SELECT SUM(m.ThisMonthValue) FROM JS_JiaFangMonthBalanceConfirm m WHERE m.ContractId = c.FA_ID) AS ReportSumTotalPrice,
+    (SELECT SUM(m.JiaFangShouldPayValue) FROM JS_JiaFangMonthBalanceConfirm m WHERE m.ContractId = c.FA_ID) AS ConfirmSumTotalPrice
+  FROM YWHT_YZPACT c LEFT JOIN usys_dept p ON p.dt_deptID = c.FA_PrjID
+  WHERE c.FA_PrjID = PrjId
+  ORDER BY c.FA_PactNo;
+END //
+DELIMITER ;

@@ -239,5 +239,32 @@ namespace Jalvovia.Tests
                 Clean(contractId, budgetId, march, april);
             }
         }
+
+        [Fact]
+        public void BudgetAnalysisListsEachOwnerContractWithItsBudgetCostAndBalances()
+        {
+            string contractId = Guid.NewGuid().ToString(), input = Guid.NewGuid().ToString();
+            string budgetId = "";
+            try
+            {
+                budgetId = CommitBudget(contractId).Id;
+                Exec("INSERT INTO YWHT_YZPACT (FA_ID, FA_PrjID, FA_PactNo, FA_PactName) VALUES (@p0, 'D0101', 'C-A', '分析合同')", contractId);
+                Exec("INSERT INTO CB_CostFactFeeInput (ID, PRJID, ContractID, BizYear, BizMonth) VALUES (@p0, 'D0101', @p1, 2024, 1)", input, contractId);
+                Exec("INSERT INTO CB_CostFactFeeInput_Sub (ID, MID, CostName, CostMoney) VALUES (@p0, @p1, '人工费', 40)", Guid.NewGuid().ToString(), input);
+                Exec("INSERT INTO JS_JiaFangMonthBalanceConfirm (Id, ContractId, PRJID, BizYear, BizMonth, ThisMonthValue, JiaFangShouldPayValue) VALUES (@p0, @p1, 'D0101', 2024, 1, 90, 70)",
+                    Guid.NewGuid().ToString(), contractId);
+
+                Jalvovia.CostAndPreBalanceBiz.Analysis.Cost4BudgetQueryItemEx item = Jalvovia.CostAndPreBalanceBiz.Analysis.Cost4BudgetQueryListBizEx.GetByPrjId("D0101").Single(i => i.ContractId == contractId);
+                Assert.Equal(new[] { 125d, 100d, 40d, 90d, 70d }, new[] { item.ContractMoney, item.SubjectMoney, item.FactMoney, item.ReportSumTotalPrice, item.ConfirmSumTotalPrice });
+                Assert.Equal(40m, Convert.ToDecimal(Jalvovia.LeaderAnalysisBiz.CostFactFeeAnalysisQueryBiz.GetByContractId(contractId).MasterDataset.Tables[0].Rows[0]["FactMoney"]));
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_CostFactFeeInput_Sub WHERE MID=@p0", input);
+                Exec("DELETE FROM CB_CostFactFeeInput WHERE ID=@p0", input);
+                Exec("DELETE FROM YWHT_YZPACT WHERE FA_ID=@p0", contractId);
+                Clean(contractId, budgetId);
+            }
+        }
     }
 }

@@ -19,8 +19,8 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
     public class Cost4BudgetMainCtrl : BaseLeaderAnalysisControl
     {
         /// <summary>
-        /// Ctrl is declared as the base type but always holds a Cost4BudgetQuerCtrl, which is why
-        /// it is cast throughout.
+        /// Ctrl is declared as the base type: a Cost4BudgetQuerCtrl here, a PrjCost4BudgetQuerCtrl in
+        /// PrjCost4BudgetMainCtrl.
         /// </summary>
         protected BaseQueryListCtrlEx Ctrl;
         protected CostProfitRateChartCtrl ChartCtrl;
@@ -93,9 +93,9 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
         /// </summary>
         protected void OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            ChartCtrl.BizObject = (Ctrl as Cost4BudgetQuerCtrl).BizObject;
+            ChartCtrl.BizObject = Ctrl.BizObject;
             ChartCtrl.Rebind();
-            ChartCtrl2.BizObject = (Ctrl as Cost4BudgetQuerCtrl).BizObject;
+            ChartCtrl2.BizObject = Ctrl.BizObject;
             ChartCtrl2.Rebind();
         }
         protected void Panel2_Resize(object sender, EventArgs e)
@@ -119,11 +119,11 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
         /// </summary>
         public override void Rebind()
         {
-            (Ctrl as Cost4BudgetQuerCtrl).BizObject = BizObject;
+            Ctrl.BizObject = BizObject;
             Ctrl.Rebind();
-            ChartCtrl.BizObject = (Ctrl as Cost4BudgetQuerCtrl).BizObject;
+            ChartCtrl.BizObject = Ctrl.BizObject;
             ChartCtrl.Rebind();
-            ChartCtrl2.BizObject = (Ctrl as Cost4BudgetQuerCtrl).BizObject;
+            ChartCtrl2.BizObject = Ctrl.BizObject;
             ChartCtrl2.Rebind();
         }
        

@@ -11,6 +11,7 @@ using Jalvovia.Core;
 using DevExpress.XtraPivotGrid;
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.BaseForm;
+using Jalvovia.LeaderAnalysisBiz;
 
 
 namespace Jalvovia.CostAndPreBalanceForm.QueryControl
@@ -147,9 +148,9 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                             ctrl.InitForm(typeof(YZContractMonthBalanceInstanceBiz));
                             YZContractBalanceQueryListBiz Bize = BaseInstanceBiz<YZContractBalanceQueryListBiz>.New();
                             Bize.ContractId = ContractId;
-                            // The fixed virtual-report period together with CanSelectMonth = false
+                            // The fixed period up to this month together with CanSelectMonth = false
                             // keeps the report on one period the user cannot change.
-                            Bize.Period.PeriodStyle = PeriodStyle.虚拟报表1;
+                            Bize.Period.PeriodStyle = PeriodStyle.spToMonth;
                             // If Execute fails, BizObject stays unset and the window opens without
                             // data.
                             if (Bize.Execute())
