@@ -998,3 +998,96 @@ CREATE TABLE IF NOT EXISTS JS_FenbaoMonthBalanceCostItem (
   Memo VARCHAR(2000) NULL,
   PRIMARY KEY (MID, CostId)
 );
+
+-- value reports, tender offers, analyses (h3)
+-- the templates of a tender offer summary (TendOfferSummarizeInfoListBiz.Get): 0001 is the unit project's summary
+CREATE TABLE IF NOT EXISTS CB_TendOfferSummarizeTemplate (
+  TemplateId VARCHAR(48) NOT NULL,
+  Code VARCHAR(50) NULL,
+  Name VARCHAR(200) NULL,
+  Wbs VARCHAR(100) NOT NULL,
+  Pwbs VARCHAR(100) NOT NULL DEFAULT '',
+  PRIMARY KEY (TemplateId, Wbs)
+);
+INSERT IGNORE INTO CB_TendOfferSummarizeTemplate (TemplateId, Code, Name, Wbs, Pwbs) VALUES
+  ('0001', '1', '分部分项工程', '1', ''),
+  ('0001', '2', '措施项目', '2', ''),
+  ('0001', '2.1', '安全文明施工费', '2.1', '2'),
+  ('0001', '3', '其他项目', '3', ''),
+  ('0001', '3.1', '暂列金额', '3.1', '3'),
+  ('0001', '3.2', '专业工程暂估价', '3.2', '3'),
+  ('0001', '3.3', '计日工', '3.3', '3'),
+  ('0001', '3.4', '总承包服务费', '3.4', '3'),
+  ('0001', '4', '规费', '4', ''),
+  ('0001', '5', '税金', '5', '');
+
+-- the statistics of project cost and balances (PrjCostAndBalanceStatQueryListBiz): each project under the department
+-- PrjId, with what it holds at the end (contracts, budgets, stock) and what happened in BeginDate..EndDate
+DROP PROCEDURE IF EXISTS ST_PrjCostAndBalanceStat;
+DELIMITER //
+CREATE PROCEDURE ST_PrjCostAndBalanceStat(IN PrjId VARCHAR(48), IN BeginDate DATE, IN EndDate DATE)
+BEGIN
+  SELECT s.*,
+    CASE WHEN s.PrjMoney > 0 THEN ROUND(s.ReportMoney / s.PrjMoney * 100, 2) END AS ReportRate,
+    CASE WHEN s.ReportMoney > 0 THEN ROUND(s.ConfirmMoney / s.ReportMoney * 100, 2) END AS ConfirmRate,
+    CASE WHEN s.ConfirmMoney > 0 THEN ROUND(s.ReceiveMoney / s.ConfirmMoney * 100, 2) END AS ReceiveRate
+  FROM (
+    SELECT p.dt_deptID AS PrjId, p.dt_deptCaption AS PrjName,
+      IFNULL((SELECT SUM(c.FA_PactMoney) FROM YWHT_YZPACT c WHERE c.FA_PrjID = p.dt_deptID), 0) AS ContractMoney,
+      IFNULL((SELECT SUM(b.Money) FROM CB_BudgetBook b WHERE b.PRJID = p.dt_deptID), 0) AS PrjMoney,
+      IFNULL((SELECT SUM(m.ThisMonthValue) FROM JS_JiaFangMonthBalanceConfirm m
+              WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0) AS ReportMoney,
+      IFNULL((SELECT SUM(m.JiaFangAffirmValue) FROM JS_JiaFangMonthBalanceConfirm m
+              WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0) AS ConfirmMoney,
+      IFNULL((SELECT SUM(r.MP_LowerMoney) FROM Pm2j3.T_P_PIM_MoneyIncomeM r
+              WHERE r.ProjectId = p.dt_deptID AND r.workflowend = 1 AND r.MP_EditDate >= BeginDate AND r.MP_EditDate < EndDate + INTERVAL 1 DAY), 0) AS ReceiveMoney,
+      IFNULL((SELECT SUM(f.CostMoney) FROM CB_CostFactFeeInput i JOIN CB_CostFactFeeInput_Sub f ON f.MID = i.ID
+              WHERE i.PRJID = p.dt_deptID AND i.MonthDate BETWEEN BeginDate AND EndDate), 0) AS FactCostMoney,
+      IFNULL((SELECT SUM(c.FA_PactMoney) FROM YWHT_FBPACT c WHERE c.FA_PrjID = p.dt_deptID), 0)
+        + IFNULL((SELECT SUM(c.FA_PactMoney) FROM YWHT_ZLPACT c WHERE c.FA_PrjID = p.dt_deptID AND c.FA_ZLType = 1), 0) AS FBContractMoney,
+      IFNULL((SELECT SUM(m.JiaFangShouldPayValue) FROM JS_FenbaoMonthBalanceConfirm m
+              WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0)
+        + IFNULL((SELECT SUM(IFNULL(m.JiafangProjectValue, 0) + IFNULL(m.JiafangChangeValue, 0) + IFNULL(m.JiafangCompensationValue, 0))
+              FROM JS_ZLMachineMonthBalanceConfirm m WHERE m.PRJID = p.dt_deptID AND m.MonthDate BETWEEN BeginDate AND EndDate), 0) AS TotalFBPreBalanceMoney,
+      IFNULL((SELECT SUM(f.FinalBalanceMoney) FROM JS_FenbaoFinalBalanceConfirm f
+              WHERE f.PRJID = p.dt_deptID AND f.BizDate >= BeginDate AND f.BizDate < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL((SELECT SUM(f.FinalBalanceMoney) FROM JS_ZLContractFinalBalanceConfirm f JOIN YWHT_ZLPACT c ON c.FA_ID = f.ContractID AND c.FA_ZLType = 1
+              WHERE f.PRJID = p.dt_deptID AND f.BizDATE >= BeginDate AND f.BizDATE < EndDate + INTERVAL 1 DAY), 0) AS TotalFBFinalBalanceMoney,
+      IFNULL((SELECT SUM(d.OS_TotalPrice) FROM Mat_Out_Lingyong h JOIN Mat_Out_Lingyong_Sub d ON d.OS_LinkID = h.OS_ID
+              WHERE h.OS_PrjID = p.dt_deptID AND h.OS_Date >= BeginDate AND h.OS_Date < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL(z.ZCMoney, 0) AS TotalMatCostMoney,
+      IFNULL((SELECT SUM(b.BalanceMoney) FROM JS_MatBalanceAndPayConfirm b
+              WHERE b.PrjId = p.dt_deptID AND b.BizDate >= BeginDate AND b.BizDate < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL((SELECT SUM(d.OS_TotalPrice) FROM Mat_Out_JGJMaterial h JOIN Mat_Out_JGJMaterial_Sub d ON d.OS_LinkID = h.OS_ID
+              WHERE h.OS_PrjID = p.dt_deptID AND h.OS_Date >= BeginDate AND h.OS_Date < EndDate + INTERVAL 1 DAY), 0)
+        + IFNULL(z.ZCMoney, 0) AS TotalMatBalanceMoney,
+      IFNULL((SELECT SUM(r.OS_Amount * r.OS_Price) FROM Mat_RemainStore r WHERE r.OS_PrjID = p.dt_deptID), 0) AS TotalMatStorageMoney
+    FROM usys_dept d
+    JOIN usys_dept p ON p.dt_wbs LIKE CONCAT(d.dt_wbs, '%') AND p.dt_deptFlag = 4
+    -- the month balances of turnover material leases (周转材料, FA_ZLType 0)
+    LEFT JOIN (SELECT m.PRJID, SUM(m.JiaFangShouldPayValue) AS ZCMoney FROM JS_ZLContractMonthBalanceConfirm m
+               JOIN YWHT_ZLPACT c ON c.FA_ID = m.ContractId AND c.FA_ZLType = 0
+               WHERE m.MonthDate BETWEEN BeginDate AND EndDate GROUP BY m.PRJID) z ON z.PRJID = p.dt_deptID
+    WHERE d.dt_deptID = PrjId
+  ) s
+  ORDER BY s.PrjName;
+END //
+DELIMITER ;
+
+-- the owner contracts of a project with their budget, actual cost and month balances (Cost4BudgetQueryListBizEx);
+-- drawing budgets belong to work packages, not contracts, so their columns are not given
+DROP PROCEDURE IF EXISTS ST_Cost4BudgetQueryList;
+DELIMITER //
+CREATE PROCEDURE ST_Cost4BudgetQueryList(IN PrjId VARCHAR(48))
+BEGIN
+  SELECT c.FA_ID AS ContractId, c.FA_PactNo AS ContractCode, c.FA_PactName AS ContractName, c.FA_PrjID AS PrjId, p.dt_deptCaption AS PrjName,
+    (SELECT SUM(b.Money) FROM CB_BudgetBook b WHERE b.ContractId = c.FA_ID) AS ContractMoney,
+    (SELECT SUM(b.Money1) FROM CB_BudgetBook b WHERE b.ContractId = c.FA_ID) AS SubjectMoney,
+    (SELECT SUM(s.CostMoney) FROM CB_CostFactFeeInput i JOIN CB_CostFactFeeInput_Sub s ON s.MID = i.ID WHERE i.ContractID = c.FA_ID) AS FactMoney,
+    (SELECT SUM(m.ThisMonthValue) FROM JS_JiaFangMonthBalanceConfirm m WHERE m.ContractId = c.FA_ID) AS ReportSumTotalPrice,
+    (SELECT SUM(m.JiaFangShouldPayValue) FROM JS_JiaFangMonthBalanceConfirm m WHERE m.ContractId = c.FA_ID) AS ConfirmSumTotalPrice
+  FROM YWHT_YZPACT c LEFT JOIN usys_dept p ON p.dt_deptID = c.FA_PrjID
+  WHERE c.FA_PrjID = PrjId
+  ORDER BY c.FA_PactNo;
+END //
+DELIMITER ;

@@ -217,3 +217,13 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F03014112', '分包质保金查询', '03014', '03014112', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoFinalBalanceQueryFormEx', NULL),
   ('F03014113', '分包预算', '03014', '03014113', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractBudgetModifyForm_SELRANEX', NULL),
   ('F03014114', '二级分包预算', '03014', '03014114', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.FenbaoContractBudgetModifyForm_FENVOTOR', NULL);
+
+-- reports and analyses (h3)
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014200', '监理产值月报', '03014', '03014200', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceForm'),
+  ('F03014201', '监理产值月报(措施按清单)', '03014', '03014201', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceFormEx'),
+  ('F03014202', '监理产值月报(按预算)', '03014', '03014202', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.YZContractMonthValueReportInstanceFormEx2'),
+  ('F03014203', '投标报价汇总', '03014', '03014203', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceForm'),
+  ('F03014204', '投标报价汇总(一级)', '03014', '03014204', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceExForm'),
+  ('F03014205', '项目成本与结算统计', '03014', '03014205', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.PrjCostAndBalanceStatListForm', NULL);

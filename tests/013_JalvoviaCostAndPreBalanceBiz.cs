@@ -197,6 +197,75 @@ namespace Jalvovia.Tests
             Assert.Contains("合同编码", e.Message);
             Assert.False(InstanceExistsCommand.Exists(bill.Id));
         }
+
+        // reports and analyses
+        [Fact]
+        public void CompanyValueReportSettlesTheContractBudgetsAndTheNextReportCountsThemFinished()
+        {
+            string contractId = Guid.NewGuid().ToString();
+            string budgetId = "", march = "", april = "";
+            try
+            {
+                budgetId = CommitBudget(contractId).Id;
+                // a certificate taken up by the budget: a row of the contract without Wbs, not a budget node
+                Exec("INSERT INTO CB_BudgetBook (ID, PRJID, Name, ContractId) VALUES (@p0, 'D0101', '签证', @p1)", Guid.NewGuid().ToString(), contractId);
+
+                YZContractMonthValueReportInstanceBizEx bill = BaseInstanceBiz<YZContractMonthValueReportInstanceBizEx>.New();
+                march = bill.Id;
+                bill.PrjId = "D0101"; bill.PrjName = "示例项目"; bill.FunId = "TEST-013-VALUE";
+                Assert.Null(bill.BudgetBookFinishedList);
+                Assert.False(bill.SubListLoaded);
+                bill.ContractId = contractId; bill.ContractCode = "C-1"; bill.BizYear = 2024; bill.BizMonth = 3;
+                CorpBudgetBookFinishedInfo book = bill.BudgetBookFinishedList.Single();
+                Assert.Equal(125, book.ContractMoney);
+                book.LoadData();
+                book.ProjectTotalFeeList[0].ReportTotalPrice = 60;
+                Assert.Equal(60, bill.BudgetBookFinishedList.ReportMoney);
+                bill.Commit();
+
+                YZContractMonthValueReportInstanceBizEx next = BaseInstanceBiz<YZContractMonthValueReportInstanceBizEx>.New();
+                april = next.Id;
+                next.PrjId = "D0101"; next.ContractId = contractId;
+                Assert.Equal(60, next.BudgetBookFinishedList.Single().TotalFinishedMoney);
+
+                YZContractMonthValueReportInstanceBizEx.Delete(march);
+                next.SubListLoaded = false;
+                Assert.Equal(0, next.BudgetBookFinishedList.Single().TotalFinishedMoney);
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_PaperProjectTotalFeeFinishedList WHERE MID IN (SELECT Id FROM CB_BudgetBook WHERE ContractId=@p0)", contractId);
+                Exec("DELETE FROM JS_CorpMonthValueReportConfirm WHERE ContractId=@p0", contractId);
+                Clean(contractId, budgetId, march, april);
+            }
+        }
+
+        [Fact]
+        public void BudgetAnalysisListsEachOwnerContractWithItsBudgetCostAndBalances()
+        {
+            string contractId = Guid.NewGuid().ToString(), input = Guid.NewGuid().ToString();
+            string budgetId = "";
+            try
+            {
+                budgetId = CommitBudget(contractId).Id;
+                Exec("INSERT INTO YWHT_YZPACT (FA_ID, FA_PrjID, FA_PactNo, FA_PactName) VALUES (@p0, 'D0101', 'C-A', '分析合同')", contractId);
+                Exec("INSERT INTO CB_CostFactFeeInput (ID, PRJID, ContractID, BizYear, BizMonth) VALUES (@p0, 'D0101', @p1, 2024, 1)", input, contractId);
+                Exec("INSERT INTO CB_CostFactFeeInput_Sub (ID, MID, CostName, CostMoney) VALUES (@p0, @p1, '人工费', 40)", Guid.NewGuid().ToString(), input);
+                Exec("INSERT INTO JS_JiaFangMonthBalanceConfirm (Id, ContractId, PRJID, BizYear, BizMonth, ThisMonthValue, JiaFangShouldPayValue) VALUES (@p0, @p1, 'D0101', 2024, 1, 90, 70)",
+                    Guid.NewGuid().ToString(), contractId);
+
+                Jalvovia.CostAndPreBalanceBiz.Analysis.Cost4BudgetQueryItemEx item = Jalvovia.CostAndPreBalanceBiz.Analysis.Cost4BudgetQueryListBizEx.GetByPrjId("D0101").Single(i => i.ContractId == contractId);
+                Assert.Equal(new[] { 125d, 100d, 40d, 90d, 70d }, new[] { item.ContractMoney, item.SubjectMoney, item.FactMoney, item.ReportSumTotalPrice, item.ConfirmSumTotalPrice });
+                Assert.Equal(40m, Convert.ToDecimal(Jalvovia.LeaderAnalysisBiz.CostFactFeeAnalysisQueryBiz.GetByContractId(contractId).MasterDataset.Tables[0].Rows[0]["FactMoney"]));
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_CostFactFeeInput_Sub WHERE MID=@p0", input);
+                Exec("DELETE FROM CB_CostFactFeeInput WHERE ID=@p0", input);
+                Exec("DELETE FROM YWHT_YZPACT WHERE FA_ID=@p0", contractId);
+                Clean(contractId, budgetId);
+            }
+        }
             // budgets and plans
         [Fact]
         public void SecondBuildCostPlanOfTheSameMonthIsRefused()
