@@ -91,10 +91,6 @@ INSERT IGNORE INTO SY_EquipmentList (ID, PrjID, PrjName, MatID, MatCode, MatName
 -- the screens: ribbon page F05 机械, one group a job
 USE Platform;
 
--- some flow form class names here are longer than the 48 characters that 029 gives TransferId (032 widens it
--- the same way, but loads after this file)
-ALTER TABLE T_E_Sys_FunNode MODIFY COLUMN TransferId VARCHAR(200) NULL;
-
 INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType) VALUES
   ('F05024', '机械台账', '05', '05024', 2),
   ('F05124', '购置与租赁', '05', '05124', 2),

@@ -30,7 +30,7 @@ CREATE TABLE IF NOT EXISTS T_E_Sys_FunNode (
   IsNavMenu       INT          NULL DEFAULT 1,
   DllName         VARCHAR(200) NULL,
   ClassName       VARCHAR(200) NULL,
-  TransferId      VARCHAR(48)  NULL,
+  TransferId      VARCHAR(200) NULL,
   Icon            VARCHAR(200) NULL,
   HasFlow         TINYINT(1)   NULL DEFAULT 0,
   FlowId          VARCHAR(48)  NULL,

@@ -4,10 +4,6 @@
 -- opens the flow form that TransferId names; the other buttons open their screen directly.
 USE Platform;
 
--- the flow form class names here are longer than the 48 characters that 029 gives TransferId (a class name, as
--- PubUtil.CreateReflectIActionForm reads it): widen it
-ALTER TABLE T_E_Sys_FunNode MODIFY COLUMN TransferId VARCHAR(200) NULL;
-
 -- 项目管理 / 工程项目管理
 INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType) VALUES
   ('F06032', '工程项目管理', '06', '06032', 2);
