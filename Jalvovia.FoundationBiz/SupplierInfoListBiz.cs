@@ -1,11 +1,4 @@
 using System;
-using System.Data;
-using System.Data.Common;
-using Csla;
-using Csla.Data;
-using Jalvovia.Core;
-using Microsoft.Practices.EnterpriseLibrary.Data;
-using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.FoundationBiz
 {
@@ -13,42 +6,7 @@ namespace Jalvovia.FoundationBiz
     /// 工程的供货商列表
     /// </summary>
     [Serializable()]
-    public class SupplierInfoListBiz : BaseInfoListBiz<SupplierInfoListBiz, SupplierInfoBiz>
+    public class SupplierInfoListBiz : BaseSupplierInfoListBiz<SupplierInfoListBiz, SupplierInfoBiz>
     {
-        /// <summary>
-        /// 取工程的供货商
-        /// </summary>
-        public static SupplierInfoListBiz GetSupplierList(string prjId)
-        {
-            SupplierInfoListBiz list = DataPortal.Fetch<SupplierInfoListBiz>(new SingleCriteria<SupplierInfoListBiz, string>(prjId));
-            list.PrjId = prjId;
-            return list;
-        }
-
-        #region 数据访问
-        protected void DataPortal_Fetch(SingleCriteria<SupplierInfoListBiz, string> criteria)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT * FROM BINF_Prj_Supplier WHERE SI_PrjID = @SI_PrjID ORDER BY SI_Code");
-            db.AddInParameter(command, "SI_PrjID", DbType.String, criteria.Value);
-            RaiseListChangedEvents = false;
-            using (SafeDataReader r = new SafeDataReader(db.ExecuteReader(command)))
-            {
-                while (r.Read())
-                {
-                    SupplierInfoBiz item = new SupplierInfoBiz();
-                    item.Load(r);
-                    item.DoMarkAsOld();
-                    Add(item);
-                }
-            }
-            RaiseListChangedEvents = true;
-        }
-
-        protected override void DataPortal_Update()
-        {
-            Child_Update();
-        }
-        #endregion
     }
 }
