@@ -1,10 +1,5 @@
 using System;
-using System.Data;
-using System.Data.Common;
-using Csla;
 using Csla.Data;
-using Jalvovia.Core;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace Jalvovia.FoundationBiz
 {
@@ -12,50 +7,18 @@ namespace Jalvovia.FoundationBiz
     /// 分包商分页查询
     /// </summary>
     [Serializable()]
-    public class SubContractorPageQueryList : BaseSqlPageQueryList<SubContractorPageQueryList, AllSubContractorBiz>
+    public class SubContractorPageQueryList : BaseFoundationPageQueryList<SubContractorPageQueryList, AllSubContractorBiz>
     {
         public SubContractorPageQueryList()
+            : base("BINF_FenBao", "FB")
         {
-            TableName = " BINF_FenBao ";
-            TabFiles = " * ";
-            OrderStr = " ORDER BY FB_Code ";
         }
 
-        protected void DataPortal_Fetch(SubContractorPageQueryList biz)
+        protected override AllSubContractorBiz LoadItem(SafeDataReader reader)
         {
-            string whereStr = "";
-            if (!String.IsNullOrEmpty(biz.QueryStr))
-            {
-                string value = biz.QueryStr.Replace("'", "''");
-                whereStr += " and (FB_Name like '%{0}%' or FB_Code like '%{0}%' or FB_JM like '%{0}%')".Replace("{0}", value);
-            }
-            WhereStr = whereStr;
-            PageIndex = biz.PageIndex;
-            PageSize = biz.PageSize;
-            QueryStr = biz.QueryStr;
-
-            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand cmd = db.GetStoredProcCommand("ST_SqlPageQueryList");
-            db.AddInParameter(cmd, "@PageIndex", DbType.Int32, biz.PageIndex);
-            db.AddInParameter(cmd, "@PageSize", DbType.Int32, biz.PageSize);
-            db.AddInParameter(cmd, "@tbName", DbType.String, TableName);
-            db.AddInParameter(cmd, "@tbFields", DbType.String, TabFiles);
-            db.AddInParameter(cmd, "@strWhere", DbType.String, whereStr);
-            db.AddInParameter(cmd, "@StrOrder", DbType.String, OrderStr);
-            db.AddOutParameter(cmd, "@Total", DbType.Int32, 32);
-            RaiseListChangedEvents = false;
-            using (SafeDataReader reader = new SafeDataReader(db.ExecuteReader(cmd)))
-            {
-                while (reader.Read())
-                {
-                    AllSubContractorBiz item = new AllSubContractorBiz();
-                    item.Load(reader);
-                    item.DoMarkAsOld();
-                    Add(item);
-                }
-            }
-            RaiseListChangedEvents = true;
-            TotalCount = Convert.ToInt32(db.GetParameterValue(cmd, "@Total"));
+            AllSubContractorBiz item = new AllSubContractorBiz();
+            item.Load(reader);
+            return item;
         }
     }
 }
