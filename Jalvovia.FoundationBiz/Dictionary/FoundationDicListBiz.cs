@@ -1,11 +1,6 @@
 using System;
-using System.Data;
-using System.Data.Common;
 using Csla;
-using Csla.Data;
 using Jalvovia.Core;
-using Microsoft.Practices.EnterpriseLibrary.Data;
-using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.FoundationBiz.Dictionary
 {
@@ -36,21 +31,7 @@ namespace Jalvovia.FoundationBiz.Dictionary
         #region 数据访问
         protected void DataPortal_Fetch(SingleCriteria<FoundationDicListBiz, string> criteria)
         {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT * FROM DSYS_Data_DictInfo WHERE DI_DCID = @DI_DCID ORDER BY DI_WBS");
-            db.AddInParameter(command, "DI_DCID", DbType.String, criteria.Value);
-            RaiseListChangedEvents = false;
-            using (SafeDataReader r = new SafeDataReader(db.ExecuteReader(command)))
-            {
-                while (r.Read())
-                {
-                    FoundationDicBiz item = new FoundationDicBiz();
-                    item.Load(r);
-                    item.DoMarkAsOld();
-                    Add(item);
-                }
-            }
-            RaiseListChangedEvents = true;
+            FoundationDicBiz.FetchList(this, criteria.Value, false);
         }
 
         protected override void DataPortal_Update()
