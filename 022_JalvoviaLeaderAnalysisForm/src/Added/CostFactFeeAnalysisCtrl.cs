@@ -1,6 +1,3 @@
-using System;
-using System.Windows.Forms;
-using Jalvovia.BaseBizForm;
 using Jalvovia.LeaderAnalysisBiz;
 
 namespace Jalvovia.LeaderAnalysisForm
@@ -8,73 +5,33 @@ namespace Jalvovia.LeaderAnalysisForm
     /// <summary>
     /// 支出发生追溯（成本集中度分析）：各成本科目的实际成本饼图(CostFactFeeAnalysisQueryBiz 的 CostSubjectName、FactMoney)
     /// </summary>
-    public class CostFactFeeAnalysisCtrl : BaseLeaderAnalysisControl
+    public class CostFactFeeAnalysisCtrl : ChartAnalysisCtrl
     {
-        protected DevExpress.XtraCharts.ChartControl chartControl1;
-        private System.ComponentModel.IContainer components = null;
-
         public CostFactFeeAnalysisCtrl()
+            : base(nameof(CostFactFeeAnalysisCtrl), "支出发生追溯", PieSeries("实际成本"))
         {
-            InitializeComponent();
             this.BizObject = new CostFactFeeAnalysisQueryBiz();
         }
 
-        public override void Rebind()
-        {
-            chartControl1.DataSource = (BizObject as CostFactFeeAnalysisQueryBiz).MasterDataset.Tables[0];
-            chartControl1.Series[0].ArgumentDataMember = (BizObject as CostFactFeeAnalysisQueryBiz).MasterDataset.Tables[0].Columns["CostSubjectName"].Caption;
-            chartControl1.Series[0].ValueDataMembers.Clear();
-            chartControl1.Series[0].ValueDataMembers.AddRange(new string[] { (BizObject as CostFactFeeAnalysisQueryBiz).MasterDataset.Tables[0].Columns["FactMoney"].Caption });
-        }
-
-        private void chartControl1_DoubleClick(object sender, EventArgs e)
-        {
-            if (this.ParentForm.GetType() != typeof(FloatContainerForm))
-                FloatContainerForm.ShowForm(this);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
+        /// <summary>
+        /// 饼图系列：各点显示参数和百分比
+        /// </summary>
+        private static DevExpress.XtraCharts.Series PieSeries(string name)
         {
             DevExpress.XtraCharts.Series series1 = new DevExpress.XtraCharts.Series();
-            DevExpress.XtraCharts.PieSeriesView pieSeriesView1 = new DevExpress.XtraCharts.PieSeriesView();
             DevExpress.XtraCharts.PiePointOptions piePointOptions1 = new DevExpress.XtraCharts.PiePointOptions();
-            DevExpress.XtraCharts.ChartTitle chartTitle1 = new DevExpress.XtraCharts.ChartTitle();
-            this.chartControl1 = new DevExpress.XtraCharts.ChartControl();
-            ((System.ComponentModel.ISupportInitialize)(this.chartControl1)).BeginInit();
-            this.SuspendLayout();
-            this.chartControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chartControl1.Legend.AlignmentHorizontal = DevExpress.XtraCharts.LegendAlignmentHorizontal.Center;
-            this.chartControl1.Legend.AlignmentVertical = DevExpress.XtraCharts.LegendAlignmentVertical.BottomOutside;
-            this.chartControl1.Legend.Direction = DevExpress.XtraCharts.LegendDirection.LeftToRight;
-            this.chartControl1.Location = new System.Drawing.Point(0, 0);
-            this.chartControl1.Name = "chartControl1";
-            series1.Name = "实际成本";
-            series1.View = pieSeriesView1;
+            series1.Name = name;
+            series1.View = new DevExpress.XtraCharts.PieSeriesView();
             piePointOptions1.PointView = DevExpress.XtraCharts.PointView.ArgumentAndValues;
             piePointOptions1.ValueNumericOptions.Format = DevExpress.XtraCharts.NumericFormat.Percent;
             piePointOptions1.ValueNumericOptions.Precision = 0;
             series1.PointOptions = piePointOptions1;
-            this.chartControl1.SeriesSerializable = new DevExpress.XtraCharts.Series[] { series1 };
-            chartTitle1.Text = "支出发生追溯";
-            this.chartControl1.Titles.AddRange(new DevExpress.XtraCharts.ChartTitle[] { chartTitle1 });
-            this.chartControl1.Size = new System.Drawing.Size(536, 261);
-            this.chartControl1.TabIndex = 0;
-            this.chartControl1.DoubleClick += new System.EventHandler(this.chartControl1_DoubleClick);
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.Controls.Add(this.chartControl1);
-            this.Name = "CostFactFeeAnalysisCtrl";
-            this.Size = new System.Drawing.Size(536, 261);
-            ((System.ComponentModel.ISupportInitialize)(this.chartControl1)).EndInit();
-            this.ResumeLayout(false);
+            return series1;
+        }
+
+        public override void Rebind()
+        {
+            BindSeries((BizObject as CostFactFeeAnalysisQueryBiz).MasterDataset.Tables[0], "CostSubjectName", "FactMoney");
         }
     }
 }
