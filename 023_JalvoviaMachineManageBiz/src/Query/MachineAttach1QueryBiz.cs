@@ -1,7 +1,4 @@
 using System;
-using Csla;
-using Jalvovia.Core;
-using Jalvovia.Core.Interface;
 
 namespace Jalvovia.MachineManageBiz.Query
 {
@@ -9,72 +6,7 @@ namespace Jalvovia.MachineManageBiz.Query
     /// 一般附件：机械附件记录的一条附件明细
     /// </summary>
     [Serializable]
-    public class MachineAttach1QueryBiz : BusinessBase<MachineAttach1QueryBiz>
-    , IId
+    public class MachineAttach1QueryBiz : MachineAttachQueryBiz<MachineAttach1QueryBiz>
     {
-        private string id;
-        public string Id
-        {
-            get { return id; }
-            set
-            {
-                id = value;
-            }
-        }
-
-        private string name;
-        [PropertyBind("名称", 100, true)]
-        public string Name
-        {
-            get { return name; }
-            set
-            {
-                name = value;
-            }
-        }
-
-        private string type;
-        [PropertyBind("型号", 80, true)]
-        public string Type
-        {
-            get { return type; }
-            set
-            {
-                type = value;
-            }
-        }
-
-        private string unit;
-        [PropertyBind("单位", 60, true)]
-        public string Unit
-        {
-            get { return unit; }
-            set
-            {
-                unit = value;
-            }
-        }
-
-        private float amount;
-        [PropertyBind("数量", 60, true)]
-        public float Amount
-        {
-            get { return amount; }
-            set
-            {
-                amount = value;
-            }
-        }
-
-        private string memo;
-        [PropertyBind("备注", 150, true)]
-        public string Memo
-        {
-            get { return memo; }
-            set
-            {
-                memo = value;
-            }
-        }
     }
 }
