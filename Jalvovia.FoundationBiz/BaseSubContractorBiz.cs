@@ -10,15 +10,15 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 namespace Jalvovia.FoundationBiz
 {
     /// <summary>
-    /// 分包商的共同部分：公司的与工程的分包商只是表、所属单位列及工程分包商多出的来源列不同
+    /// 分包商的共同部分：公司的与工程的分包商只是表、所属单位列及工程分包商多出的来源列不同；保存时先存管理人员
     /// </summary>
     [Serializable()]
-    public abstract class BaseSubContractorBiz<T> : BaseInstanceBiz<T> where T : BaseSubContractorBiz<T>
+    public abstract class BaseSubContractorBiz<T> : TableInstanceBiz<T> where T : BaseSubContractorBiz<T>
     {
         /// <summary>
         /// 分包商表，默认为公司的分包商表
         /// </summary>
-        protected virtual string TableName
+        protected override string TableName
         {
             get { return "BINF_FenBao"; }
         }
@@ -31,21 +31,13 @@ namespace Jalvovia.FoundationBiz
             get { return "FB_OrgID"; }
         }
 
-        /// <summary>
-        /// 派生类多出的一列，没有时为 null
-        /// </summary>
-        protected virtual string ExtraColumn
+        protected override string[] Columns
         {
-            get { return null; }
-        }
-
-        private string Extra(string format)
-        {
-            return ExtraColumn == null ? "" : string.Format(format, ExtraColumn);
+            get { return new string[] { "FB_ID", "FB_Code", "FB_Memo", OrgColumn, "FB_Name", "FB_ShortName", "FB_JM", "FB_Type", "FB_HeGe", "FB_Represent", "FB_LinkMan", "FB_Tel", "FB_Fax", "FB_Email", "FB_Addr", "FB_Bank", "FB_Account", "FB_BssID", "FB_PatentNo", "FB_ZZ", "FB_Level", "FB_Level1", "FB_Level2", "FB_BuildArea", "FB_Men", "FB_Year", "FB_State", "FB_IsShare" }; }
         }
 
         /// <summary>
-        /// 读多出的列
+        /// 读派生类多出的列
         /// </summary>
         protected virtual void LoadExtra(SafeDataReader r)
         {
@@ -439,7 +431,7 @@ namespace Jalvovia.FoundationBiz
         }
 
         #region 数据访问
-        internal void Load(SafeDataReader r)
+        internal override void Load(SafeDataReader r)
         {
             Id = r.GetString("FB_ID");
             this.Code = r.GetString("FB_Code");
@@ -472,7 +464,7 @@ namespace Jalvovia.FoundationBiz
             LoadExtra(r);
         }
 
-        private void AddParameters(Database db, DbCommand command)
+        protected override void AddParameters(Database db, DbCommand command)
         {
             db.AddInParameter(command, "FB_ID", DbType.String, Id);
             db.AddInParameter(command, "FB_Code", DbType.String, Code);
@@ -505,87 +497,10 @@ namespace Jalvovia.FoundationBiz
             AddExtraParameters(db, command);
         }
 
-        protected void InsertRow()
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand insert = db.GetSqlStringCommand("INSERT INTO " + TableName + " (FB_ID, FB_Code, FB_Memo, " + OrgColumn + ", FB_Name, FB_ShortName, FB_JM, FB_Type, FB_HeGe, FB_Represent, FB_LinkMan, FB_Tel, FB_Fax, FB_Email, FB_Addr, FB_Bank, FB_Account, FB_BssID, FB_PatentNo, FB_ZZ, FB_Level, FB_Level1, FB_Level2, FB_BuildArea, FB_Men, FB_Year, FB_State, FB_IsShare" + Extra(", {0}") + ") VALUES (@FB_ID, @FB_Code, @FB_Memo, @" + OrgColumn + ", @FB_Name, @FB_ShortName, @FB_JM, @FB_Type, @FB_HeGe, @FB_Represent, @FB_LinkMan, @FB_Tel, @FB_Fax, @FB_Email, @FB_Addr, @FB_Bank, @FB_Account, @FB_BssID, @FB_PatentNo, @FB_ZZ, @FB_Level, @FB_Level1, @FB_Level2, @FB_BuildArea, @FB_Men, @FB_Year, @FB_State, @FB_IsShare" + Extra(", @{0}") + ")");
-            AddParameters(db, insert);
-            db.ExecuteNonQuery(insert);
-        }
-
-        protected void UpdateRow()
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand update = db.GetSqlStringCommand("UPDATE " + TableName + " SET FB_Code = @FB_Code, FB_Memo = @FB_Memo, " + OrgColumn + " = @" + OrgColumn + ", FB_Name = @FB_Name, FB_ShortName = @FB_ShortName, FB_JM = @FB_JM, FB_Type = @FB_Type, FB_HeGe = @FB_HeGe, FB_Represent = @FB_Represent, FB_LinkMan = @FB_LinkMan, FB_Tel = @FB_Tel, FB_Fax = @FB_Fax, FB_Email = @FB_Email, FB_Addr = @FB_Addr, FB_Bank = @FB_Bank, FB_Account = @FB_Account, FB_BssID = @FB_BssID, FB_PatentNo = @FB_PatentNo, FB_ZZ = @FB_ZZ, FB_Level = @FB_Level, FB_Level1 = @FB_Level1, FB_Level2 = @FB_Level2, FB_BuildArea = @FB_BuildArea, FB_Men = @FB_Men, FB_Year = @FB_Year, FB_State = @FB_State, FB_IsShare = @FB_IsShare" + Extra(", {0} = @{0}") + " WHERE FB_ID = @FB_ID");
-            AddParameters(db, update);
-            db.ExecuteNonQuery(update);
-        }
-
-        protected void DeleteRow(string id)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("DELETE FROM " + TableName + " WHERE FB_ID = @FB_ID");
-            db.AddInParameter(command, "FB_ID", DbType.String, id);
-            db.ExecuteNonQuery(command);
-        }
-
-        protected bool RowExists(string id)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT COUNT(*) FROM " + TableName + " WHERE FB_ID = @FB_ID");
-            db.AddInParameter(command, "FB_ID", DbType.String, id);
-            return Convert.ToInt32(db.ExecuteScalar(command)) > 0;
-        }
-
-        protected void DataPortal_Fetch(SingleCriteria<T, string> criteria)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT * FROM " + TableName + " WHERE FB_ID = @FB_ID");
-            db.AddInParameter(command, "FB_ID", DbType.String, criteria.Value);
-            using (SafeDataReader r = new SafeDataReader(db.ExecuteReader(command)))
-            {
-                if (!r.Read())
-                    throw new DataException("[" + TableName + "]" + criteria.Value + " 不存在");
-                Load(r);
-            }
-            MarkOld();
-        }
-
-        private void Child_Insert()
-        {
-            InsertRow();
-        }
-
-        private void Child_Update()
-        {
-            UpdateRow();
-        }
-
-        private void Child_DeleteSelf()
-        {
-            DeleteRow(Id);
-        }
-
         protected override void SaveToDb()
         {
             SaveManagers();
-            if (IsDeleted)
-                DeleteRow(Id);
-            else if (RowExists(Id))
-                UpdateRow();
-            else
-                InsertRow();
-        }
-
-        protected override void DataPortal_Delete(string id)
-        {
-            base.DataPortal_Delete(id);
-            DeleteRow(id);
-        }
-
-        protected override void DataPortal_DeleteSelf()
-        {
-            DataPortal_Delete(Id);
+            base.SaveToDb();
         }
         #endregion
     }

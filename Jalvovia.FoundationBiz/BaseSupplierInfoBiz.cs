@@ -13,12 +13,12 @@ namespace Jalvovia.FoundationBiz
     /// 供货商的共同部分：工程的与公司库的只是表及所属单位列不同
     /// </summary>
     [Serializable()]
-    public abstract class BaseSupplierInfoBiz<T> : BaseInstanceBiz<T> where T : BaseSupplierInfoBiz<T>
+    public abstract class BaseSupplierInfoBiz<T> : TableInstanceBiz<T> where T : BaseSupplierInfoBiz<T>
     {
         /// <summary>
         /// 供货商表，默认为工程的供货商表
         /// </summary>
-        protected virtual string TableName
+        protected override string TableName
         {
             get { return "BINF_Prj_Supplier"; }
         }
@@ -29,6 +29,11 @@ namespace Jalvovia.FoundationBiz
         protected virtual string OrgColumn
         {
             get { return "SI_PrjID"; }
+        }
+
+        protected override string[] Columns
+        {
+            get { return new string[] { "SI_ID", "SI_Code", "SI_Memo", OrgColumn, "SI_ORGName", "SI_Name", "SI_JC", "SI_JM", "SI_Type", "SI_LinkMan", "SI_Tel", "SI_Represent", "SI_BssID", "SI_BussID", "SI_Bank", "SI_Account", "SI_Addr", "SI_Fax", "SI_Mail", "SI_DocID", "SI_TC", "SI_EC", "SI_3C", "SI_Service", "SI_Quality", "SI_MatClass", "SI_RegMoney", "SI_isShare", "SI_Year", "SI_HeGe" }; }
         }
 
         private string _Name = "";
@@ -403,7 +408,7 @@ namespace Jalvovia.FoundationBiz
         }
 
         #region 数据访问
-        internal void Load(SafeDataReader r)
+        internal override void Load(SafeDataReader r)
         {
             Id = r.GetString("SI_ID");
             this.Code = r.GetString("SI_Code");
@@ -437,7 +442,7 @@ namespace Jalvovia.FoundationBiz
             this.IsHeGe = r.GetInt32("SI_HeGe") != 0;
         }
 
-        private void AddParameters(Database db, DbCommand command)
+        protected override void AddParameters(Database db, DbCommand command)
         {
             db.AddInParameter(command, "SI_ID", DbType.String, Id);
             db.AddInParameter(command, "SI_Code", DbType.String, Code);
@@ -471,87 +476,6 @@ namespace Jalvovia.FoundationBiz
             db.AddInParameter(command, "SI_HeGe", DbType.Int32, (IsHeGe ? 1 : 0));
         }
 
-        protected void InsertRow()
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand insert = db.GetSqlStringCommand("INSERT INTO " + TableName + " (SI_ID, SI_Code, SI_Memo, " + OrgColumn + ", SI_ORGName, SI_Name, SI_JC, SI_JM, SI_Type, SI_LinkMan, SI_Tel, SI_Represent, SI_BssID, SI_BussID, SI_Bank, SI_Account, SI_Addr, SI_Fax, SI_Mail, SI_DocID, SI_TC, SI_EC, SI_3C, SI_Service, SI_Quality, SI_MatClass, SI_RegMoney, SI_isShare, SI_Year, SI_HeGe) VALUES (@SI_ID, @SI_Code, @SI_Memo, @" + OrgColumn + ", @SI_ORGName, @SI_Name, @SI_JC, @SI_JM, @SI_Type, @SI_LinkMan, @SI_Tel, @SI_Represent, @SI_BssID, @SI_BussID, @SI_Bank, @SI_Account, @SI_Addr, @SI_Fax, @SI_Mail, @SI_DocID, @SI_TC, @SI_EC, @SI_3C, @SI_Service, @SI_Quality, @SI_MatClass, @SI_RegMoney, @SI_isShare, @SI_Year, @SI_HeGe)");
-            AddParameters(db, insert);
-            db.ExecuteNonQuery(insert);
-        }
-
-        protected void UpdateRow()
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand update = db.GetSqlStringCommand("UPDATE " + TableName + " SET SI_Code = @SI_Code, SI_Memo = @SI_Memo, " + OrgColumn + " = @" + OrgColumn + ", SI_ORGName = @SI_ORGName, SI_Name = @SI_Name, SI_JC = @SI_JC, SI_JM = @SI_JM, SI_Type = @SI_Type, SI_LinkMan = @SI_LinkMan, SI_Tel = @SI_Tel, SI_Represent = @SI_Represent, SI_BssID = @SI_BssID, SI_BussID = @SI_BussID, SI_Bank = @SI_Bank, SI_Account = @SI_Account, SI_Addr = @SI_Addr, SI_Fax = @SI_Fax, SI_Mail = @SI_Mail, SI_DocID = @SI_DocID, SI_TC = @SI_TC, SI_EC = @SI_EC, SI_3C = @SI_3C, SI_Service = @SI_Service, SI_Quality = @SI_Quality, SI_MatClass = @SI_MatClass, SI_RegMoney = @SI_RegMoney, SI_isShare = @SI_isShare, SI_Year = @SI_Year, SI_HeGe = @SI_HeGe WHERE SI_ID = @SI_ID");
-            AddParameters(db, update);
-            db.ExecuteNonQuery(update);
-        }
-
-        protected void DeleteRow(string id)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("DELETE FROM " + TableName + " WHERE SI_ID = @SI_ID");
-            db.AddInParameter(command, "SI_ID", DbType.String, id);
-            db.ExecuteNonQuery(command);
-        }
-
-        protected bool RowExists(string id)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT COUNT(*) FROM " + TableName + " WHERE SI_ID = @SI_ID");
-            db.AddInParameter(command, "SI_ID", DbType.String, id);
-            return Convert.ToInt32(db.ExecuteScalar(command)) > 0;
-        }
-
-        protected void DataPortal_Fetch(SingleCriteria<T, string> criteria)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT * FROM " + TableName + " WHERE SI_ID = @SI_ID");
-            db.AddInParameter(command, "SI_ID", DbType.String, criteria.Value);
-            using (SafeDataReader r = new SafeDataReader(db.ExecuteReader(command)))
-            {
-                if (!r.Read())
-                    throw new DataException("[" + TableName + "]" + criteria.Value + " 不存在");
-                Load(r);
-            }
-            MarkOld();
-        }
-
-        private void Child_Insert()
-        {
-            InsertRow();
-        }
-
-        private void Child_Update()
-        {
-            UpdateRow();
-        }
-
-        private void Child_DeleteSelf()
-        {
-            DeleteRow(Id);
-        }
-
-        protected override void SaveToDb()
-        {
-            if (IsDeleted)
-                DeleteRow(Id);
-            else if (RowExists(Id))
-                UpdateRow();
-            else
-                InsertRow();
-        }
-
-        protected override void DataPortal_Delete(string id)
-        {
-            base.DataPortal_Delete(id);
-            DeleteRow(id);
-        }
-
-        protected override void DataPortal_DeleteSelf()
-        {
-            DataPortal_Delete(Id);
-        }
         #endregion
     }
 }

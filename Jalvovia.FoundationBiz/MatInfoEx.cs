@@ -13,7 +13,7 @@ namespace Jalvovia.FoundationBiz
     /// 资源项(物资、人工、机械)
     /// </summary>
     [Serializable()]
-    public class MatInfoEx : BaseInstanceBiz<MatInfoEx>
+    public class MatInfoEx : TableInstanceBiz<MatInfoEx>
     {
         private string _MID = "";
         private string _MCode = "";
@@ -254,7 +254,17 @@ namespace Jalvovia.FoundationBiz
         }
 
         #region 数据访问
-        internal void Load(SafeDataReader r)
+        protected override string TableName
+        {
+            get { return "Binf_MatInfo"; }
+        }
+
+        protected override string[] Columns
+        {
+            get { return new string[] { "MI_ID", "MI_Code", "MI_Memo", "MI_MCID", "MI_MCode", "MI_Name", "MI_Type", "MI_Quality", "MI_Code1", "MI_Unit", "MI_Price", "MI_CompanyPrice", "MI_CompanyPrice1", "MI_AvgPrice", "MI_ZJCode", "MI_Class", "MI_MainMat" }; }
+        }
+
+        internal override void Load(SafeDataReader r)
         {
             Id = r.GetString("MI_ID");
             this.Code = r.GetString("MI_Code");
@@ -275,7 +285,7 @@ namespace Jalvovia.FoundationBiz
             this.MainMat = r.GetInt32("MI_MainMat") != 0;
         }
 
-        private void AddParameters(Database db, DbCommand command)
+        protected override void AddParameters(Database db, DbCommand command)
         {
             db.AddInParameter(command, "MI_ID", DbType.String, Id);
             db.AddInParameter(command, "MI_Code", DbType.String, Code);
@@ -294,88 +304,6 @@ namespace Jalvovia.FoundationBiz
             db.AddInParameter(command, "MI_ZJCode", DbType.String, ZJCode);
             db.AddInParameter(command, "MI_Class", DbType.String, MatClass);
             db.AddInParameter(command, "MI_MainMat", DbType.Int32, (MainMat ? 1 : 0));
-        }
-
-        protected void InsertRow()
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand insert = db.GetSqlStringCommand("INSERT INTO Binf_MatInfo (MI_ID, MI_Code, MI_Memo, MI_MCID, MI_MCode, MI_Name, MI_Type, MI_Quality, MI_Code1, MI_Unit, MI_Price, MI_CompanyPrice, MI_CompanyPrice1, MI_AvgPrice, MI_ZJCode, MI_Class, MI_MainMat) VALUES (@MI_ID, @MI_Code, @MI_Memo, @MI_MCID, @MI_MCode, @MI_Name, @MI_Type, @MI_Quality, @MI_Code1, @MI_Unit, @MI_Price, @MI_CompanyPrice, @MI_CompanyPrice1, @MI_AvgPrice, @MI_ZJCode, @MI_Class, @MI_MainMat)");
-            AddParameters(db, insert);
-            db.ExecuteNonQuery(insert);
-        }
-
-        protected void UpdateRow()
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand update = db.GetSqlStringCommand("UPDATE Binf_MatInfo SET MI_Code = @MI_Code, MI_Memo = @MI_Memo, MI_MCID = @MI_MCID, MI_MCode = @MI_MCode, MI_Name = @MI_Name, MI_Type = @MI_Type, MI_Quality = @MI_Quality, MI_Code1 = @MI_Code1, MI_Unit = @MI_Unit, MI_Price = @MI_Price, MI_CompanyPrice = @MI_CompanyPrice, MI_CompanyPrice1 = @MI_CompanyPrice1, MI_AvgPrice = @MI_AvgPrice, MI_ZJCode = @MI_ZJCode, MI_Class = @MI_Class, MI_MainMat = @MI_MainMat WHERE MI_ID = @MI_ID");
-            AddParameters(db, update);
-            db.ExecuteNonQuery(update);
-        }
-
-        protected static void DeleteRow(string id)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("DELETE FROM Binf_MatInfo WHERE MI_ID = @MI_ID");
-            db.AddInParameter(command, "MI_ID", DbType.String, id);
-            db.ExecuteNonQuery(command);
-        }
-
-        protected static bool RowExists(string id)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT COUNT(*) FROM Binf_MatInfo WHERE MI_ID = @MI_ID");
-            db.AddInParameter(command, "MI_ID", DbType.String, id);
-            return Convert.ToInt32(db.ExecuteScalar(command)) > 0;
-        }
-
-        protected void DataPortal_Fetch(SingleCriteria<MatInfoEx, string> criteria)
-        {
-            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand command = db.GetSqlStringCommand("SELECT * FROM Binf_MatInfo WHERE MI_ID = @MI_ID");
-            db.AddInParameter(command, "MI_ID", DbType.String, criteria.Value);
-            using (SafeDataReader r = new SafeDataReader(db.ExecuteReader(command)))
-            {
-                if (!r.Read())
-                    throw new DataException("[Binf_MatInfo]" + criteria.Value + " 不存在");
-                Load(r);
-            }
-            MarkOld();
-        }
-
-        private void Child_Insert()
-        {
-            InsertRow();
-        }
-
-        private void Child_Update()
-        {
-            UpdateRow();
-        }
-
-        private void Child_DeleteSelf()
-        {
-            DeleteRow(Id);
-        }
-
-        protected override void SaveToDb()
-        {
-            if (IsDeleted)
-                DeleteRow(Id);
-            else if (RowExists(Id))
-                UpdateRow();
-            else
-                InsertRow();
-        }
-
-        protected override void DataPortal_Delete(string id)
-        {
-            base.DataPortal_Delete(id);
-            DeleteRow(id);
-        }
-
-        protected override void DataPortal_DeleteSelf()
-        {
-            DataPortal_Delete(Id);
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using Csla.Data;
@@ -37,9 +38,9 @@ namespace Jalvovia.FoundationBiz
             get { return "FB_PrjID"; }
         }
 
-        protected override string ExtraColumn
+        protected override string[] Columns
         {
-            get { return "FB_MID"; }
+            get { return new List<string>(base.Columns) { "FB_MID" }.ToArray(); }
         }
 
         protected override void LoadExtra(SafeDataReader r)
