@@ -47,8 +47,22 @@ namespace Jalvovia.BaseBizForm
         /// </summary>
         public const Int32 USER_REFRESHDATA = 0x0500;
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        public static extern bool AnimateWindow(IntPtr mHandle, int mTime, int mFlags);
+        [DllImport("user32.dll", CharSet = CharSet.Auto, EntryPoint = "AnimateWindow")]
+        static extern bool AnimateWindowUser32(IntPtr mHandle, int mTime, int mFlags);
+
+        /// <summary>
+        /// Animates through user32 on Windows; elsewhere (Mono) only shows the window, or hides it with AW_HIDE.
+        /// </summary>
+        public static bool AnimateWindow(IntPtr mHandle, int mTime, int mFlags)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                return AnimateWindowUser32(mHandle, mTime, mFlags);
+            System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle(mHandle);
+            if (control == null)
+                return false;
+            control.Visible = (mFlags & AW_HIDE) == 0;
+            return true;
+        }
 
         [DllImport("User32.Dll", EntryPoint = "PostMessage")]
         static extern bool PostMessageUser32(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam);
