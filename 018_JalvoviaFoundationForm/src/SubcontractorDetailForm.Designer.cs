@@ -852,7 +852,7 @@ namespace Jalvovia.FoundationForm
             // check_Share
             // 
             this.check_Share.AutoSize = true;
-            this.check_Share.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bindingSource, "IsShare", true));
+            this.check_Share.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource, "IsShare", true));
             this.check_Share.Location = new System.Drawing.Point(666, 235);
             this.check_Share.Margin = new System.Windows.Forms.Padding(2);
             this.check_Share.Name = "check_Share";

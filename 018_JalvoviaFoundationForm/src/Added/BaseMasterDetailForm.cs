@@ -37,7 +37,8 @@ namespace Jalvovia.FoundationForm
                     wait = ThreadWaitForm.GetInstance("正在获取数据...");
                     _BizObject = BaseInfoBiz<T>.GetById(_ID);
                     _BizObject.DoMarkAsOld();
-                    ReadOnly = true;
+                    // 显示时才设为只读：派生窗体的 ReadOnly 要用到其 InitializeComponent 在本构造之后才建的控件
+                    this.Shown += delegate { ReadOnly = true; };
                 }
                 finally
                 {
