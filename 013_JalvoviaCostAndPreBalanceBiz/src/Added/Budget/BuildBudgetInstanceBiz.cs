@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's BuildBudgetInstanceForm and BuildBudgetModifyCtrl): the build (建安) budget of a
+// Added for 013 (named by the Form part's BuildBudgetInstanceForm, BuildBudgetModifyCtrl and Cost4BudgetQuerCtrl): the build (建安) budget of a
 // project: for each work package the bill and measure items that its drawing budget holds and the fee summary, each with the
 // build price (Price2 of CB_PaperProjectAmountList / CB_PaperProjectCSItemList, TotalPrice2 of CB_PaperProjectTotalFeeList)
 // that the lists BuildProjectAmountListBiz, BuildProjectCSItemListBiz and BuildProjectTotalFeeListBiz read and write.
@@ -76,6 +76,16 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 foreach (BuildProjectTotalFeeListBiz list in _TotalFeeLists.Values) if (list.IsDirty) return true;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// 合同的建安预算：建安预算按项目编(不记合同)，取合同所在项目最新的一份；没有时为 null
+        /// </summary>
+        public static BuildBudgetInstanceBiz GetByContractId(string contractId)
+        {
+            foreach (BuildBudgetInstanceBiz biz in PaperBudgetInstanceBiz.PrjInstances<BuildBudgetInstanceBiz>(contractId))
+                return biz;
+            return null;
         }
 
         public override bool DoValidate()

@@ -1,11 +1,17 @@
-// Added for 013 (named by the Form part's PaperBudgetInstanceForm(Ex, _SM), PaperBudgetModifyCtrl and CostMonthPlanModifyCtrl):
+// Added for 013 (named by the Form part's PaperBudgetInstanceForm(Ex, _SM), PaperBudgetModifyCtrl, CostMonthPlanModifyCtrl and Cost4BudgetQuerCtrl):
 // the construction-drawing budget of a project and contract: for each work package its fee summary, bill of quantities, measure
 // items and other items (CB_PaperProjectTotalFeeList, CB_PaperProjectAmountList, CB_PaperProjectCSItemList, CB_PaperOtherItemList
 // by MID = the package), which the packages read back from those tables when opened (ActivityCostInfo.LoadData).
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using Csla;
+using Csla.Data;
 using Jalvovia.Core;
 using Jalvovia.Core.Interface;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.CostAndPreBalanceBiz
 {
@@ -80,6 +86,36 @@ namespace Jalvovia.CostAndPreBalanceBiz
         public override bool IsDirty
         {
             get { return base.IsDirty || (_ActivityInfoList != null && _ActivityInfoList.IsDirty); }
+        }
+
+        /// <summary>
+        /// 合同的施工图预算：合同所在项目的施工图预算中最新的、选了该合同的一份；没有时为 null
+        /// </summary>
+        public static PaperBudgetInstanceBiz GetByContractId(string contractId)
+        {
+            foreach (PaperBudgetInstanceBiz biz in PrjInstances<PaperBudgetInstanceBiz>(contractId))
+                if (biz.ContractId == contractId)
+                    return biz;
+            return null;
+        }
+
+        /// <summary>
+        /// 合同所在项目保存过的 T 类实例，新的在前(合同只记在实例保存的数据里)
+        /// </summary>
+        internal static IEnumerable<T> PrjInstances<T>(string contractId) where T : BaseInstanceBiz<T>
+        {
+            List<string> ids = new List<string>();
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            SqlCommand cmd = new SqlCommand("SELECT u.PU_KeyID FROM PSYS_User_Data u INNER JOIN YWHT_YZPACT c ON c.FA_PrjID = u.PU_PRJID WHERE c.FA_ID = @ContractId AND u.PU_DataInfo <> '' ORDER BY u.PU_CreateDate DESC");
+            cmd.Parameters.Add("@ContractId", SqlDbType.VarChar).Value = contractId;
+            using (SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd)))
+            {
+                while (dr.Read())
+                    ids.Add(dr.GetString("PU_KeyID"));
+            }
+            foreach (string id in ids)
+                if (MyFormatter.Get<object>(id) is T)
+                    yield return BaseInstanceBiz<T>.Get(id);
         }
 
         public override bool DoValidate()
