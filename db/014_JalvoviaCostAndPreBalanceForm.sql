@@ -227,3 +227,10 @@ INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, Dl
   ('F03014203', '投标报价汇总', '03014', '03014203', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceForm'),
   ('F03014204', '投标报价汇总(一级)', '03014', '03014204', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.InstanceListForm', 'Jalvovia.CostAndPreBalanceForm.TendOfferSummarizeInstanceExForm'),
   ('F03014205', '项目成本与结算统计', '03014', '03014205', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.PrjCostAndBalanceStatListForm', NULL);
+
+-- budget analyses (h6)
+USE Platform;
+INSERT IGNORE INTO T_E_Sys_FunNode (FunID, FunName, FunPwbs, FunWBS, FunType, DllName, ClassName, TransferId) VALUES
+  ('F03014206', '合同月工程成本统计分析', '03014', '03014206', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.Cost4BudgerQueryFormEx', NULL),
+  ('F03014207', '项目预算表使用情况', '03014', '03014207', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.PrjCost4BudgerQueryFormEx', NULL),
+  ('F03014208', '项目预算表直接费使用情况', '03014', '03014208', 0, 'Jalvovia.CostAndPreBalanceForm.dll', 'Jalvovia.CostAndPreBalanceForm.PrjCost4BudgerQueryForm_BaoYie', NULL);

@@ -121,7 +121,7 @@ namespace Jalvovia.Tests
     public class SubcontractBalanceFormTests
     {
         // The screen of a function row as the ribbon opens it (MainRibbonForm), the department being project D0101.
-        private static Jalvovia.BaseForm.BaseForm Open(string funId, out Jalvovia.Platform.MyContext context)
+        internal static Jalvovia.BaseForm.BaseForm Open(string funId, out Jalvovia.Platform.MyContext context)
         {
             Assert.True(Jalvovia.Platform.Security.CPrincipal.Login("admin", "admin123"));
             context = new Jalvovia.Platform.MyContext();
@@ -314,6 +314,65 @@ namespace Jalvovia.Tests
                 Exec("DELETE FROM CB_BudgetBook WHERE ID=@p0", pact);
                 Exec("DELETE FROM YWHT_YZPACT WHERE FA_ID=@p0", pact);
                 Exec("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
+            }
+        }
+    }
+    // budget analyses
+    public class BudgetAnalysisFormTests
+    {
+        private static void Exec(string sql, params object[] values)
+        {
+            Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sql, values.Select((v, i) => "p" + i).ToArray(), values);
+        }
+
+        [Theory]
+        [InlineData("F03014206", "YZ0001"), InlineData("F03014207", "D0101"), InlineData("F03014208", "D0101")]
+        public void AnalysisOpensFromItsFunctionRowWithTheProjectsRows(string funId, string rowId)
+        {
+            string book = Guid.NewGuid().ToString();
+            Exec("INSERT INTO CB_BudgetBook (ID, PRJID, PRJName, Name, Wbs, Money, ContractMode, ContractId) VALUES (@p0, 'D0101', '示例项目', '预算', '01', 1000, '', 'YZ0001')", book);
+            Exec("INSERT INTO CB_ProjectTotalFeeList (ID, MID, PRJID, Code, Name, TotalPrice, TotalPrice1) VALUES (@p0, @p0, 'D0101', '1', '合计', 1000, 900)", book);
+            try
+            {
+                Jalvovia.Platform.MyContext context;
+                using (Jalvovia.BaseForm.BaseForm form = SubcontractBalanceFormTests.Open(funId, out context))
+                {
+                    var ctrl = (Jalvovia.BaseBizForm.BaseLeaderAnalysisControl)form.GetType().GetField("Ctrl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    var rows = ((System.Collections.IEnumerable)ctrl.BizObject).Cast<Jalvovia.CostAndPreBalanceBiz.Analysis.Cost4BudgetQueryItem>().ToList();
+                    var row = rows.Single(r => (r is Jalvovia.CostAndPreBalanceBiz.Analysis.Cost4BudgetQueryItemEx ? ((Jalvovia.CostAndPreBalanceBiz.Analysis.Cost4BudgetQueryItemEx)r).ContractId : r.PrjId) == rowId);
+                    Assert.True(row.ContractMoney >= 1000);
+                }
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_ProjectTotalFeeList WHERE ID=@p0", book);
+                Exec("DELETE FROM CB_BudgetBook WHERE ID=@p0", book);
+            }
+        }
+
+        [Fact]
+        public void DrawingBudgetOfAContractIsTheOneNamingItAndTheBuildBudgetThatOfItsProject()
+        {
+            string prj = "T14B-" + Guid.NewGuid().ToString("N").Substring(0, 8), named = Guid.NewGuid().ToString(), other = Guid.NewGuid().ToString();
+            Exec("INSERT INTO YWHT_YZPACT (FA_ID, FA_PrjID, FA_PactName) VALUES (@p0, @p2, '合同一'), (@p1, @p2, '合同二')", named, other, prj);
+            PaperBudgetInstanceBiz paper = BaseInstanceBiz<PaperBudgetInstanceBiz>.New();
+            BuildBudgetInstanceBiz build = BaseInstanceBiz<BuildBudgetInstanceBiz>.New();
+            try
+            {
+                paper.PrjId = prj; paper.ContractId = named;
+                paper = paper.Save();
+                Assert.Null(BuildBudgetInstanceBiz.GetByContractId(named));
+                build.PrjId = prj;
+                build = build.Save();
+                Assert.Equal(paper.Id, PaperBudgetInstanceBiz.GetByContractId(named).Id);
+                Assert.Null(PaperBudgetInstanceBiz.GetByContractId(other));
+                Assert.Equal(build.Id, BuildBudgetInstanceBiz.GetByContractId(other).Id);
+            }
+            finally
+            {
+                PaperBudgetInstanceBiz.Delete(paper.Id);
+                BuildBudgetInstanceBiz.Delete(build.Id);
+                Exec("DELETE FROM YWHT_YZPACT WHERE FA_PrjID=@p0", prj);
             }
         }
     }
