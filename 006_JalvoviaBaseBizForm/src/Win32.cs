@@ -47,8 +47,18 @@ namespace Jalvovia.BaseBizForm
         /// </summary>
         public const Int32 USER_REFRESHDATA = 0x0500;
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        public static extern bool AnimateWindow(IntPtr mHandle, int mTime, int mFlags);
+        [DllImport("user32.dll", CharSet = CharSet.Auto, EntryPoint = "AnimateWindow")]
+        static extern bool AnimateWindowUser32(IntPtr mHandle, int mTime, int mFlags);
+
+        /// <summary>
+        /// Animates through user32 on Windows; elsewhere (Mono) the window just shows, without the animation.
+        /// </summary>
+        public static bool AnimateWindow(IntPtr mHandle, int mTime, int mFlags)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                return AnimateWindowUser32(mHandle, mTime, mFlags);
+            return true;
+        }
 
         [DllImport("User32.Dll", EntryPoint = "PostMessage")]
         static extern bool PostMessageUser32(IntPtr hWnd, uint msg, Int32 wParam, Int32 lParam);
