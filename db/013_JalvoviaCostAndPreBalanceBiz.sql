@@ -1091,3 +1091,6 @@ BEGIN
   ORDER BY c.FA_PactNo;
 END //
 DELIMITER ;
+
+-- the state of a subcontract that FBBudgetContractQueryList lists by (FA_STATE = 1): its contract state
+ALTER TABLE YWHT_FBPACT ADD COLUMN IF NOT EXISTS FA_STATE INT AS (FA_PactState) VIRTUAL;
