@@ -47,6 +47,8 @@ namespace DevExpress.XtraBars
         protected internal virtual void OnClick(BarItemLink link)
         {
             if (!enabled) return;
+            // Bars take no focus and Mono's BindingSource.EndEdit pulls no control values: the focused editor posts first.
+            if (Manager != null && Manager.Form != null) DevExpress.XtraEditors.BaseEdit.PostFocused(Manager.Form);
             if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this, link));
             if (Manager != null) Manager.RaiseItemClick(this, link);
         }

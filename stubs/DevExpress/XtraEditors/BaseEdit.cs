@@ -166,6 +166,16 @@ namespace DevExpress.XtraEditors
 
         public virtual void SendKey(object message, KeyEventArgs e) { OnEditorKeyDown(e); }
 
+        // Validates the focused editor under root as leaving it would, so its value reaches its binding.
+        internal static void PostFocused(Control root)
+        {
+            while (root is ContainerControl && ((ContainerControl)root).ActiveControl != null) root = ((ContainerControl)root).ActiveControl;
+            while (root != null && !(root is BaseEdit)) root = root.Parent;
+            CancelEventArgs e = new CancelEventArgs();
+            if (root != null) ((BaseEdit)root).OnValidating(e);
+            if (root != null && !e.Cancel) ((BaseEdit)root).OnValidated(EventArgs.Empty);
+        }
+
         public event EventHandler EditValueChanged
         {
             add { Properties.EditValueChanged += value; }
