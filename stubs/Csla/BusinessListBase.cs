@@ -22,6 +22,8 @@ namespace Csla
         private bool _isChild;
         [NonSerialized]
         private EventHandler<ChildChangedEventArgs> _childChanged;
+        [NonSerialized]
+        private bool _deserialized;
 
         protected BusinessListBase()
         {
@@ -85,6 +87,11 @@ namespace Csla
 
         private void Child_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            // BindingList hooks a child only as it is added, not in a deserialized copy (saved or read back): the change is told here
+            if (_deserialized && RaiseListChangedEvents)
+                for (int i = 0; i < Count; i++)
+                    if (ReferenceEquals(this[i], sender))
+                        OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, i));
             OnChildChanged(sender, new ChildChangedEventArgs(sender, e));
         }
 
@@ -96,6 +103,7 @@ namespace Csla
         [OnDeserialized]
         private void OnDeserializedHook(StreamingContext context)
         {
+            _deserialized = true;
             foreach (C child in this)
                 Hook(child);
             foreach (C child in _deletedList)
