@@ -197,8 +197,17 @@ namespace DevExpress.Data
             BeginUpdate();
             try { pd.SetValue(row, converted); }
             finally { lockCount--; }
+            BindingSource source = dataSource as BindingSource;
+            if (source != null && source.Position == GetListSourceRowIndex(rowHandle))
+                RaiseCurrentItemChanged(source);
             Rebuild();
             return true;
+        }
+
+        // .NET's BindingSource tells any change of its current row (CurrentItemChanged); Mono's only in an edit that a binding began
+        internal static void RaiseCurrentItemChanged(BindingSource source)
+        {
+            typeof(BindingSource).GetMethod("OnCurrentItemChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(source, new object[] { EventArgs.Empty });
         }
 
         public static object ConvertValue(object value, Type type, bool dbNullForEmpty)

@@ -687,10 +687,9 @@ namespace DevExpress.XtraTreeList
         {
             if (Equals(node.GetValue(column), value)) return;
             node.SetValue(column, value);
-            // .NET's CurrencyManager tells any change of its current record (CurrentItemChanged); Mono's only in an edit it began at binding
             BindingSource source = list as BindingSource;
             if (source != null && source.Position == node.Id)
-                typeof(BindingSource).GetMethod("OnCurrentItemChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(source, new object[] { EventArgs.Empty });
+                DevExpress.Data.DataController.RaiseCurrentItemChanged(source);
             if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(node, column, node.GetValue(column)));
         }
 
