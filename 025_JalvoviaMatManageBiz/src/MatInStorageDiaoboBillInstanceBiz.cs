@@ -14,13 +14,27 @@ namespace Jalvovia.MatManageBiz
     [Serializable]
     public class MatInStorageDiaoboBillInstanceBiz : Jalvovia.MatManageBiz.CustomMatInStorageBuyBillInstanceBiz<MatInStorageDiaoboBillInstanceBiz>
     {
+        private string _InformCode = "", _CarNo = "", _Driver = "", _PRJManager = "", _StorageName1 = "";
+
+        /// <summary>
+        /// 调拨通知单号、车号、司机、项目经理：调入单界面(MatInDiaoboCtrl)绑定的字段
+        /// </summary>
+        public string InformCode { get { return _InformCode; } set { if (_InformCode != value) { _InformCode = value; PropertyHasChanged("InformCode"); } } }
+        public string CarNo { get { return _CarNo; } set { if (_CarNo != value) { _CarNo = value; PropertyHasChanged("CarNo"); } } }
+        public string Driver { get { return _Driver; } set { if (_Driver != value) { _Driver = value; PropertyHasChanged("Driver"); } } }
+        /// <summary>
+        /// 调出仓库(由调出单读入)
+        /// </summary>
+        public string DisplayStorageName1 { get { return _StorageName1; } }
+        public string PRJManager { get { return _PRJManager; } set { if (_PRJManager != value) { _PRJManager = value; PropertyHasChanged("PRJManager"); } } }
+
         /// <summary>
         /// 由调出单生成调入明细：调入仓库为调出单的调入方仓库，明细按调出单的材料、数量、单价
         /// </summary>
         public void LoadDataFromDiaochuBill(string billId)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand cmd = db.GetSqlStringCommand("select OS_Code, OS_StorageID1, OS_StorageCode1, OS_StorageName1 from Mat_Out_OutDiaoBo where OS_ID=@Id");
+            DbCommand cmd = db.GetSqlStringCommand("select OS_Code, OS_StorageName, OS_StorageID1, OS_StorageCode1, OS_StorageName1 from Mat_Out_OutDiaoBo where OS_ID=@Id");
             db.AddInParameter(cmd, "@Id", DbType.String, billId);
             string billCode = "";
             using (SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd)))
@@ -28,6 +42,7 @@ namespace Jalvovia.MatManageBiz
                 if (!dr.Read())
                     throw new DataException("调出单不存在！");
                 billCode = dr.GetString("OS_Code");
+                _StorageName1 = dr.GetString("OS_StorageName");
                 StorageId = dr.GetString("OS_StorageID1");
                 StorageCode = dr.GetString("OS_StorageCode1");
                 StorageName = dr.GetString("OS_StorageName1");
