@@ -66,18 +66,12 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
         }
 
-        private double _TotalJiaFangShouldPayValue = 0;
+        /// <summary>
+        /// 累计完成产值 = 累计合同内+变更+索赔 - 材料款 - 扣款(只读；选择合同时只抄各项累计)
+        /// </summary>
         public double TotalJiaFangShouldPayValue
         {
-            get { return _TotalJiaFangShouldPayValue; }
-            set
-            {
-                if (_TotalJiaFangShouldPayValue != value)
-                {
-                    _TotalJiaFangShouldPayValue = value;
-                    PropertyHasChanged("TotalJiaFangShouldPayValue");
-                }
-            }
+            get { return TotalJiafangProjectValue + TotalJiafangChangeValue + TotalJiafangCompensationValue - MatMoney - SubMoney; }
         }
 
         private double _MatMoney = 0;
@@ -189,7 +183,6 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 + " (SELECT SUM(b.JiafangProjectValue) FROM JS_FenbaoMonthBalanceConfirm b WHERE b.ContractID = a.FA_ID) AS TotalJiafangProjectValue, "
                 + " (SELECT SUM(b.JiafangChangeValue) FROM JS_FenbaoMonthBalanceConfirm b WHERE b.ContractID = a.FA_ID) AS TotalJiafangChangeValue, "
                 + " (SELECT SUM(b.JiafangCompensationValue) FROM JS_FenbaoMonthBalanceConfirm b WHERE b.ContractID = a.FA_ID) AS TotalJiafangCompensationValue, "
-                + " (SELECT SUM(b.JiaFangShouldPayValue) FROM JS_FenbaoMonthBalanceConfirm b WHERE b.ContractID = a.FA_ID) AS TotalJiaFangShouldPayValue, "
                 + " (SELECT SUM(b.MatMoney) FROM JS_FenbaoMonthBalanceConfirm b WHERE b.ContractID = a.FA_ID) AS MatMoney, "
                 + " (SELECT SUM(b.OtherMoney) FROM JS_FenbaoMonthBalanceConfirm b WHERE b.ContractID = a.FA_ID) AS OtherMoney, "
                 + " (SELECT SUM(c.FinalBalanceMoney) FROM JS_FenbaoFinalBalanceConfirm c WHERE c.ContractID = a.FA_ID) AS FinalBalanceMoney "
@@ -212,7 +205,6 @@ namespace Jalvovia.CostAndPreBalanceBiz
                         TotalJiafangProjectValue = (double)reader.GetDecimal("TotalJiafangProjectValue");
                         TotalJiafangChangeValue = (double)reader.GetDecimal("TotalJiafangChangeValue");
                         TotalJiafangCompensationValue = (double)reader.GetDecimal("TotalJiafangCompensationValue");
-                        TotalJiaFangShouldPayValue = (double)reader.GetDecimal("TotalJiaFangShouldPayValue");
                         MatMoney = (double)reader.GetDecimal("MatMoney");
                         OtherMoney = (double)reader.GetDecimal("OtherMoney");
                     }

@@ -43,6 +43,10 @@ namespace Jalvovia.CostAndPreBalanceForm
             col.Visible = true;
             col.VisibleIndex = 2;
             this.costItemTreeCtrl1.treeList1.Columns.Add(col);
+            // 只录结算金额：科目的名称和编码不改
+            this.costItemTreeCtrl1.treeList1.OptionsBehavior.Editable = true;
+            foreach (TreeListColumn c in this.costItemTreeCtrl1.treeList1.Columns)
+                c.OptionsColumn.AllowEdit = c == col;
         }
 
         public override void Rebind()
