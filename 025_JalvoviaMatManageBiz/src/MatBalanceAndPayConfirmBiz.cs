@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Jalvovia.Core.Interface;
 using Jalvovia.Core;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
@@ -8,7 +10,7 @@ namespace Jalvovia.MatManageBiz
     /// 供应商材料结算与付款确认
     /// </summary>
     [Serializable]
-    public class MatBalanceAndPayConfirmBiz : BaseMatBillBiz<MatBalanceAndPayConfirmBiz>
+    public class MatBalanceAndPayConfirmBiz : BaseMatBillBiz<MatBalanceAndPayConfirmBiz>, IExecute
     {
         private int _BizYear = 0;
         private int _BizMonth = 0;
@@ -16,6 +18,54 @@ namespace Jalvovia.MatManageBiz
         private decimal _BalanceMoney = 0;
         private decimal _SubMoney = 0;
         private decimal _ConfirmMoney = 0;
+        private List<MatBalanceInStorageItem> _ResultList = new List<MatBalanceInStorageItem>();
+
+        /// <summary>
+        /// 该单位本项目本月的入库明细(SupplierMatBalanceCtrl 显示)
+        /// </summary>
+        public List<MatBalanceInStorageItem> ResultList
+        {
+            get { return _ResultList; }
+        }
+
+        /// <summary>
+        /// 按单位、年、月读取材料入库单明细，入库金额取其合计
+        /// </summary>
+        public bool Execute()
+        {
+            _ResultList = new List<MatBalanceInStorageItem>();
+            if (BizYear < 1 || BizMonth < 1 || BizMonth > 12) return true;
+            DateTime begin = new DateTime(BizYear, BizMonth, 1);
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            System.Data.Common.DbCommand cmd = db.GetSqlStringCommand("select b.OS_Code, b.OS_Date, b.OS_CheckNo, s.OS_MatName, s.OS_MatQuality, s.OS_MatUnit, s.OS_Amount, s.OS_Price, s.OS_TotalPrice "
+                + "from Mat_Inner_InBuyBill b join Mat_Inner_InBuyBill_Sub s on s.OS_MID = b.OS_ID "
+                + "where b.OS_PrjID = @PrjId and b.OS_UnitName = @UnitName and b.OS_Date >= @BeginDate and b.OS_Date < @EndDate order by b.OS_Date, b.OS_Code");
+            db.AddInParameter(cmd, "@PrjId", System.Data.DbType.String, PrjId);
+            db.AddInParameter(cmd, "@UnitName", System.Data.DbType.String, UnitName);
+            db.AddInParameter(cmd, "@BeginDate", System.Data.DbType.String, begin.ToString("yyyy-MM-dd"));
+            db.AddInParameter(cmd, "@EndDate", System.Data.DbType.String, begin.AddMonths(1).ToString("yyyy-MM-dd"));
+            decimal money = 0;
+            using (System.Data.IDataReader dr = db.ExecuteReader(cmd))
+            {
+                while (dr.Read())
+                {
+                    MatBalanceInStorageItem item = new MatBalanceInStorageItem();
+                    item.BillCode = Convert.ToString(dr[0]);
+                    item.BizDate = Convert.ToString(dr[1]);
+                    item.CheckNo = Convert.ToString(dr[2]);
+                    item.MatName = Convert.ToString(dr[3]);
+                    item.MatType = Convert.ToString(dr[4]);
+                    item.MatUnits = Convert.ToString(dr[5]);
+                    item.Amount = dr.IsDBNull(6) ? 0 : Convert.ToDecimal(dr[6]);
+                    item.Price = dr.IsDBNull(7) ? 0 : Convert.ToDecimal(dr[7]);
+                    item.TotalPrice = dr.IsDBNull(8) ? 0 : Convert.ToDecimal(dr[8]);
+                    money += item.TotalPrice;
+                    _ResultList.Add(item);
+                }
+            }
+            InstorageMoney = money;
+            return true;
+        }
 
         public int BizYear
         {
