@@ -350,5 +350,27 @@ namespace Jalvovia.Tests
             Assert.Equal(9000m, Convert.ToDecimal(Scalar("select OS_TotalPrice from Mat_RemainStore where OS_ID=@P", batch)));
             Assert.Equal(2m, Stock(batch));
         }
+
+        // supplier balance confirmation
+        [Fact]
+        public void SupplierConfirmationReadsItsUnitsReceiptsOfTheMonth()
+        {
+            string unit = "供应商-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            MatInStorageBuyBillInstanceBiz receipt = Head(MatInStorageBuyBillInstanceBiz.New(), Guid.NewGuid().ToString());
+            receipt.UnitName = unit;
+            receipt.SubList.Add(Line("", 2));
+            receipt.Commit();
+            MatBalanceAndPayConfirmBiz confirm = MatBalanceAndPayConfirmBiz.New();
+            confirm.PrjId = Prj;
+            confirm.UnitName = unit;
+            confirm.BizYear = 2026;
+            confirm.BizMonth = 3;
+            confirm.Execute();
+            Assert.Equal(8000m, Assert.Single(confirm.ResultList).TotalPrice);
+            Assert.Equal(8000m, confirm.InstorageMoney);
+            confirm.BizMonth = 4;
+            confirm.Execute();
+            Assert.Empty(confirm.ResultList);
+        }
     }
 }
