@@ -196,6 +196,36 @@ namespace Jalvovia.Tests
                 BaseInstanceBiz<Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw>.Delete(biz.Id);
             }
         }
+
+        [Fact]
+        public void CostSubjectMoneyTypedInTheTreeEnablesSaveAndIsSaved()
+        {
+            Jalvovia.Platform.MyContext context;
+            using (Jalvovia.BaseForm.BaseForm list = Open("F03014105", out context))
+            {
+                context.CurrPrjInfo = Jalvovia.Platform.DeptInfo.NewDeptInfo("D0101");
+                var bill = (Jalvovia.CostAndPreBalanceForm.FenBaoContractMonthBalanceFormEx1)NewBill(context);
+                bill.BizObject.ContractId = "FBHT0001";
+                Assert.True(bill.Save());
+                Assert.False(bill.btSave.Enabled);
+                // 结算金额 typed into 工程收入's cell, as a user does
+                Func<Control, Jalvovia.BaseBizForm.CustomModifyTreeCtrl> find = null;
+                find = c => c as Jalvovia.BaseBizForm.CustomModifyTreeCtrl ?? c.Controls.Cast<Control>().Select(find).FirstOrDefault(t => t != null);
+                var tree = find(bill).treeList1;
+                tree.FocusedNode = tree.FindNodeByFieldValue("Code", "2001");
+                tree.FocusedColumn = tree.Columns["CostMoney"];
+                object grid = typeof(DevExpress.XtraTreeList.TreeList).GetField("grid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tree);
+                grid.GetType().GetMethod("ShowEditor").Invoke(grid, null);
+                ((DevExpress.XtraEditors.BaseEdit)grid.GetType().GetField("editor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid)).EditValue = "8800";
+                tree.CloseEditor();
+                Assert.True(bill.btSave.Enabled);
+                Assert.True(bill.Save());
+                string id = bill.BizObject.Id;
+                bill.Close();
+                Assert.Equal(8800m, BaseInstanceBiz<FenbaoContractMonthBalanceInstanceBizEx>.Get(id).SubList.Single(c => c.Code == "2001").CostMoney);
+                BaseInstanceBiz<FenbaoContractMonthBalanceInstanceBizEx>.Delete(id);
+            }
+        }
     }
 
     // reports and analyses

@@ -47,6 +47,8 @@ namespace Jalvovia.CostAndPreBalanceForm
             this.costItemTreeCtrl1.treeList1.OptionsBehavior.Editable = true;
             foreach (TreeListColumn c in this.costItemTreeCtrl1.treeList1.Columns)
                 c.OptionsColumn.AllowEdit = c == col;
+            // 录入的金额改了分摊明细(SubList)，告诉窗体刷新保存等按钮
+            this.costItemTreeCtrl1.bindingSource1.CurrentItemChanged += (s, e) => OnBizDataChanged(s, e);
         }
 
         public override void Rebind()
