@@ -1,4 +1,7 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Jalvovia.BizSelect.BaseInfo;
 using Jalvovia.Dlg;
 using Jalvovia.Dlg.BaseInfoDlg;
@@ -23,6 +26,29 @@ namespace Jalvovia.Tests
             {
                 Assert.True(dlg.Execute());
                 Assert.Equal(new[] { "米", "平方米", "吨" }, dlg.List.Select(c => c.Name).ToArray());
+            }
+        }
+
+        // The "..." of a dictionary field, as the owner contract bill holds it: the popup lists the class, and a row
+        // double-clicked in its grid (the list closes its form on it) is taken into the field.
+        [Fact]
+        public void DictionaryButtonShowsItsClassAndTakesTheDoubleClickedEntry()
+        {
+            using (Form form = new Form())
+            {
+                DictionaryEdit edit = new DictionaryEdit();
+                edit.DictionaryCode = "C000001000000000153506";
+                form.Controls.Add(edit);
+                form.Show();
+                edit.PerformClick(edit.Properties.Buttons[0]);
+                Assert.True(edit.IsPopupOpen);
+                DictionarySelectCtl list = edit.PopupForm.Controls.OfType<DictionarySelectCtl>().Single();
+                Assert.Equal(3, list.gridView1.RowCount);
+                list.gridView1.FocusedRowHandle = 1;
+                DataGridView grid = list.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+                Assert.False(edit.IsPopupOpen);
+                Assert.Equal("专业承包", edit.EditValue);
             }
         }
 

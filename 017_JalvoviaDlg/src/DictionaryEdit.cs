@@ -58,9 +58,11 @@ namespace Jalvovia.Dlg
 
         protected override void OnClickButton(EditorButtonObjectInfoArgs buttonInfo)
         {
-            // GetKeyState returns a negative value while the key is held. Ctrl+click shows the
-            // dictionary code, then the button still acts as usual.
-            if (GetKeyState(LCTRL) < 0 || GetKeyState(RCTRL) < 0)
+            // GetKeyState returns a negative value while the key is held; off Windows (Mono, no user32)
+            // Windows Forms' own ModifierKeys tells Ctrl. Ctrl+click shows the dictionary code, then
+            // the button still acts as usual.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT ? GetKeyState(LCTRL) < 0 || GetKeyState(RCTRL) < 0
+                : (Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 MessageBox.Show(DictionaryCode);
             }

@@ -81,6 +81,16 @@ namespace DevExpress.XtraEditors.Popup
             ProcessKeyUp(e);
         }
 
+        // A control inside that closes its form (a pick list confirming on double-click or Enter) closes the popup:
+        // the form is hidden and kept for the editor, not disposed under the grid still handling that click.
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (e.Cancel || e.CloseReason != CloseReason.UserClosing) return;
+            e.Cancel = true;
+            ownerEdit.ClosePopup(PopupCloseMode.Normal);
+        }
+
         protected override void OnDeactivate(EventArgs e)
         {
             base.OnDeactivate(e);
