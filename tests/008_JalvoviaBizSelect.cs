@@ -27,6 +27,15 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void ContractTypeDictionaryListsItsSeededEntries()
+        {
+            DictCodeSelectList list = new DictCodeSelectList();
+            list.Id = "C000001000000000153506";
+            list = DictCodeSelectList.GetListData(list);
+            Assert.Equal(new[] { "施工总承包", "专业承包", "劳务分包" }, list.Select(c => c.Name).ToArray());
+        }
+
+        [Fact]
         public void CheckedDictionaryListIsEditableAndUnchecked()
         {
             CheckedDictCodeSelectList list = new CheckedDictCodeSelectList();
