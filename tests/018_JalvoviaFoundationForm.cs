@@ -205,6 +205,69 @@ namespace Jalvovia.Tests
             db.ExecuteNonQuery(command);
         }
 
+        // 业主信息's 增加 as the ribbon's button runs it: 确定 on an empty name is refused (its message box is closed by
+        // the second timer) and saves nothing; with a name typed, 确定 saves the owner and the list finds it.
+        [Fact]
+        public void OwnerDialogRefusesAnEmptyNameAndSavesATypedOne()
+        {
+            string code = "T25-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int before = -1, afterEmpty = -1;
+            Func<int> count = delegate
+            {
+                Jalvovia.FoundationBiz.ProprietorList list = new Jalvovia.FoundationBiz.ProprietorList();
+                list.Execute();
+                return list.MasterDataset.Tables[0].Rows.Count;
+            };
+            using (System.Windows.Forms.Form main = new System.Windows.Forms.Form())
+            using (Jalvovia.FoundationForm.ProprietorForm form = new Jalvovia.FoundationForm.ProprietorForm())
+            using (System.Windows.Forms.Timer press = new System.Windows.Forms.Timer())
+            using (System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer())
+            {
+                main.IsMdiContainer = true;
+                main.Show();
+                form.MdiParent = main;
+                form.InitForm();
+                form.Show();
+                press.Interval = 200;
+                press.Tick += delegate
+                {
+                    press.Stop();
+                    Jalvovia.FoundationForm.ProprietorInfoForm dialog = System.Windows.Forms.Application.OpenForms.OfType<Jalvovia.FoundationForm.ProprietorInfoForm>().Single();
+                    before = count();
+                    ((System.Windows.Forms.IButtonControl)dialog.AcceptButton).PerformClick();
+                    System.Windows.Forms.Application.DoEvents();
+                    afterEmpty = count();
+                    DevExpress.XtraEditors.TextEdit[] edits = dialog.Controls.OfType<System.Windows.Forms.TableLayoutPanel>().Single()
+                        .Controls.OfType<DevExpress.XtraEditors.TextEdit>().ToArray();
+                    edits[0].Text = code;
+                    edits[1].Text = "业主" + code;
+                    ((System.Windows.Forms.IButtonControl)dialog.AcceptButton).PerformClick();
+                };
+                dismiss.Interval = 300;
+                dismiss.Tick += delegate
+                {
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                        .Where(f => f.Modal && !(f is Jalvovia.FoundationForm.ProprietorInfoForm)).ToArray())
+                        f.Close();
+                };
+                press.Start();
+                dismiss.Start();
+                Assert.True(form.New());
+                Assert.Equal(before, afterEmpty);
+                form.Refresh();
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Jalvovia.FoundationForm.BaseForm.BaseQueryTreeListForm<Jalvovia.FoundationBiz.ProprietorList>)
+                    .GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                try
+                {
+                    Assert.Contains(Enumerable.Range(0, view.RowCount), r => (string)view.GetRowCellValue(r, "编码") == code && (string)view.GetRowCellValue(r, "业主名称") == "业主" + code);
+                }
+                finally
+                {
+                    Exec("DELETE FROM BINF_Proprietor WHERE PP_Code = @p0", code);
+                }
+            }
+        }
+
         [Fact]
         public void ProjectDetailSaveRecordsTheTimeOfANewStateAndTheNextCodeFollowsTheUsedOnes()
         {
