@@ -159,6 +159,39 @@ namespace Jalvovia.Tests
                 Assert.Equal("SI0001", ctrl.Current.Id);
             }
         }
+
+        // 供应商管理's bill (SupplierDetailFormEx): the "..." of 供应物资类别 lists the material classes and fills the picked one's name.
+        [Fact]
+        public void SupplierBillPicksItsMaterialClass()
+        {
+            System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Jalvovia.Platform.MyContext context = new Jalvovia.Platform.MyContext();
+            context.CurrDeptInfo = Jalvovia.Platform.DeptInfo.NewDeptInfo("D01");
+            using (Jalvovia.FoundationForm.SupplierDetailFormEx bill = new Jalvovia.FoundationForm.SupplierDetailFormEx(context, null, null))
+            using (System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer())
+            {
+                bill.Show();
+                object part = typeof(Jalvovia.FoundationForm.SupplierDetailFormEx).GetField("part", hidden).GetValue(bill);
+                DevExpress.XtraEditors.ButtonEdit edit = (DevExpress.XtraEditors.ButtonEdit)typeof(Jalvovia.FoundationForm.SupplierDetailCtrl).GetField("Edit_SupplyMatClass", hidden).GetValue(part);
+                string[] listed = null;
+                pick.Interval = 200;
+                pick.Tick += delegate
+                {
+                    pick.Stop();
+                    Jalvovia.Dlg.FloatForm form = System.Windows.Forms.Application.OpenForms.OfType<Jalvovia.Dlg.FloatForm>().Single();
+                    DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Jalvovia.Dlg.SimpleSelectDlg<MatClassList, MatClassInfo>).GetField("gridView1", hidden).GetValue(form.GridView);
+                    listed = Enumerable.Range(0, view.RowCount).Select(r => (string)view.GetRowCellValue(r, "Name")).ToArray();
+                    view.ClearSelection();
+                    view.SelectRow(Array.IndexOf(listed, "建筑材料"));
+                    form.Controls.OfType<System.Windows.Forms.Panel>().Single().Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "确定").PerformClick();
+                };
+                pick.Start();
+                edit.PerformClick(edit.Properties.Buttons[0]);
+                bill.BizObject.DoMarkClean();
+                Assert.Equal(new[] { "机械设备", "土方机械", "建筑材料", "人工" }, listed);
+                Assert.Equal("建筑材料", bill.BizObject.SupplyMatClass);
+            }
+        }
     }
 }
 namespace Jalvovia.Tests

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jalvovia.BaseBizForm;
+using Jalvovia.Dlg;
 
 namespace Jalvovia.FoundationForm
 {
@@ -78,6 +79,7 @@ namespace Jalvovia.FoundationForm
             txtEnvironment = new TextEdit();
             txtPolic = new TextEdit();
             Edit_SupplyMatClass = new ButtonEdit();
+            Edit_SupplyMatClass.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(Edit_SupplyMatClass_ButtonClick);
             Edit_RegMoney = new TextEdit();
             txtBank = new TextEdit();
             txtBakeCode = new TextEdit();
@@ -124,6 +126,16 @@ namespace Jalvovia.FoundationForm
             if (member != null)
                 edit.DataBindings.Add(edit is CheckEdit ? "Checked" : "EditValue", bindingSource1, member, true, DataSourceUpdateMode.OnPropertyChanged);
             layout.Controls.Add(edit, col + 1, row);
+        }
+
+        /// <summary>
+        /// 选择供应物资类别
+        /// </summary>
+        private void Edit_SupplyMatClass_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            FloatForm form = new FloatForm(sender as Control, new SelectMatClassCtrl());
+            if (form.Execute() && (form.GridView as SelectMatClassCtrl).Current != null)
+                Edit_SupplyMatClass.EditValue = ((form.GridView as SelectMatClassCtrl).Current as Jalvovia.FoundationBiz.MatClassInfo).Name;
         }
 
         /// <summary>
