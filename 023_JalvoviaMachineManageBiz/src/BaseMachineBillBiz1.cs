@@ -163,5 +163,22 @@ namespace Jalvovia.MachineManageBiz
                 }
             }
         }
+
+        /// <summary>
+        /// 取所选机械为本单据的机械
+        /// </summary>
+        public void SetMachine(MachineInfo info)
+        {
+            JXId = info.Id;
+            MatID = info.MatId;
+            MatCode = info.MatCode;
+            MatName = info.MatName;
+            MatType = info.MatType;
+            MatUnit = info.MatUnits;
+            Factory = info.Factory;
+            FactoryID = info.FactoryId;
+            FactoryMonth = info.FactoryMonth;
+            Power = info.Power;
+        }
     }
 }

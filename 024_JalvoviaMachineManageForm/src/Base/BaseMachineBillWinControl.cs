@@ -138,6 +138,7 @@ namespace Jalvovia.MachineManageForm
             BaseEdit edit;
             if (t == typeof(DateTime) || t == typeof(Csla.SmartDate)) edit = new DateEdit();
             else if (t == typeof(bool)) edit = new CheckEdit();
+            else if (pd.Name == HeadPickField) { ButtonEdit b = new ButtonEdit(); b.ButtonClick += HeadButtonClick; edit = b; }
             else if (t == typeof(string) || t.IsPrimitive || t == typeof(decimal)) edit = new TextEdit();
             else return;
             LabelControl label = new LabelControl();
@@ -150,6 +151,18 @@ namespace Jalvovia.MachineManageForm
             edit.DataBindings.Add("EditValue", this.bindingSource1, pd.Name, true);
             panel_Top.Controls.Add(label);
             panel_Top.Controls.Add(edit);
+        }
+
+        /// <summary>
+        /// 表头中带 "..." 按钮的字段(单据的机械或来源单据)，控件在 HeadButtonClick 中给出选择
+        /// </summary>
+        protected virtual string HeadPickField
+        {
+            get { return null; }
+        }
+
+        protected virtual void HeadButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
         }
 
         /// <summary>

@@ -1,4 +1,7 @@
+using System;
 using System.ComponentModel;
+using Jalvovia.Core.Interface;
+using Jalvovia.MachineManageBiz;
 
 namespace Jalvovia.MachineManageForm.UserControl
 {
@@ -15,6 +18,25 @@ namespace Jalvovia.MachineManageForm.UserControl
         public JXTransferBillControl(object obj)
             : base(obj)
         {
+        }
+
+        /// <summary>
+        /// 每台选中的可调配机械添加一行调配明细
+        /// </summary>
+        protected override void Menu_Add_Click(object sender, EventArgs e)
+        {
+            MachineTransferSelectDlg dlg = new MachineTransferSelectDlg((this.BizObject as IPrj).PrjId);
+            if (dlg.Execute())
+                foreach (MachineTransferInfo info in dlg)
+                {
+                    JXTransferInfoBiz item = new JXTransferInfoBiz();
+                    item.JXID = info.Id;
+                    item.MatId = info.MatId;
+                    item.MatCode = info.MatCode;
+                    item.MatName = info.MatName;
+                    item.MatType = info.MatType;
+                    (this.BizObject as JXTransferBillBiz).SubList.Add(item);
+                }
         }
     }
 }

@@ -1,4 +1,7 @@
+using System;
 using System.ComponentModel;
+using Jalvovia.Core.Interface;
+using Jalvovia.MachineManageBiz;
 
 namespace Jalvovia.MachineManageForm.UserControl
 {
@@ -15,6 +18,26 @@ namespace Jalvovia.MachineManageForm.UserControl
         public WasteMachineAppCtrl(object obj)
             : base(obj)
         {
+        }
+
+        /// <summary>
+        /// 每台选中的项目自有机械添加一行申请明细
+        /// </summary>
+        protected override void Menu_Add_Click(object sender, EventArgs e)
+        {
+            FixedMachineSelectDlg dlg = new FixedMachineSelectDlg((this.BizObject as IPrj).PrjId);
+            if (dlg.Execute())
+                foreach (MachineInfo info in dlg)
+                {
+                    WasteMachineAppItem item = new WasteMachineAppItem();
+                    item.MachineId = info.Id;
+                    item.MatID = info.MatId;
+                    item.MatCode = info.MatCode;
+                    item.MatName = info.MatName;
+                    item.MatType = info.MatType;
+                    item.MatUnit = info.MatUnits;
+                    (this.BizObject as WasteMachineAppInstanceBiz).SubList.Add(item);
+                }
         }
     }
 }
