@@ -2,10 +2,12 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Jalvovia.Core;
 using Jalvovia.MachineManageBiz;
 using Jalvovia.MachineManageBiz.Query;
+using Jalvovia.MachineManageForm;
 using Jalvovia.MachineManageForm.UserControl;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
@@ -190,6 +192,169 @@ namespace Jalvovia.Tests
             finally
             {
                 Sql("DELETE FROM JX_MachineBill WHERE PrjID=@p0", prj);
+                DropPrj(prj);
+            }
+        }
+
+        /// <summary>Commits a machine registration (自有机械登记) of the project and gives the machine's id.</summary>
+        private static string Register(string prj, string code)
+        {
+            MachineListBiz machine = BaseInstanceBiz<MachineListBiz>.New();
+            machine.PrjId = machine.UnitId = prj;
+            machine.Code = "DJ-" + code;
+            machine.MatCode = code;
+            machine.MatName = "挖掘机";
+            machine.OriginalValue = 50000;
+            return machine.Commit().Id;
+        }
+
+        /// <summary>Opens the bill on its form, clicks the control's line menu 添加 (or the head field's "..."), and in the
+        /// picker that opens takes the row of the machine code with 确定; gives the codes the picker listed.</summary>
+        private static string[] Pick(Form form, string head, string code)
+        {
+            string[] listed = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 300;
+                timer.Tick += delegate
+                {
+                    Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (dlg == null) return;
+                    timer.Stop();
+                    DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)All(dlg).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
+                    listed = Enumerable.Range(0, view.RowCount).Select(r => (string)view.GetRowCellValue(r, "MatCode")).ToArray();
+                    view.FocusedRowHandle = Array.IndexOf(listed, code);
+                    All(dlg).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                };
+                form.Show();
+                timer.Start();
+                BaseMachineBillWinControl part = All(form).OfType<BaseMachineBillWinControl>().Single();
+                if (head == null)
+                    ((ToolStripMenuItem)typeof(BaseMachineBillWinControl).GetField("Menu_Add", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(part)).PerformClick();
+                else
+                {
+                    DevExpress.XtraEditors.ButtonEdit edit = (DevExpress.XtraEditors.ButtonEdit)part.panel_Top.Controls.Find("Edit_" + head, false).Single();
+                    edit.PerformClick(edit.Properties.Buttons[0]);
+                }
+                part.ApplyEdit();
+            }
+            return listed;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+        }
+
+        private static object Scalar(string sql, string arg)
+        {
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            DbCommand cmd = db.GetSqlStringCommand(sql);
+            db.AddInParameter(cmd, "@p0", DbType.String, arg);
+            return db.ExecuteScalar(cmd);
+        }
+
+        [Fact]
+        public void TransferBillPicksARegisteredMachineAndCommittingMovesIt()
+        {
+            Assert.True(Jalvovia.Platform.Security.CPrincipal.Login("admin", "admin123"));
+            string prj = NewPrj(), to = NewPrj();
+            string id = Register(prj, "JX-T01");
+            JXTransferBillBiz bill = BaseInstanceBiz<JXTransferBillBiz>.New();
+            try
+            {
+                bill.PrjId = prj;
+                bill.Code = "DB-1";
+                bill.UnitID = to;
+                bill.UnitName = "第二项目";
+                using (JXTransferBillForm form = new JXTransferBillForm())
+                {
+                    form.BizObject = bill;
+                    form.Rebind();
+                    Assert.Equal(new[] { "JX-T01" }, Pick(form, null, "JX-T01"));
+                }
+                Assert.Equal(id, bill.SubList.Single().JXID);
+                bill.Commit();
+                Assert.Equal(to, Scalar("SELECT PrjID FROM JX_MachineList WHERE ID=@p0", id));
+                Assert.Equal("作业", Scalar("SELECT MatState FROM JX_MachineList WHERE ID=@p0", id));
+            }
+            finally
+            {
+                Sql("DELETE FROM JX_MachineList WHERE ID=@p0", id);
+                Sql("DELETE FROM Jx_MachineInUnitRecord WHERE JxId=@p0", id);
+                Sql("DELETE FROM JX_MachineTransfer_sub WHERE ID=@p0", id);
+                Sql("DELETE FROM JX_MachineTransfer WHERE PrjID=@p0", prj);
+                DropPrj(prj);
+                DropPrj(to);
+            }
+        }
+
+        [Fact]
+        public void ScrapApplicationPicksAnOwnMachineAndTheScrapRecordPicksTheCommittedApplication()
+        {
+            string prj = NewPrj();
+            string id = Register(prj, "JX-T02");
+            WasteMachineAppInstanceBiz app = BaseInstanceBiz<WasteMachineAppInstanceBiz>.New();
+            MachineBaoFeiRecordBiz record = BaseInstanceBiz<MachineBaoFeiRecordBiz>.New();
+            try
+            {
+                app.PrjId = record.PrjId = prj;
+                app.Code = "BFSQ-1";
+                using (WasteMachineAppForm form = new WasteMachineAppForm())
+                {
+                    form.BizObject = app;
+                    form.Rebind();
+                    Assert.Equal(new[] { "JX-T02" }, Pick(form, null, "JX-T02"));
+                }
+                Assert.Equal(id, app.SubList.Single().MachineId);
+                app = app.Commit();
+
+                record.Code = "BFJL-1";
+                using (MachineBaoFeiRecordForm form = new MachineBaoFeiRecordForm())
+                {
+                    form.BizObject = record;
+                    form.Rebind();
+                    Assert.Equal(new[] { "JX-T02" }, Pick(form, "MatName", "JX-T02"));
+                }
+                Assert.Equal(id, record.JXId);
+                Assert.Equal(50000m, record.OriginalValue);
+                record = record.Commit();
+                Assert.Null(Scalar("SELECT ID FROM JX_MachineList WHERE ID=@p0", id));
+            }
+            finally
+            {
+                BaseInstanceBiz<WasteMachineAppInstanceBiz>.Delete(app.Id);
+                BaseInstanceBiz<MachineBaoFeiRecordBiz>.Delete(record.Id);
+                Sql("DELETE FROM JX_MachineList WHERE ID=@p0", id);
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void RepairRecordPicksTheMachineOfItsProject()
+        {
+            string prj = NewPrj();
+            string id = Register(prj, "JX-T03");
+            MachineRepairRecordBiz bill = BaseInstanceBiz<MachineRepairRecordBiz>.New();
+            try
+            {
+                bill.PrjId = prj;
+                bill.Code = "WX-1";
+                using (MachineRepairRecordForm form = new MachineRepairRecordForm())
+                {
+                    form.BizObject = bill;
+                    form.Rebind();
+                    Assert.Equal(new[] { "JX-T03" }, Pick(form, "MatName", "JX-T03"));
+                }
+                Assert.Equal(id, bill.JXId);
+                Assert.Equal("挖掘机", bill.MatName);
+                bill.Commit();
+                Assert.Equal("JX-T03", Scalar("SELECT MatCode FROM JX_MachineRepairRecord WHERE LinkID=@p0", id));
+            }
+            finally
+            {
+                Sql("DELETE FROM JX_MachineRepairRecord WHERE LinkID=@p0", id);
+                Sql("DELETE FROM JX_MachineList WHERE ID=@p0", id);
                 DropPrj(prj);
             }
         }
