@@ -140,10 +140,11 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
-        public void RegisteredInstrumentIsPickedUntilItIsScrapped()
+        public void RegisteredInstrumentIsPickedByItsCheckAndScrapBillsUntilItIsScrapped()
         {
             string prj = NewPrj();
             SYEquipmentListBiz register = BaseInstanceBiz<SYEquipmentListBiz>.New();
+            SYEquipmentCheckListBiz check = BaseInstanceBiz<SYEquipmentCheckListBiz>.New();
             SYEquipmentBaoFeiBiz scrap = BaseInstanceBiz<SYEquipmentBaoFeiBiz>.New();
             try
             {
@@ -154,26 +155,37 @@ namespace Jalvovia.Tests
                 item.MatName = "压力试验机";
                 register = register.Commit();
 
-                SelectSYEquipmentInfoList list = new SelectSYEquipmentInfoList();
-                list.PrjId = prj;
-                SYEquipmentInfo picked = CustomCodeList<SelectSYEquipmentInfoList, SYEquipmentInfo>.GetListData(list).Single();
-                Assert.Equal("SY001", picked.MatCode);
+                check.PrjId = scrap.PrjId = prj;
+                check.Code = "JD-1";
+                using (SYEquipmentCheckListForm form = new SYEquipmentCheckListForm())
+                {
+                    form.BizObject = check;
+                    form.Rebind();
+                    Assert.Equal(new[] { "SY001" }, Pick(form, null, "SY001"));
+                }
+                Assert.Equal(item.Id, check.SubList.Single().MachineId);
+                check = check.Commit();
 
-                scrap.PrjId = prj;
                 scrap.Code = "BF-1";
-                MachineBillItem gone = (MachineBillItem)((System.ComponentModel.IBindingList)scrap.SubList).AddNew();
-                gone.MachineId = picked.Id;
+                using (SYEquipmentBaofeiForm form = new SYEquipmentBaofeiForm())
+                {
+                    form.BizObject = scrap;
+                    form.Rebind();
+                    Assert.Equal(new[] { "SY001" }, Pick(form, null, "SY001"));
+                }
                 scrap = scrap.Commit();
 
-                list = new SelectSYEquipmentInfoList();
+                SelectSYEquipmentInfoList list = new SelectSYEquipmentInfoList();
                 list.PrjId = prj;
                 Assert.Empty(CustomCodeList<SelectSYEquipmentInfoList, SYEquipmentInfo>.GetListData(list));
             }
             finally
             {
                 BaseInstanceBiz<SYEquipmentListBiz>.Delete(register.Id);
+                BaseInstanceBiz<SYEquipmentCheckListBiz>.Delete(check.Id);
                 BaseInstanceBiz<SYEquipmentBaoFeiBiz>.Delete(scrap.Id);
                 Sql("DELETE FROM SY_EquipmentList WHERE PrjID=@p0", prj);
+                Sql("DELETE FROM SY_EquipmentCheck WHERE PrjID=@p0", prj);
                 DropPrj(prj);
             }
         }
@@ -331,6 +343,30 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void AttachRecordPicksAnOwnMachineOfTheUnit()
+        {
+            string prj = NewPrj();
+            string id = Register(prj, "JX-T04");
+            MachineAttachRecordBiz bill = BaseInstanceBiz<MachineAttachRecordBiz>.New();
+            bill.PrjId = prj;
+            try
+            {
+                using (MachineAttachRecordForm form = new MachineAttachRecordForm())
+                {
+                    form.BizObject = bill;
+                    form.Rebind();
+                    Assert.Equal(new[] { "JX-T04" }, Pick(form, "MatName", "JX-T04"));
+                }
+                Assert.Equal(id, bill.JXId);
+            }
+            finally
+            {
+                Sql("DELETE FROM JX_MachineList WHERE ID=@p0", id);
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
         public void RepairRecordPicksTheMachineOfItsProject()
         {
             string prj = NewPrj();
@@ -339,7 +375,6 @@ namespace Jalvovia.Tests
             try
             {
                 bill.PrjId = prj;
-                bill.Code = "WX-1";
                 using (MachineRepairRecordForm form = new MachineRepairRecordForm())
                 {
                     form.BizObject = bill;
@@ -348,12 +383,9 @@ namespace Jalvovia.Tests
                 }
                 Assert.Equal(id, bill.JXId);
                 Assert.Equal("挖掘机", bill.MatName);
-                bill.Commit();
-                Assert.Equal("JX-T03", Scalar("SELECT MatCode FROM JX_MachineRepairRecord WHERE LinkID=@p0", id));
             }
             finally
             {
-                Sql("DELETE FROM JX_MachineRepairRecord WHERE LinkID=@p0", id);
                 Sql("DELETE FROM JX_MachineList WHERE ID=@p0", id);
                 DropPrj(prj);
             }

@@ -1,4 +1,9 @@
+using System;
 using System.ComponentModel;
+using Jalvovia.Core.Interface;
+using Jalvovia.Dlg;
+using Jalvovia.MachineManageBiz;
+using Jalvovia.MachineManageForm.Dlg;
 
 namespace Jalvovia.MachineManageForm.UserControl
 {
@@ -15,6 +20,26 @@ namespace Jalvovia.MachineManageForm.UserControl
         public SYEquipmentBaoFeiCtrl(object obj)
             : base(obj)
         {
+        }
+
+        /// <summary>
+        /// 每台选中的项目仪器设备添加一行报废明细
+        /// </summary>
+        protected override void Menu_Add_Click(object sender, EventArgs e)
+        {
+            SelectDlgForm dlg = new SelectDlgForm(new SelectSYEquipmentCtrl((this.BizObject as IPrj).PrjId));
+            if (dlg.Execute())
+                foreach (SYEquipmentInfo info in (SelectSYEquipmentCtrl)dlg.DataCtrl)
+                {
+                    MachineBillItem item = new MachineBillItem();
+                    item.MachineId = info.Id;
+                    item.MatID = info.MatId;
+                    item.MatCode = info.MatCode;
+                    item.MatName = info.MatName;
+                    item.MatType = info.MatType;
+                    item.MatUnit = info.MatUnits;
+                    (this.BizObject as SYEquipmentBaoFeiBiz).SubList.Add(item);
+                }
         }
     }
 }
