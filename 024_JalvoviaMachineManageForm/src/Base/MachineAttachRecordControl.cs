@@ -8,7 +8,7 @@ using Jalvovia.MachineManageBiz;
 namespace Jalvovia.MachineManageForm
 {
     /// <summary>
-    /// 机械随机附件、资料、工具记录编辑
+    /// 机械随机附件资料工具记录编辑
     /// </summary>
     [ToolboxItem(false)]
     public class MachineAttachRecordControl : BaseMachineBillWinControl
