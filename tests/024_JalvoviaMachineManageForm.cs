@@ -367,15 +367,25 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
-        public void RepairRecordPicksTheMachineOfItsProject()
+        public void MachineRecordsPickTheMachineOfTheirProject()
+        {
+            PicksTheMachineOfItsProject<MachineRepairRecordForm, MachineRepairRecordBiz>();
+            PicksTheMachineOfItsProject<MachineMaintainRecordForm, MachineMaintainRecordBiz>();
+            PicksTheMachineOfItsProject<MachineJianDingRecordForm, MachineJianDingRecordBiz>();
+            PicksTheMachineOfItsProject<MachineAccidentRecordForm, MachineAccidentRecordBiz>();
+        }
+
+        /// <summary>A single-machine record (维修, 保养, 检定, 事故) on its form: the "..." of 机械名称 lists the
+        /// project's machine, and the picked one becomes the record's machine.</summary>
+        private static void PicksTheMachineOfItsProject<F, B>() where F : Jalvovia.BaseBizForm.CustomFlowForm<B>, new() where B : BaseMachineBillBiz1<B>
         {
             string prj = NewPrj();
             string id = Register(prj, "JX-T03");
-            MachineRepairRecordBiz bill = BaseInstanceBiz<MachineRepairRecordBiz>.New();
+            B bill = BaseInstanceBiz<B>.New();
             try
             {
                 bill.PrjId = prj;
-                using (MachineRepairRecordForm form = new MachineRepairRecordForm())
+                using (F form = new F())
                 {
                     form.BizObject = bill;
                     form.Rebind();

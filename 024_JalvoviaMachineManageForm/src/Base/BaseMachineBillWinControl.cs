@@ -161,8 +161,14 @@ namespace Jalvovia.MachineManageForm
             get { return null; }
         }
 
+        /// <summary>
+        /// 单台机械的单据(维修、保养、检定、事故记录)：从项目的机械中选取单据的机械
+        /// </summary>
         protected virtual void HeadButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
+            Jalvovia.Dlg.FloatForm ff = new Jalvovia.Dlg.FloatForm(sender as Control, new Dlg.SelectSimpleMachineCtrl((this.BizObject as Jalvovia.Core.Interface.IPrj).PrjId));
+            object info = ff.Execute() ? (ff.GridView as Dlg.SelectSimpleMachineCtrl).Current : null;
+            if (info != null) this.BizObject.GetType().GetMethod("SetMachine").Invoke(this.BizObject, new object[] { info });
         }
 
         /// <summary>

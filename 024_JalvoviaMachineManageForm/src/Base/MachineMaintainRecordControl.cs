@@ -16,5 +16,10 @@ namespace Jalvovia.MachineManageForm
             : base(obj)
         {
         }
+
+        protected override string HeadPickField
+        {
+            get { return "MatName"; }
+        }
     }
 }
