@@ -88,6 +88,64 @@ namespace Jalvovia.Tests
             }
         }
 
+        // 采购合同's 增加材料 on the control as its form holds it: the picker lists the materials that the project's earlier
+        // purchase contract left (lines typed by hand, no material id: one row a code); the picked one becomes a line.
+        [Fact]
+        public void PurchaseContractLineMenuTakesAMaterialThatTheProjectOrderedBefore()
+        {
+            string prj = "T29-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            CGContractInfoBiz order = ContractInfoBiz<CGContractInfoBiz>.NewContract();
+            order.PrjId = prj; order.PrjName = "订货项目"; order.PrjCode = prj;
+            order.Code = prj + "-CG-1"; order.ContractName = "水泥钢筋采购"; order.ContractType = "采购";
+            order.YiFangName = "华建建材公司"; order.YiFangID = "SI0001"; order.BizDate = new SmartDate(DateTime.Today); order.ContractMoney = 17000m;
+            foreach (string[] typed in new[] { new[] { "CL001", "水泥", "450" }, new[] { "CL002", "钢筋", "4000" } })
+            {
+                ConMatInfo line = new ConMatInfo();
+                line.MatCode = typed[0]; line.MatName = typed[1]; line.MatUnits = "吨"; line.MatPrice = decimal.Parse(typed[2]);
+                order.MatInfoList.Add(line);
+            }
+            order = order.Commit();
+            CGContractInfoBiz c = ContractInfoBiz<CGContractInfoBiz>.NewContract();
+            c.PrjId = prj;
+            string[] listed = null;
+            try
+            {
+                CGContractCtl ctrl = new CGContractCtl();
+                using (Form form = new Form())
+                using (Timer pick = new Timer())
+                {
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    ctrl.BizObject = c;
+                    ctrl.Rebind();
+                    DevExpress.XtraGrid.GridControl grid = ctrl.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
+                    pick.Interval = 200;
+                    pick.Tick += delegate
+                    {
+                        pick.Stop();
+                        Jalvovia.Dlg.SelectDlgForm dialog = Application.OpenForms.OfType<Jalvovia.Dlg.SelectDlgForm>().Single();
+                        DevExpress.XtraGrid.Views.Grid.GridView rows = (DevExpress.XtraGrid.Views.Grid.GridView)dialog.DataCtrl.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                        listed = Enumerable.Range(0, rows.RowCount).Select(r => (string)rows.GetRowCellValue(r, "Code")).ToArray();
+                        rows.FocusedRowHandle = Array.IndexOf(listed, "CL002");   // a click on its row
+                        ((IButtonControl)dialog.AcceptButton).PerformClick();
+                    };
+                    pick.Start();
+                    grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "增加材料").PerformClick();
+                    Assert.Equal(new[] { "CL001", "CL002" }, listed);
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    Assert.Equal(1, lines.RowCount);
+                    Assert.Equal("钢筋", lines.GetRowCellValue(0, "MatName"));
+                }
+                ConMatInfo picked = Assert.Single(c.MatInfoList);
+                Assert.Equal(new object[] { "CL002", "吨", 4000m }, new object[] { picked.MatCode, picked.MatUnits, picked.MatPrice });
+            }
+            finally
+            {
+                ContractInfoBiz<CGContractInfoBiz>.DeleteContract(order.Id);
+                BaseInstanceBiz<CGContractInfoBiz>.Delete(order.Id);
+            }
+        }
+
         [Fact]
         public void SubcontractStatisticsCountContractsAndLeaveOwnerDesignatedOnesOutOfTheRate()
         {

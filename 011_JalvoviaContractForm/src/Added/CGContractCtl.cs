@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
 using Jalvovia.BaseForm;
+using Jalvovia.BizSelect.BaseInfo;
 using Jalvovia.Core.Interface;
 using Jalvovia.Dlg;
 
@@ -106,9 +107,18 @@ namespace Jalvovia.Contract.Form.UserControl
             CGContractInfoBiz biz = this.BizObject as CGContractInfoBiz;
             if (biz == null || biz.MatInfoList == null) return;
             gridView1.Focus();
-            ConMatInfo item = new ConMatInfo();
-            item.DoMarkAsChild();
-            biz.MatInfoList.Add(item);
+            // 本项目已订货的材料；未选(项目尚无订货)时加一空行手工填写
+            SelectDlgForm dlg = new SelectDlgForm(new SelectMatListFromOrderDlg(biz.PrjId));
+            if (!dlg.Execute()) return;
+            int count = biz.MatInfoList.Count;
+            foreach (MatInfo m in (SelectMatListFromOrderDlg)dlg.DataCtrl)
+                biz.MatInfoList.Add(new ConMatInfo(m.Id, m.Code, m.Name, null, m.Type, m.ClassId, m.Units, m.Price));
+            if (biz.MatInfoList.Count == count)
+            {
+                ConMatInfo item = new ConMatInfo();
+                item.DoMarkAsChild();
+                biz.MatInfoList.Add(item);
+            }
             DbGrid.RefreshDataSource();
         }
 

@@ -38,9 +38,9 @@ namespace Jalvovia.Contract.Form.UserControl
         protected void DataPortal_Fetch(MatListFromOrder criteria)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cmd = new SqlCommand("SELECT c.FB_MatID AS Id, MAX(c.FB_MaterialCode) AS Code, MAX(c.FB_MaterialName) AS Name, MAX(c.FB_MatGuiGe) AS Type, "
+            SqlCommand cmd = new SqlCommand("SELECT MAX(c.FB_MatID) AS Id, c.FB_MaterialCode AS Code, MAX(c.FB_MaterialName) AS Name, MAX(c.FB_MatGuiGe) AS Type, "
                 + "MAX(c.FB_MatUnit) AS Units, MAX(c.FB_MatPrice) AS Price FROM YWHT_CGPactChild c INNER JOIN YWHT_CGPact p ON p.FA_ID = c.FB_MID "
-                + "WHERE p.FA_PrjID = @PrjId AND (@SourceType < 0 OR p.FA_SupplyType = @SourceType) GROUP BY c.FB_MatID ORDER BY MAX(c.FB_MaterialCode)");
+                + "WHERE p.FA_PrjID = @PrjId AND (@SourceType < 0 OR p.FA_SupplyType = @SourceType) GROUP BY c.FB_MaterialCode ORDER BY c.FB_MaterialCode");
             cmd.Parameters.Add("@PrjId", SqlDbType.VarChar).Value = criteria.PrjId ?? string.Empty;
             cmd.Parameters.Add("@SourceType", SqlDbType.Int).Value = criteria.SourceType;
             this.IsReadOnly = false;

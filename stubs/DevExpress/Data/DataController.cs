@@ -19,6 +19,7 @@ namespace DevExpress.Data
         private string dataMember = "";
         private IList list;
         private IBindingList bindingList;
+        private BindingSource parent;
         private PropertyDescriptorCollection properties = new PropertyDescriptorCollection(null);
         private readonly List<int> rows = new List<int>();
         private CriteriaFilter filter;
@@ -37,6 +38,7 @@ namespace DevExpress.Data
         public void SetDataSource(object source, string member)
         {
             if (bindingList != null) bindingList.ListChanged -= OnListChanged;
+            if (parent != null) parent.ListChanged -= OnParentChanged;
             dataSource = source;
             dataMember = member ?? "";
             list = null; bindingList = null;
@@ -47,9 +49,18 @@ namespace DevExpress.Data
             }
             bindingList = list as IBindingList;
             if (bindingList != null) bindingList.ListChanged += OnListChanged;
+            parent = dataMember.Length > 0 ? source as BindingSource : null;
+            if (parent != null) parent.ListChanged += OnParentChanged;
             properties = list == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(list);
             if (properties.Count == 0 && list != null && list.Count > 0 && list[0] != null) properties = TypeDescriptor.GetProperties(list[0]);
             Rebuild();
+        }
+
+        // A list member of a binding source follows the source's row, as DevExpress's grid does: an object bound later
+        // (or bound anew) shows its own list.
+        private void OnParentChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset) SetDataSource(dataSource, dataMember);
         }
 
         public void BeginUpdate() { lockCount++; }
