@@ -367,6 +367,49 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void RentedMachineOutCheckPicksTheMachineItsInCheckRegisteredAndCommittingIdlesIt()
+        {
+            Assert.True(Jalvovia.Platform.Security.CPrincipal.Login("admin", "admin123"));
+            string prj = NewPrj();
+            string own = Register(prj, "JX-T06");
+            TMachineInCheckBiz inCheck = BaseInstanceBiz<TMachineInCheckBiz>.New();
+            TMachineOutCheckBiz outCheck = BaseInstanceBiz<TMachineOutCheckBiz>.New();
+            try
+            {
+                inCheck.PrjId = inCheck.UnitId = outCheck.PrjId = prj;
+                inCheck.PrjName = outCheck.PrjName = "示例项目";
+                inCheck.Code = "JC-1";
+                inCheck.MatCode = "ZL-01";
+                inCheck.MatName = "履带吊";
+                inCheck.MatType = "QUY50";
+                inCheck.Factory = "某厂";
+                inCheck.ContractCode = outCheck.ContractCode = "ZL-HT-1";
+                inCheck = inCheck.Commit();
+
+                outCheck.Code = "CC-1";
+                using (TMachineOutCheckForm form = new TMachineOutCheckForm())
+                {
+                    form.BizObject = outCheck;
+                    form.Rebind();
+                    Assert.Equal(new[] { "ZL-01" }, Pick(form, "MatName", "ZL-01"));
+                }
+                Assert.Equal(inCheck.Id, outCheck.MachineID);
+                Assert.Equal("QUY50", outCheck.MatType);
+                outCheck.Commit();
+                Assert.Equal("闲置", Scalar("SELECT MatState FROM JX_MachineList WHERE ID=@p0", inCheck.Id));
+            }
+            finally
+            {
+                Sql("DELETE FROM JX_MachineList WHERE PrjID=@p0", prj);
+                Sql("DELETE FROM JX_MachineINCheck WHERE PrjID=@p0", prj);
+                Sql("DELETE FROM JX_MachineOutCheck WHERE PrjID=@p0", prj);
+                BaseInstanceBiz<TMachineInCheckBiz>.Delete(inCheck.Id);
+                BaseInstanceBiz<TMachineOutCheckBiz>.Delete(outCheck.Id);
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
         public void MachineRecordsPickTheMachineOfTheirProject()
         {
             PicksTheMachineOfItsProject<MachineRepairRecordForm, MachineRepairRecordBiz>();
