@@ -201,7 +201,7 @@ namespace Jalvovia.MatManageForm
             this.ResumeLayout(false);
         }
 
-        private static void AddField(Control parent, LabelControl label, string caption, BaseEdit edit, int left, int top)
+        protected static void AddField(Control parent, LabelControl label, string caption, BaseEdit edit, int left, int top)
         {
             label.Text = caption;
             label.Location = new System.Drawing.Point(left, top + 3);
@@ -392,7 +392,7 @@ namespace Jalvovia.MatManageForm
                     AddMatLine(item);
         }
 
-        private void Menu_AddFromLoan_Click(object sender, EventArgs e)
+        protected virtual void Menu_AddFromLoan_Click(object sender, EventArgs e)
         {
             if (MatList == null || !(this.BizObject is IStorage) || !(this.BizObject is IUnit)) return;
             SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromInnerLoanDlg((this.BizObject as IUnit).UnitName, (this.BizObject as IStorage).StorageId));

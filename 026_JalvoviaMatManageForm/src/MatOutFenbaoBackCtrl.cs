@@ -16,6 +16,7 @@ using Jalvovia.BaseBizForm;
 
 using Jalvovia.MatManageBiz;
 using Jalvovia.MatManageBiz.Interface;
+using Jalvovia.MatManageForm.Dlg;
 
 namespace Jalvovia.MatManageForm
 {
@@ -60,6 +61,17 @@ namespace Jalvovia.MatManageForm
         {
             if (this.BizObject != null)
                 Edit_Code.Text = MatOutStorageFenbaoBackBillCode.NewBillCode((this.BizObject as IPrj).PrjId);
+        }
+
+        /// <summary>
+        /// Returns come from the issues of the same contract, storage and work part.
+        /// </summary>
+        protected override void Menu_AddFromLoan_Click(object sender, EventArgs e)
+        {
+            SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromFenbaoLoanDlg((this.BizObject as IContract).ContractId, (this.BizObject as IStorage).StorageId, (this.BizObject as IActivity).ActivityId));
+            if (dlg.Execute())
+                foreach (FenbaoLoanMatItem item in (SelectMatFromFenbaoLoanDlg)dlg.DataCtrl)
+                    AddMatLine(item);
         }
 
         protected override void Edit_ActivityName_ButtonClick(object sender, ButtonPressedEventArgs e)

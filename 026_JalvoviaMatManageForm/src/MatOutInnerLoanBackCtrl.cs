@@ -54,6 +54,16 @@ namespace Jalvovia.MatManageForm
         /// Uses the same bill code series as the subcontract return bill, so both return types
         /// share one numbering per project.
         /// </summary>
+        /// <summary>
+        /// The unit returning materials is one that the project's internal loan bills name.
+        /// </summary>
+        protected override void Edit_Unit_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            FloatForm ff = new FloatForm(sender as Control, new SelectLoanBillUnitNameDlg(((IPrj)BizObject).PrjId));
+            if (ff.Execute())
+                ((IUnit)BizObject).UnitName = ((LoanUnitNameItem)(ff.GridView as SelectLoanBillUnitNameDlg).Current).UnitName;
+        }
+
         protected override void NewBillCode()
         {
             if (BizObject != null)
