@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
@@ -9,6 +10,8 @@ using Jalvovia.MatManageBiz.Query;
 using Jalvovia.MatManageBiz.StorageMatBill;
 using Jalvovia.MatManageForm;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using MatInStorageBuyBillInstanceBiz = Jalvovia.MatManageBiz.MatInStorageBuyBillInstanceBiz;
@@ -31,6 +34,71 @@ namespace Jalvovia.Tests
         private static string NewPrj()
         {
             return "T26-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            yield return c;
+            foreach (Control k in c.Controls)
+                foreach (Control d in All(k))
+                    yield return d;
+        }
+
+        /// <summary>
+        /// Runs open, which shows a picker modally; once it shows, its rows are read, those holding want are
+        /// selected and 确定 is clicked. Returns the rows it listed.
+        /// </summary>
+        private static string[] Pick(Action open, string want)
+        {
+            string[] rows = null;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += delegate
+                {
+                    Form picker = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (picker == null) return;
+                    timer.Stop();
+                    GridView view = (GridView)All(picker).OfType<GridControl>().First().MainView;
+                    rows = Enumerable.Range(0, view.RowCount).Select(r => string.Join(",", view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => Convert.ToString(view.GetRowCellValue(r, c.FieldName))))).ToArray();
+                    for (int r = 0; r < rows.Length; r++)
+                        if (rows[r].Contains(want)) { view.FocusedRowHandle = r; view.SelectRow(r); }
+                    All(picker).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                };
+                timer.Start();
+                open();
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Clicks the item of the bill grid's right click menu that has the given text.
+        /// </summary>
+        private static void Menu(BaseMatBillWinControl ctrl, string text)
+        {
+            ctrl.grid_Edit.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+        }
+
+        private static StorageBillMatItem Receive(string prj, string storage, decimal amount)
+        {
+            MatInStorageBuyBillInstanceBiz receipt = MatInStorageBuyBillInstanceBiz.New();
+            receipt.PrjId = prj;
+            receipt.Code = "SL-26";
+            receipt.StorageId = storage;
+            receipt.StorageName = "一号库";
+            receipt.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), MatId = "MI0002", MatCode = "CL001", MatName = "水泥", MatUnits = "吨", Amount = amount, Price = 100, TotalPrice = 100 * amount });
+            receipt.Commit();
+            return StorageMatInfoQueryList.GetByStorageId(storage).Single();
+        }
+
+        private static void DropPrj(string prj)
+        {
+            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong" })
+            {
+                Sql("DELETE FROM " + table + "_Sub WHERE OS_PrjID=@p0", prj);
+                Sql("DELETE FROM " + table + " WHERE OS_PrjID=@p0", prj);
+            }
+            Sql("DELETE FROM Mat_RemainStore WHERE OS_PrjID=@p0", prj);
+            Sql("DELETE FROM PSYS_User_Data WHERE PU_PRJID=@p0", prj);
         }
 
         [Fact]
@@ -208,6 +276,89 @@ namespace Jalvovia.Tests
                 Sql("DELETE FROM Mat_Inner_InBuyBill WHERE OS_PrjID=@p0", prj);
                 Sql("DELETE FROM Mat_RemainStore WHERE OS_PrjID=@p0", prj);
                 Sql("DELETE FROM PSYS_User_Data WHERE PU_PRJID=@p0", prj);
+            }
+        }
+
+        [Fact]
+        public void FenbaoReturnTakesTheIssuedLinesOfItsContractStorageAndWorkPartAndPutsTheReturnBackInStock()
+        {
+            string prj = NewPrj(), storage = prj + "-S";
+            try
+            {
+                StorageBillMatItem batch = Receive(prj, storage, 5);
+                MatOutStorageFenbaoBillInstanceBiz issue = MatOutStorageFenbaoBillInstanceBiz.New();
+                issue.PrjId = prj;
+                issue.Code = "FL-26";
+                issue.StorageId = storage;
+                issue.ContractId = "FBHT0001";
+                issue.ActivityId = "AC0001";
+                issue.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", MatName = "水泥", Amount = 4, Price = 100, TotalPrice = 400 });
+                issue.Commit();
+
+                MatOutStorageFenbaoBackBillInstanceBiz back = MatOutStorageFenbaoBackBillInstanceBiz.New();
+                back.PrjId = prj;
+                back.Code = "FT-26";
+                back.StorageId = storage;
+                back.StorageName = "一号库";
+                back.ContractId = "FBHT0001";
+                back.ActivityId = "AC0001";
+                back.ActivityName = "基础工程";
+                back.Speciality = "土建";
+                using (Form form = new Form())
+                {
+                    MatOutFenbaoBackCtrl ctrl = new MatOutFenbaoBackCtrl(back);
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    Assert.Contains("CL001,水泥", Pick(() => Menu(ctrl, "从领用单选择材料"), "CL001").Single());
+                }
+                StorageBillMatItem line = back.SubList.Single();
+                Assert.Equal(batch.BillMatId, line.BillMatId);
+                line.Amount = 2;
+                line.TotalPrice = 200;
+                back.Commit();
+                Assert.Equal(new[] { 1m, 2m }, StorageMatInfoQueryList.GetByStorageId(storage).Select(b => b.Amount).OrderBy(a => a));
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void LoanReturnPicksAUnitOfTheInnerLoansAndThenThatUnitsLoanLines()
+        {
+            string prj = NewPrj(), storage = prj + "-S";
+            try
+            {
+                StorageBillMatItem batch = Receive(prj, storage, 5);
+                MatOutStorageInnerLoanBillInstanceBiz loan = MatOutStorageInnerLoanBillInstanceBiz.New();
+                loan.PrjId = prj;
+                loan.Code = "LY-26";
+                loan.StorageId = storage;
+                loan.StorageName = "一号库";
+                loan.UnitName = "钢筋班组";
+                loan.MatUse = "基础施工";
+                loan.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", MatName = "水泥", Amount = 3, Price = 100, TotalPrice = 300 });
+                loan.Commit();
+
+                MatOutStorageInnerLoanBackBillInstanceBiz back = MatOutStorageInnerLoanBackBillInstanceBiz.New();
+                back.PrjId = prj;
+                back.StorageId = storage;
+                using (Form form = new Form())
+                {
+                    MatOutInnerLoanBackCtrl ctrl = new MatOutInnerLoanBackCtrl(back);
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    Assert.Equal(new[] { "钢筋班组" }, Pick(() => ctrl.Edit_Unit.PerformClick(ctrl.Edit_Unit.Properties.Buttons[0]), "钢筋班组"));
+                    Assert.Equal("钢筋班组", back.UnitName);
+                    Pick(() => Menu(ctrl, "从领用单选择材料"), "CL001");
+                }
+                Assert.Equal(3m, back.SubList.Single().Amount);
+                Assert.Equal(batch.BillMatId, back.SubList.Single().BillMatId);
+            }
+            finally
+            {
+                DropPrj(prj);
             }
         }
     }
