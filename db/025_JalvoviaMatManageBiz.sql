@@ -395,6 +395,8 @@ CREATE TABLE IF NOT EXISTS Mat_Inner_StorageCheck_Sub (
   OS_Memo        VARCHAR(500)  NULL,
   KEY IX_Mat_Inner_StorageCheck_Sub_MID (OS_MID)
 );
+-- committed stock counts (MatStoragePandianBillInstanceBiz), that the gain and loss bills pick
+CREATE TABLE IF NOT EXISTS Mat_Inner_Pandian LIKE Mat_Inner_StorageCheck;
 CREATE TABLE IF NOT EXISTS Mat_Out_StorageCheck (
   OS_ID             VARCHAR(48)  NOT NULL PRIMARY KEY,
   OS_LinkID         VARCHAR(48)  NULL,

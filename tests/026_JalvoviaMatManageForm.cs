@@ -92,7 +92,8 @@ namespace Jalvovia.Tests
 
         private static void DropPrj(string prj)
         {
-            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong" })
+            Sql("DELETE FROM Mat_Inner_Pandian WHERE OS_PrjID=@p0", prj);
+            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong", "Mat_Inner_StorageCheck", "Mat_Out_StorageCheck" })
             {
                 Sql("DELETE FROM " + table + "_Sub WHERE OS_PrjID=@p0", prj);
                 Sql("DELETE FROM " + table + " WHERE OS_PrjID=@p0", prj);
@@ -355,6 +356,46 @@ namespace Jalvovia.Tests
                 }
                 Assert.Equal(3m, back.SubList.Single().Amount);
                 Assert.Equal(batch.BillMatId, back.SubList.Single().BillMatId);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void GainAndLossBillsTakeTheirLinesFromTheCommittedStockCountPickedByItsNumber()
+        {
+            string prj = NewPrj(), storage = prj + "-S";
+            try
+            {
+                StorageBillMatItem batch = Receive(prj, storage, 5);
+                MatStoragePandianBillInstanceBiz count = MatStoragePandianBillInstanceBiz.New();
+                count.PrjId = prj;
+                count.Code = "PD-26";
+                count.StorageId = storage;
+                count.SubList.Add(new StoragePandianMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", Amount = 5, Price = 100, Amount2 = 2 });
+                count.SubList.Add(new StoragePandianMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", Amount = 5, Price = 100, Amount2 = -1 });
+                count.Commit();
+
+                MatInStoragePanyingBillInstanceBiz gain = MatInStoragePanyingBillInstanceBiz.New();
+                MatOutStoragePankuiBillInstanceBiz loss = MatOutStoragePankuiBillInstanceBiz.New();
+                gain.PrjId = loss.PrjId = prj;
+                using (Form form = new Form())
+                {
+                    MatInStoragePanyingCtrl gainCtrl = new MatInStoragePanyingCtrl(gain);
+                    MatOutStoragePanKuiCtrl lossCtrl = new MatOutStoragePanKuiCtrl(loss);
+                    form.Controls.Add(gainCtrl);
+                    form.Controls.Add(lossCtrl);
+                    form.Show();
+                    Assert.Contains("PD-26", Pick(() => gainCtrl.Edit_Code.PerformClick(gainCtrl.Edit_Code.Properties.Buttons[0]), "PD-26").Single());
+                    Pick(() => lossCtrl.Edit_Code.PerformClick(lossCtrl.Edit_Code.Properties.Buttons[0]), "PD-26");
+                }
+                Assert.Equal(2m, gain.SubList.Single().Amount);
+                Assert.Equal(1m, loss.SubList.Single().Amount);
+                gain.Commit();
+                loss.Commit();
+                Assert.Equal(new[] { 2m, 4m }, StorageMatInfoQueryList.GetByStorageId(storage).Select(b => b.Amount).OrderBy(a => a));
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace Jalvovia.MatManageBiz
 {
@@ -8,5 +9,13 @@ namespace Jalvovia.MatManageBiz
     [Serializable]
     public class MatStoragePandianBillInstanceBiz : CustomMatStoragePandianBillInstanceBiz<MatStoragePandianBillInstanceBiz>
     {
+        /// <summary>
+        /// 提交时写盘点单表头(Mat_Inner_Pandian)，盘盈单、盘亏单由此选取；明细随实例保存
+        /// </summary>
+        protected override void SaveToDb()
+        {
+            if (IsCommitAction)
+                InsertBill(DatabaseFactory.CreateDatabase("Jalvovia"), "Mat_Inner_Pandian", false);
+        }
     }
 }

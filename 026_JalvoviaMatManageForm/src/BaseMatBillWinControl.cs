@@ -188,6 +188,7 @@ namespace Jalvovia.MatManageForm
             CanSelectMatFromRequestPlan = false;
             CanSelectMatFromCGContract = false;
 
+            this.Edit_Code.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Code_ButtonClick);
             this.Edit_Unit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Unit_ButtonClick);
             this.Edit_ContractCode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
             this.bindingSource1.CurrentItemChanged += new EventHandler(this.bindingSource1_CurrentItemChanged);
@@ -358,7 +359,7 @@ namespace Jalvovia.MatManageForm
         /// </summary>
         protected StorageBillMatItem AddMatLine(StorageBillMatItem source)
         {
-            StorageBillMatItem item = new StorageBillMatItem();
+            StorageBillMatItem item = NewMatLine();
             item.Id = Guid.NewGuid().ToString();
             item.BillId = source.BillId;
             item.BillMatId = source.BillMatId;
@@ -376,6 +377,14 @@ namespace Jalvovia.MatManageForm
             item.TotalPrice = source.Amount * source.Price;
             MatList.Add(item);
             return item;
+        }
+
+        /// <summary>
+        /// A new line of the bill's own line kind.
+        /// </summary>
+        protected virtual StorageBillMatItem NewMatLine()
+        {
+            return new StorageBillMatItem();
         }
 
         private void Menu_AddFromStorage_Click(object sender, EventArgs e)
@@ -564,6 +573,10 @@ namespace Jalvovia.MatManageForm
                 storage.StorageCode = item.Code;
                 storage.StorageName = item.Name;
             }
+        }
+
+        protected virtual void Edit_Code_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
         }
 
         protected virtual void Edit_Unit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Jalvovia.MatManageBiz;
 
 namespace Jalvovia.MatManageForm
 {
@@ -18,6 +19,21 @@ namespace Jalvovia.MatManageForm
             : base(obj)
         {
             CanSelectMatFromStorage = true;
+        }
+
+        /// <summary>
+        /// A count line keeps the counted difference (盘点差量: above zero a surplus, below a shortage).
+        /// </summary>
+        protected override StorageBillMatItem NewMatLine()
+        {
+            return new StoragePandianMatItem();
+        }
+
+        public override void Rebind()
+        {
+            base.Rebind();
+            if (BizObject != null && gridView1.Columns.ColumnByFieldName("Amount2") == null)
+                gridView1.Columns.AddVisible("Amount2", "盘点差量");
         }
     }
 }
