@@ -93,7 +93,7 @@ namespace Jalvovia.Tests
         private static void DropPrj(string prj)
         {
             Sql("DELETE FROM Mat_Inner_Pandian WHERE OS_PrjID=@p0", prj);
-            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong", "Mat_Inner_StorageCheck", "Mat_Out_StorageCheck" })
+            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong", "Mat_Inner_StorageCheck", "Mat_Out_StorageCheck", "Mat_Out_OutDiaoBo" })
             {
                 Sql("DELETE FROM " + table + "_Sub WHERE OS_PrjID=@p0", prj);
                 Sql("DELETE FROM " + table + " WHERE OS_PrjID=@p0", prj);
@@ -396,6 +396,33 @@ namespace Jalvovia.Tests
                 gain.Commit();
                 loss.Commit();
                 Assert.Equal(new[] { 2m, 4m }, StorageMatInfoQueryList.GetByStorageId(storage).Select(b => b.Amount).OrderBy(a => a));
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void HandOverInTakesTheLinesOfTheTransferOutBillPickedByItsNumber()
+        {
+            string prj = NewPrj(), outId = prj + "-DC";
+            try
+            {
+                Sql("INSERT INTO Mat_Out_OutDiaoBo (OS_ID, OS_PrjID, OS_Code) VALUES (@p0, @p1, 'DC-26')", outId, prj);
+                Sql("INSERT INTO Mat_Out_OutDiaoBo_Sub (OS_ID, OS_LinkID, OS_PrjID, OS_MatCode, OS_MatName, OS_Amount, OS_Price) VALUES (@p0, @p1, @p2, 'CL001', '水泥', 4, 450)", outId + "-1", outId, prj);
+                Jalvovia.MatManageBiz.WELNOVEL.MatInStorageTransferInBillInstanceBiz bill = Jalvovia.MatManageBiz.WELNOVEL.MatInStorageTransferInBillInstanceBiz.New();
+                bill.PrjId = prj;
+                using (Form form = new Form())
+                {
+                    Jalvovia.MatManageForm.WELNOVEL.MatInStorageTransferInCtrl ctrl = new Jalvovia.MatManageForm.WELNOVEL.MatInStorageTransferInCtrl(bill);
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    Assert.Contains("DC-26", Pick(() => ctrl.Edit_Code.PerformClick(ctrl.Edit_Code.Properties.Buttons[0]), "DC-26").Single());
+                }
+                StorageBillMatItem line = bill.SubList.Single();
+                Assert.Equal(outId + "-1", line.BillMatId);
+                Assert.Equal(4m, line.Amount);
             }
             finally
             {
