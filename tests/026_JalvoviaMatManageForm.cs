@@ -78,6 +78,33 @@ namespace Jalvovia.Tests
             ctrl.grid_Edit.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
         }
 
+        /// <summary>
+        /// A committed plan of the given kind (Mat_Plan_Request) with one line of 10 t of cement.
+        /// </summary>
+        private static void Plan(string prj, string type, string code)
+        {
+            Sql("INSERT INTO Mat_Plan_Request (ID, PrjID, PlanType, Code) VALUES (@p0, @p1, @p2, @p3)", prj + type, prj, type, code);
+            Sql("INSERT INTO Mat_Plan_Request_Sub (ID, MID, MatID, MatCode, MatName, Amount, Price) VALUES (@p0, @p1, 'MI0002', 'CL001', '水泥', 10, 450)", prj + type + "-1", prj + type);
+        }
+
+        /// <summary>
+        /// Shows the bill's control in a form and runs what a user does on it.
+        /// </summary>
+        private static void OnScreen(BaseMatBillWinControl ctrl, Action<BaseMatBillWinControl> act)
+        {
+            using (Form form = new Form())
+            {
+                form.Controls.Add(ctrl);
+                form.Show();
+                act(ctrl);
+            }
+        }
+
+        private static void ClickDots(DevExpress.XtraEditors.ButtonEdit edit)
+        {
+            edit.PerformClick(edit.Properties.Buttons[0]);
+        }
+
         private static StorageBillMatItem Receive(string prj, string storage, decimal amount)
         {
             MatInStorageBuyBillInstanceBiz receipt = MatInStorageBuyBillInstanceBiz.New();
@@ -93,7 +120,9 @@ namespace Jalvovia.Tests
         private static void DropPrj(string prj)
         {
             Sql("DELETE FROM Mat_Inner_Pandian WHERE OS_PrjID=@p0", prj);
-            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong", "Mat_Inner_StorageCheck", "Mat_Out_StorageCheck", "Mat_Out_OutDiaoBo" })
+            Sql("DELETE FROM Mat_Plan_Request_Sub WHERE MID IN (SELECT ID FROM Mat_Plan_Request WHERE PrjID=@p0)", prj);
+            Sql("DELETE FROM Mat_Plan_Request WHERE PrjID=@p0", prj);
+            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong", "Mat_Inner_StorageCheck", "Mat_Out_StorageCheck", "Mat_Out_OutDiaoBo", "Mat_Out_HZMaterial" })
             {
                 Sql("DELETE FROM " + table + "_Sub WHERE OS_PrjID=@p0", prj);
                 Sql("DELETE FROM " + table + " WHERE OS_PrjID=@p0", prj);
@@ -305,13 +334,7 @@ namespace Jalvovia.Tests
                 back.ActivityId = "AC0001";
                 back.ActivityName = "基础工程";
                 back.Speciality = "土建";
-                using (Form form = new Form())
-                {
-                    MatOutFenbaoBackCtrl ctrl = new MatOutFenbaoBackCtrl(back);
-                    form.Controls.Add(ctrl);
-                    form.Show();
-                    Assert.Contains("CL001,水泥", Pick(() => Menu(ctrl, "从领用单选择材料"), "CL001").Single());
-                }
+                OnScreen(new MatOutFenbaoBackCtrl(back), c => Assert.Contains("CL001,水泥", Pick(() => Menu(c, "从领用单选择材料"), "CL001").Single()));
                 StorageBillMatItem line = back.SubList.Single();
                 Assert.Equal(batch.BillMatId, line.BillMatId);
                 line.Amount = 2;
@@ -345,15 +368,12 @@ namespace Jalvovia.Tests
                 MatOutStorageInnerLoanBackBillInstanceBiz back = MatOutStorageInnerLoanBackBillInstanceBiz.New();
                 back.PrjId = prj;
                 back.StorageId = storage;
-                using (Form form = new Form())
+                OnScreen(new MatOutInnerLoanBackCtrl(back), c =>
                 {
-                    MatOutInnerLoanBackCtrl ctrl = new MatOutInnerLoanBackCtrl(back);
-                    form.Controls.Add(ctrl);
-                    form.Show();
-                    Assert.Equal(new[] { "钢筋班组" }, Pick(() => ctrl.Edit_Unit.PerformClick(ctrl.Edit_Unit.Properties.Buttons[0]), "钢筋班组"));
-                    Assert.Equal("钢筋班组", back.UnitName);
-                    Pick(() => Menu(ctrl, "从领用单选择材料"), "CL001");
-                }
+                    Assert.Equal(new[] { "钢筋班组" }, Pick(() => ClickDots(c.Edit_Unit), "钢筋班组"));
+                    Pick(() => Menu(c, "从领用单选择材料"), "CL001");
+                });
+                Assert.Equal("钢筋班组", back.UnitName);
                 Assert.Equal(3m, back.SubList.Single().Amount);
                 Assert.Equal(batch.BillMatId, back.SubList.Single().BillMatId);
             }
@@ -381,16 +401,8 @@ namespace Jalvovia.Tests
                 MatInStoragePanyingBillInstanceBiz gain = MatInStoragePanyingBillInstanceBiz.New();
                 MatOutStoragePankuiBillInstanceBiz loss = MatOutStoragePankuiBillInstanceBiz.New();
                 gain.PrjId = loss.PrjId = prj;
-                using (Form form = new Form())
-                {
-                    MatInStoragePanyingCtrl gainCtrl = new MatInStoragePanyingCtrl(gain);
-                    MatOutStoragePanKuiCtrl lossCtrl = new MatOutStoragePanKuiCtrl(loss);
-                    form.Controls.Add(gainCtrl);
-                    form.Controls.Add(lossCtrl);
-                    form.Show();
-                    Assert.Contains("PD-26", Pick(() => gainCtrl.Edit_Code.PerformClick(gainCtrl.Edit_Code.Properties.Buttons[0]), "PD-26").Single());
-                    Pick(() => lossCtrl.Edit_Code.PerformClick(lossCtrl.Edit_Code.Properties.Buttons[0]), "PD-26");
-                }
+                OnScreen(new MatInStoragePanyingCtrl(gain), c => Assert.Contains("PD-26", Pick(() => ClickDots(c.Edit_Code), "PD-26").Single()));
+                OnScreen(new MatOutStoragePanKuiCtrl(loss), c => Pick(() => ClickDots(c.Edit_Code), "PD-26"));
                 Assert.Equal(2m, gain.SubList.Single().Amount);
                 Assert.Equal(1m, loss.SubList.Single().Amount);
                 gain.Commit();
@@ -413,13 +425,7 @@ namespace Jalvovia.Tests
                 Sql("INSERT INTO Mat_Out_OutDiaoBo_Sub (OS_ID, OS_LinkID, OS_PrjID, OS_MatCode, OS_MatName, OS_Amount, OS_Price) VALUES (@p0, @p1, @p2, 'CL001', '水泥', 4, 450)", outId + "-1", outId, prj);
                 Jalvovia.MatManageBiz.WELNOVEL.MatInStorageTransferInBillInstanceBiz bill = Jalvovia.MatManageBiz.WELNOVEL.MatInStorageTransferInBillInstanceBiz.New();
                 bill.PrjId = prj;
-                using (Form form = new Form())
-                {
-                    Jalvovia.MatManageForm.WELNOVEL.MatInStorageTransferInCtrl ctrl = new Jalvovia.MatManageForm.WELNOVEL.MatInStorageTransferInCtrl(bill);
-                    form.Controls.Add(ctrl);
-                    form.Show();
-                    Assert.Contains("DC-26", Pick(() => ctrl.Edit_Code.PerformClick(ctrl.Edit_Code.Properties.Buttons[0]), "DC-26").Single());
-                }
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatInStorageTransferInCtrl(bill), c => Assert.Contains("DC-26", Pick(() => ClickDots(c.Edit_Code), "DC-26").Single()));
                 StorageBillMatItem line = bill.SubList.Single();
                 Assert.Equal(outId + "-1", line.BillMatId);
                 Assert.Equal(4m, line.Amount);
@@ -427,6 +433,117 @@ namespace Jalvovia.Tests
             finally
             {
                 DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void WeekPlanTakesMonthPlanLinesAndItsApprovalTakesTheWeekPlanPickedByItsNumber()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Plan(prj, "Month", "YJ-26");
+                Jalvovia.MatManageBiz.WELNOVEL.MatRequestWeekPlanBillInstanceBiz week = Jalvovia.MatManageBiz.WELNOVEL.MatRequestWeekPlanBillInstanceBiz.New();
+                week.PrjId = prj;
+                week.Code = "ZJ-26";
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatRequestWeekPlanCtrl(week), c => Pick(() => Menu(c, "从需用计划选择材料"), "CL001"));
+                Assert.Equal(10m, week.SubList.Single().Amount);
+                week.Commit();
+
+                Jalvovia.MatManageBiz.WELNOVEL.SPTMatRequestWeekPlanBillInstanceBiz approval = Jalvovia.MatManageBiz.WELNOVEL.SPTMatRequestWeekPlanBillInstanceBiz.New();
+                approval.PrjId = prj;
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatRequestWeekPlanCtrlEx(approval), c => Assert.Contains("ZJ-26", Pick(() => ClickDots(c.Edit_Code), "ZJ-26").Single()));
+                Assert.Equal("CL001", approval.SubList.Single().MatCode);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void PurchaseTaskTakesTheLinesOfThePurchasePlans()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Plan(prj, "Buy", "CJ-26");
+                MatBuyTaskBiz task = MatBuyTaskBiz.New();
+                task.PrjId = prj;
+                OnScreen(new Jalvovia.MatManageForm.UserControl.MatBuyTaskCtrl(task), c => Pick(() => Menu(c, "从需用计划选择材料"), "CL001"));
+                Assert.Equal(10m, task.SubList.Single().Amount);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void WasteDisposalTakesTheLinesOfTheCommittedApplicationPickedByItsNumber()
+        {
+            string prj = NewPrj();
+            try
+            {
+                WasteMatAppInstanceBiz app = WasteMatAppInstanceBiz.New();
+                app.PrjId = prj;
+                app.FunId = "F04326001";
+                app.Code = "FJ-26";
+                app.SubList.Add(new WasteMatAppItem { Id = Guid.NewGuid().ToString(), MatCode = "CL001", MatName = "水泥", Amount = 3 });
+                app.Commit();
+
+                WasteMatInstanceBiz deal = WasteMatInstanceBiz.New();
+                deal.PrjId = prj;
+                OnScreen(new WasteMatDealWithCtrl(deal), c => Pick(() => ClickDots(c.Edit_Code), "FJ-26"));
+                Assert.Equal(3m, deal.SubList.Single().Amount);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void TerminalReceiptPicksAUnitOfTheTerminalIssuesAndThenThatUnitsIssuedLines()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Sql("INSERT INTO Mat_Out_HZMaterial (OS_ID, OS_PrjID, OS_Code, OS_LoanName) VALUES (@p0, @p0, 'HC-26', '航站一队')", prj);
+                Sql("INSERT INTO Mat_Out_HZMaterial_Sub (OS_ID, OS_LinkID, OS_PrjID, OS_BillMatId, OS_MatCode, OS_MatName, OS_Amount) VALUES (@p0, @p1, @p1, 'B-26', 'CL001', '水泥', 2)", prj + "-1", prj);
+                Jalvovia.MatManageBiz.WELNOVEL.MatInStorageHZBillInstanceBiz bill = Jalvovia.MatManageBiz.WELNOVEL.MatInStorageHZBillInstanceBiz.New();
+                bill.PrjId = prj;
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatInStorageHZCtrl(bill), c =>
+                {
+                    Assert.Equal(new[] { "航站一队" }, Pick(() => ClickDots(c.Edit_Unit), "航站一队"));
+                    Pick(() => Menu(c, "从领用单选择材料"), "CL001");
+                });
+                Assert.Equal("航站一队", bill.UnitName);
+                Assert.Equal("B-26", bill.SubList.Single().BillMatId);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void RentApplicationTakesTheRentedMaterialsOfItsContract()
+        {
+            string contract = NewPrj();
+            try
+            {
+                Sql("INSERT INTO YWHT_ZLPactChild (FB_ID, FB_MID, FB_MachineNo, FB_MachineName, FB_Number, FB_MonthTenancyFee) VALUES (@p0, @p1, 'ZZ001', '钢管', 200, 3)", contract + "-1", contract);
+                MatInRentApplyBiz bill = MatInRentApplyBiz.New();
+                bill.ContractId = contract;
+                OnScreen(new MatInRentApplyCtrl(bill), c => Pick(() => Menu(c, "从采购合同选择材料"), "ZZ001"));
+                MatInRentApplyItem line = bill.SubList.Single();
+                Assert.Equal("钢管", line.MatName);
+                Assert.Equal(200m, line.Amount);
+            }
+            finally
+            {
+                Sql("DELETE FROM YWHT_ZLPactChild WHERE FB_MID=@p0", contract);
             }
         }
     }

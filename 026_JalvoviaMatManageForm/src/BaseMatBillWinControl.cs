@@ -410,7 +410,7 @@ namespace Jalvovia.MatManageForm
                     AddMatLine(item);
         }
 
-        private void Menu_AddFromRequestPlan_Click(object sender, EventArgs e)
+        protected virtual void Menu_AddFromRequestPlan_Click(object sender, EventArgs e)
         {
             if (MatList == null) return;
             SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromRequestPlanDlg((this.BizObject as IPrj).PrjId));
@@ -419,7 +419,7 @@ namespace Jalvovia.MatManageForm
                     AddMatLine(item);
         }
 
-        private void Menu_AddFromCGContract_Click(object sender, EventArgs e)
+        protected virtual void Menu_AddFromCGContract_Click(object sender, EventArgs e)
         {
             if (LineList == null || !(this.BizObject is IContract)) return;
             SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromCGContractDlg((this.BizObject as IContract).ContractId));
@@ -456,11 +456,7 @@ namespace Jalvovia.MatManageForm
         private void AddMatInfo(MatInfo info)
         {
             System.Collections.IList list = LineList;
-            Type itemType = null;
-            for (Type t = list.GetType(); t != null && itemType == null; t = t.BaseType)
-                if (t.IsGenericType && t.GetGenericArguments().Length == 2)
-                    itemType = t.GetGenericArguments()[1];
-            object item = Activator.CreateInstance(itemType);
+            object item = NewLineItem();
             SetLine(item, "Id", Guid.NewGuid().ToString());
             SetLine(item, "MatId", info.Id);
             SetLine(item, "MatCode", info.Code);
@@ -469,6 +465,27 @@ namespace Jalvovia.MatManageForm
             SetLine(item, "MatUnits", info.Units);
             SetLine(item, "Price", info.Price);
             list.Add(item);
+        }
+
+        private object NewLineItem()
+        {
+            Type itemType = null;
+            for (Type t = LineList.GetType(); t != null && itemType == null; t = t.BaseType)
+                if (t.IsGenericType && t.GetGenericArguments().Length == 2)
+                    itemType = t.GetGenericArguments()[1];
+            return Activator.CreateInstance(itemType);
+        }
+
+        /// <summary>
+        /// Adds a new line of the list's own type holding the picked row's material, amount and price.
+        /// </summary>
+        protected void AddPickedLine(object source)
+        {
+            object item = NewLineItem();
+            foreach (string name in new[] { "MatId", "MatCode", "MatName", "MatType", "MatUnits", "MatQuality", "Amount", "Price", "TotalPrice", "Memo" })
+                SetLine(item, name, source.GetType().GetProperty(name).GetValue(source, null));
+            SetLine(item, "Id", Guid.NewGuid().ToString());
+            LineList.Add(item);
         }
 
         private static void SetLine(object item, string name, object value)

@@ -1,4 +1,9 @@
+using System;
 using System.ComponentModel;
+using Jalvovia.Core.Interface;
+using Jalvovia.Dlg;
+using Jalvovia.MatManageBiz;
+using Jalvovia.MatManageForm.Dlg;
 
 namespace Jalvovia.MatManageForm.UserControl
 {
@@ -10,11 +15,24 @@ namespace Jalvovia.MatManageForm.UserControl
     {
         public MatBuyTaskCtrl()
         {
+            CanSelectMatFromRequestPlan = true;
         }
 
         public MatBuyTaskCtrl(object obj)
             : base(obj)
         {
+            CanSelectMatFromRequestPlan = true;
+        }
+
+        /// <summary>
+        /// A purchase task takes its lines from the project's purchase plans.
+        /// </summary>
+        protected override void Menu_AddFromRequestPlan_Click(object sender, EventArgs e)
+        {
+            SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromBuyPlanDlg((BizObject as IPrj).PrjId));
+            if (dlg.Execute())
+                foreach (BuyPlanMatInfo item in (SelectMatFromBuyPlanDlg)dlg.DataCtrl)
+                    AddPickedLine(item);
         }
     }
 }

@@ -1,4 +1,8 @@
+using System;
 using System.ComponentModel;
+using Jalvovia.Core.Interface;
+using Jalvovia.Dlg;
+using Jalvovia.MatManageForm.Dlg;
 
 namespace Jalvovia.MatManageForm.WELNOVEL
 {
@@ -10,11 +14,24 @@ namespace Jalvovia.MatManageForm.WELNOVEL
     {
         public MatRequestWeekPlanCtrl()
         {
+            CanSelectMatFromRequestPlan = true;
         }
 
         public MatRequestWeekPlanCtrl(object obj)
             : base(obj)
         {
+            CanSelectMatFromRequestPlan = true;
+        }
+
+        /// <summary>
+        /// A week plan takes its lines from the project's month plans.
+        /// </summary>
+        protected override void Menu_AddFromRequestPlan_Click(object sender, EventArgs e)
+        {
+            SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromMonthRequestPlanDlg((BizObject as IPrj).PrjId));
+            if (dlg.Execute())
+                foreach (MatManageBiz.WELNOVEL.MatMonthPlanDetailItem item in (SelectMatFromMonthRequestPlanDlg)dlg.DataCtrl)
+                    AddMatLine(item);
         }
     }
 }
