@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
@@ -9,6 +10,8 @@ using Jalvovia.MatManageBiz.Query;
 using Jalvovia.MatManageBiz.StorageMatBill;
 using Jalvovia.MatManageForm;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using MatInStorageBuyBillInstanceBiz = Jalvovia.MatManageBiz.MatInStorageBuyBillInstanceBiz;
@@ -31,6 +34,101 @@ namespace Jalvovia.Tests
         private static string NewPrj()
         {
             return "T26-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            yield return c;
+            foreach (Control k in c.Controls)
+                foreach (Control d in All(k))
+                    yield return d;
+        }
+
+        /// <summary>
+        /// Runs open, which shows a picker modally; once it shows, its rows are read, those holding want are
+        /// selected and 确定 is clicked. Returns the rows it listed.
+        /// </summary>
+        private static string[] Pick(Action open, string want)
+        {
+            string[] rows = null;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += delegate
+                {
+                    Form picker = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (picker == null) return;
+                    timer.Stop();
+                    GridView view = (GridView)All(picker).OfType<GridControl>().First().MainView;
+                    rows = Enumerable.Range(0, view.RowCount).Select(r => string.Join(",", view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => Convert.ToString(view.GetRowCellValue(r, c.FieldName))))).ToArray();
+                    for (int r = 0; r < rows.Length; r++)
+                        if (rows[r].Contains(want)) { view.FocusedRowHandle = r; view.SelectRow(r); }
+                    All(picker).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+                };
+                timer.Start();
+                open();
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Clicks the item of the bill grid's right click menu that has the given text.
+        /// </summary>
+        private static void Menu(BaseMatBillWinControl ctrl, string text)
+        {
+            ctrl.grid_Edit.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+        }
+
+        /// <summary>
+        /// A committed plan of the given kind (Mat_Plan_Request) with one line of 10 t of cement.
+        /// </summary>
+        private static void Plan(string prj, string type, string code)
+        {
+            Sql("INSERT INTO Mat_Plan_Request (ID, PrjID, PlanType, Code) VALUES (@p0, @p1, @p2, @p3)", prj + type, prj, type, code);
+            Sql("INSERT INTO Mat_Plan_Request_Sub (ID, MID, MatID, MatCode, MatName, Amount, Price) VALUES (@p0, @p1, 'MI0002', 'CL001', '水泥', 10, 450)", prj + type + "-1", prj + type);
+        }
+
+        /// <summary>
+        /// Shows the bill's control in a form and runs what a user does on it.
+        /// </summary>
+        private static void OnScreen(BaseMatBillWinControl ctrl, Action<BaseMatBillWinControl> act)
+        {
+            using (Form form = new Form())
+            {
+                form.Controls.Add(ctrl);
+                form.Show();
+                act(ctrl);
+            }
+        }
+
+        private static void ClickDots(DevExpress.XtraEditors.ButtonEdit edit)
+        {
+            edit.PerformClick(edit.Properties.Buttons[0]);
+        }
+
+        private static StorageBillMatItem Receive(string prj, string storage, decimal amount)
+        {
+            MatInStorageBuyBillInstanceBiz receipt = MatInStorageBuyBillInstanceBiz.New();
+            receipt.PrjId = prj;
+            receipt.Code = "SL-26";
+            receipt.StorageId = storage;
+            receipt.StorageName = "一号库";
+            receipt.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), MatId = "MI0002", MatCode = "CL001", MatName = "水泥", MatUnits = "吨", Amount = amount, Price = 100, TotalPrice = 100 * amount });
+            receipt.Commit();
+            return StorageMatInfoQueryList.GetByStorageId(storage).Single();
+        }
+
+        private static void DropPrj(string prj)
+        {
+            Sql("DELETE FROM Mat_Inner_Pandian WHERE OS_PrjID=@p0", prj);
+            Sql("DELETE FROM Mat_Plan_Request_Sub WHERE MID IN (SELECT ID FROM Mat_Plan_Request WHERE PrjID=@p0)", prj);
+            Sql("DELETE FROM Mat_Plan_Request WHERE PrjID=@p0", prj);
+            foreach (string table in new[] { "Mat_Inner_InBuyBill", "Mat_Out_GongBan", "Mat_Out_Lingyong", "Mat_Inner_StorageCheck", "Mat_Out_StorageCheck", "Mat_Out_OutDiaoBo", "Mat_Out_HZMaterial" })
+            {
+                Sql("DELETE FROM " + table + "_Sub WHERE OS_PrjID=@p0", prj);
+                Sql("DELETE FROM " + table + " WHERE OS_PrjID=@p0", prj);
+            }
+            Sql("DELETE FROM Mat_RemainStore WHERE OS_PrjID=@p0", prj);
+            Sql("DELETE FROM PSYS_User_Data WHERE PU_PRJID=@p0", prj);
         }
 
         [Fact]
@@ -208,6 +306,244 @@ namespace Jalvovia.Tests
                 Sql("DELETE FROM Mat_Inner_InBuyBill WHERE OS_PrjID=@p0", prj);
                 Sql("DELETE FROM Mat_RemainStore WHERE OS_PrjID=@p0", prj);
                 Sql("DELETE FROM PSYS_User_Data WHERE PU_PRJID=@p0", prj);
+            }
+        }
+
+        [Fact]
+        public void FenbaoReturnTakesTheIssuedLinesOfItsContractStorageAndWorkPartAndPutsTheReturnBackInStock()
+        {
+            string prj = NewPrj(), storage = prj + "-S";
+            try
+            {
+                StorageBillMatItem batch = Receive(prj, storage, 5);
+                MatOutStorageFenbaoBillInstanceBiz issue = MatOutStorageFenbaoBillInstanceBiz.New();
+                issue.PrjId = prj;
+                issue.Code = "FL-26";
+                issue.StorageId = storage;
+                issue.ContractId = "FBHT0001";
+                issue.ActivityId = "AC0001";
+                issue.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", MatName = "水泥", Amount = 4, Price = 100, TotalPrice = 400 });
+                issue.Commit();
+
+                MatOutStorageFenbaoBackBillInstanceBiz back = MatOutStorageFenbaoBackBillInstanceBiz.New();
+                back.PrjId = prj;
+                back.Code = "FT-26";
+                back.StorageId = storage;
+                back.StorageName = "一号库";
+                back.ContractId = "FBHT0001";
+                back.ActivityId = "AC0001";
+                back.ActivityName = "基础工程";
+                back.Speciality = "土建";
+                OnScreen(new MatOutFenbaoBackCtrl(back), c => Assert.Contains("CL001,水泥", Pick(() => Menu(c, "从领用单选择材料"), "CL001").Single()));
+                StorageBillMatItem line = back.SubList.Single();
+                Assert.Equal(batch.BillMatId, line.BillMatId);
+                line.Amount = 2;
+                line.TotalPrice = 200;
+                back.Commit();
+                Assert.Equal(new[] { 1m, 2m }, StorageMatInfoQueryList.GetByStorageId(storage).Select(b => b.Amount).OrderBy(a => a));
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void LoanReturnPicksAUnitOfTheInnerLoansAndThenThatUnitsLoanLines()
+        {
+            string prj = NewPrj(), storage = prj + "-S";
+            try
+            {
+                StorageBillMatItem batch = Receive(prj, storage, 5);
+                MatOutStorageInnerLoanBillInstanceBiz loan = MatOutStorageInnerLoanBillInstanceBiz.New();
+                loan.PrjId = prj;
+                loan.Code = "LY-26";
+                loan.StorageId = storage;
+                loan.StorageName = "一号库";
+                loan.UnitName = "钢筋班组";
+                loan.MatUse = "基础施工";
+                loan.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", MatName = "水泥", Amount = 3, Price = 100, TotalPrice = 300 });
+                loan.Commit();
+
+                MatOutStorageInnerLoanBackBillInstanceBiz back = MatOutStorageInnerLoanBackBillInstanceBiz.New();
+                back.PrjId = prj;
+                back.StorageId = storage;
+                OnScreen(new MatOutInnerLoanBackCtrl(back), c =>
+                {
+                    Assert.Equal(new[] { "钢筋班组" }, Pick(() => ClickDots(c.Edit_Unit), "钢筋班组"));
+                    Pick(() => Menu(c, "从领用单选择材料"), "CL001");
+                });
+                Assert.Equal("钢筋班组", back.UnitName);
+                Assert.Equal(3m, back.SubList.Single().Amount);
+                Assert.Equal(batch.BillMatId, back.SubList.Single().BillMatId);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void GainAndLossBillsTakeTheirLinesFromTheCommittedStockCountPickedByItsNumber()
+        {
+            string prj = NewPrj(), storage = prj + "-S";
+            try
+            {
+                StorageBillMatItem batch = Receive(prj, storage, 5);
+                MatStoragePandianBillInstanceBiz count = MatStoragePandianBillInstanceBiz.New();
+                count.PrjId = prj;
+                count.Code = "PD-26";
+                count.StorageId = storage;
+                count.SubList.Add(new StoragePandianMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", Amount = 5, Price = 100, Amount2 = 2 });
+                count.SubList.Add(new StoragePandianMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", Amount = 5, Price = 100, Amount2 = -1 });
+                count.Commit();
+
+                MatInStoragePanyingBillInstanceBiz gain = MatInStoragePanyingBillInstanceBiz.New();
+                MatOutStoragePankuiBillInstanceBiz loss = MatOutStoragePankuiBillInstanceBiz.New();
+                gain.PrjId = loss.PrjId = prj;
+                OnScreen(new MatInStoragePanyingCtrl(gain), c => Assert.Contains("PD-26", Pick(() => ClickDots(c.Edit_Code), "PD-26").Single()));
+                OnScreen(new MatOutStoragePanKuiCtrl(loss), c => Pick(() => ClickDots(c.Edit_Code), "PD-26"));
+                Assert.Equal(2m, gain.SubList.Single().Amount);
+                Assert.Equal(1m, loss.SubList.Single().Amount);
+                gain.Commit();
+                loss.Commit();
+                Assert.Equal(new[] { 2m, 4m }, StorageMatInfoQueryList.GetByStorageId(storage).Select(b => b.Amount).OrderBy(a => a));
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void HandOverInTakesTheLinesOfTheTransferOutBillPickedByItsNumber()
+        {
+            string prj = NewPrj(), outId = prj + "-DC";
+            try
+            {
+                Sql("INSERT INTO Mat_Out_OutDiaoBo (OS_ID, OS_PrjID, OS_Code) VALUES (@p0, @p1, 'DC-26')", outId, prj);
+                Sql("INSERT INTO Mat_Out_OutDiaoBo_Sub (OS_ID, OS_LinkID, OS_PrjID, OS_MatCode, OS_MatName, OS_Amount, OS_Price) VALUES (@p0, @p1, @p2, 'CL001', '水泥', 4, 450)", outId + "-1", outId, prj);
+                Jalvovia.MatManageBiz.WELNOVEL.MatInStorageTransferInBillInstanceBiz bill = Jalvovia.MatManageBiz.WELNOVEL.MatInStorageTransferInBillInstanceBiz.New();
+                bill.PrjId = prj;
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatInStorageTransferInCtrl(bill), c => Assert.Contains("DC-26", Pick(() => ClickDots(c.Edit_Code), "DC-26").Single()));
+                StorageBillMatItem line = bill.SubList.Single();
+                Assert.Equal(outId + "-1", line.BillMatId);
+                Assert.Equal(4m, line.Amount);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void WeekPlanTakesMonthPlanLinesAndItsApprovalTakesTheWeekPlanPickedByItsNumber()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Plan(prj, "Month", "YJ-26");
+                Jalvovia.MatManageBiz.WELNOVEL.MatRequestWeekPlanBillInstanceBiz week = Jalvovia.MatManageBiz.WELNOVEL.MatRequestWeekPlanBillInstanceBiz.New();
+                week.PrjId = prj;
+                week.Code = "ZJ-26";
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatRequestWeekPlanCtrl(week), c => Pick(() => Menu(c, "从需用计划选择材料"), "CL001"));
+                Assert.Equal(10m, week.SubList.Single().Amount);
+                week.Commit();
+
+                Jalvovia.MatManageBiz.WELNOVEL.SPTMatRequestWeekPlanBillInstanceBiz approval = Jalvovia.MatManageBiz.WELNOVEL.SPTMatRequestWeekPlanBillInstanceBiz.New();
+                approval.PrjId = prj;
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatRequestWeekPlanCtrlEx(approval), c => Assert.Contains("ZJ-26", Pick(() => ClickDots(c.Edit_Code), "ZJ-26").Single()));
+                Assert.Equal("CL001", approval.SubList.Single().MatCode);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void PurchaseTaskTakesTheLinesOfThePurchasePlans()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Plan(prj, "Buy", "CJ-26");
+                MatBuyTaskBiz task = MatBuyTaskBiz.New();
+                task.PrjId = prj;
+                OnScreen(new Jalvovia.MatManageForm.UserControl.MatBuyTaskCtrl(task), c => Pick(() => Menu(c, "从需用计划选择材料"), "CL001"));
+                Assert.Equal(10m, task.SubList.Single().Amount);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void WasteDisposalTakesTheLinesOfTheCommittedApplicationPickedByItsNumber()
+        {
+            string prj = NewPrj();
+            try
+            {
+                WasteMatAppInstanceBiz app = WasteMatAppInstanceBiz.New();
+                app.PrjId = prj;
+                app.FunId = "F04326001";
+                app.Code = "FJ-26";
+                app.SubList.Add(new WasteMatAppItem { Id = Guid.NewGuid().ToString(), MatCode = "CL001", MatName = "水泥", Amount = 3 });
+                app.Commit();
+
+                WasteMatInstanceBiz deal = WasteMatInstanceBiz.New();
+                deal.PrjId = prj;
+                OnScreen(new WasteMatDealWithCtrl(deal), c => Pick(() => ClickDots(c.Edit_Code), "FJ-26"));
+                Assert.Equal(3m, deal.SubList.Single().Amount);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void TerminalReceiptPicksAUnitOfTheTerminalIssuesAndThenThatUnitsIssuedLines()
+        {
+            string prj = NewPrj();
+            try
+            {
+                Sql("INSERT INTO Mat_Out_HZMaterial (OS_ID, OS_PrjID, OS_Code, OS_LoanName) VALUES (@p0, @p0, 'HC-26', '航站一队')", prj);
+                Sql("INSERT INTO Mat_Out_HZMaterial_Sub (OS_ID, OS_LinkID, OS_PrjID, OS_BillMatId, OS_MatCode, OS_MatName, OS_Amount) VALUES (@p0, @p1, @p1, 'B-26', 'CL001', '水泥', 2)", prj + "-1", prj);
+                Jalvovia.MatManageBiz.WELNOVEL.MatInStorageHZBillInstanceBiz bill = Jalvovia.MatManageBiz.WELNOVEL.MatInStorageHZBillInstanceBiz.New();
+                bill.PrjId = prj;
+                OnScreen(new Jalvovia.MatManageForm.WELNOVEL.MatInStorageHZCtrl(bill), c =>
+                {
+                    Assert.Equal(new[] { "航站一队" }, Pick(() => ClickDots(c.Edit_Unit), "航站一队"));
+                    Pick(() => Menu(c, "从领用单选择材料"), "CL001");
+                });
+                Assert.Equal("航站一队", bill.UnitName);
+                Assert.Equal("B-26", bill.SubList.Single().BillMatId);
+            }
+            finally
+            {
+                DropPrj(prj);
+            }
+        }
+
+        [Fact]
+        public void RentApplicationTakesTheRentedMaterialsOfItsContract()
+        {
+            string contract = NewPrj();
+            try
+            {
+                Sql("INSERT INTO YWHT_ZLPactChild (FB_ID, FB_MID, FB_MachineNo, FB_MachineName, FB_Number, FB_MonthTenancyFee) VALUES (@p0, @p1, 'ZZ001', '钢管', 200, 3)", contract + "-1", contract);
+                MatInRentApplyBiz bill = MatInRentApplyBiz.New();
+                bill.ContractId = contract;
+                OnScreen(new MatInRentApplyCtrl(bill), c => Pick(() => Menu(c, "从采购合同选择材料"), "ZZ001"));
+                MatInRentApplyItem line = bill.SubList.Single();
+                Assert.Equal("钢管", line.MatName);
+                Assert.Equal(200m, line.Amount);
+            }
+            finally
+            {
+                Sql("DELETE FROM YWHT_ZLPactChild WHERE FB_MID=@p0", contract);
             }
         }
     }

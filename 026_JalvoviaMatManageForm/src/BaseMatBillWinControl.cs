@@ -188,6 +188,7 @@ namespace Jalvovia.MatManageForm
             CanSelectMatFromRequestPlan = false;
             CanSelectMatFromCGContract = false;
 
+            this.Edit_Code.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Code_ButtonClick);
             this.Edit_Unit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Unit_ButtonClick);
             this.Edit_ContractCode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
             this.bindingSource1.CurrentItemChanged += new EventHandler(this.bindingSource1_CurrentItemChanged);
@@ -201,7 +202,7 @@ namespace Jalvovia.MatManageForm
             this.ResumeLayout(false);
         }
 
-        private static void AddField(Control parent, LabelControl label, string caption, BaseEdit edit, int left, int top)
+        protected static void AddField(Control parent, LabelControl label, string caption, BaseEdit edit, int left, int top)
         {
             label.Text = caption;
             label.Location = new System.Drawing.Point(left, top + 3);
@@ -358,7 +359,7 @@ namespace Jalvovia.MatManageForm
         /// </summary>
         protected StorageBillMatItem AddMatLine(StorageBillMatItem source)
         {
-            StorageBillMatItem item = new StorageBillMatItem();
+            StorageBillMatItem item = NewMatLine();
             item.Id = Guid.NewGuid().ToString();
             item.BillId = source.BillId;
             item.BillMatId = source.BillMatId;
@@ -378,6 +379,14 @@ namespace Jalvovia.MatManageForm
             return item;
         }
 
+        /// <summary>
+        /// A new line of the bill's own line kind.
+        /// </summary>
+        protected virtual StorageBillMatItem NewMatLine()
+        {
+            return new StorageBillMatItem();
+        }
+
         private void Menu_AddFromStorage_Click(object sender, EventArgs e)
         {
             if (MatList == null || !(this.BizObject is IStorage)) return;
@@ -392,7 +401,7 @@ namespace Jalvovia.MatManageForm
                     AddMatLine(item);
         }
 
-        private void Menu_AddFromLoan_Click(object sender, EventArgs e)
+        protected virtual void Menu_AddFromLoan_Click(object sender, EventArgs e)
         {
             if (MatList == null || !(this.BizObject is IStorage) || !(this.BizObject is IUnit)) return;
             SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromInnerLoanDlg((this.BizObject as IUnit).UnitName, (this.BizObject as IStorage).StorageId));
@@ -401,7 +410,7 @@ namespace Jalvovia.MatManageForm
                     AddMatLine(item);
         }
 
-        private void Menu_AddFromRequestPlan_Click(object sender, EventArgs e)
+        protected virtual void Menu_AddFromRequestPlan_Click(object sender, EventArgs e)
         {
             if (MatList == null) return;
             SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromRequestPlanDlg((this.BizObject as IPrj).PrjId));
@@ -410,7 +419,7 @@ namespace Jalvovia.MatManageForm
                     AddMatLine(item);
         }
 
-        private void Menu_AddFromCGContract_Click(object sender, EventArgs e)
+        protected virtual void Menu_AddFromCGContract_Click(object sender, EventArgs e)
         {
             if (LineList == null || !(this.BizObject is IContract)) return;
             SelectDlgForm dlg = new SelectDlgForm(new SelectMatFromCGContractDlg((this.BizObject as IContract).ContractId));
@@ -447,11 +456,7 @@ namespace Jalvovia.MatManageForm
         private void AddMatInfo(MatInfo info)
         {
             System.Collections.IList list = LineList;
-            Type itemType = null;
-            for (Type t = list.GetType(); t != null && itemType == null; t = t.BaseType)
-                if (t.IsGenericType && t.GetGenericArguments().Length == 2)
-                    itemType = t.GetGenericArguments()[1];
-            object item = Activator.CreateInstance(itemType);
+            object item = NewLineItem();
             SetLine(item, "Id", Guid.NewGuid().ToString());
             SetLine(item, "MatId", info.Id);
             SetLine(item, "MatCode", info.Code);
@@ -460,6 +465,27 @@ namespace Jalvovia.MatManageForm
             SetLine(item, "MatUnits", info.Units);
             SetLine(item, "Price", info.Price);
             list.Add(item);
+        }
+
+        private object NewLineItem()
+        {
+            Type itemType = null;
+            for (Type t = LineList.GetType(); t != null && itemType == null; t = t.BaseType)
+                if (t.IsGenericType && t.GetGenericArguments().Length == 2)
+                    itemType = t.GetGenericArguments()[1];
+            return Activator.CreateInstance(itemType);
+        }
+
+        /// <summary>
+        /// Adds a new line of the list's own type holding the picked row's material, amount and price.
+        /// </summary>
+        protected void AddPickedLine(object source)
+        {
+            object item = NewLineItem();
+            foreach (string name in new[] { "MatId", "MatCode", "MatName", "MatType", "MatUnits", "MatQuality", "Amount", "Price", "TotalPrice", "Memo" })
+                SetLine(item, name, source.GetType().GetProperty(name).GetValue(source, null));
+            SetLine(item, "Id", Guid.NewGuid().ToString());
+            LineList.Add(item);
         }
 
         private static void SetLine(object item, string name, object value)
@@ -564,6 +590,10 @@ namespace Jalvovia.MatManageForm
                 storage.StorageCode = item.Code;
                 storage.StorageName = item.Name;
             }
+        }
+
+        protected virtual void Edit_Code_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
         }
 
         protected virtual void Edit_Unit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
