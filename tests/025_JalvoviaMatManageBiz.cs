@@ -304,7 +304,7 @@ namespace Jalvovia.Tests
             string storage = Guid.NewGuid().ToString();
             string batch = Receive(storage, 5).Id;
             MatOutStorageHZMaterialBillInstanceBiz issue = Head(MatOutStorageHZMaterialBillInstanceBiz.New(), storage);
-            issue.LoanMan = "航站一队";
+            issue.UnitName = "航站一队";
             issue.SubList.Add(Line(batch, 2));
             issue.Commit();
             Assert.Equal(3m, Stock(batch));

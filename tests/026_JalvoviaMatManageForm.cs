@@ -509,7 +509,7 @@ namespace Jalvovia.Tests
             string prj = NewPrj();
             try
             {
-                Sql("INSERT INTO Mat_Out_HZMaterial (OS_ID, OS_PrjID, OS_Code, OS_LoanName) VALUES (@p0, @p0, 'HC-26', '航站一队')", prj);
+                Sql("INSERT INTO Mat_Out_HZMaterial (OS_ID, OS_PrjID, OS_Code, OS_UnitName) VALUES (@p0, @p0, 'HC-26', '航站一队')", prj);
                 Sql("INSERT INTO Mat_Out_HZMaterial_Sub (OS_ID, OS_LinkID, OS_PrjID, OS_BillMatId, OS_MatCode, OS_MatName, OS_Amount) VALUES (@p0, @p1, @p1, 'B-26', 'CL001', '水泥', 2)", prj + "-1", prj);
                 Jalvovia.MatManageBiz.WELNOVEL.MatInStorageHZBillInstanceBiz bill = Jalvovia.MatManageBiz.WELNOVEL.MatInStorageHZBillInstanceBiz.New();
                 bill.PrjId = prj;

@@ -51,10 +51,6 @@ namespace Jalvovia.MatManageForm
         }
 
         /// <summary>
-        /// Uses the same bill code series as the subcontract return bill, so both return types
-        /// share one numbering per project.
-        /// </summary>
-        /// <summary>
         /// The unit returning materials is one that the project's internal loan bills name.
         /// </summary>
         protected override void Edit_Unit_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -64,6 +60,10 @@ namespace Jalvovia.MatManageForm
                 ((IUnit)BizObject).UnitName = ((LoanUnitNameItem)(ff.GridView as SelectLoanBillUnitNameDlg).Current).UnitName;
         }
 
+        /// <summary>
+        /// Uses the same bill code series as the subcontract return bill, so both return types
+        /// share one numbering per project.
+        /// </summary>
         protected override void NewBillCode()
         {
             if (BizObject != null)

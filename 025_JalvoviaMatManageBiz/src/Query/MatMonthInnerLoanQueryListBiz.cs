@@ -10,7 +10,7 @@ namespace Jalvovia.MatManageBiz.Query
     {
         protected override string QuerySql
         {
-            get { return "select s.OS_ID as Id, h.OS_Code as Code, h.OS_Date as BizDate, h.OS_StorageName as StorageName, h.OS_LoanName as UnitName, '' as ContractCode, s.OS_MatCode as MatCode, s.OS_MatName as MatName, s.OS_MatType as MatType, s.OS_MatUnit as MatUnits, s.OS_MatQuality as MatQuality, s.OS_Amount as Amount, s.OS_Price as Price, s.OS_TotalPrice as TotalPrice from Mat_Out_Lingyong h inner join Mat_Out_Lingyong_Sub s on s.OS_LinkID=h.OS_ID where h.OS_PrjID=@PrjId and h.OS_Date between @BeginDate and @EndDate and (s.OS_MatCode like @Filter or s.OS_MatName like @Filter) order by h.OS_Date, h.OS_Code"; }
+            get { return "select s.OS_ID as Id, h.OS_Code as Code, h.OS_Date as BizDate, h.OS_StorageName as StorageName, h.OS_UnitName as UnitName, '' as ContractCode, s.OS_MatCode as MatCode, s.OS_MatName as MatName, s.OS_MatType as MatType, s.OS_MatUnit as MatUnits, s.OS_MatQuality as MatQuality, s.OS_Amount as Amount, s.OS_Price as Price, s.OS_TotalPrice as TotalPrice from Mat_Out_Lingyong h inner join Mat_Out_Lingyong_Sub s on s.OS_LinkID=h.OS_ID where h.OS_PrjID=@PrjId and h.OS_Date between @BeginDate and @EndDate and (s.OS_MatCode like @Filter or s.OS_MatName like @Filter) order by h.OS_Date, h.OS_Code"; }
         }
     }
 }

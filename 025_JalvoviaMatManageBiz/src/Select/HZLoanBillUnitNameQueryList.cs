@@ -10,7 +10,7 @@ namespace Jalvovia.MatManageBiz
     {
         public static HZLoanBillUnitNameQueryList GetByPrjId(string PrjId)
         {
-            return Fetch("select distinct OS_LoanName as UnitName from Mat_Out_HZMaterial where OS_PrjID=@P0 and OS_LoanName<>'' order by OS_LoanName", PrjId);
+            return Fetch("select distinct OS_UnitName as UnitName from Mat_Out_HZMaterial where OS_PrjID=@P0 and OS_UnitName<>'' order by OS_UnitName", PrjId);
         }
     }
 }

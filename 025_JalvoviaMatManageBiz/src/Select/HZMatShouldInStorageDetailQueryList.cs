@@ -10,7 +10,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
     {
         public static HZMatShouldInStorageDetailQueryList GetByFenBaoUnitName(string PrjId, string UnitName)
         {
-            return Fetch("select s.OS_ID as Id, s.OS_LinkID as BillId, h.OS_Code as BillCode, s.OS_BillMatId as BillMatId, s.OS_BillType as BillType, h.OS_Date as InDate, s.OS_MatID as MatId, s.OS_MatCode as MatCode, s.OS_MatName as MatName, s.OS_MatType as MatType, s.OS_MatUnit as MatUnits, s.OS_MatQuality as MatQuality, s.OS_Amount as Amount, s.OS_Price as Price, s.OS_TotalPrice as TotalPrice, s.OS_Memo as Memo from Mat_Out_HZMaterial_Sub s inner join Mat_Out_HZMaterial h on h.OS_ID=s.OS_LinkID where h.OS_PrjID=@P0 and h.OS_LoanName=@P1 order by h.OS_Code, s.OS_MatCode", PrjId, UnitName);
+            return Fetch("select s.OS_ID as Id, s.OS_LinkID as BillId, h.OS_Code as BillCode, s.OS_BillMatId as BillMatId, s.OS_BillType as BillType, h.OS_Date as InDate, s.OS_MatID as MatId, s.OS_MatCode as MatCode, s.OS_MatName as MatName, s.OS_MatType as MatType, s.OS_MatUnit as MatUnits, s.OS_MatQuality as MatQuality, s.OS_Amount as Amount, s.OS_Price as Price, s.OS_TotalPrice as TotalPrice, s.OS_Memo as Memo from Mat_Out_HZMaterial_Sub s inner join Mat_Out_HZMaterial h on h.OS_ID=s.OS_LinkID where h.OS_PrjID=@P0 and h.OS_UnitName=@P1 order by h.OS_Code, s.OS_MatCode", PrjId, UnitName);
         }
     }
 }
