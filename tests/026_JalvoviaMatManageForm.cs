@@ -341,6 +341,7 @@ namespace Jalvovia.Tests
                 line.TotalPrice = 200;
                 back.Commit();
                 Assert.Equal(new[] { 1m, 2m }, StorageMatInfoQueryList.GetByStorageId(storage).Select(b => b.Amount).OrderBy(a => a));
+                Assert.Equal(4m, FenbaoBackMatSelectList.GetByContractIdAndStorageIdAndActivityId("FBHT0001", storage, "AC0001").Single().Amount);
             }
             finally
             {
