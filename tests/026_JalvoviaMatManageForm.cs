@@ -534,13 +534,14 @@ namespace Jalvovia.Tests
             string contract = NewPrj();
             try
             {
-                Sql("INSERT INTO YWHT_ZLPactChild (FB_ID, FB_MID, FB_MachineNo, FB_MachineName, FB_Number, FB_MonthTenancyFee) VALUES (@p0, @p1, 'ZZ001', '钢管', 200, 3)", contract + "-1", contract);
+                Sql("INSERT INTO YWHT_ZLPactChild (FB_ID, FB_MID, FB_MachineNo, FB_MachineName, FB_Number, FB_DayTenancyFee, FB_MonthTenancyFee) VALUES (@p0, @p1, 'ZZ001', '钢管', 200, 3, 600)", contract + "-1", contract);
                 MatInRentApplyBiz bill = MatInRentApplyBiz.New();
                 bill.ContractId = contract;
                 OnScreen(new MatInRentApplyCtrl(bill), c => Pick(() => Menu(c, "从采购合同选择材料"), "ZZ001"));
                 MatInRentApplyItem line = bill.SubList.Single();
                 Assert.Equal("钢管", line.MatName);
                 Assert.Equal(200m, line.Amount);
+                Assert.Equal(3m, line.Price);
             }
             finally
             {

@@ -10,7 +10,7 @@ namespace Jalvovia.MatManageBiz
     {
         public static ZZCContractMatInfoQueryList GetByContractId(string ContractId)
         {
-            return Fetch("select c.FB_ID as Id, c.FB_MatID as MatId, c.FB_MachineNo as MatCode, c.FB_MachineName as MatName, c.FB_Type as MatType, c.FB_Unit as MatUnits, c.FB_Number as Amount, c.FB_MonthTenancyFee as Price, c.FB_Memo as Memo from YWHT_ZLPactChild c where c.FB_MID=@P0 order by c.FB_MachineNo", ContractId);
+            return Fetch("select c.FB_ID as Id, c.FB_MatID as MatId, c.FB_MachineNo as MatCode, c.FB_MachineName as MatName, c.FB_Type as MatType, c.FB_Unit as MatUnits, c.FB_Number as Amount, c.FB_DayTenancyFee as Price, c.FB_MonthTenancyFee as TotalPrice, c.FB_Memo as Memo from YWHT_ZLPactChild c where c.FB_MID=@P0 order by c.FB_MachineNo", ContractId);
         }
     }
 }
