@@ -216,6 +216,24 @@ namespace Jalvovia.MachineManageForm
             }
         }
 
+        /// <summary>
+        /// 每台选中的机械添加一行明细：机械标识、编码、名称、规格型号与单位
+        /// </summary>
+        protected void AddMachineLines<T>(IEnumerable machines) where T : Jalvovia.MachineManageBiz.MachineBillLine<T>, new()
+        {
+            foreach (Jalvovia.MachineManageBiz.MachineInfo info in machines)
+            {
+                T item = new T();
+                item.MachineId = info.Id;
+                item.MatID = info.MatId;
+                item.MatCode = info.MatCode;
+                item.MatName = info.MatName;
+                item.MatType = info.MatType;
+                item.MatUnit = info.MatUnits;
+                SubList.Add(item);
+            }
+        }
+
         public override void ApplyEdit()
         {
             foreach (Control c in panel_Top.Controls)

@@ -29,17 +29,7 @@ namespace Jalvovia.MachineManageForm.UserControl
         {
             SelectDlgForm dlg = new SelectDlgForm(new SelectSYEquipmentCtrl((this.BizObject as IPrj).PrjId));
             if (dlg.Execute())
-                foreach (SYEquipmentInfo info in (SelectSYEquipmentCtrl)dlg.DataCtrl)
-                {
-                    MachineBillItem item = new MachineBillItem();
-                    item.MachineId = info.Id;
-                    item.MatID = info.MatId;
-                    item.MatCode = info.MatCode;
-                    item.MatName = info.MatName;
-                    item.MatType = info.MatType;
-                    item.MatUnit = info.MatUnits;
-                    (this.BizObject as SYEquipmentBaoFeiBiz).SubList.Add(item);
-                }
+                AddMachineLines<MachineBillItem>((SelectSYEquipmentCtrl)dlg.DataCtrl);
         }
     }
 }

@@ -27,17 +27,7 @@ namespace Jalvovia.MachineManageForm.UserControl
         {
             FixedMachineSelectDlg dlg = new FixedMachineSelectDlg((this.BizObject as IPrj).PrjId);
             if (dlg.Execute())
-                foreach (MachineInfo info in dlg)
-                {
-                    WasteMachineAppItem item = new WasteMachineAppItem();
-                    item.MachineId = info.Id;
-                    item.MatID = info.MatId;
-                    item.MatCode = info.MatCode;
-                    item.MatName = info.MatName;
-                    item.MatType = info.MatType;
-                    item.MatUnit = info.MatUnits;
-                    (this.BizObject as WasteMachineAppInstanceBiz).SubList.Add(item);
-                }
+                AddMachineLines<WasteMachineAppItem>(dlg);
         }
     }
 }
