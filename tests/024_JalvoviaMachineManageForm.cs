@@ -267,12 +267,13 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
-        public void TransferBillPicksARegisteredMachineAndCommittingMovesIt()
+        public void TransferBillPicksARegisteredMachineAndCommittingMovesItToWorkElsewhereAndBackToIdleInItsUnit()
         {
             Assert.True(Jalvovia.Platform.Security.CPrincipal.Login("admin", "admin123"));
             string prj = NewPrj(), to = NewPrj();
             string id = Register(prj, "JX-T01");
             JXTransferBillBiz bill = BaseInstanceBiz<JXTransferBillBiz>.New();
+            JXTransferBillBiz back = BaseInstanceBiz<JXTransferBillBiz>.New();
             try
             {
                 bill.PrjId = prj;
@@ -289,13 +290,27 @@ namespace Jalvovia.Tests
                 bill.Commit();
                 Assert.Equal(to, Scalar("SELECT PrjID FROM JX_MachineList WHERE ID=@p0", id));
                 Assert.Equal("作业", Scalar("SELECT MatState FROM JX_MachineList WHERE ID=@p0", id));
+
+                back.PrjId = to;
+                back.Code = "DB-2";
+                back.UnitID = prj;
+                back.UnitName = "示例项目";
+                using (JXTransferBillForm form = new JXTransferBillForm())
+                {
+                    form.BizObject = back;
+                    form.Rebind();
+                    Assert.Equal(new[] { "JX-T01" }, Pick(form, null, "JX-T01"));
+                }
+                back.Commit();
+                Assert.Equal(prj, Scalar("SELECT PrjID FROM JX_MachineList WHERE ID=@p0", id));
+                Assert.Equal("闲置", Scalar("SELECT MatState FROM JX_MachineList WHERE ID=@p0", id));
             }
             finally
             {
                 Sql("DELETE FROM JX_MachineList WHERE ID=@p0", id);
                 Sql("DELETE FROM Jx_MachineInUnitRecord WHERE JxId=@p0", id);
                 Sql("DELETE FROM JX_MachineTransfer_sub WHERE ID=@p0", id);
-                Sql("DELETE FROM JX_MachineTransfer WHERE PrjID=@p0", prj);
+                Sql("DELETE FROM JX_MachineTransfer WHERE PrjID=@p0 OR PrjID=@p1", prj, to);
                 DropPrj(prj);
                 DropPrj(to);
             }

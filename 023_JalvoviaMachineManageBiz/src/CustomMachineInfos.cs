@@ -46,13 +46,14 @@ namespace Jalvovia.MachineManageBiz
             this.IsReadOnly = false;
             PrjID = criteria.PrjID;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand cmd = db.GetSqlStringCommand("SELECT ID,MatID,MatCode,MatName,MatType,MatUnit,Power,Factory,FactoryID,FactoryMonth,OriginalValue,NowValue,Memo FROM JX_MachineList WHERE " + Where + " ORDER BY MatCode");
+            DbCommand cmd = db.GetSqlStringCommand("SELECT ID,MatID,MatCode,MatName,MatType,MatUnit,Power,Factory,FactoryID,FactoryMonth,OriginalValue,NowValue,Memo,UnitID FROM JX_MachineList WHERE " + Where + " ORDER BY MatCode");
             db.AddInParameter(cmd, "@PrjID", DbType.String, criteria.PrjID);
             using (SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd)))
             {
                 while (dr.Read())
                 {
                     C info = new C();
+                    info.UnitId = dr.GetString("UnitID");
                     info.Fetch(dr);
                     this.Add(info);
                 }

@@ -209,6 +209,20 @@ namespace Jalvovia.MachineManageBiz
             }
         }
 
+        private string _UnitId = "";
+        public string UnitId
+        {
+            get { return _UnitId; }
+            set
+            {
+                if (_UnitId != value)
+                {
+                    _UnitId = value;
+                    PropertyHasChanged("UnitId");
+                }
+            }
+        }
+
         /// <summary>
         /// 由机械台账的一行取得
         /// </summary>

@@ -35,6 +35,7 @@ namespace Jalvovia.MachineManageForm.UserControl
                     item.MatCode = info.MatCode;
                     item.MatName = info.MatName;
                     item.MatType = info.MatType;
+                    item.UnitId = info.UnitId;
                     (this.BizObject as JXTransferBillBiz).SubList.Add(item);
                 }
         }
