@@ -349,6 +349,80 @@ namespace Jalvovia.Tests
             }
         }
 
+        /// <summary>
+        /// The bill that 增加 of the function row's screen opens (CorpInstanceQueryListForm.DoNew) in project prj, new and shown.
+        /// </summary>
+        private static T NewBill<T>(string funId, string prj) where T : Jalvovia.BaseForm.BaseForm
+        {
+            Jalvovia.Platform.MyContext context;
+            using (Jalvovia.BaseForm.BaseForm list = SubcontractBalanceFormTests.Open(funId, out context))
+            {
+                context.CurrPrjInfo = Jalvovia.Platform.DeptInfo.NewDeptInfo(prj);
+                T form = (T)Activator.CreateInstance(list.GetType().Assembly.GetType(context.CurrFunction.TransferId));
+                form.Context = context;
+                ((Jalvovia.BaseForm.IAction)form).New();
+                form.Show();
+                Application.DoEvents();
+                return form;
+            }
+        }
+
+        [Fact]
+        public void FenbaoReturnOpenedFromItsFunctionRowShowsTheRulesNextNumberWhichTheCommittedBillKeeps()
+        {
+            string prj = NewPrj(), storage = prj + "-S";
+            Sql("INSERT INTO usys_dept (dt_deptID, dt_deptCaption) VALUES (@p0, @p0)", prj);
+            try
+            {
+                StorageBillMatItem batch = Receive(prj, storage, 5);
+                using (TFenBaoBackStorageForm_SELRANEX bill = NewBill<TFenBaoBackStorageForm_SELRANEX>("F04226002", prj))
+                {
+                    Assert.Equal("FT0001", All(bill).OfType<MatOutFenbaoBackCtrl>().Single().Edit_Code.Text);
+                    MatOutStorageFenbaoBackBillInstanceBiz back = bill.BizObject;
+                    back.StorageId = storage;
+                    back.StorageName = "一号库";
+                    back.ContractId = "FBHT0001";
+                    back.ActivityName = "基础工程";
+                    back.Speciality = "土建";
+                    back.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", MatName = "水泥", Amount = 1, Price = 100, TotalPrice = 100 });
+                    back.Commit();
+                    Assert.Equal("FT0001", MatOutStorageFenbaoBackBillInstanceBiz.Get(back.Id).Code);
+                }
+                using (TFenBaoBackStorageForm_SELRANEX bill = NewBill<TFenBaoBackStorageForm_SELRANEX>("F04226002", prj))
+                    Assert.Equal("FT0002", bill.BizObject.Code);
+            }
+            finally
+            {
+                DropPrj(prj);
+                Sql("DELETE FROM Mat_BillNumber WHERE MB_PRJID=@p0", prj);
+                Sql("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
+            }
+        }
+
+        [Fact]
+        public void InspectionBillIsNumberedByTheYSRuleAndTheCompanyPurchaseBillsCodeButtonGivesItsBillTheNextNumber()
+        {
+            string prj = NewPrj();
+            Sql("INSERT INTO usys_dept (dt_deptID, dt_deptCaption) VALUES (@p0, @p0)", prj);
+            try
+            {
+                using (TMatInCheckBillFormEx bill = NewBill<TMatInCheckBillFormEx>("F04126003", prj))
+                    Assert.Equal("YS0001", bill.BizObject.Code);
+                using (TMatCorpBuyBillForm bill = NewBill<TMatCorpBuyBillForm>("F04126006", prj))
+                {
+                    DevExpress.XtraEditors.ButtonEdit code = All(bill).OfType<MatCorpBuyBillCtrl>().Single().Edit_Code;
+                    Assert.True(code.Enabled);
+                    ClickDots(code);
+                    Assert.Equal("YS0002", bill.BizObject.Code);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM Mat_BillNumber WHERE MB_PRJID=@p0", prj);
+                Sql("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
+            }
+        }
+
         [Fact]
         public void LoanReturnPicksAUnitOfTheInnerLoansAndThenThatUnitsLoanLines()
         {

@@ -272,8 +272,14 @@ namespace Jalvovia.MatManageForm
                 AddMatColumns(sub.PropertyType);
             subListBindingSource.DataSource = this.bindingSource1;
             subListBindingSource.DataMember = "SubList";
-            if (string.IsNullOrEmpty(Edit_Code.Text))
+            // The editor shows the bill's code only once its handle is made, so the bill itself is asked
+            // whether it has one, and a new number is handed to the bill, not left to the binding.
+            PropertyDescriptor code = TypeDescriptor.GetProperties(this.BizObject)["Code"];
+            if (code != null && string.IsNullOrEmpty(Convert.ToString(code.GetValue(this.BizObject))))
+            {
                 NewBillCode();
+                code.SetValue(this.BizObject, Edit_Code.Text);
+            }
         }
 
         protected void BindEdit(BaseEdit edit, string property)

@@ -145,6 +145,14 @@ namespace Jalvovia.MatManageForm
             OnBizDataChanged(sender, e);
         }
 
+        /// <summary>
+        /// The bill code editor, whose button numbers the bill, is enabled only while the bill is editable.
+        /// </summary>
+        public override void SetActionState()
+        {
+            Edit_Code.Enabled = !ReadOnly;
+        }
+
         public override void Rebind()
         {
             // With no business object, both sources are pointed at an empty string, which unbinds

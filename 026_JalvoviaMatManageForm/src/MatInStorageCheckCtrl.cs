@@ -49,6 +49,14 @@ namespace Jalvovia.MatManageForm
                 cbo_Suply.SelectedIndex = (BizObject as MatManageBiz.MatInStorageCheckBillInstanceBiz).SupplyMode;
         }
 
+        /// <summary>
+        /// 验收单 take their numbers from the project's YS rule.
+        /// </summary>
+        protected override void NewBillCode()
+        {
+            Edit_Code.Text = MatManageBiz.MatInStorageCheckBillCode.NewBillCode((BizObject as Core.Interface.IPrj).PrjId);
+        }
+
         private void cbo_Suply_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (BizObject is MatManageBiz.MatInStorageCheckBillInstanceBiz && cbo_Suply.SelectedIndex >= 0)

@@ -125,6 +125,19 @@ namespace DevExpress.XtraEditors
             editValue = e.NewValue;
             if (updateText) UpdateDisplayText();
             OnEditValueChanged();
+            if (updateText) WriteBindings();
+        }
+
+        // A value set in code, not typed, reaches the editor's binding at once: no validation may follow it.
+        private void WriteBindings()
+        {
+            foreach (Binding b in DataBindings)
+            {
+                if (!b.IsBinding || b.BindingManagerBase.Position < 0 || (b.PropertyName != "EditValue" && b.PropertyName != "Text")) continue;
+                PropertyDescriptor p = b.BindingManagerBase.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
+                if (p == null || Convert.ToString(p.GetValue(b.BindingManagerBase.Current)) != Convert.ToString(b.PropertyName == "Text" ? Text : EditValue))
+                    b.WriteValue();
+            }
         }
 
         protected virtual void OnEditValueChanging(ChangingEventArgs e)
