@@ -133,9 +133,9 @@ namespace DevExpress.XtraEditors
         {
             foreach (Binding b in DataBindings)
             {
-                if (!b.IsBinding || b.BindingManagerBase.Position < 0 || (b.PropertyName != "EditValue" && b.PropertyName != "Text")) continue;
+                if (!b.IsBinding || b.BindingManagerBase.Position < 0 || b.PropertyName != "EditValue") continue;
                 PropertyDescriptor p = b.BindingManagerBase.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
-                if (p == null || Convert.ToString(p.GetValue(b.BindingManagerBase.Current)) != Convert.ToString(b.PropertyName == "Text" ? Text : EditValue))
+                if (p == null || Convert.ToString(p.GetValue(b.BindingManagerBase.Current)) != Convert.ToString(EditValue))
                     b.WriteValue();
             }
         }
