@@ -158,9 +158,9 @@ namespace Jalvovia.Tests
         }
 
         // The bill that the instance list's 增加 creates (CorpInstanceQueryListForm.DoNew), new and shown.
-        private static Jalvovia.BaseForm.BaseForm NewBill(Jalvovia.Platform.MyContext context)
+        internal static Jalvovia.BaseForm.BaseForm NewBill(Jalvovia.Platform.MyContext context)
         {
-            var bill = (Jalvovia.BaseForm.BaseForm)Activator.CreateInstance(typeof(FenbaoContractBalanceInfoCtrl).Assembly.GetType(context.CurrFunction.TransferId));
+            var bill = (Jalvovia.BaseForm.BaseForm)Activator.CreateInstance(System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, context.CurrFunction.DllName)).GetType(context.CurrFunction.TransferId));
             bill.Context = context;
             ((Jalvovia.BaseForm.IAction)bill).New();
             bill.Show();

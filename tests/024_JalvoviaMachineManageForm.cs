@@ -274,34 +274,29 @@ namespace Jalvovia.Tests
             string id = Register(prj, "JX-T01");
             JXTransferBillBiz bill = BaseInstanceBiz<JXTransferBillBiz>.New();
             JXTransferBillBiz back = BaseInstanceBiz<JXTransferBillBiz>.New();
-            try
+            // The bill moves the machine from project from to unit unitId: its control's 添加 picks the machine, then it commits.
+            Action<JXTransferBillBiz, string, string, string, string> transfer = (b, from, code, unitId, unitName) =>
             {
-                bill.PrjId = prj;
-                bill.Code = "DB-1";
-                bill.UnitID = to;
-                bill.UnitName = "第二项目";
+                b.PrjId = from;
+                b.Code = code;
+                b.UnitID = unitId;
+                b.UnitName = unitName;
                 using (JXTransferBillForm form = new JXTransferBillForm())
                 {
-                    form.BizObject = bill;
+                    form.BizObject = b;
                     form.Rebind();
                     Assert.Equal(new[] { "JX-T01" }, Pick(form, null, "JX-T01"));
                 }
-                Assert.Equal(id, bill.SubList.Single().JXID);
-                bill.Commit();
+                Assert.Equal(id, b.SubList.Single().JXID);
+                b.Commit();
+            };
+            try
+            {
+                transfer(bill, prj, "DB-1", to, "第二项目");
                 Assert.Equal(to, Scalar("SELECT PrjID FROM JX_MachineList WHERE ID=@p0", id));
                 Assert.Equal("作业", Scalar("SELECT MatState FROM JX_MachineList WHERE ID=@p0", id));
 
-                back.PrjId = to;
-                back.Code = "DB-2";
-                back.UnitID = prj;
-                back.UnitName = "示例项目";
-                using (JXTransferBillForm form = new JXTransferBillForm())
-                {
-                    form.BizObject = back;
-                    form.Rebind();
-                    Assert.Equal(new[] { "JX-T01" }, Pick(form, null, "JX-T01"));
-                }
-                back.Commit();
+                transfer(back, to, "DB-2", prj, "示例项目");
                 Assert.Equal(prj, Scalar("SELECT PrjID FROM JX_MachineList WHERE ID=@p0", id));
                 Assert.Equal("闲置", Scalar("SELECT MatState FROM JX_MachineList WHERE ID=@p0", id));
             }

@@ -355,15 +355,10 @@ namespace Jalvovia.Tests
         private static T NewBill<T>(string funId, string prj) where T : Jalvovia.BaseForm.BaseForm
         {
             Jalvovia.Platform.MyContext context;
-            using (Jalvovia.BaseForm.BaseForm list = SubcontractBalanceFormTests.Open(funId, out context))
+            using (SubcontractBalanceFormTests.Open(funId, out context))
             {
                 context.CurrPrjInfo = Jalvovia.Platform.DeptInfo.NewDeptInfo(prj);
-                T form = (T)Activator.CreateInstance(list.GetType().Assembly.GetType(context.CurrFunction.TransferId));
-                form.Context = context;
-                ((Jalvovia.BaseForm.IAction)form).New();
-                form.Show();
-                Application.DoEvents();
-                return form;
+                return (T)SubcontractBalanceFormTests.NewBill(context);
             }
         }
 
