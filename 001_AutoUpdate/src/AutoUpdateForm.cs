@@ -237,7 +237,7 @@ namespace AutoUpdate
                         item.Attributes = FileAttributes.Normal;//修改
 
                     //判断目标文件属性
-                    FileInfo root = new FileInfo(strNewPath + "/" + item.Name);
+                    FileInfo root = new FileInfo(strNewPath + "/" + (item.Extension == ".rar" ? item.Name.Substring(0, item.Name.Length - 4) : item.Name));
                     if (root.Attributes.ToString().IndexOf("ReadOnly") != -1)
                     {
                         root.Attributes = FileAttributes.Normal;
