@@ -176,7 +176,7 @@ namespace Jalvovia.BaseBizForm
         #region 表格内容模糊检索处理
         private void Edit_Filter_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            SetFilter(this.Edit_Filter.Text);
+            SetFilter(Convert.ToString(e.NewValue));
         }
 
         public virtual void SetFilter(string filter)
