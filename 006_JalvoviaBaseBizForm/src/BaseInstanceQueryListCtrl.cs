@@ -94,7 +94,7 @@ namespace Jalvovia.BaseBizForm
         
         /// <summary>
         /// Every column is read-only except HasAttach, which is made editable so its hyperlink can
-        /// be clicked. The loop stops at the first HasAttach column.
+        /// be clicked. The loop visits every column.
         /// </summary>
         public virtual void InitForm(Type t)
         {
@@ -106,7 +106,7 @@ namespace Jalvovia.BaseBizForm
                 {
                     col.OptionsColumn.AllowEdit = true;
                     col.ColumnEdit = repositoryItemHyperLinkEdit;
-                    break;
+                    continue;
                 }
             }
         }
