@@ -294,11 +294,11 @@ namespace Jalvovia.BaseBizForm
         public override bool CanModify()
         {
             bool r = false;
-            // For login "kfz", compared case-insensitively, the base permission check is skipped.
-            // Only the submitted state and the selection still decide.
+            // For login "kfz", compared case-insensitively, the base permission check still applies.
+            // The submitted state and the selection also decide.
             if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", System.StringComparison.CurrentCultureIgnoreCase))
             {
-                r = IsUnSubmit();//是否已经提交
+                r = IsUnSubmit() && base.CanModify();//是否已经提交
             }
             else
             {
