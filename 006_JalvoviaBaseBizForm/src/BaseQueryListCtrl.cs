@@ -264,8 +264,8 @@ namespace Jalvovia.BaseBizForm
         }
 
         /// <summary>
-        /// Hiding the period selector moves the filter label and box left into the space it frees
-        /// up.
+        /// The filter label and box stay at the left edge, clear of the period selector whether
+        /// it is shown or hidden.
         /// </summary>
         public bool CanSelectMonth
         {
@@ -276,8 +276,8 @@ namespace Jalvovia.BaseBizForm
                 this.Edit_Month.Visible = value;                
                 if (value)
                 {
-                    this.labelControl1.Left  = 333;
-                    this.Edit_Filter.Left = 387;
+                    this.labelControl1.Left  = 10;
+                    this.Edit_Filter.Left = 66;
                 }
                 else
                 {
