@@ -401,8 +401,9 @@ namespace Jalvovia.BaseBizForm
                             break;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
