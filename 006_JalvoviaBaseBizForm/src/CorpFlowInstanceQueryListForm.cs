@@ -370,12 +370,11 @@ namespace Jalvovia.BaseBizForm
         public override bool CanModify()
         {
             bool result;
-            // The login "kfz" may edit any unsubmitted row without the base permission check.
-            // Everyone else also needs base.CanModify. Editing is allowed only with exactly one
-            // row selected.
+            // The login "kfz" and everyone else need an unsubmitted row and base.CanModify.
+            // Editing is allowed only with exactly one row selected.
             if ((Csla.ApplicationContext.User.Identity as Jalvovia.Platform.Security.CIdentity
                  ).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
-            { result = IsUnSubmit(); }
+            { result = IsUnSubmit() && base.CanModify(); }
             else { result = IsUnSubmit() && base.CanModify(); }
 
             return result && gridView1.SelectedRowsCount == 1;
@@ -597,9 +596,8 @@ namespace Jalvovia.BaseBizForm
 
         private void repositoryItemButtonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            // ToString throws when the OperateFlowGUID cell is null. That exception is outside the
-            // try block, so it is not caught here.
-            if ((gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "OperateFlowGUID")).ToString().Trim() != "")
+            // A null OperateFlowGUID cell is treated as empty, so nothing is opened.
+            if (Convert.ToString(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "OperateFlowGUID")).Trim() != "")
             {
                 try
                 {
