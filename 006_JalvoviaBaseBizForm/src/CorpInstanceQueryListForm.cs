@@ -164,16 +164,14 @@ namespace Jalvovia.BaseBizForm
         private ToolStripMenuItem menuItemSetSubmited;
         /// <summary>
         /// This adds two context-menu items that switch the focused form between unsubmitted (0)
-        /// and submitted (1). Only one special login or a holder of the data-administrator role
+        /// and submitted (1). Only a holder of the data-administrator role
         /// gets them. SuperPower makes it run at most once per form, so pressing Ctrl+Alt+F1 again
         /// adds no duplicate items.
         /// </summary>
         private void RegistSuperPower()
         {
             if (SuperPower) return;
-            if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals
-                ("kfz", StringComparison.CurrentCultureIgnoreCase)
-                ||Context.CurrRoleInfos.ExistRole("数据管理员"))//大超级系统管理员
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))//大超级系统管理员
             {
                 SuperPower = true;
                 // This uses the menu that the Shown handler created or reused, so Shown must have
@@ -373,8 +371,8 @@ namespace Jalvovia.BaseBizForm
             return true;
         }
         /// <summary>
-        /// Only an unsubmitted form, with exactly one row selected, can be modified. The special
-        /// login skips the base permission check; everyone else also needs base.CanModify().
+        /// Only an unsubmitted form, with exactly one row selected, can be modified. Every user
+        /// also needs base.CanModify().
         /// </summary>
         public override bool CanModify()
         {
@@ -382,7 +380,7 @@ namespace Jalvovia.BaseBizForm
             if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals
                 ("kfz", StringComparison.CurrentCultureIgnoreCase))//大超级系统管理员
             {
-                isUnSubmit = IsUnSubmit();
+                isUnSubmit = IsUnSubmit() && base.CanModify();
             }
             else
             {
