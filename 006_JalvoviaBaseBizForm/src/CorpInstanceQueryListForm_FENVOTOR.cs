@@ -140,12 +140,12 @@ namespace Jalvovia.BaseBizForm {
 
         /// <summary>
         /// The two state-changing items are added once per form instance. Ctrl+Alt+F1 is ignored
-        /// after that, and also for users without the login or the 数据管理员 role.
+        /// after that, and also for users without the 数据管理员 role.
         /// </summary>
         private void RegistSuperPower() {
             if (SuperPower)
                 return;
-            if (((Jalvovia.Platform.Security.CIdentity)Csla.ApplicationContext.User.Identity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase) || this.Context.CurrRoleInfos.ExistRole("数据管理员")) {
+            if (this.Context.CurrRoleInfos.ExistRole("数据管理员")) {
                 SuperPower = true;
                 // This relies on the Shown handler having already created
                 // grid_Edit.ContextMenuStrip.
@@ -352,9 +352,9 @@ namespace Jalvovia.BaseBizForm {
         #region BtnBarAction
         public override bool CanModify() {
             bool operatorModify ;
-            // This login skips the base role check, but it still needs an unsubmitted row.
-            if (((Jalvovia.Platform.Security.CIdentity)Csla.ApplicationContext.User.Identity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase)) {//管理员号不处理权限，最高权限--2009-08-29
-                operatorModify = IsUnSubmit();
+            // This login gets the same base role check and unsubmitted-row rule as any other user.
+            if (((Jalvovia.Platform.Security.CIdentity)Csla.ApplicationContext.User.Identity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase)) {//管理员号同样校验权限--2009-08-29
+                operatorModify = IsUnSubmit() && base.CanModify();
             } else {
                 operatorModify = IsUnSubmit() && base.CanModify();
             }
