@@ -47,7 +47,7 @@ namespace Jalvovia.BaseBizForm
                     // On a load failure the constructor returns early, so the Shown handler is
                     // never attached.
                     MessageBox.Show("业务数据获取失败!");
-                    this.Close();
+                    this.Load += delegate { this.Close(); };
                     return;
                 }
                 finally
