@@ -65,7 +65,9 @@ namespace Jalvovia.BaseBizForm
             if (this.BuildingPrjControl.BizObject.Count <= 1 && this.FinishingPrjControl.BizObject.Count == 0)
             {
                 this.Container1.Panel1Collapsed = true;
-                if (this.PrjChanged!=null)
+                if (this.BuildingPrjControl.Current != null)
+                    this.BuildingPrjFocusedNodeChanged(null, null);
+                else if (this.PrjChanged!=null)
                     this.PrjChanged(null, null);
             }
             return ret;
