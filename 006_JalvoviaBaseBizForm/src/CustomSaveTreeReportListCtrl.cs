@@ -60,7 +60,7 @@ namespace Jalvovia.BaseBizForm
 
         private void Edit_Filter_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            SetFilter(Edit_Filter.Text);
+            SetFilter(Convert.ToString(e.NewValue));
         }
 
         public virtual  void SetFilter(string filter)
