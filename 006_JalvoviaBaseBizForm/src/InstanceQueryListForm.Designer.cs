@@ -174,7 +174,7 @@ namespace Jalvovia.BaseBizForm
             // colCreateDate
             // 
             this.colCreateDate.Caption = "创建日期";
-            this.colCreateDate.DisplayFormat.FormatString = "yyyy-mm-dd";
+            this.colCreateDate.DisplayFormat.FormatString = "yyyy-MM-dd";
             this.colCreateDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colCreateDate.FieldName = "PU_CreateDate";
             this.colCreateDate.Name = "colCreateDate";
@@ -185,7 +185,7 @@ namespace Jalvovia.BaseBizForm
             // colCommitDate
             // 
             this.colCommitDate.Caption = "最近修改日期";
-            this.colCommitDate.DisplayFormat.FormatString = "yyyy-mm-dd";
+            this.colCommitDate.DisplayFormat.FormatString = "yyyy-MM-dd";
             this.colCommitDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colCommitDate.FieldName = "PU_CommitDate";
             this.colCommitDate.Name = "colCommitDate";
