@@ -589,8 +589,10 @@ namespace Jalvovia.BaseBizForm
                     if (savePath != "")
                         PubUtil.ExportTo(gridView1, new DevExpress.XtraExport.ExportXlsProvider(savePath));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "导出时发生错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
                 }
             }
             finally
@@ -756,7 +758,7 @@ namespace Jalvovia.BaseBizForm
         {
             // The row must have a non-blank OperateFlowGUID. Its value becomes the InstanceID
             // query parameter of the flow page.
-            if (gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "OperateFlowGUID").ToString().Trim() != "")
+            if (Convert.ToString(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "OperateFlowGUID")).Trim() != "")
             {
                 try
                 {
