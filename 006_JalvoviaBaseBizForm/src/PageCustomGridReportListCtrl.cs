@@ -381,8 +381,10 @@ namespace Jalvovia.BaseBizForm
                 if (file != "")
                     PubUtil.ExportTo(gridView1, new DevExpress.XtraExport.ExportXlsProvider(file));
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return false;
             }
             finally
             {
@@ -390,7 +392,7 @@ namespace Jalvovia.BaseBizForm
                 // paging whether or not the export ran or threw.
                 DoRefreashData();
             }
-            // Returns true in every case, including when an exception was caught.
+            // Returns true when no exception was caught.
             return true;
         }
 
