@@ -46,12 +46,12 @@ namespace Jalvovia.BaseForm
             if (Context == null) return false;
             // A department already set with no list to choose from is kept.
             if (Context.CurrDeptInfo != null && Context.CurrDeptInfos == null) return true;
-            if (Context.CurrDeptInfos.Count == 1)
+            if (Context.CurrDeptInfos != null && Context.CurrDeptInfos.Count == 1)
             {
                 Context.CurrDeptInfo = Context.CurrDeptInfos[0];
                 return true;
             }
-            if (Context.CurrDeptInfos.Count > 1)
+            if (Context.CurrDeptInfos != null && Context.CurrDeptInfos.Count > 1)
             {
                 SelectDeptInfos dlist = Context.CurrDeptInfos;
                 BaseDlg dlg = new TreeSelectDlg<SelectDeptInfos, DeptInfo>(dlist);
