@@ -169,6 +169,11 @@ namespace Jalvovia.BaseForm
                 return false;
             else if (Context.CurrDeptInfo != null && Context.CurrDeptInfos == null)
                 return true;
+            else if (Context.CurrDeptInfos == null)
+            {
+                this.Close();
+                return false;
+            }
             else if (Context.CurrDeptInfos.Count ==1)
             {
                 // A single authorised department is taken without asking.
