@@ -23,7 +23,7 @@ namespace Jalvovia.BaseForm
                 // Encoding.Default follows the machine's ANSI code page, so the result depends on
                 // the system locale.
                 hz = System.Text.Encoding.Default.GetBytes(HZLetter);
-                if ((hz[0] & 0x80) >> 7 == 1)  //是汉字
+                if (hz.Length > 1 && (hz[0] & 0x80) >> 7 == 1)  //是汉字
                 {
                     // A character with the high bit set whose key falls in none of the ranges
                     // below adds nothing, so the result can be shorter than the input. The letters
