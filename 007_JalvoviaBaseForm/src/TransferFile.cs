@@ -66,7 +66,7 @@ namespace Jalvovia.BaseForm
             catch (Exception ex)
             {
                 // On failure the stream is closed first so the partial file can be deleted.
-                // SaveFileName is still returned after the error message.
+                // null is returned after the error message.
                 if (fs != null)
                 {
                     fs.Close();
@@ -74,6 +74,7 @@ namespace Jalvovia.BaseForm
                 }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
                 System.IO.File.Delete(SaveFileName);
+                return null;
             }
             finally
             {
