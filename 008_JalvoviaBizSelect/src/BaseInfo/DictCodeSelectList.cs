@@ -53,9 +53,8 @@ namespace Jalvovia.BizSelect.BaseInfo
             RaiseListChangedEvents = false;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             string SQLsp = "";
-            // When Flag is not "0" and Id is any other class, SQLsp stays empty and the command
-            // has no text to execute.
-            if ((list as DictCodeSelectList).Flag == "0")
+            // When Flag is not "0" and Id is any other class, the unfiltered query is used.
+            if ((list as DictCodeSelectList).Flag == "0" || (list as DictCodeSelectList).Id != "C000002000000001033208")
             {
                 SQLsp = "Select DI_ID as ID,DI_Code as Code ,DI_Name as Name ,DI_ZJCode as ZJCode from DSYS_Data_DictInfo,DSYS_Data_DictClass where DC_ID=DI_DCID AND  (DI_DCID=@Id  or DC_NAME=@Id ) order by di_Code ";
             }
