@@ -47,8 +47,7 @@ namespace Jalvovia.BizSelect.BaseInfo
             }
         }
         /// <summary>
-        /// Price does not call PropertyHasChanged, so changing it alone does not mark the object
-        /// dirty.
+        /// Price calls PropertyHasChanged, so changing it alone marks the object dirty.
         /// </summary>
         [PropertyBind("价格", 60, true, 5)]
         public decimal Price
@@ -59,6 +58,7 @@ namespace Jalvovia.BizSelect.BaseInfo
                 if (_Price != value)
                 {
                     _Price = value;
+                    this.PropertyHasChanged("Price");
                 }
             }
         }
@@ -86,8 +86,7 @@ namespace Jalvovia.BizSelect.BaseInfo
 
         }
         /// <summary>
-        /// Values go through the property setters, so Type and Units raise PropertyHasChanged while
-        /// Price does not.
+        /// Values go through the property setters, so Type, Units and Price raise PropertyHasChanged.
         /// </summary>
         public MachineInfo(string _Id, string _Code, string _Name, string _Type, string _Units, decimal _Price)
         {
@@ -102,27 +101,33 @@ namespace Jalvovia.BizSelect.BaseInfo
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
 
-            // The query selects only Id, yet the loop reads Code, Name, Units, Type and Memo;
-            // these names must exist in the result set for the reads to succeed.
-            string sp = @"  Select Id from Binf_MatInfo where  Id=@Id   ";
+            // The query selects the MI_ columns as Id, Code, Name, Units, Type and Memo, which
+            // the loop reads; these names must exist in the result set for the reads to succeed.
+            string sp = @"  Select MI_ID as Id, MI_Code as Code, MI_Name as Name, MI_Unit as Units, MI_Type as Type, MI_Memo as Memo from Binf_MatInfo where  Id=@Id   ";
             SqlCommand cmd = new SqlCommand(sp);
             cmd.Parameters.Add("@Id", SqlDbType.VarChar).Value = criteria.Value;
 
 
             SafeDataReader reader = new SafeDataReader(db.ExecuteReader(cmd));
-            // Fields are overwritten per row, so with several matches the last row wins; with none
-            // the object keeps its defaults.
-            while (reader.Read())
+            try
             {
-                this.Id = reader.GetString("ID");
-                this.Code = reader.GetString("Code");
-                this.Name = reader.GetString("Name");
-                this.Units = reader.GetString("Units");
-                this.Type = reader.GetString("Type");
-                this.Memo = reader.GetString("Memo");
+                // Fields are overwritten per row, so with several matches the last row wins; with none
+                // the object keeps its defaults.
+                while (reader.Read())
+                {
+                    this.Id = reader.GetString("ID");
+                    this.Code = reader.GetString("Code");
+                    this.Name = reader.GetString("Name");
+                    this.Units = reader.GetString("Units");
+                    this.Type = reader.GetString("Type");
+                    this.Memo = reader.GetString("Memo");
 
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
 
 
