@@ -281,9 +281,9 @@ namespace Jalvovia.BizSelect.BaseInfo
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
 
-            // Selects from binf_matclass without the alias "a", so "a.MC_ID" and the other
-            // prefixed columns have no table to resolve against as written.
-            string sp = @"select a.MC_ID As Id,a.MC_Code as Code ,a.MC_Name as Name,a.MC_PWBS as Pwbs,a.MC_WBS as Wbs ,MC_JM as JM,MC_Flag as Flag,Mc_Memo as Memo   from binf_matclass  where  MC_Id=@Id   ";
+            // Selects from binf_matclass under the alias "a", which "a.MC_ID" and the other
+            // prefixed columns resolve against.
+            string sp = @"select a.MC_ID As Id,a.MC_Code as Code ,a.MC_Name as Name,a.MC_PWBS as Pwbs,a.MC_WBS as Wbs ,MC_JM as JM,MC_Flag as Flag,Mc_Memo as Memo   from binf_matclass a  where  MC_Id=@Id   ";
             SqlCommand cmd = new SqlCommand(sp);
             cmd.Parameters.Add("@Id", SqlDbType.VarChar).Value = criteria.Value;
 
@@ -297,7 +297,7 @@ namespace Jalvovia.BizSelect.BaseInfo
                 this.Wbs = reader.GetString("Wbs");
                 this.Pwbs = reader.GetString("Pwbs");
                 this.Memo = reader.GetString("Memo");
-                // Flag is selected but never read, so it keeps its previous value.
+                this.Flag = reader.GetString("Flag");
                 this.JM = reader.GetString("JM");
             }
             reader.Close();
