@@ -192,11 +192,11 @@ namespace Jalvovia.BizSelect.Contract
             dr.Close();
         }
    
-        protected void DataPortal_Create(ZLContractInfos condition)
+        protected void DataPortal_Create(CBContractInfos condition)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             StringBuilder str = new StringBuilder();
-            str.Append(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_ProtocolFlag=0 AND FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            str.Append(@"SELECT * FROM YWHT_CBPACT WHERE fa_prjid =@PrjId and FA_ProtocolFlag=0 AND FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
 
             DbCommand cmd = db.GetSqlStringCommand(str.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
@@ -214,14 +214,11 @@ namespace Jalvovia.BizSelect.Contract
                 item.Name = dr.GetString("Fa_PactName");
                 item.BizDate = (SmartDate)dr.GetDateTime("Fa_EndorseDate");
                 item.JiaFangName = dr.GetString("Fa_JiaFangName"); ;
-                item.YiFangId = dr.GetString("Fa_SupplyUnitId");
-                item.YiFangName = dr.GetString("Fa_SupplyUnit");
+                item.YiFangName = dr.GetString("FA_YiFangname");
                 item.Memo = dr.GetString("Fa_Remark");
                 item.ContractState = dr.GetInt32("FA_PactState");
                 item.ContractMoney = dr.GetDecimal("FA_PactMoney");
                 item.ContractProtol = dr.GetInt32("FA_ProtocolFlag");
-                item.PayMode = dr.GetString("Fa_PayMode");
-                item.Memo = dr.GetString("Fa_Remark");
 
                 IsReadOnly = false;
                 Add(item);
