@@ -220,14 +220,15 @@ namespace Jalvovia.Contract
                 CanReadProperty("Con_MFlag", true);
                 return con_MFlag;
             }
-            // The value is stored only when the field is already non-null, and no
-            // PropertyHasChanged is raised. A null flag cannot be set through this setter.
+            // The value is stored when it differs from the current one, and
+            // PropertyHasChanged is raised, the same as the other setters.
             set
             {
                 CanWriteProperty("Con_MFlag", true);
-                if (con_MFlag != null)
+                if (con_MFlag != value)
                 {
                     con_MFlag = value;
+                    PropertyHasChanged("Con_MFlag");
                 }
             }
         }
