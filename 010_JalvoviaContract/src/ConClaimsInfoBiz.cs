@@ -379,7 +379,7 @@ namespace Jalvovia.Contract
             System.Data.Common.DbCommand command = db.GetSqlStringCommand(sql);
             db.AddInParameter(command, "@FF_ID", DbType.String, cri.Value);
             // SafeDataReader returns defaults for null columns instead of throwing, so a null
-            // FF_Flag or amount column loads as a value rather than null.
+            // FF_Flag column loads as a value rather than null.
             Csla.Data.SafeDataReader reader = new Csla.Data.SafeDataReader(
                 db.ExecuteReader(command));
             // The query filters on FF_ID. If several rows match, the last one read wins. If none
@@ -399,8 +399,8 @@ namespace Jalvovia.Contract
                 claim_DeclateMan = reader.GetString("FF_DeclateMan");
                 claim_PassDate = reader.GetSmartDate("FF_PassDate");
                 claim_DeclateDate = reader.GetSmartDate("FF_DeclateDate");
-                claim_DeclateMoney = reader.GetDecimal("FF_DeclateMoney");
-                claim_PassMoney = reader.GetDecimal("FF_PassMoney");
+                claim_DeclateMoney = reader.IsDBNull(reader.GetOrdinal("FF_DeclateMoney")) ? (Decimal?)null : reader.GetDecimal("FF_DeclateMoney");
+                claim_PassMoney = reader.IsDBNull(reader.GetOrdinal("FF_PassMoney")) ? (Decimal?)null : reader.GetDecimal("FF_PassMoney");
                 claim_Description = reader.GetString("FF_Description");
                 claim_Memo = reader.GetString("FF_Node");
 
