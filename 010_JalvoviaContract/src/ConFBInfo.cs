@@ -369,9 +369,9 @@ namespace Jalvovia.Contract
         public string WBSID
         {
             get { return _WBSID; }
-            // WBSID does not call PropertyHasChanged; linking a WBS only by id leaves the row not
-            // dirty, while WBSName does mark it.
-            set { if (_WBSID != value) _WBSID = value; }
+            // WBSID calls PropertyHasChanged; linking a WBS only by id marks the row
+            // dirty, as WBSName does.
+            set { if (_WBSID != value) { _WBSID = value; PropertyHasChanged("WBSID"); } }
         }
         public  string _WBSName;
         [PropertyBind("WBS", 90, true, 6, false)]
