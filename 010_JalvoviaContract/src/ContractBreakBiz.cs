@@ -193,7 +193,7 @@ namespace Jalvovia.Contract
         }
 
         /// <summary>
-        /// Order: the break row with this Id is deleted, then inserted if the object is new, then
+        /// Order: the break row with this Id is deleted, then inserted with the current values, then
         /// the contract's state is updated. The command carries no connection of its own;
         /// Database.ExecuteNonQuery supplies one for each call.
         /// </summary>
@@ -206,7 +206,7 @@ namespace Jalvovia.Contract
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
                 string SQLString = "";
                 
-                if (IsCommitAction && IsNew)
+                if (IsCommitAction)
                 {
                     SQLString = " Insert Into YWHT_ContractBreak "
                           + " (Id,ContractId,ContractName,ContractCode,Code,BreakParty,BreakUnit,BizDate,BreakPerson,BreakMemo,ContractType,Memo)  "
@@ -265,7 +265,7 @@ namespace Jalvovia.Contract
                     cmd.Parameters.Add("@FA_ID", System.Data.SqlDbType.VarChar).Value = ContractId ?? string.Empty;
                     db.ExecuteNonQuery(cmd);
                 }
-                // Marking the object old and clean means a later save does not insert again.
+                // Marking the object old and clean records that the row is now stored.
                 this.DoMarkAsOld();
                 this.DoMarkClean();
         }
