@@ -712,14 +712,14 @@ namespace Jalvovia.Contract
                 CanReadProperty("Con_MFlag", true);
                 return con_MFlag;
             }
-            // The field is assigned only when it already holds a value. Starting from null, this
-            // setter leaves it null, and it never raises PropertyHasChanged.
+            // The field is assigned and PropertyHasChanged is raised whenever the value differs.
             set
             {
                 CanWriteProperty("Con_MFlag", true);
-                if (con_MFlag != null)
+                if (con_MFlag != value)
                 {
                     con_MFlag = value;
+                    PropertyHasChanged("Con_MFlag");
                 }
             }
         }
