@@ -382,8 +382,8 @@ namespace Jalvovia.Contract
                 // isNew holds the result of the existence check, so it is true when a YWHT_FBPact
                 // row with this FA_ID already exists. In that case the update statement keyed on
                 // FA_ID is built; otherwise an insert is built. The same flag also decides update
-                // or insert for YWHT_FBPactEx and for every child row below, so those rows follow
-                // the main row's existence, not their own.
+                // or insert for YWHT_FBPactEx; a child row below is updated only when both the main
+                // row and its own row exist, and inserted otherwise.
                 bool isNew = Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "YWHT_FBPact", columnList[0], (string)values[0]);
                 if (isNew)
                 {
@@ -478,8 +478,9 @@ namespace Jalvovia.Contract
                                                };
 
                     // When the main row does not exist, the insert statement is built once, before
-                    // the loop, and reused for each item. When it does exist, the update statement
-                    // is rebuilt inside the loop because it is keyed on each item's own ID.
+                    // the loop, and reused for each item. When it does exist, the statement is
+                    // rebuilt inside the loop: an update keyed on the item's own ID if that row
+                    // exists, otherwise an insert.
                     if (!isNew)
                         sqlCommand = Jalvovia.Core.Database.GetInsertSQLString("CB_FenbaoItemList", columnList);
                     foreach (ConFBItemInfoEx item in this.FBPrjInfoList)
@@ -509,8 +510,10 @@ namespace Jalvovia.Contract
                                                };
 
 
-                        if (isNew)
+                        if (isNew && Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "CB_FenbaoItemList", columnList[0], (string)values[0]))
                             sqlCommand = Jalvovia.Core.Database.GetUpdateSQLString("CB_FenbaoItemList", columnList, columnList[0], (string)values[0]);
+                        else if (isNew)
+                            sqlCommand = Jalvovia.Core.Database.GetInsertSQLString("CB_FenbaoItemList", columnList);
                         Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sqlCommand, columnList, values);
                     }
                 }
@@ -553,8 +556,10 @@ namespace Jalvovia.Contract
                                                };
 
 
-                        if (isNew)
+                        if (isNew && Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "YWHT_FBPactMatList", columnList[0], (string)values[0]))
                             sqlCommand = Jalvovia.Core.Database.GetUpdateSQLString("YWHT_FBPactMatList", columnList, columnList[0], (string)values[0]);
+                        else if (isNew)
+                            sqlCommand = Jalvovia.Core.Database.GetInsertSQLString("YWHT_FBPactMatList", columnList);
                         Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sqlCommand, columnList, values);
                     }
                 }
@@ -596,8 +601,10 @@ namespace Jalvovia.Contract
                                                };
 
 
-                        if (isNew)
+                        if (isNew && Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "YWHT_FBPactMachList", columnList[0], (string)values[0]))
                             sqlCommand = Jalvovia.Core.Database.GetUpdateSQLString("YWHT_FBPactMachList", columnList, columnList[0], (string)values[0]);
+                        else if (isNew)
+                            sqlCommand = Jalvovia.Core.Database.GetInsertSQLString("YWHT_FBPactMachList", columnList);
                         Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", sqlCommand, columnList, values);
                     }
                 }
