@@ -321,6 +321,7 @@ namespace Jalvovia.Contract
                 if (_Memo != value)
                 {
                     _Memo = value;
+                    PropertyHasChanged("Memo");
                 }
             }
         }
