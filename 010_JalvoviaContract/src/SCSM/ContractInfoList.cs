@@ -22,7 +22,7 @@ namespace Jalvovia.Contract.SCSM
 
         /// <summary>
         /// A row is returned only when its project id equals PrjId exactly and at least one of the
-        /// three text filters matches.
+        /// non-empty text filters matches, or all three filters are empty.
         /// </summary>
         protected void DataPortal_Fetch(YZContractInfos condition)
         {
@@ -30,10 +30,10 @@ namespace Jalvovia.Contract.SCSM
              = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");
             System.Text.StringBuilder sqlstrBuilder = new System.Text.StringBuilder();
             // The left join plus "b.fc_ID is null" keeps only contracts with no row in
-            // YWHT_PactIntentionRegist whose fc_Mid equals the contract's Fa_id. The three LIKE
-            // tests are ORed, so an empty filter becomes '%%', matches every non-null value and
-            // makes the other two filters irrelevant.
-            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_YZPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            // YWHT_PactIntentionRegist whose fc_Mid equals the contract's Fa_id. The LIKE tests
+            // are ORed over the non-empty filters only; when all three filters are empty, every
+            // unregistered contract of the project is kept.
+            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_YZPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND ((@NameFilter <> '' AND fa_Pactname LIKE '%' + @NameFilter + '%') OR (@NoFilter <> '' AND fa_PactNo LIKE '%' + @NoFilter + '%') OR (@JiaFangNameFilter <> '' AND fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%') OR (@NameFilter = '' AND @NoFilter = '' AND @JiaFangNameFilter = ''))");
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sqlstrBuilder.ToString());
             // Null criteria become empty strings. An empty PrjId matches only rows whose fa_prjid
             // is an empty string, never all projects.
@@ -94,7 +94,7 @@ namespace Jalvovia.Contract.SCSM
             System.Text.StringBuilder sqlstrBuilder = new System.Text.StringBuilder();
             // This uses the same unregistered-only join and the same ORed name, number and
             // first-party filter as the other contract kinds.
-            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_FBPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_FBPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND ((@NameFilter <> '' AND fa_Pactname LIKE '%' + @NameFilter + '%') OR (@NoFilter <> '' AND fa_PactNo LIKE '%' + @NoFilter + '%') OR (@JiaFangNameFilter <> '' AND fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%') OR (@NameFilter = '' AND @NoFilter = '' AND @JiaFangNameFilter = ''))");
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sqlstrBuilder.ToString());
             db.AddInParameter(cmd, "@PrjId", System.Data.DbType.String, condition.PrjId ?? string.Empty);
             db.AddInParameter(cmd, "@NameFilter", System.Data.DbType.String, condition.NameFilter ?? string.Empty);
@@ -151,7 +151,7 @@ namespace Jalvovia.Contract.SCSM
             Microsoft.Practices.EnterpriseLibrary.Data.Database db
              = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");
             System.Text.StringBuilder sqlstrBuilder = new System.Text.StringBuilder();
-            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_CGPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_CGPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND ((@NameFilter <> '' AND fa_Pactname LIKE '%' + @NameFilter + '%') OR (@NoFilter <> '' AND fa_PactNo LIKE '%' + @NoFilter + '%') OR (@JiaFangNameFilter <> '' AND fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%') OR (@NameFilter = '' AND @NoFilter = '' AND @JiaFangNameFilter = ''))");
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sqlstrBuilder.ToString());
             db.AddInParameter(cmd, "@PrjId", System.Data.DbType.String, condition.PrjId ?? string.Empty);
             db.AddInParameter(cmd, "@NameFilter", System.Data.DbType.String, condition.NameFilter ?? string.Empty);
@@ -206,7 +206,7 @@ namespace Jalvovia.Contract.SCSM
             Microsoft.Practices.EnterpriseLibrary.Data.Database db
              = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");
             System.Text.StringBuilder sqlstrBuilder = new System.Text.StringBuilder();
-            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_ZLPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_ZLPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND ((@NameFilter <> '' AND fa_Pactname LIKE '%' + @NameFilter + '%') OR (@NoFilter <> '' AND fa_PactNo LIKE '%' + @NoFilter + '%') OR (@JiaFangNameFilter <> '' AND fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%') OR (@NameFilter = '' AND @NoFilter = '' AND @JiaFangNameFilter = ''))");
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sqlstrBuilder.ToString());
             db.AddInParameter(cmd, "@PrjId", System.Data.DbType.String, condition.PrjId ?? string.Empty);
             db.AddInParameter(cmd, "@NameFilter", System.Data.DbType.String, condition.NameFilter ?? string.Empty);
@@ -258,7 +258,7 @@ namespace Jalvovia.Contract.SCSM
             Microsoft.Practices.EnterpriseLibrary.Data.Database db
              = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Jalvovia");
             System.Text.StringBuilder sqlstrBuilder = new System.Text.StringBuilder();
-            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_CBPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_CBPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND ((@NameFilter <> '' AND fa_Pactname LIKE '%' + @NameFilter + '%') OR (@NoFilter <> '' AND fa_PactNo LIKE '%' + @NoFilter + '%') OR (@JiaFangNameFilter <> '' AND fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%') OR (@NameFilter = '' AND @NoFilter = '' AND @JiaFangNameFilter = ''))");
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sqlstrBuilder.ToString());
             db.AddInParameter(cmd, "@PrjId", System.Data.DbType.String, condition.PrjId ?? string.Empty);
             db.AddInParameter(cmd, "@NameFilter", System.Data.DbType.String, condition.NameFilter ?? string.Empty);
@@ -310,7 +310,7 @@ namespace Jalvovia.Contract.SCSM
             System.Text.StringBuilder sqlstrBuilder = new System.Text.StringBuilder();
             // Like the other kinds, only contracts with no intention registration that pass the
             // ORed text filters are returned.
-            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_FWPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            sqlstrBuilder.Append(" SELECT a.*, b.fc_id  FROM YWHT_FWPACT a left join  YWHT_PactIntentionRegist b  on  a.Fa_id =b.fc_Mid    WHERE b.fc_ID is null and  fa_prjid =@PrjId AND ((@NameFilter <> '' AND fa_Pactname LIKE '%' + @NameFilter + '%') OR (@NoFilter <> '' AND fa_PactNo LIKE '%' + @NoFilter + '%') OR (@JiaFangNameFilter <> '' AND fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%') OR (@NameFilter = '' AND @NoFilter = '' AND @JiaFangNameFilter = ''))");
             System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sqlstrBuilder.ToString());
             db.AddInParameter(cmd, "@PrjId", System.Data.DbType.String, condition.PrjId ?? string.Empty);
             db.AddInParameter(cmd, "@NameFilter", System.Data.DbType.String, condition.NameFilter ?? string.Empty);
