@@ -378,8 +378,10 @@ namespace Jalvovia.Contract.Form
                             break;
                     }
                 }
-                catch (Exception)
-                { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Export To " + title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 finally
                 {
                     // Runs even when the export throws, so the progress thread is always stopped
