@@ -155,9 +155,10 @@ namespace Jalvovia.Contract.Form
                     }
 
                     ThreadWaitForm threadWait = null;
+                    int[] selectIndexs = this.gridView.GetSelectedRows();
+                    int deletedCount = 0;
                     try
                     {
-                        int[] selectIndexs = this.gridView.GetSelectedRows();
                         threadWait = ThreadWaitForm.GetInstance("正在删除数据...");
                         // selectIndexs is read before any row is removed; rows are only taken out
                         // of the grid after every DeleteItem call, so the handles stay valid
@@ -167,15 +168,26 @@ namespace Jalvovia.Contract.Form
                             int selectRow = selectIndexs[i];
                             string itemID = (string)this.gridView.GetRowCellValue(selectRow, "ID");
                             DeleteItem(itemID);
+                            deletedCount++;
                         }
                         // Grid rows are removed only after every item has been deleted in storage.
-                        // If one DeleteItem throws, the catch below swallows it and no grid row is
-                        // removed, even though earlier items are already gone.
+                        // If one DeleteItem throws, the catch below removes only the rows already
+                        // deleted in storage and reports the error.
                         this.gridView.DeleteSelectedRows();
                         this.grid_Edit.RefreshDataSource();
                     }
                     catch (Exception ex)
                     {
+                        for (int j = deletedCount; j < selectIndexs.Length; j++)
+                            this.gridView.UnselectRow(selectIndexs[j]);
+                        this.gridView.DeleteSelectedRows();
+                        this.grid_Edit.RefreshDataSource();
+                        if (threadWait != null)
+                        {
+                            threadWait.EndWaitForm();
+                            threadWait = null;
+                        }
+                        MessageBox.Show("删除失败:" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
