@@ -48,19 +48,20 @@ namespace Jalvovia.Contract.Form
         /// </summary>
         public void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            // Any failure while saving is swallowed, so the grid keeps the edited value even when
-            // nothing reached storage; the wait form is always closed.
+            // Any failure while saving is reported to the user; the wait form is always closed.
             ThreadWaitForm f = null;
             try
             {
                 f = ThreadWaitForm.GetInstance("正在保存数据...");
                 // A row that is not a DataRowView makes draw null, and the resulting exception is
-                // also swallowed.
+                // also reported.
                 System.Data.DataRowView draw = this.gridView1.GetRow(e.RowHandle) as System.Data.DataRowView;
                 SaveContractReportQueryListBiz.Save(draw.Row["ID"].ToString(), draw.Row["预警处置"].ToString(),this.contractType);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (f != null) { f.EndWaitForm(); f = null; }
+                MessageBox.Show("保存数据失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -110,18 +111,16 @@ namespace Jalvovia.Contract.Form
         {
             if (this.DbGrid.Visible)
             {
-                // Edit rights are only narrowed when the parent form implements IAuthorization and
-                // allows modification; then every column is locked except the warning-handling
-                // note, which is tinted to show it can be edited.
-                if (this.ParentForm is IAuthorization)
+                // Every column is locked; only when the parent form implements IAuthorization and
+                // allows modification is the warning-handling note left editable and tinted.
+                bool canModify = this.ParentForm is IAuthorization && (this.ParentForm as IAuthorization).CanModify();
                 {
                     
-                    if ((this.ParentForm as IAuthorization).CanModify())
                     {
                         foreach (GridColumn view in this.gridView1.Columns)
                         {
                             view.OptionsColumn.AllowEdit = false;
-                            if (view.FieldName == "预警处置")
+                            if (canModify && view.FieldName == "预警处置")
                             {
                                 view.OptionsColumn.AllowEdit = true;
                                 view.AppearanceCell.BackColor = System.Drawing.Color.LightYellow;
