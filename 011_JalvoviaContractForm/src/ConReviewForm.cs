@@ -493,10 +493,10 @@ namespace Jalvovia.Contract.Form
             // previous record's contract category; null when no record exists yet.
             int? flag = BizObject == null ? null : BizObject.Con_MFlag;
             
-            // A failed base.DoNew() is reported as an exception rather than a false return, so
+            // A failed base.DoNew() is reported as a false return, so
             // callers never see a half-created record.
             if (!base.DoNew())
-                throw new NullReferenceException("新建合同出错！");
+                return false;
             BizObject.Con_MFlag = flag;
             return true;
         }
