@@ -218,13 +218,15 @@ namespace Jalvovia.Contract.Form
                 }
 
                 // The grid rows are removed only after every server delete call has returned. If
-                // any call throws, the empty catch skips this, and IDs already deleted stay
+                // any call throws, the catch skips this and shows the error, and IDs already deleted stay
                 // visible until the list is reloaded.
                 gridView.DeleteSelectedRows();
                 grid_Edit.RefreshDataSource();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (waitForm != null) { waitForm.EndWaitForm(); waitForm = null; }
+                MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
