@@ -110,7 +110,7 @@ namespace Jalvovia.Contract.Form
             if (gridView.FocusedRowHandle == int.MinValue)
                 return;
             // Any other contract type, or a null value, opens nothing.
-            string strType = (string)gridView.GetRowCellValue(gridView.FocusedRowHandle, "合同类别");
+            string strType = gridView.GetRowCellValue(gridView.FocusedRowHandle, "合同类别") as string;
             if (strType == "业主合同")
             {
                 ShowContractList<YZConQueryListForm, YZConQueryListBiz>();
