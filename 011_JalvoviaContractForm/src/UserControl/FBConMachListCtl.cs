@@ -174,7 +174,7 @@ namespace Jalvovia.Contract.Form.UserControl
             // 
             // bindingSource
             // 
-            this.bindingSource.DataMember = "FBPrjInfoList";
+            this.bindingSource.DataMember = "FBMachList";
             this.bindingSource.DataSource = typeof(FBContractInfoBizEx);
             // 
             // gridControl
