@@ -54,7 +54,7 @@ namespace Jalvovia.Contract.Form.UserControl
             // 
             // bindingSource
             // 
-            this.bindingSource.DataMember = "FBPrjInfoList";
+            this.bindingSource.DataMember = "FBMatList";
             this.bindingSource.DataSource = typeof(Jalvovia.Contract.FBContractInfoBizEx);
             // 
             // gridControl
