@@ -20,9 +20,15 @@ namespace Jalvovia.Core
     {
         /// <summary>
         /// Static, so one list is shared by every instance of the same closed T,C type. Once set,
-        /// it is reused by all later fetches of that type.
+        /// it is reused by later fetches of that type for the same project and function.
         /// </summary>
         public static IQueryable<C> BizList;
+
+        private static readonly object _bizListLock = new object();
+
+        private static string _bizListPrjId;
+
+        private static string _bizListFunId;
 
         public int PageIndex { get; set; }
 
@@ -47,24 +53,31 @@ namespace Jalvovia.Core
         
         protected void DataPortal_Fetch(T biz)
         {
-            // GetAllList runs only while the shared list is unset. Its override is expected to
-            // assign BizList.
-            if (BizList == null)
-                GetAllList(biz.PrjId, biz.FunId);
-
-            // When a query is given, the GetConditionList override is expected to fill
-            // CurrentList. If it leaves CurrentList null, the full list is used instead.
-            if (biz.QueryStr != null && !biz.QueryStr.Equals(string.Empty))
-                GetConditionList(biz);
-            
-
-            if (biz.QueryStr == null || biz.QueryStr.Equals("")
-                || CurrentList==null)
+            lock (_bizListLock)
             {
-                CurrentList = new List<C>();
-                foreach (C item in BizList)
+                // GetAllList runs while the shared list is unset or was loaded for another
+                // project or function. Its override is expected to assign BizList.
+                if (BizList == null || biz.PrjId != _bizListPrjId || biz.FunId != _bizListFunId)
                 {
-                    CurrentList.Add(item);
+                    GetAllList(biz.PrjId, biz.FunId);
+                    _bizListPrjId = biz.PrjId;
+                    _bizListFunId = biz.FunId;
+                }
+
+                // When a query is given, the GetConditionList override is expected to fill
+                // CurrentList. If it leaves CurrentList null, the full list is used instead.
+                if (biz.QueryStr != null && !biz.QueryStr.Equals(string.Empty))
+                    GetConditionList(biz);
+                
+
+                if (biz.QueryStr == null || biz.QueryStr.Equals("")
+                    || CurrentList==null)
+                {
+                    CurrentList = new List<C>();
+                    foreach (C item in BizList)
+                    {
+                        CurrentList.Add(item);
+                    }
                 }
             }
             // Counted before paging, so TotalCount is the size of the whole filtered list, not of
@@ -95,6 +108,8 @@ namespace Jalvovia.Core
         public virtual void GetConditionList(T biz,IQueryable<C> bizList)
         {
             BizList = bizList;
+            _bizListPrjId = biz.PrjId;
+            _bizListFunId = biz.FunId;
             GetConditionList(biz);
         }
         public virtual void GetAllList(string prjId, string funId)
