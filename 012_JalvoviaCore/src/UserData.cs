@@ -202,11 +202,10 @@ namespace Jalvovia.Core
 		}
 		
 		/// <summary>
-		/// This is the row version: it is filled by the database and read back after insert and
-		/// update. Updates match on its original value, and a row changed elsewhere raises a
-		/// ChangeConflictException.
+		/// This is the commit flag: it is set by the application and written on insert and
+		/// update like any other column.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="PU_IsCommit", Storage="_IsCommit", DbType="Int", IsDbGenerated=true, IsVersion=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="PU_IsCommit", Storage="_IsCommit", DbType="Int")]
 		public int IsCommit
 		{
 			get
