@@ -33,8 +33,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.BaseInfo
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             // This version starts from the master list and left joins the aggregate, so every
             // matching item is returned even without paper rows. Amount is the master row's own
-            // quantity. The 300 cap applies to the aggregate over all items before the join, so
-            // items outside it get NULL Price2.
+            // quantity. Items without a nonzero paper price get NULL Price2.
             string commandText =
                 @"  SELECT b.[ID]
        ,b.[PRJID]
@@ -57,7 +56,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.BaseInfo
             [CB_ProjectAmountList] b 
 
            left join      
-            ( select top 300 [ProjectAmountItemId]As Id ,sum(amount) as Amount ,Max(Price2) as Price2 from [CB_PaperProjectAmountList]
+            ( select [ProjectAmountItemId]As Id ,sum(amount) as Amount ,Max(Price2) as Price2 from [CB_PaperProjectAmountList]
             
 
          group by [ProjectAmountItemId]
@@ -144,7 +143,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.BaseInfo
        
        FROM  
             [CB_ProjectAmountList] b left join 
-       ( select top 300 [ProjectAmountItemId]As Id ,sum(amount) as Amount ,Max(Price2) as Price2 from [CB_PaperProjectAmountList]
+       ( select [ProjectAmountItemId]As Id ,sum(amount) as Amount ,Max(Price2) as Price2 from [CB_PaperProjectAmountList]
                group by [ProjectAmountItemId]
          having  Max(Price2)<>null or Max(Price2)<>0
             ) a
