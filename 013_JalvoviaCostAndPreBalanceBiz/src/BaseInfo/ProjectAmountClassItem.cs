@@ -83,6 +83,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.BaseInfo
 
             
             }
+            this.IsReadOnly = true;
             this.RaiseListChangedEvents = true;
 
             sdr.Close();
