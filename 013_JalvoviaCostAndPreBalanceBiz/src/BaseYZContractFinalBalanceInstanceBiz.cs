@@ -210,6 +210,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 if (_ContractMoney != value)
                 {
                     _ContractMoney = value;
+                    if (_SelfBuildingMoney != 0)
+                        _JiaZhiFBMoney = value - _SelfBuildingMoney;
                     this.PropertyHasChanged("ContractMoney");
                 }
             }
@@ -249,8 +251,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     // The client-designated amount is recalculated as contract amount minus
                     // self-performed amount, but only when ContractMoney is nonzero. For example,
                     // 1000 - 800 gives 200. If ContractMoney is still 0, JiaZhiFBMoney keeps its
-                    // old value. Because of this, ContractMoney must be set before
-                    // SelfBuildingMoney. The field is written directly, so no change notice is
+                    // old value. ContractMoney also recalculates it when SelfBuildingMoney is
+                    // nonzero. The field is written directly, so no change notice is
                     // raised for JiaZhiFBMoney itself.
                     if (_ContractMoney != 0)
                         _JiaZhiFBMoney = _ContractMoney - value;
@@ -287,6 +289,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 if (_FinalBalanceMoney != value)
                 {
                     _FinalBalanceMoney = value;
+                    if (_SelfMoney != 0)
+                        _JiazhiMoney = value - _SelfMoney;
                     this.PropertyHasChanged("FinalBalanceMoney");
                 }
             }
@@ -306,7 +310,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     // This follows the same rule as SelfBuildingMoney: the client-designated part
                     // is final settlement minus self-performed, and it is computed only when
                     // FinalBalanceMoney is nonzero. For example, 500 - 350 gives 150.
-                    // FinalBalanceMoney therefore has to be set first. JiazhiMoney gets no change
+                    // FinalBalanceMoney also recalculates it when SelfMoney is nonzero. JiazhiMoney gets no change
                     // notice of its own from this path.
                     if (_FinalBalanceMoney != 0)
                         _JiazhiMoney = _FinalBalanceMoney - value;
