@@ -225,6 +225,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             updateCommand.Parameters.Clear();
             updateCommand.CommandText = commandText;
             updateCommand.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
+            LoadData();
             // The budget row is removed first. Then each list is cleared, and UpdateChild saves
             // the cleared lists; these four calls get no parent or budget.
             db.ExecuteNonQuery(updateCommand);
