@@ -38,7 +38,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             SafeDataReader dr = new SafeDataReader(db.ExecuteReader(comm));
 
             // Suppressing list events while loading avoids recomputing _Sum for every added row.
-            // The final Add after re-enabling is not replayed, so _Sum is set on the next change.
+            // _Sum is computed once after loading finishes.
             this.RaiseListChangedEvents = false;
 
             while (dr.Read())
@@ -79,6 +79,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 this.Add(obj);
             }
             this.RaiseListChangedEvents = true;
+            _Sum = (from p in this select p.TotalPrice1).Sum();
             dr.Close();
 
 
