@@ -270,19 +270,33 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         /// <summary>
-        /// These setters neither check write rights nor call PropertyHasChanged, so changing only
-        /// TaxMoney or OtherMoney does not mark the object dirty.
+        /// These setters do not check write rights; a change marks the object dirty through
+        /// PropertyHasChanged.
         /// </summary>
         public double TaxMoney
         {
             get { return _TaxMoney; }
-            set { _TaxMoney = value; }
+            set
+            {
+                if (_TaxMoney != value)
+                {
+                    _TaxMoney = value;
+                    PropertyHasChanged("TaxMoney");
+                }
+            }
         }
 
         public double OtherMoney
         {
             get { return _OtherMoney; }
-            set { _OtherMoney = value; }
+            set
+            {
+                if (_OtherMoney != value)
+                {
+                    _OtherMoney = value;
+                    PropertyHasChanged("OtherMoney");
+                }
+            }
         }
 
 
