@@ -114,7 +114,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             // building from Wbs and Pwbs.
             string sql = @"select a.ja_ID as ID,a.ja_wbs as wbs,a.ja_pwbs as pwbs,a.ja_CostSubjectName as Name,a.ja_Code as Code from YWCB_CostSubject as a  order by ja_wbs";
             DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
-            SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd));
+            using (SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd)))
             while (dr.Read())
             {
                 FenBaoCostItemEx Child = new FenBaoCostItemEx();
