@@ -34,8 +34,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private double _TotalPrice;
         private string _WorkType = "工程分包";
         /// <summary>
-        /// WorkContent is loaded on fetch, but the INSERT and UPDATE statements have no WorkContent
-        /// column, so edits to it are not written.
+        /// WorkContent is loaded on fetch but not written: as for the other fee rows of
+        /// CB_BuildBudgetFeeDetailList (ManFeeInfo, BuildRationInfo), the table keeps no work content.
         /// </summary>
         private string _WorkContent = "";
         private string _Memo = "";
@@ -204,8 +204,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
         #endregion
         #region 属性
         /// <summary>
-        /// WorkType setter raises no change notification, so editing it alone leaves the object
-        /// clean.
+        /// WorkType setter raises a change notification, so editing it alone marks the object
+        /// dirty.
         /// </summary>
         [PropertyBind("属性", 100, true, 10)]
         public string WorkType
@@ -213,7 +213,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             get { return _WorkType; }
             set
             {
-                _WorkType = value;
+                if (_WorkType != value)
+                {
+                    _WorkType = value;
+                    PropertyHasChanged("WorkType");
+                }
             }
         }
 
