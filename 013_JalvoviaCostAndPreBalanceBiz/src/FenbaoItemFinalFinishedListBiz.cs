@@ -127,6 +127,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
             this.RaiseListChangedEvents = true;
             dr.Close();
+            _Sum = this.Select(p => p.ConfirmTotalPrice).Sum();
+            _ConfirmMoney = _Sum;
+            _ReportMoney = this.Select(p => p.ReportTotalPrice).Sum();
         }
 
         #endregion
