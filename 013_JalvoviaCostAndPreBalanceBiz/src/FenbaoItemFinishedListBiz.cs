@@ -141,6 +141,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             // The loop adds rows with events suppressed and re-enables them here, but raises no
             // reset event afterwards.
             this.RaiseListChangedEvents = true;
+            _Sum = this.Select(p => p.ConfirmTotalPrice).Sum();
+            _ConfirmMoney = _Sum;
+            _ReportMoney = this.Select(p => p.ReportTotalPrice).Sum();
             dr.Close();
         }
     }
