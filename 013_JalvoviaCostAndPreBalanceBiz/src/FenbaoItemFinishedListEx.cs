@@ -118,6 +118,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 this.Add(Info);
             }
             this.RaiseListChangedEvents = true;
+            _Sum = this.Sum(p => p.ConfirmTotalPrice);
+            _ConfirmMoney = _Sum;
+            _ReportMoney = this.Sum(p => p.ReportTotalPrice);
             dr.Close();
 
         }
