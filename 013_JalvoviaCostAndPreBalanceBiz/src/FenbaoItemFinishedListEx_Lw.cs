@@ -123,9 +123,12 @@ from
                 this.Add(varinfo);
             }
 
-            // Turned back on only after the loop, so the totals are recomputed by later edits and
-            // not during loading.
+            // Turned back on only after the loop; the totals are computed once here for the
+            // loaded items and recomputed by later edits.
             RaiseListChangedEvents = true;
+            this._Sum = this.Select(p => p.ConfirmTotalPrice).Sum();
+            this._ConfirmMoney = _Sum;
+            this._ReportMoney = this.Select(p => p.ReportTotalPrice).Sum();
             reader.Close();
         }
         #endregion
