@@ -68,6 +68,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 this.Add(info);
             }
             this.RaiseListChangedEvents = true;
+            _Sum = this.Select((p) => p.TotalPrice).Sum();
             reader.Close();
         }
 
