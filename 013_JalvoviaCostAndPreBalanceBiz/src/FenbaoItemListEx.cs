@@ -73,6 +73,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 this.Add(Info);
             }
             this.RaiseListChangedEvents  = true;
+            _Sum = this.Sum(p => p.TotalPrice);
             dataReader.Close();
         }
         protected override void DataPortal_Update()
