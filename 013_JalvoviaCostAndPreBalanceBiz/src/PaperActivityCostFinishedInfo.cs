@@ -101,6 +101,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
             set
             {
+                // The getter adds the children's totals and the confirmed output; only this row's
+                // own part is stored, so a value read and written back stays the same.
+                value -= TotalFinishedMoney - _TotalFinishedMoney;
                 if (_TotalFinishedMoney == value) return;
                 _TotalFinishedMoney = value;
                 PropertyHasChanged("TotalFinishedMoney");
