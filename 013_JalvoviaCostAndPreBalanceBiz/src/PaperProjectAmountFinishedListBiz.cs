@@ -109,6 +109,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
 
             RaiseListChangedEvents = true;
+            ResetBindings();
             reader.Close();
         }
 
