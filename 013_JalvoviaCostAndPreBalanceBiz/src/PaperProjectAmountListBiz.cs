@@ -199,7 +199,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         /// <summary>
         /// Also recomputes when items are added or removed. While RaiseListChangedEvents is false
-        /// during fetch this does not run, so the totals stay at zero until the next change.
+        /// during fetch this does not run, so the fetch sums the totals itself once loading ends.
         /// </summary>
         protected override void OnListChanged(System.ComponentModel.ListChangedEventArgs e)
         {
@@ -308,6 +308,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
             // Events are turned back on only after all the default rows are added.
             this.RaiseListChangedEvents = true;
+            _Sum = this.Select(p => p.TotalPrice).Sum();
+            this.ContractMoney = _Sum;
+            this.SubjectMoney = this.Select(p => p.TotalPrice1).Sum();
             s.Close();
         }
 
