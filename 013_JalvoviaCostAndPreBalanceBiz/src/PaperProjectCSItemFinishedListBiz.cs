@@ -101,6 +101,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
 
             RaiseListChangedEvents = true;
+            _Sum = this.Select(p => p.ConfirmTotalPrice).Sum();
+            _ConfirmMoney = _Sum;
+            _ReportMoney = this.Select(p => p.ReportTotalPrice).Sum();
             reader.Close();
         }
 
