@@ -101,6 +101,10 @@ Left Join
             // 设置列表会继续响应ListChanged事件
             this.RaiseListChangedEvents = true;
 
+            this._Sum = this.Select(p => p.ConfirmTotalPrice).Sum();
+            this._ConfirmMoney = this._Sum;
+            this._ReportMoney = this.Select(p => p.ReportTotalPrice).Sum();
+
             dataReader.Close();
         }
 
