@@ -85,6 +85,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
 
             RaiseListChangedEvents = true;
+            OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, -1));
             reader.Close();
         }
 
