@@ -90,7 +90,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
                 item.Memo = s.GetString("Memo");
                 // The subcontract type comes from a left join, so a balance whose contract has no
                 // match still appears in the unfiltered query.
-                item.FenBaoType = s.GetString("FenBaoType");
+                item.FenBaoType = Convert.ToString(s.GetValue("FenBaoType"));
 
                 ResultList.Add(item);
 
