@@ -497,6 +497,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
                     item.TotalJiaFangShouldPayValue = dataReader.GetDecimal("TotalJiaFangShouldPayValue");
                 if (!dataReader.IsDBNull("FinalBalanceMoney"))
                     item.FinalBalanceMoney = dataReader.GetDecimal("FinalBalanceMoney");
+                item.FinalBalanceDate = dataReader.GetSmartDate("FinalBalanceDate");
 
                 this.ResultList.Add(item);
             }
