@@ -63,7 +63,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         [TransactionalAttribute(TransactionalTypes.EnterpriseServices)]
         protected override void DataPortal_Delete(object criteria)
         {
-            SingleCriteria<RealCostSinglePrjList, string> info = criteria as SingleCriteria<RealCostSinglePrjList, string>;
+            SingleCriteria<RealCostAllPrjList, string> info = criteria as SingleCriteria<RealCostAllPrjList, string>;
             Database dataBase = DatabaseFactory.CreateDatabase("Jalvovia");
 
             //更新状态      
