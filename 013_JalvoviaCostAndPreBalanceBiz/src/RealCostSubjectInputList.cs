@@ -39,7 +39,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
                    + " 0) as CostMoney,  Ja_memo AS Memo  FROM  YWCB_CostSubject order by JA_Code ";
 
             DbCommand dbCommand = db.GetSqlStringCommand(sqlText);
-            SafeDataReader reader = new SafeDataReader(db.ExecuteReader(CommandType.Text, sqlText));
+            using (SafeDataReader reader = new SafeDataReader(db.ExecuteReader(CommandType.Text, sqlText)))
+            {
             // List-changed events stay off while rows are added, so bound views refresh once at
             // the end instead of once per row.
             RaiseListChangedEvents = false;
@@ -64,6 +65,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 this.Add(item);
             
             }
+            }
             RaiseListChangedEvents = true;
         
         }
@@ -83,7 +85,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
             DbCommand dbCommand = db.GetSqlStringCommand(sqlText);  
             db.AddInParameter(dbCommand, "@Mid", DbType.String, Mid);
-            SafeDataReader reader = new SafeDataReader(db.ExecuteReader(dbCommand));
+            using (SafeDataReader reader = new SafeDataReader(db.ExecuteReader(dbCommand)))
+            {
             RaiseListChangedEvents = false;
             int SN = 1;
             while (reader.Read())
@@ -106,6 +109,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 item.DoMarkAsOld();
                 this.Add(item);
 
+            }
             }
             RaiseListChangedEvents=true;
             
