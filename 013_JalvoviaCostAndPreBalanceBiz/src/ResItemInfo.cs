@@ -117,6 +117,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
             catch (System.Exception)
             {
+                throw;
             }
 
             // Marking old sends the next save of this object to Child_Update instead of
@@ -144,6 +145,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
         this.Price = System.Convert.ToDouble(price);
         this.Amount = amount;
         this.TotalPrice = totalPrice;
+        this.Flag = flag;
+        this.FlagName = flagName;
     }
 
     
