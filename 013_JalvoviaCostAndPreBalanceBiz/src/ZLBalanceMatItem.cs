@@ -360,7 +360,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             // The rounded derived amount is stored, so the row keeps the value computed at save
             // time.
             comm.Parameters.Add("@TotalPrice", SqlDbType.Decimal).Value = TotalPrice;
-            comm.Parameters.Add("@Memo", SqlDbType.VarChar).Value = Memo;
+            comm.Parameters.Add("@Memo", SqlDbType.VarChar).Value = (object)Memo ?? DBNull.Value;
             comm.Parameters.Add("@Flag", SqlDbType.Int).Value = Flag;
             currDb.ExecuteNonQuery(comm);
             // Marking old means the next save of this object runs Child_Update rather than
