@@ -101,10 +101,10 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
             else if (IsCommitAction)
             {
-                // Only the header is deleted before re-insert; the lines are inserted afterwards
-                // without deleting earlier line rows for this MId, so their IDs must not already
-                // exist.
-                sql = " delete   JS_ZLMachineMonthBalanceConfirm where  Id=@ID ";
+                // The header and the earlier line rows for this MId are deleted before re-insert;
+                // the lines are inserted afterwards.
+                sql = " delete   JS_ZLMachineMonthBalanceConfirm where  Id=@ID "
+                    + ";delete   JS_ZLMachineMonthBalanceConfirm_Sub where  MId=@ID ";
                 comm.Parameters.Clear();
                 comm.CommandText = sql;
                 comm.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
@@ -209,7 +209,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     currDb.ExecuteNonQuery(comm);
                 }
                 // Marks committed only after header and all lines are written; a failure midway
-                // leaves the header already replaced.
+                // throws, and the TransactionScope that DataPortal_Insert/Update run this in rolls
+                // the header back.
                 DoMarkAsOld();
                 DoMarkClean();
                 MarkCommited(true);
