@@ -67,10 +67,13 @@ namespace Jalvovia.CostAndPreBalanceForm
 
         private void Edit_Filter_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // Fewer than 2 characters throws rather than running a fuzzy search; the null event
+            // Fewer than 2 characters shows a message rather than running a fuzzy search; the null event
             // args passed by KeyDown and Filter never reach this check's callers.
             if (Edit_Filter.Text.Length < 2)
-                throw new NotSupportedException("输入的字符太少");
+            {
+                MessageBox.Show("输入的字符太少");
+                return;
+            }
 
             PrjProjectAmounListEx pl = PrjProjectAmounListEx.GetByFilter(Edit_Filter.Text);
 
@@ -92,8 +95,8 @@ namespace Jalvovia.CostAndPreBalanceForm
             set
             {
                 Edit_Filter.Text = value;
-                // Setting Filter runs the search at once, so a value under 2 characters throws
-                // here.
+                // Setting Filter runs the search at once, so a value under 2 characters shows
+                // a message here.
                 Edit_Filter_ButtonClick(null, null);
             }
         }
