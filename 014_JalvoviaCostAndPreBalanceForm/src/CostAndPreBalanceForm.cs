@@ -135,6 +135,7 @@ namespace Jalvovia.CostAndPreBalanceForm
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2)
                          != DialogResult.OK) { return; }
                     ThreadWaitForm wait = null;
+                    int deleted = 0;
                     try
                     {
 
@@ -147,13 +148,22 @@ namespace Jalvovia.CostAndPreBalanceForm
                             int inum = rowHandles[i];
                             string myID = (string)gridView.GetRowCellValue(inum, "ID");
                             RealCostSinglePrjList.DeleteItem(myID);
+                            deleted++;
                         }
                         // The rows are removed locally instead of requerying, so the grid shows
                         // the deletion without a reload.
                         this.gridView.DeleteSelectedRows();
                         grid_Edit.RefreshDataSource();
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        int[] selected = this.gridView.GetSelectedRows();
+                        for (int j = deleted; j < selected.Length; j++) this.gridView.UnselectRow(selected[j]);
+                        this.gridView.DeleteSelectedRows();
+                        grid_Edit.RefreshDataSource();
+                        if (wait != null) { wait.EndWaitForm(); wait = null; }
+                        MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     finally
                     {
                         if (wait != null)
@@ -316,6 +326,7 @@ namespace Jalvovia.CostAndPreBalanceForm
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2)
                          != DialogResult.OK) { return; }
                     ThreadWaitForm wait = null;
+                    int deleted = 0;
                     try
                     {
 
@@ -328,11 +339,20 @@ namespace Jalvovia.CostAndPreBalanceForm
                             int inum = rowHandles[i];
                             string myID = (string)gridView.GetRowCellValue(inum, "ID");
                             RealCostAllPrjList.DeleteItem(myID);
+                            deleted++;
                         }
                         this.gridView.DeleteSelectedRows();
                         grid_Edit.RefreshDataSource();
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        int[] selected = this.gridView.GetSelectedRows();
+                        for (int j = deleted; j < selected.Length; j++) this.gridView.UnselectRow(selected[j]);
+                        this.gridView.DeleteSelectedRows();
+                        grid_Edit.RefreshDataSource();
+                        if (wait != null) { wait.EndWaitForm(); wait = null; }
+                        MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     finally
                     {
                         if (wait != null)
