@@ -153,8 +153,9 @@ namespace Jalvovia.CostAndPreBalanceForm.Dlg
 
         private void ProjectAmountListSelectDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Runs on every close, so Result ends at 3 even after OK or ignore set it to 1 or 2.
-            Result = 3;
+            // Runs on every close; a close with no button pressed yet leaves Result at 3.
+            if (Result == 0)
+                Result = 3;
         }
 
      
