@@ -218,7 +218,8 @@ namespace Jalvovia.CostAndPreBalanceForm.Dlg
 
                             string filePath = " Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source = " + Url;
 
-                            OleDbConnection conn = new OleDbConnection(filePath);
+                            using (OleDbConnection conn = new OleDbConnection(filePath))
+                            {
                             conn.Open();
                             // Rows are taken by prefix of PLSX, using the selected Wbs length. Wbs
                             // "0102" gives left(plsx,4)='0102', which keeps "0102", "010203" and
@@ -248,6 +249,7 @@ namespace Jalvovia.CostAndPreBalanceForm.Dlg
                                 header.DoMarkAsNew();
                                 info.ProjectAmountList.Add(header);
                             }
+                            reader.Close();
 
                             sql = "SELECT * from  分部分项工程量清单表 a  where left( a.plsx," + levelFlag +
                                   ")=?  order by PLSX ";
@@ -277,6 +279,8 @@ namespace Jalvovia.CostAndPreBalanceForm.Dlg
                                 header.DoMarkAsChild();
                                 header.DoMarkAsNew();
                                 info.ProjectAmountList.Add(header);
+                            }
+                            reader.Close();
                             }
                             list = new ProjectAmountListQueryListBizEx1();
                             foreach (ProjectAmountItem o in info.ProjectAmountList)
