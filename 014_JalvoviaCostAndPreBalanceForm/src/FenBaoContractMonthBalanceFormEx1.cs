@@ -29,7 +29,7 @@ namespace Jalvovia.CostAndPreBalanceForm
         }
         /// <summary>
         /// Before committing, this looks up a settlement with the same contract, year and month. A
-        /// non-empty Id means one exists, so the user is told and the commit is refused. For
+        /// non-empty Id other than this record's own means another exists, so the user is told and the commit is refused. For
         /// example, with contract A already settled for the third month of a year, a second entry
         /// for that month is stopped here.
         /// </summary>
@@ -42,7 +42,7 @@ namespace Jalvovia.CostAndPreBalanceForm
                                                         BizMonth = this.BizObject.BizMonth, 
                                                         BizYear = this.BizObject.BizYear
                                                     });
-            if (child.Id != string.Empty)
+            if (child.Id != string.Empty && child.Id != this.BizObject.Id)
             {
                 MessageBox.Show("本合同该月份已经做过结算");
                 return false;
