@@ -127,6 +127,7 @@ namespace Jalvovia.CostAndPreBalanceForm
                 {
                     case DialogResult.Yes:
                         this.Save();
+                        e.Cancel = this.CanSave();
                         break;
                     case DialogResult.No:
                         break;
