@@ -487,7 +487,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
             this.colTotalMatCostMoney.FieldName = "TotalMatCostMoney";
             this.colTotalMatCostMoney.Name = "colTotalMatCostMoney";
             this.colTotalMatCostMoney.SummaryItem.DisplayFormat = "{0:#,##0.00}";
-            this.colTotalMatCostMoney.SummaryItem.FieldName = "TotalMatLoanMoney";
+            this.colTotalMatCostMoney.SummaryItem.FieldName = "TotalMatCostMoney";
             this.colTotalMatCostMoney.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colTotalMatCostMoney.Visible = true;
             this.colTotalMatCostMoney.Width = 103;
@@ -649,8 +649,8 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
         private DevExpress.XtraEditors.Repository.RepositoryItemMRUEdit repositoryItemMRUEdit1;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
         /// <summary>
-        /// Its footer sums TotalMatLoanMoney rather than its own FieldName TotalMatCostMoney, so
-        /// the footer total can differ from the column values.
+        /// Its footer sums its own FieldName TotalMatCostMoney, so the footer total matches
+        /// the column values.
         /// </summary>
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colTotalMatCostMoney;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colMatStorageMoney;
