@@ -51,12 +51,12 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
         }
 
         /// <summary>
-        /// Runs on EditValueChanging, before the new value is committed, so Edit_Filter.Text may
-        /// still hold the previous text and the filter can lag one keystroke behind.
+        /// Runs on EditValueChanging, before the new value is committed, so the filter is built
+        /// from the incoming value rather than Edit_Filter.Text.
         /// </summary>
         private void Edit_Filter_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            SetFilter(Edit_Filter.Text);
+            SetFilter(Convert.ToString(e.NewValue));
         }
 
         //设置过滤条件
