@@ -66,10 +66,12 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
             {
                 if (e.Item is GridColumnSummaryItem)
                 {
-                    // The value is compared as text with "0", so a decimal whose text is "0.00"
-                    // still counts as settled.
+                    // The value is compared as text with "0", and a decimal is also compared by
+                    // value, so a decimal whose text is "0.00" counts as unsettled.
                     if (gridView1.GetRowCellValue(e.RowHandle, "FinalBalanceMoney") == null
-                        || gridView1.GetRowCellValue(e.RowHandle, "FinalBalanceMoney").ToString() == "0")
+                        || gridView1.GetRowCellValue(e.RowHandle, "FinalBalanceMoney").ToString() == "0"
+                        || (gridView1.GetRowCellValue(e.RowHandle, "FinalBalanceMoney") is decimal
+                            && (decimal)gridView1.GetRowCellValue(e.RowHandle, "FinalBalanceMoney") == 0m))
                     {
                         notFilledCount = notFilledCount + 1;
                     }
