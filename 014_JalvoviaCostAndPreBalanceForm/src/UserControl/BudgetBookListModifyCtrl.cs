@@ -400,6 +400,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         /// 构造函数设置业务对象
         /// </summary>
         public BudgetBookListModifyCtrl(Object obj)
+            : this()
         {
             BizObject = obj;
             SetActionState();
