@@ -29,6 +29,8 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             InitializeComponent();
             this.BizObject = obj;
             this.InitForm();
+            // Focus changes in the book tree decide which book the tabs show.
+            budgetBookListFinshedCtrl1.OnTreeFocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(budgetBookListFinshedCtrl1_OnTreeFocusedNodeChanged);
         }
 
         public override object BizObject
