@@ -129,7 +129,6 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.Edit_ContractCode.Size = new System.Drawing.Size(152, 21);
             this.Edit_ContractCode.TabIndex = 15;
             this.Edit_ContractCode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
-            this.Edit_ContractCode.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
             this.Edit_ContractCode.EditValueChanged += new System.EventHandler(this.Edit_ContractCode_EditValueChanged);
             // 
             // bindingSource1
@@ -159,7 +158,6 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.Edit_PrjName.Size = new System.Drawing.Size(215, 21);
             this.Edit_PrjName.TabIndex = 13;
             this.Edit_PrjName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_PrjName_ButtonClick);
-            this.Edit_PrjName.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_PrjName_ButtonClick);
             // 
             // splitContainerControl1
             // 
@@ -358,8 +356,8 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         {
             InitializeComponent();
             // The budget book tree is built here rather than in InitializeComponent. Only this
-            // constructor creates it and wires its focus event. The object constructor does not
-            // create it, yet Rebind uses it.
+            // constructor creates it and wires its focus event. The object constructor chains to
+            // this one, so the tree exists for both.
             this.budgetBookListModifyCtrl1 = new Jalvovia.CostAndPreBalanceForm.UserControl.BudgetBookListModifyCtrl();
             this.budgetBookListModifyCtrl1.ActionButtonVisible = true;
             this.budgetBookListModifyCtrl1.AutoScroll = true;
@@ -377,9 +375,8 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         }
 
         public ContractBudgetImportCtrl(object obj)
-            : base()
+            : this()
         {
-            InitializeComponent();
             // BizObject is set before InitForm, so the ChildChanged subscription exists before any
             // initialisation that follows.
             this.BizObject = obj;
