@@ -315,11 +315,11 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
           
 
             // 构造时间段
-            StatPeriod period = new StatPeriod(PeriodStyle.spBeginToNow, PeriodType.ptCalendar);
-            // The period starts at the settlement's own year and month. The query object receives
+            StatPeriod period = new StatPeriod(PeriodStyle.spToMonth, PeriodType.ptCalendar);
+            // The period ends at the settlement's own year and month. The query object receives
             // it before Execute, so it takes effect on this run.
-            period.BeginYear = ((IMonth)this.BizObject).BizYear;
-            period.BeginMonth = ((IMonth)this.BizObject).BizMonth;
+            period.EndYear = ((IMonth)this.BizObject).BizYear;
+            period.EndMonth = ((IMonth)this.BizObject).BizMonth;
 
             (ctrl.BizObject as FBContractBalanceQueryListByContractIdBiz).Period = period;
 
