@@ -22,6 +22,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.fenbaoContractBalanceInfoCtrl1.btnJiaFangShouldValue.Enabled = false;
             //移除基类页面，再实例化新派生类（变更页面）
             this.fenbaoContractBalanceInfoCtrl_2j1 = new FenbaoContractBalanceInfoCtrl_2j1();
+            this.fenbaoContractBalanceInfoCtrl_2j1.btnJiaFangShouldValue.Enabled = false;
             this.xtraTabPage1.Controls.Clear();
             this.xtraTabPage1.Controls.Add(this.fenbaoContractBalanceInfoCtrl_2j1);
         }
