@@ -34,6 +34,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             InitializeComponent();
             BizObject = obj;
             InitForm();
+            budgetBookListFinshedCtrl1.OnTreeFocusedNodeChanged += new FocusedNodeChangedEventHandler(budgetBookListFinshedCtrl1_OnTreeFocusedNodeChanged);
         }
         #endregion
 
