@@ -393,7 +393,6 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.Edit_ContractCode.Size = new System.Drawing.Size(152, 21);
             this.Edit_ContractCode.TabIndex = 15;
             this.Edit_ContractCode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
-            this.Edit_ContractCode.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
             // 
             // bindingSource1
             // 
