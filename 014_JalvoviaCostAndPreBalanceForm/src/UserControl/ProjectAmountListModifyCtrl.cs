@@ -633,12 +633,12 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             string n = "";
             try
             {
-                // GetValue returns null for a missing column or empty cell and ToString then
-                // throws, leaving n empty, so such a node matches only an empty filter.
-                n = e.Node.GetValue("Code").ToString() + e.Node.GetValue("Name").ToString()
-                             + e.Node.GetValue("ProjectDescript").ToString()
-                             + e.Node.GetValue("Memo").ToString()
-                             + e.Node.GetValue("WorkContent").ToString();
+                // GetValue returns null for a missing column or empty cell; Convert.ToString
+                // turns that into an empty string, so the other fields still take part.
+                n = Convert.ToString(e.Node.GetValue("Code")) + Convert.ToString(e.Node.GetValue("Name"))
+                             + Convert.ToString(e.Node.GetValue("ProjectDescript"))
+                             + Convert.ToString(e.Node.GetValue("Memo"))
+                             + Convert.ToString(e.Node.GetValue("WorkContent"));
             }
             catch (Exception)
             {
