@@ -323,6 +323,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                     item.Pwbs = p.Pwbs;
                     item.DoMarkAsChild();
                     item.DoMarkAsNew();
+                    if (this.BizObject == null) { MessageBox.Show("请选择单位工程或分部分项(WBS)", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     (this.BizObject as PaperProjectCSItemListBiz).Add(item);
                 }
                 this.bindingSource1.ResetBindings(false);
