@@ -145,7 +145,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             // Edit_CreateUser
             // 
             this.Edit_CreateUser.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "CreateUser", true));
-            this.Edit_CreateUser.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource1, "ReportPerson", true));
+            this.Edit_CreateUser.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource1, "CreateUser", true));
             this.Edit_CreateUser.Location = new System.Drawing.Point(107, 257);
             this.Edit_CreateUser.Name = "Edit_CreateUser";
             this.Edit_CreateUser.Size = new System.Drawing.Size(209, 21);
@@ -190,7 +190,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             // 
             // Edit_CommitUser
             // 
-            this.Edit_CommitUser.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "CommitUser", true));
+            this.Edit_CommitUser.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "CheckMan", true));
             this.Edit_CommitUser.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource1, "CheckMan", true));
             this.Edit_CommitUser.Location = new System.Drawing.Point(403, 257);
             this.Edit_CommitUser.Name = "Edit_CommitUser";
