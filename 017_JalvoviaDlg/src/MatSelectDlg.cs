@@ -136,17 +136,18 @@ namespace Jalvovia.Dlg
         }
 
         /// <summary>
-        /// The dialog returns itself, so every enumeration shares one position held by ListDlg.
+        /// Every enumeration steps through the dialog, so all share one position held by ListDlg.
         /// Call Reset before enumerating again.
         /// </summary>
         public IEnumerator<Jalvovia.BizSelect.BaseInfo.MatInfo> GetEnumerator()
         {
-            return this;
+            while (MoveNext())
+                yield return Current;
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            return this;
+            return GetEnumerator();
         }
     }
 }
