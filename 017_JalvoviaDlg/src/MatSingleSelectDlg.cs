@@ -93,10 +93,13 @@ namespace Jalvovia.Dlg
 
         private void Edit_Filter_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // Fewer than two characters throws instead of searching, e.g. "a" fails and "ab"
+            // Fewer than two characters shows a message instead of searching, e.g. "a" fails and "ab"
             // searches.
             if (Edit_Filter.Text.Length<2)
-                throw new NotSupportedException("输入的字符太少");
+            {
+                MessageBox.Show("输入的字符太少");
+                return;
+            }
             ListDlg.List.Filter = Edit_Filter.Text;
             MachineInfos list = MachineInfos.GetByFilter(Edit_Filter.Text);
             ListDlg.List = list;
