@@ -253,7 +253,7 @@ namespace Jalvovia.Dlg
                 }
                 catch (Exception)
                 {
-                    
+                    throw;
                 }
                 finally { if (waitForm != null) waitForm.EndWaitForm(); }
             }
