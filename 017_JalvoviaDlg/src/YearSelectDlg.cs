@@ -137,7 +137,7 @@ namespace Jalvovia.Dlg
                     radioButton[j].Text = (mYear - 6 + j + 1).ToString() + "年";
                     radioButton[j].UseVisualStyleBackColor = true;
                     radioButton[j].CheckedChanged += new EventHandler(MonthSelectDlg_CheckedChanged);
-                    radioButton[j].DoubleClick += new EventHandler(MonthSelectDlg_DoubleClick);
+                    radioButton[j].MouseDown += (s, me) => { if (me.Clicks == 2) MonthSelectDlg_DoubleClick(s, me); };
                     this.Controls.Add(radioButton[j]);
                 }
             }
