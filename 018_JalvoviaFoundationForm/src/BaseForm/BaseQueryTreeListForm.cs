@@ -261,9 +261,12 @@ namespace Jalvovia.FoundationForm.BaseForm
 
         public bool Export()
         {
+            exportFailed = false;
             ExportTo("Microsoft Excel file", "XLS Files|*.xls", "XLS");
-            return true;
+            return !exportFailed;
         }
+
+        private bool exportFailed;
 
         public void ExportTo(string title, string filter, string exportFormat)
         {
@@ -290,8 +293,8 @@ namespace Jalvovia.FoundationForm.BaseForm
                 Cursor.Current = Cursors.WaitCursor;
                 try
                 {
-                    // Export errors are swallowed, so a failed export looks the same as a
-                    // successful one to the caller.
+                    // Export errors are reported to the user and recorded, so Export can
+                    // return false for a failed export.
                     try
                     {
                         switch (exportFormat)
@@ -316,8 +319,10 @@ namespace Jalvovia.FoundationForm.BaseForm
                                 break;
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        exportFailed = true;
+                        MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 finally
