@@ -80,9 +80,9 @@ namespace Jalvovia.FoundationForm.BaseForm
                 }
                 catch
                 {
-                    // On a load failure the form closes from inside its constructor, and
+                    // On a load failure the form closes as soon as it loads, and
                     // InitializeComponent still runs afterwards.
-                    MessageBox.Show("业务数据获取失败!"); Close();
+                    MessageBox.Show("业务数据获取失败!"); this.Load += (s, e) => Close();
                 }
                 finally
                 {
