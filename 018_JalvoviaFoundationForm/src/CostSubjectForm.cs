@@ -184,6 +184,8 @@ namespace Jalvovia.FoundationForm
         {
             // Code is locked on nodes that have children and unlocked on leaves, re-checked each
             // time focus moves.
+            if (e.Node == null)
+                return;
             if (e.Node.HasChildren)
                 treeList1.Columns["Code"].OptionsColumn.AllowEdit = false;
             else
