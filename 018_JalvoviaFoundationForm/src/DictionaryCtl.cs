@@ -93,7 +93,7 @@ namespace Jalvovia.FoundationForm
             // is returned to mean no valid data.
             if (string.IsNullOrEmpty(this.dictClassID))
             {
-                for (int i = 0; i < this.gridView.RowCount; this.gridView.DeleteRow(i++)) ;
+                for (int i = this.gridView.RowCount - 1; i >= 0; this.gridView.DeleteRow(i--)) ;
                 return false;
             }
             // The business object is reloaded per category, and RefreshData makes the grid show
@@ -200,7 +200,8 @@ namespace Jalvovia.FoundationForm
                 }
                 catch (System.Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Execute();
                 }
                 finally
                 {
@@ -232,8 +233,10 @@ namespace Jalvovia.FoundationForm
 
                     this.Rebind();
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Execute();
                 }
                 finally
                 {
@@ -262,6 +265,8 @@ namespace Jalvovia.FoundationForm
         /// <param name="e"></param>
         public void gridView_DoubleClick(object sender, EventArgs e)
         {
+            if (!this.CanModify)
+                return;
             if (this.gridView.FocusedRowHandle == int.MinValue)
                 return;
 
@@ -291,6 +296,8 @@ namespace Jalvovia.FoundationForm
                 }
                 catch (System.Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Execute();
                 }
                 finally
                 {
