@@ -180,6 +180,13 @@ namespace Jalvovia.FoundationForm
                     MessageBox.Show("该节点下有字典项内容，不能删除", "提示");
                     return;
                 }
+                // A category that still has child categories is not deleted either.
+                var subClass = TreeCtrl.Bizobject.FirstOrDefault(c => c.Pwbs == TreeCtrl.Current.Wbs);
+                if (subClass != null)
+                {
+                    MessageBox.Show("该节点下有子节点，不能删除", "提示");
+                    return;
+                }
                 // Marking the object deleted before Save makes Save remove the row. The node is
                 // then dropped from the tree by hand, because the list is not reloaded.
                 TreeCtrl.Current.DoMarkDirty();
