@@ -229,8 +229,10 @@ namespace Jalvovia.FoundationForm
                     matInfo.DoMarkClean();
                     Rebind();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    (this.BizObject as MatInfoList).Remove(matInfo);
+                    MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
@@ -257,7 +259,10 @@ namespace Jalvovia.FoundationForm
                     (this.BizObject as MatInfoList).Save();
                     Rebind();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 finally
                 {
                     if (waitDialog != null)
@@ -335,8 +340,9 @@ namespace Jalvovia.FoundationForm
                     matInfo.DoMarkClean();
                     Rebind();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
