@@ -197,6 +197,7 @@ namespace Jalvovia.FoundationForm
         /// </summary>
         public void AddSubClass()
         {
+            if (TreeCtrl.Current == null) return;
             ResourceDicForm fRes = new ResourceDicForm();//子类
             if (fRes.ShowDialog() == DialogResult.OK)
             {
@@ -213,6 +214,8 @@ namespace Jalvovia.FoundationForm
                 item = item.Save();
                 item.DoMarkAsOld();
                 TreeCtrl.Bizobject.Add(item);
+                if (this.bak_list != null && TreeCtrl.Bizobject == SelectResourceList)
+                    this.bak_list.Add(item);
             }
         }
 
@@ -275,6 +278,8 @@ namespace Jalvovia.FoundationForm
                 item = item.Save();
                 item.DoMarkAsOld();
                 TreeCtrl.Bizobject.Add(item);
+                if (this.bak_list != null && TreeCtrl.Bizobject == SelectResourceList)
+                    this.bak_list.Add(item);
                 this.SetActionState();
             }
         }
@@ -294,14 +299,16 @@ namespace Jalvovia.FoundationForm
             // Cancel is the default button, so pressing Enter on the prompt does not delete.
             if (MessageBox.Show("确定要删除吗?", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.OK)
             {
-                // A category can be deleted only when it has no child nodes and the grid list
-                // loaded for it is empty. The check relies on List belonging to the focused
-                // category.
+                // A category can be deleted only when it has no child nodes and the material list
+                // loaded here for the focused category is empty.
+                MatInfoListEx criteria = new MatInfoListEx();
+                criteria.MID = TreeCtrl.Current.Id;
+                MatInfoListEx mats = MatInfoListEx.Get(criteria);
                 if (TreeCtrl.treeList1.FocusedNode.HasChildren)
                 {
                     MessageBox.Show("该节点下有子节点，不能删除", "提示");
                 }
-                else if (List != null && List.Count > 0)
+                else if (mats != null && mats.Count > 0)
                 {
                     MessageBox.Show("该节点下有内容，不能删除", "提示");
                 }
@@ -316,7 +323,10 @@ namespace Jalvovia.FoundationForm
                     TreeCtrl.Current.Save();
                     TreeCtrl.Current.DoMarkAsChild();
 
-                    TreeCtrl.treeList1.Nodes.Remove(TreeCtrl.treeList1.FocusedNode);
+                    ResourceDirItemEx delItem = TreeCtrl.Current;
+                    TreeCtrl.Bizobject.Remove(delItem);
+                    if (this.bak_list != null && TreeCtrl.Bizobject == SelectResourceList)
+                        this.bak_list.Remove(delItem);
 
                     this.SetActionState();
                 }
@@ -636,10 +646,10 @@ namespace Jalvovia.FoundationForm
                     // swapped several times below, and switched back on only once the filtered
                     // list is in place.
                     TreeCtrl.Bizobject.RaiseListChangedEvents = false;
-                    // The full category list is cloned only on the first search. Later searches
-                    // keep filtering that same backup, so a search always runs against the
-                    // complete tree and never against the previous result.
-                    if (this.bak_list == null)
+                    // The full category list is cloned whenever the tree shows it. Searches made
+                    // while a result is shown keep filtering that same backup, so a search always
+                    // runs against the complete tree and never against the previous result.
+                    if (this.bak_list == null || TreeCtrl.Bizobject != SelectResourceList)
                         this.bak_list = TreeCtrl.Bizobject.Clone();//备份原来的资源
                     // The tree is pointed back at the full backup before the previous result list
                     // is emptied.
