@@ -116,8 +116,9 @@ namespace Jalvovia.FoundationForm
                     // object rather than the old one.
                     this.Bizobject = (ProjectWBSList)Bizobject.Save();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                     
                 }
                 finally
@@ -145,8 +146,9 @@ namespace Jalvovia.FoundationForm
                 }
                 this.Bizobject = (ProjectWBSList)Bizobject.Save();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 
             }
             finally
