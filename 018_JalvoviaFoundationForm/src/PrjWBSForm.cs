@@ -195,8 +195,9 @@ namespace Jalvovia.FoundationForm
                 System.Windows.Forms.Application.DoEvents();
                 PrjWBSCtl.Bizobject = PrjWBSCtl.Bizobject.Save();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("导入失败：" + ex.Message);
             }
             finally
             {
@@ -218,6 +219,8 @@ namespace Jalvovia.FoundationForm
             // used by paste and by the project-change handler.
             if (base.Context.CurrPrjInfo.Flag == 4 || base.Context.CurrPrjInfo.Flag == 40)
             {
+                if (PrjWBSCtl.Bizobject == null)
+                    return;
                 if (this.CopyBizObject != null)
                     this.CopyBizObject = null;
                 // The copy is a clone, so later edits to the visible list do not change what gets
@@ -275,8 +278,9 @@ namespace Jalvovia.FoundationForm
                     this.CopyBizObject = null;
                     menuItemPaste.Enabled = false;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("粘贴失败：" + ex.Message);
                 }
                 finally
                 {
