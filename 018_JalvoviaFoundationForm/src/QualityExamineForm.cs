@@ -126,6 +126,7 @@ namespace Jalvovia.FoundationForm
                 wait = ThreadWaitForm.GetInstance("正在保存..");
                 // Save returns a new instance, so the result is assigned back and its events
                 // rebound; the old one no longer tracks changes.
+                DetailControl.ApplyEdit();
                 BizObject = BizObject.Save();
                 BizObject.ListChanged += new ListChangedEventHandler(BizObject_PropertyChanged);
                 BizObject.ChildChanged += new EventHandler<Csla.Core.ChildChangedEventArgs>(BizObject_OnChildChanged);
