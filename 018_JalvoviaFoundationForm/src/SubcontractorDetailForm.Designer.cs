@@ -85,8 +85,11 @@ namespace Jalvovia.FoundationForm
             if (string.IsNullOrEmpty(_ID))
             {
                 this.BizObject = Jalvovia.Core.BaseInstanceBiz<Jalvovia.FoundationBiz.SubcontractorBiz>.New();
-                this.BizObject.PrjId = _myContext.CurrPrjInfo.Id;
-                this.BizObject.PrjName = _myContext.CurrPrjInfo.Name;
+                if (_myContext != null)
+                {
+                    this.BizObject.PrjId = _myContext.CurrPrjInfo.Id;
+                    this.BizObject.PrjName = _myContext.CurrPrjInfo.Name;
+                }
             }
         }
         public override void ApplyEdit()
