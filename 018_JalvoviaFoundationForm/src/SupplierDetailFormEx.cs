@@ -255,8 +255,7 @@ namespace Jalvovia.FoundationForm
                 if (!CommitConfirm()) return false;
                 BizObject.DoValidate();
                 // The object is flagged as committed before Save and again after it; if Save
-                // throws, the handler shows the message and returns false without clearing that
-                // flag.
+                // throws, the handler clears that flag, shows the message and returns false.
                 BizObject.MarkCommited(true);
                 BizObject.Save();
                 BizObject.MarkCommited();
@@ -269,6 +268,7 @@ namespace Jalvovia.FoundationForm
             }
             catch (Exception ex)
             {
+                if (BizObject != null) BizObject.MarkCommited(false);
                 MessageBox.Show(ex.Message, "提交时发生错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
