@@ -107,7 +107,9 @@ namespace Jalvovia.FoundationForm
         {
             #region StandardCode
             // Reloads the list for the current project; if no project has been chosen yet,
-            // Context.CurrPrjInfo may be null here.
+            // Context.CurrPrjInfo may be null here and nothing is loaded.
+            if (Context.CurrPrjInfo == null)
+                return;
             this.BizObject = SupplierPrjInfoListBiz.GetSupplierList(Context.CurrPrjInfo.Id);
             Rebind();
             #endregion
