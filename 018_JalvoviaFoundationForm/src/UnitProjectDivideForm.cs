@@ -144,8 +144,14 @@ namespace Jalvovia.FoundationForm
                     this.CopyBizObject = null;
                     this.menuItemPaste.Enabled = false;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    if (frmWait != null)
+                    {
+                        frmWait.EndWaitForm();
+                        frmWait = null;
+                    }
+                    MessageBox.Show("粘贴质量验收划分失败：" + ex.Message);
                 }
                 finally
                 {
