@@ -41,9 +41,10 @@ namespace Jalvovia.ImportTendOffer.Factory
             }
             catch (Exception exp)
             {
-                // Only the message is kept; the original exception type and stack are not passed
-                // on.
-                throw new Exception(exp.Message.ToString());
+                // The original exception (unwrapped from the invoke wrapper) is kept as the inner
+                // exception.
+                Exception cause = (exp is TargetInvocationException && exp.InnerException != null) ? exp.InnerException : exp;
+                throw new Exception(cause.Message, cause);
             }
             return impObject;
         }
