@@ -100,10 +100,9 @@ namespace Jalvovia.LeaderAnalysisBiz
         /// </summary>
         public int index
         {
-            // Each read returns the stored value and then advances it. The first read gives 0, the
-            // next 1, and so on. Any read, including one by data binding, changes what the next
-            // read returns.
-            get { return _index++; }
+            // Each read returns the stored value. Reading, including by data binding, does not
+            // change it.
+            get { return _index; }
         }
         /// <summary>
         /// 身份证
