@@ -25,7 +25,7 @@ namespace Jalvovia.LeaderAnalysisBiz
         {
             Database db = DatabaseFactory.CreateDatabase("Platform");
             DbCommand dbCommand = db.GetStoredProcCommand("ST_GetSubFunctionsByLeaderAnalysis");
-            db.AddInParameter(dbCommand, "UserName", DbType.String, "demo_user");
+            db.AddInParameter(dbCommand, "UserName", DbType.String, Csla.ApplicationContext.User.Identity.Name);
             db.AddInParameter(dbCommand, "FunId", DbType.String, "1148CFE9-4F48-4E40-ACFA-0560A0A185D3");
             MasterDataset = db.ExecuteDataSet(dbCommand);
             if (MasterDataset.Tables[0].Rows.Count > 0)
