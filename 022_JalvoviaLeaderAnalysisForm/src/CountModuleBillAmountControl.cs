@@ -143,7 +143,7 @@ namespace Jalvovia.LeaderAnalysisForm
             (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.BeginDate = DateTime.Now.AddMonths(trackBar1.Value - 13);
             (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.EndDate = DateTime.Now.AddMonths(trackBar1.Value - 12);
 
-            this.label1.Text = (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.EndDate.Date.AddMonths(trackBar1.Value - 12).ToString("yyyy年M月");
+            this.label1.Text = (this.BizObject as CountPrjModuleBillAmountQueryBiz).Period.EndDate.Date.ToString("yyyy年M月");
 
             this.Execute();
         }
@@ -217,7 +217,7 @@ namespace Jalvovia.LeaderAnalysisForm
             (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.BeginDate = DateTime.Now.AddMonths(trackBar1.Value - 13);
             (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.EndDate = DateTime.Now.AddMonths(trackBar1.Value - 12);
 
-            this.label1.Text = (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.EndDate.Date.AddMonths(trackBar1.Value - 12).ToString("yyyy年M月");
+            this.label1.Text = (this.BizObject as CountPrjFunNodeBillAmountQueryBiz).Period.EndDate.Date.ToString("yyyy年M月");
 
             this.Execute();
         }
