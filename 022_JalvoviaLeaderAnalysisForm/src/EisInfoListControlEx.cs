@@ -73,10 +73,11 @@ namespace Jalvovia.LeaderAnalysisForm
         {
             // Rebind reads MasterDataset through an "as EisAQInfoListBiz" cast, so subclasses that
             // replace BizObject override this method.
-            this.EistreeList.DataSource = (this.BizObject as EisAQInfoListBiz).MasterDataset.Tables[0];
-
             if ((this.BizObject as EisAQInfoListBiz).MasterDataset != null)
+            {
+                this.EistreeList.DataSource = (this.BizObject as EisAQInfoListBiz).MasterDataset.Tables[0];
                 this.InitForm();
+            }
         }
 
         /// <summary>
@@ -323,10 +324,11 @@ namespace Jalvovia.LeaderAnalysisForm
         /// </summary>
         public override void Rebind()
         {
-            EistreeList.DataSource = (this.BizObject as EisProjectPlanInfoListBiz).MasterDataset.Tables[0];
-
             if ((this.BizObject as EisProjectPlanInfoListBiz).MasterDataset != null)
+            {
+                EistreeList.DataSource = (this.BizObject as EisProjectPlanInfoListBiz).MasterDataset.Tables[0];
                 this.InitForm();
+            }
         }
     }
 }
