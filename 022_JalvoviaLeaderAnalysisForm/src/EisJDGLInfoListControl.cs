@@ -29,7 +29,8 @@ namespace Jalvovia.LeaderAnalysisForm
 		public override void Rebind()
 		{
 			// Only the first table of MasterDataset feeds the tree list.
-			this.EistreeList.DataSource = ((EisJDInfoListBiz)this.BizObject).MasterDataset.Tables[0];
+			if (((EisJDInfoListBiz)this.BizObject).MasterDataset != null)
+				this.EistreeList.DataSource = ((EisJDInfoListBiz)this.BizObject).MasterDataset.Tables[0];
 			//初始化界面操作状态
 			if (((EisJDInfoListBiz)this.BizObject).MasterDataset != null)
 				this.InitForm();
