@@ -136,7 +136,7 @@ namespace Jalvovia.LeaderAnalysisForm
         {
             // DataSource is set before InitForm so the columns exist when their captions are
             // assigned.
-            EistreeList.DataSource = (this.BizObject as EisPKPT_PlanInfoInfoListBiz).MasterDataset.Tables[0];
+            if((this.BizObject as EisPKPT_PlanInfoInfoListBiz).MasterDataset!=null)EistreeList.DataSource = (this.BizObject as EisPKPT_PlanInfoInfoListBiz).MasterDataset.Tables[0];
             if((this.BizObject as EisPKPT_PlanInfoInfoListBiz).MasterDataset!=null)this.InitForm();
         }
         #endregion
@@ -154,7 +154,7 @@ namespace Jalvovia.LeaderAnalysisForm
                 {
                     Jalvovia.Platform.MyContext Mycontext = new Jalvovia.Platform.MyContext();
                     Mycontext.CurrFunction = new Jalvovia.Platform.Function();
-                    Mycontext.CurrDeptInfos = Jalvovia.Platform.DeptInfosManager.GetSelectDeptInfos("this.PrjId");
+                    Mycontext.CurrDeptInfos = Jalvovia.Platform.DeptInfosManager.GetSelectDeptInfos(this.PrjId);
 
                     Mycontext.CurrFunction.Id = "1234567890";
                     Mycontext.CurrFunction.DllName = "FishWeb.exe";
