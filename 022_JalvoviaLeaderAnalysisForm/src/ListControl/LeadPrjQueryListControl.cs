@@ -34,10 +34,10 @@ namespace Jalvovia.LeaderAnalysisForm.ListControl
                     column.OptionsColumn.AllowEdit = false;
                     column.Width = 120;
                     column.OptionsColumn.FixedWidth = true;
-                    // Captions are keyed to visible position, not field name, so they follow the
+                    // Captions are keyed to column position, not field name, so they follow the
                     // column order of the first result table. Position 0 (PrjId), position 7 and
                     // anything past 7 are hidden.
-                    switch (column.VisibleIndex)
+                    switch (column.AbsoluteIndex)
                     {
                         case 0:
                             column.Caption = "PrjId";
