@@ -22,9 +22,9 @@ namespace Jalvovia.MachineManageBiz.Query
         protected override void DataPortal_Fetch(MachineYearPurchasePlanQueryListBiz biz)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            // Rows must have a.Year greater than @BeginYear and at most @EndYear. Units are
+            // Rows must have a.Year at least @BeginYear and at most @EndYear. Units are
             // selected with the same WBS-prefix match as the other reports.
-            string sqlCommand = @"  SELECT     a.Deptname,a.Code,a.UnitActivity,a.Year,b.*    FROM        JX_YearBuyPlan  a LEFT OUTER JOIN   JX_YearBuyPlan_Sub  b ON a.ID = b.MId     WHERE    a.Year >@BeginYear and a.Year<=@EndYear AND a.PrjID In ( select dt_deptID as ID from usys_dept a ,          (select dt_wbs from usys_dept where dt_deptID=@prjID) b           where b.Dt_wbs=Left( a.Dt_wbs ,len(b.dt_wbs)))  ;";
+            string sqlCommand = @"  SELECT     a.Deptname,a.Code,a.UnitActivity,a.Year,b.*    FROM        JX_YearBuyPlan  a LEFT OUTER JOIN   JX_YearBuyPlan_Sub  b ON a.ID = b.MId     WHERE    a.Year >=@BeginYear and a.Year<=@EndYear AND a.PrjID In ( select dt_deptID as ID from usys_dept a ,          (select dt_wbs from usys_dept where dt_deptID=@prjID) b           where b.Dt_wbs=Left( a.Dt_wbs ,len(b.dt_wbs)))  ;";
             DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
             db.AddInParameter(dbCommand, "@PrjId", System.Data.DbType.String, biz.PrjId);
             // Only the year part of each period date is passed. For example, 2023-03-01 becomes
