@@ -50,6 +50,7 @@ namespace Jalvovia.MachineManageForm
         {
             // Writes the grid's current layout under the selected name, so the selected style has
             // a file after the first load.
+            base.OnLoad(e);
             SaveGridViewLayoutStyle();
         }
         /// <summary>
