@@ -31,6 +31,8 @@ namespace Jalvovia.MachineManageForm
             int minorVersionNumber = os.Version.Minor;
 
             string ProcInstId = (string)gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Id");
+            if (String.IsNullOrEmpty(ProcInstId))
+                return false;
             XmlPack xmlPack = XmlPack.GetXmlPack(ProcInstId);
 
             // IndexOf returns 0 when "?xml" starts the string, so that case falls through to the
