@@ -25,9 +25,12 @@ namespace Jalvovia.MachineManageForm
         {
             bool ret = false;
             // Saving only calls UpdateMachineState instead of the base save, then calls
-            // DoMarkAsOld; the result is that of the update.
+            // DoMarkAsOld when the update succeeds; the result is that of the update.
             ret = base.BizObject.UpdateMachineState();
-            base.BizObject.DoMarkAsOld();
+            if (ret)
+            {
+                base.BizObject.DoMarkAsOld();
+            }
             return ret;
         }
 
