@@ -213,6 +213,8 @@ namespace Jalvovia.MachineManageForm.QueryControl
             set
             {
                 _MachineId = value;
+                if (ctrl1 != null && !string.IsNullOrEmpty(value))
+                    xtraTabControl1_SelectedPageChanged(this, null);
             }
             get
             {
@@ -261,8 +263,8 @@ namespace Jalvovia.MachineManageForm.QueryControl
 
             // The first page is selected in InitializeComponent before SelectedPageChanged is
             // hooked, so that selection never reaches the handler and its records are loaded here
-            // instead. Unlike the handler, this runs even when MachineId is empty.
-            if (ctrl1.BizObject == null)
+            // instead. Like the handler, this is skipped while MachineId is empty.
+            if (ctrl1.BizObject == null && this.MachineId != String.Empty)
             {
                 ctrl1.BizObject = MachineAttach1QueryListBiz.GetByMachineId(this.MachineId);
                 ctrl1.Rebind();
