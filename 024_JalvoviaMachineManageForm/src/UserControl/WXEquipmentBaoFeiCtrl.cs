@@ -111,10 +111,10 @@ namespace Jalvovia.MachineManageForm.UserControl
             if (d.Execute())
                 foreach (var machineInfo in (SelectWXEquipmentCtrl) d.DataCtrl)
                 {
-                    // An item already in the list with the same MatCode is skipped, so picking it
-                    // again adds no duplicate row. Matching is by MatCode only, not by Id or
-                    // UniqueCode.
-                    var info = (BizObject as WXEquipmentBaoFeiBiz).SubList.Where(c => c.MatCode == machineInfo.MatCode).
+                    // An item already in the list for the same register entry is skipped, so picking it
+                    // again adds no duplicate row. Matching is by the entry's Id (JxId), not by
+                    // MatCode.
+                    var info = (BizObject as WXEquipmentBaoFeiBiz).SubList.Where(c => c.JxId == machineInfo.Id).
                         FirstOrDefault();
                     if (info != null) continue;
                     var infoBiz = new WXEquipmentBaoFeiInfoBiz();
