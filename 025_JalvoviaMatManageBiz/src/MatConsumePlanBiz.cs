@@ -141,7 +141,8 @@ namespace Jalvovia.MatManageBiz
                 Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", commandText, columnNames, parameterValues);
                 #region 更新物资列表
                 // The item list is saved after the plan row, within the same save call.
-                _MatList.Save();
+                if (_MatList != null)
+                    _MatList.Save();
                 #endregion
             }
         }
