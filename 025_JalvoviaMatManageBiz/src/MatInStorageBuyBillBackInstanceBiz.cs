@@ -183,7 +183,7 @@ namespace Jalvovia.MatManageBiz
             SqlCommand cmd1 = new SqlCommand();
 
             // Stock is reduced per batch: OS_ID is the batch key, taken from the line's BillMatId.
-            string sql1 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+            string sql1 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount >= @Amount  ";
             cmd1.CommandText = sql1;
 
             foreach (StorageBillMatItem item in this.SubList)
@@ -223,8 +223,7 @@ namespace Jalvovia.MatManageBiz
                 cmd1.Parameters.Add("@OutDate", SqlDbType.VarChar).Value = BizDate.ToString("yyyy-MM-dd");
                 int count = db.ExecuteNonQuery(cmd1);
                 // The update must change exactly one batch row. Zero rows means the batch no
-                // longer exists. The SQL does not check the remaining quantity, so a return larger
-                // than stock still updates the row and leaves a negative amount.
+                // longer exists or holds less than the quantity being returned.
                 if (count != 1)
                     throw new DataException("更新库存表发生错误，影响行数为0！，" + item.MatName + "[" + item.MatCode + "] 当前批次不存在或量已不够本次出库。");
             }
