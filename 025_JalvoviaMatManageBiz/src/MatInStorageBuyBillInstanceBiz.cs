@@ -304,7 +304,7 @@ namespace Jalvovia.MatManageBiz
 
 
             SqlCommand cmd1 = new SqlCommand();
-            String sqlInt1 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+            String sqlInt1 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount>=@Amount ";
 
             cmd1.CommandText = sqlInt1;
 
@@ -349,9 +349,9 @@ namespace Jalvovia.MatManageBiz
                 cmd1.Parameters.Add("@TotalPrice", SqlDbType.Decimal).Value = item.TotalPrice;
                 cmd1.Parameters.Add("@OutDate", SqlDbType.VarChar).Value = this.BizDate.ToString("yyyy-MM-dd");
                 Int32 cnt = db.ExecuteNonQuery(cmd1);
-                // The update matches on the batch id alone, so a count other than one means that
-                // batch is gone; the exception stops the loop, and lines already written stay
-                // written unless the caller's transaction rolls them back.
+                // The update matches on the batch id and a sufficient amount, so a count other than
+                // one means that batch is gone or too small; the exception stops the loop, and lines
+                // already written stay written unless the caller's transaction rolls them back.
                 if (cnt != 1)
                     throw new DataException("更新库存表发生错误，影响行数为0！，" + item.MatName + "[" + item.MatCode + "] 当前批次不存在或量已不够本次出库。");
             }
