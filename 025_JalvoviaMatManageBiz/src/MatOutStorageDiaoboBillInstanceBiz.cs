@@ -342,7 +342,7 @@ namespace Jalvovia.MatManageBiz
             // Subtracts the line's amount and total price from one batch row in Mat_RemainStore
             // and stamps the out date. The batch is the stock row whose OS_ID equals the line's
             // BillMatId.
-            string updSql = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+            string updSql = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount>=@Amount  ";
 
             updCommand.CommandText = updSql;
             foreach (StorageBillMatItem _billMatItem in SubList)
@@ -384,8 +384,8 @@ namespace Jalvovia.MatManageBiz
                 updCommand.Parameters.Add("@OutDate", SqlDbType.VarChar).Value = BizDate.ToString("yyyy-MM-dd");
                 int rowAffect = _db.ExecuteNonQuery(updCommand);
                 // Any affected-row count other than 1 throws a DataException and stops the loop,
-                // so the remaining lines are not processed. The batch row is matched only by OS_ID
-                // equal to the line's BillMatId.
+                // so the remaining lines are not processed. The batch row is matched by OS_ID
+                // equal to the line's BillMatId and must hold at least the line's amount.
                 if (rowAffect != 1) throw new DataException("更新库存表发生错误，影响行数为0！，" + _billMatItem.MatName + "[" + _billMatItem.MatCode + "] 当前批次不存在或量已不够本次出库。");
 
 
