@@ -76,7 +76,7 @@ namespace Jalvovia.MatManageBiz
 
                 // A stock batch is matched by its OS_ID against the line's BillMatId, so each line
                 // must carry the id of the batch it draws from.
-                String updateSql = @"Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+                String updateSql = @"Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount>=@Amount ";
                 command2.CommandText = updateSql;
                 // The header command is reused for each line. Its parameters are cleared first, so
                 // values from the header or the previous line never carry over.
@@ -116,8 +116,8 @@ namespace Jalvovia.MatManageBiz
                     command2.Parameters.Add("@TotalPrice", SqlDbType.Decimal).Value =subItem.TotalPrice;
                     command2.Parameters.Add("@OutDate", SqlDbType.VarChar).Value =this.BizDate.ToString("yyyy-MM-dd");
                     int count2 = database.ExecuteNonQuery(command2);
-                    // Exactly one batch row must match. Zero rows means no batch has this id, and
-                    // the save stops at this line with the error.
+                    // Exactly one batch row must match. Zero rows means no batch has this id or it
+                    // holds too little, and the save stops at this line with the error.
                     if (count2 != 1)
                     {
                         throw new DataException("更新库存表发生错误，影响行数为0！，" + subItem.MatName + "[" + subItem.MatCode + "] 当前批次不存在或量已不够本次出库。");
