@@ -189,7 +189,7 @@ namespace Jalvovia.MatManageBiz.Query
             if (!string.IsNullOrEmpty(biz.QueryStr))
             {
                 string queryStr = biz.QueryStr.Replace("'", "''");
-                biz.WhereStr += "  and Code like '%" + queryStr + "%' or PrjName like  '%" + queryStr + "%'  ";
+                biz.WhereStr += "  and (Code like '%" + queryStr + "%' or PrjName like  '%" + queryStr + "%')  ";
 
             }
 
