@@ -246,7 +246,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
                                 "   @MatQuality, @MatType, @MatUnit, @Amount, @Price, @TotalPrice, @Amount1, @Price1, @TotalPrice1,@Memo)";
             cmd.CommandText = subSql;
             SqlCommand cmdRemain = new SqlCommand();
-            const string remainSql = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+            const string remainSql = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount >= @Amount ";
             cmdRemain.CommandText = remainSql;
             foreach (StorageBillMatItem BillMat in this.SubList)
             {
