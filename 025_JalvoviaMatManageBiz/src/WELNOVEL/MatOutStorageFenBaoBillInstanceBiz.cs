@@ -175,7 +175,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
              SqlCommand cmdupdate = new SqlCommand();
              // The stock batch is found through the line's BillMatId. Both the quantity and the
              // total value are reduced by the line's amounts.
-             string strupdate = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+             string strupdate = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount >= @Amount ";
              cmdupdate.CommandText = strupdate;
  
             foreach (StorageBillMatItem item in base.SubList)
