@@ -389,7 +389,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
             // Stock is reduced per batch: each item's BillMatId names the Mat_RemainStore row it
             // draws from. Amount and total are subtracted, and the out date is set to the business
             // date.
-            string sqlOutStorage = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+            string sqlOutStorage = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount >= @Amount ";
             dealCmd2.CommandText = sqlOutStorage;
 
 
@@ -429,7 +429,8 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
                 dealCmd2.Parameters.Add("@TotalPrice", SqlDbType.Decimal).Value = dr.TotalPrice;
                 dealCmd2.Parameters.Add("@OutDate", SqlDbType.VarChar).Value = BizDate.ToString("yyyy-MM-dd");
                 // Exactly one batch row must be updated. A count of zero means no batch has that
-                // id, and the save is aborted with the material named in the message.
+                // id or its remaining amount is too small, and the save is aborted with the
+                // material named in the message.
                 int ret = LocalDb.ExecuteNonQuery(dealCmd2);
                 if (ret != 1)
                     throw new System.Data.DataException("更新库存表发生错误，影响行数为0！，" + dr.MatName+"["+dr.MatCode+"] 当前批次不存在或量已不够本次出库。");
