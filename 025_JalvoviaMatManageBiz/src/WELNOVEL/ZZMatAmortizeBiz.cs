@@ -219,8 +219,8 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
         public virtual string GetBillLastMonth(string PrjId, string bizyear, string bizmonth)
         {
             BaseGetObjectCommand com = new BaseGetObjectCommand();
-            com.para1 = prjId;
-            com.Sql = " select Cast(max(bizyear) as varchar)+'|'+cast(max(bizmonth)as varchar) from Mat_ZZMatAmortize a left join Mat_ZZMatAmortize_Sub b on a.Id=b.MId\r\n                        where a.PrjId=@para1 and b.thisnetvalue>0 ";
+            com.para1 = PrjId;
+            com.Sql = " select top 1 Cast(a.bizyear as varchar)+'|'+cast(a.bizmonth as varchar) from Mat_ZZMatAmortize a left join Mat_ZZMatAmortize_Sub b on a.Id=b.MId\r\n                        where a.PrjId=@para1 and b.thisnetvalue>0 order by a.bizyear desc, a.bizmonth desc ";
 
             Object obj = BaseGetObjectCommand.Get(com);
 
