@@ -88,8 +88,11 @@ namespace Jalvovia.MatManageForm
 
         public override void ApplyEdit()
         {
-            // Pushes any value still held in a bound header editor into the business object, so a
-            // save does not miss the last field typed.
+            // Pushes any value still held in the grid's cell editor or a bound header editor into
+            // the business object, so a save does not miss the last field typed.
+            this.gridView1.PostEditor();
+            this.gridView1.UpdateCurrentRow();
+            this.subListBindingSource.EndEdit();
             this.bindingSource1.EndEdit();            
         }
 
