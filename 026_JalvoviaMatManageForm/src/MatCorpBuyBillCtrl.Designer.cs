@@ -455,6 +455,7 @@ namespace Jalvovia.MatManageForm
 			// 
 			// subListBindingSource
 			// 
+			this.subListBindingSource.DataMember = "SubList";
 			this.subListBindingSource.DataSource = this.bindingSource1;
 			// 
 			// gridView1
