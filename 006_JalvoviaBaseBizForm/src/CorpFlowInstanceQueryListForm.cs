@@ -164,11 +164,9 @@ namespace Jalvovia.BaseBizForm
         private void RegistSuperPower()
         {
             if (SuperPower) return;
-            // The extra menu items are added only for the login "kfz" or for users holding the
-            // 数据管理员 role. The SuperPower flag stops a second Ctrl+Alt+F1 from adding the items
-            // again.
-            if ((Csla.ApplicationContext.User.Identity as Jalvovia.Platform.Security.CIdentity
-                   ).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase) || Context.CurrRoleInfos.ExistRole("数据管理员"))
+            // The extra menu items are added only for users holding the 数据管理员 role. The
+            // SuperPower flag stops a second Ctrl+Alt+F1 from adding the items again.
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 SuperPower = true;
                 // This assumes the Shown handler has already put a ContextMenuStrip on grid_Edit.
