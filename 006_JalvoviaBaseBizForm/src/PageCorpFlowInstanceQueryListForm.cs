@@ -209,15 +209,15 @@ namespace Jalvovia.BaseBizForm
 
         /// <summary>
         /// Runs on Ctrl+Alt+F1. It shows btnRedo and adds two state-change menu items, but only for
-        /// the login id "kfz". The SuperPower flag keeps a second press from adding the menu items
-        /// twice. This must run after Shown, because it adds to grid_Edit.ContextMenuStrip, which
-        /// Shown creates when none exists.
+        /// holders of the 数据管理员 role. The SuperPower flag keeps a second press from adding the
+        /// menu items twice. This must run after Shown, because it adds to grid_Edit.ContextMenuStrip,
+        /// which Shown creates when none exists.
         /// </summary>
         private void RegistSuperPower()
         {
             if (SuperPower) //已经注册过权限，则不需重新注册
                 return;
-            if (((CIdentity)Csla.ApplicationContext.User.Identity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            if (this.Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 SuperPower = true;
 
@@ -483,16 +483,16 @@ namespace Jalvovia.BaseBizForm
         }
 
         /// <summary>
-        /// The "kfz" login skips the base permission check, but it still needs the row to be
-        /// unsubmitted. All users need exactly one selected row.
+        /// The "kfz" login, as every other, needs the base permission and an unsubmitted row.
+        /// All users need exactly one selected row.
         /// </summary>
         public override bool CanModify()
         {
             bool modify;
-            if (((CIdentity)Csla.ApplicationContext.User.Identity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))// kfz 管理员具有所有的修改权限
+            if (((CIdentity)Csla.ApplicationContext.User.Identity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))// kfz 管理员同样校验权限
             {
                 //管理员
-                modify = this.IsUnSubmit();
+                modify = this.IsUnSubmit() && base.CanModify();
             }
             else
             {
