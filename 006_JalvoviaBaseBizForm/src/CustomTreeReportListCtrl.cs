@@ -242,7 +242,7 @@ namespace Jalvovia.BaseBizForm
         /// </summary>
         private void Edit_Filter_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            this.SetFilter(this.Edit_Filter.Text );
+            this.SetFilter(Convert.ToString(e.NewValue));
         }
 
         public virtual void SetFilter(string filter)
