@@ -142,7 +142,8 @@ namespace Jalvovia.BizSelect.BaseInfo
                 info.Wbs = reader.GetString("Wbs");
                 info.Pwbs = reader.GetString("Pwbs");
                 info.Memo = reader.GetString("Memo");
-                // Count and Flag are selected but not copied into the item.
+                // Count is selected but not copied into the item.
+                info.Flag = reader.GetString("Flag");
                 info.JM = reader.GetString("JM");
                 this.Add(info);
             }
