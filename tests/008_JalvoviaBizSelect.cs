@@ -91,6 +91,19 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void MachineAndMachineClassAreReadById()
+        {
+            MachineInfo machine = MachineInfo.GetById("MI0001");
+            Assert.Equal("挖掘机", machine.Name);
+            Assert.Equal("台班", machine.Units);
+            Assert.Equal("1m3", machine.Type);
+
+            MachineClassInfo mc = MachineClassInfo.NewMachineClassInfo("MC0101");
+            Assert.Equal("土方机械", mc.Name);
+            Assert.Equal("01", mc.Pwbs);
+        }
+
+        [Fact]
         public void SupplierAndOwnersAreRead()
         {
             SupplierInfo supplier = SupplierInfo.GetSupplierInfo("SI0001");
@@ -161,6 +174,16 @@ namespace Jalvovia.Tests
             qt.NoFilter = "none";
             qt.JiaFangNameFilter = "none";
             Assert.Equal("质检中心", Assert.Single(QTContractInfos.GetListData(qt)).YiFangName);
+        }
+
+        [Fact]
+        public void MainContractsExceptProtocolComeFromTheMainContractTable()
+        {
+            CBContractInfos cb = new CBContractInfos();
+            cb.PrjId = "D0101";
+            ContractInfo only = Assert.Single(ContractInfos<CBContractInfos, ContractInfo>.GetContractInfosExceptProtocol(cb));
+            Assert.Equal("CBHT0001", only.Id);
+            Assert.Equal("项目部", only.YiFangName);
         }
 
         [Fact]
