@@ -258,6 +258,62 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void BreakCommittedAgainAfterAnEditKeepsItsRow()
+        {
+            YZContractInfoBiz c = NewOwnerContract("D0101-YZ-904").Commit();
+            ContractBreakBiz brk = BaseInstanceBiz<ContractBreakBiz>.New();
+            try
+            {
+                brk.ContractId = c.Id; brk.ContractCode = c.Code; brk.ContractName = c.ContractName; brk.ContractType = 1;
+                brk.BreakParty = "业主"; brk.BreakMemo = "停工";
+                brk = brk.Commit();
+                brk.BreakMemo = "停工待料";
+                brk = brk.Commit();
+                Assert.True(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "YWHT_ContractBreak", "Id", brk.Id, "BreakMemo", "停工待料"));
+            }
+            finally
+            {
+                BaseInstanceBiz<ContractBreakBiz>.Delete(brk.Id);
+                ContractInfoBiz<YZContractInfoBiz>.DeleteContract(c.Id);
+                BaseInstanceBiz<YZContractInfoBiz>.Delete(c.Id);
+            }
+        }
+
+        [Fact]
+        public void ItemsAddedToACommittedSubcontractAreStored()
+        {
+            FBContractInfoBizEx c = ContractInfoBiz<FBContractInfoBizEx>.NewContract();
+            c.PrjId = "D0101"; c.PrjName = "一号楼"; c.PrjCode = "D0101";
+            c.Code = "D0101-FB-902"; c.ContractName = "土方分包"; c.ContractType = "劳务"; c.FenBaoType = "1";
+            c.YiFangName = "宏达劳务公司"; c.BizDate = new SmartDate(new DateTime(2024, 6, 1)); c.ContractMoney = 800m;
+            ConFBItemInfoEx item = new ConFBItemInfoEx();
+            item.FBName = "挖土方"; item.Unit = "m3"; item.Num = 10m; item.Price = 80m; item.TotalPrice = 800m;
+            c.FBPrjInfoList.Add(item);
+            c = c.Commit();
+            try
+            {
+                FBContractInfoBizEx edit = BaseInstanceBiz<FBContractInfoBizEx>.Get(c.Id);
+                ConFBItemInfoEx added = new ConFBItemInfoEx();
+                added.FBName = "回填土"; added.Unit = "m3"; added.Num = 5m; added.Price = 40m; added.TotalPrice = 200m;
+                edit.FBPrjInfoList.Add(added);
+                ConFBMachItem mach = new ConFBMachItem();
+                mach.Variety = "挖掘机"; mach.Rent = 1500m;
+                edit.FBMachList.Add(mach);
+                edit.Commit();
+
+                FBContractInfoBizEx row = BaseInfoBiz<FBContractInfoBizEx>.GetById(c.Id);
+                Assert.Equal(2, row.FBPrjInfoList.Count);
+                Assert.Equal(200m, row.FBPrjInfoList.Single(i => i.FBName == "回填土").TotalPrice);
+                Assert.Equal(1500m, Assert.Single(row.FBMachList).Rent);
+            }
+            finally
+            {
+                ContractInfoBiz<FBContractInfoBizEx>.DeleteContract(c.Id);
+                BaseInstanceBiz<FBContractInfoBizEx>.Delete(c.Id);
+            }
+        }
+
+        [Fact]
         public void PaymentIsCommittedSummedListedAndDeleted()
         {
             ConPayMoneyInfoBiz pay = ConPayMoneyInfoBiz.NewContract();
