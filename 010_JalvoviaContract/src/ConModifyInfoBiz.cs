@@ -473,9 +473,9 @@ namespace Jalvovia.Contract
                     this.con_MName = reader.GetString("FE_PactName");
                     this.modify_Code = reader.GetString("FE_ChangeCode");
                     this.modify_DutyParty = reader.GetString("FE_ChangeDutyParty");
-                    this.modify_ApplyMoney = reader.GetDecimal("FE_ChangePlanMoney");
+                    this.modify_ApplyMoney = reader.IsDBNull(reader.GetOrdinal("FE_ChangePlanMoney")) ? (decimal?)null : reader.GetDecimal("FE_ChangePlanMoney");
                     this.modify_type = reader.GetString("FE_ChangeType");
-                    this.modify_MoneyAdopt = reader.GetDecimal("FE_OwnerAcceptMoney");
+                    this.modify_MoneyAdopt = reader.IsDBNull(reader.GetOrdinal("FE_OwnerAcceptMoney")) ? (decimal?)null : reader.GetDecimal("FE_OwnerAcceptMoney");
                     this.modify_AuthorizePPL = reader.GetString("FE_DeclarePassMan");
                     this.modify_ApplyPPL = reader.GetString("FE_DeclareMan");
                     this.modify_ApplyDate = reader.GetSmartDate("FE_DeclareDate");
