@@ -335,7 +335,7 @@ namespace Jalvovia.Contract.Form
             {
                 // Each selected ID is deleted from storage first, then the rows are removed from
                 // the view; an exception partway leaves earlier deletes done and the grid
-                // unchanged, with no message shown.
+                // unchanged, and the error is shown.
                 int[] srow = gridView1.GetSelectedRows();
                 f = ThreadWaitForm.GetInstance("正在删除数据...");
                 for (int i = 0; i < gridView1.SelectedRowsCount; i++)
@@ -347,8 +347,10 @@ namespace Jalvovia.Contract.Form
                 gridView1.DeleteSelectedRows();
                 DbGrid.RefreshDataSource();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (f != null) { f.EndWaitForm(); f = null; }
+                MessageBox.Show("删除失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
