@@ -55,6 +55,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 this.Add(obj);
             }
             this.RaiseListChangedEvents = true;
+            _Sum = (from p in this select p.TotalPrice1).Sum();
             dr.Close();
         }
         /// <summary>
