@@ -157,6 +157,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 }
 
                 this.RaiseListChangedEvents = true;
+                this._Sum = this.Sum(p => p.ConfirmTotalPrice);
+                this._ConfirmMoney = this._Sum;
+                this._ReportMoney = this.Sum(p => p.ReportTotalPrice);
                 childData.Close();
             }
 
