@@ -86,6 +86,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     Add(item);
                 }
                 RaiseListChangedEvents = true;
+                _Sum = this.Sum(p => p.ConfirmTotalPrice);
+                _ConfirmMoney = _Sum;
+                _ReportMoney = this.Sum(p => p.ReportTotalPrice);
                 dr.Close();
             }
         }
