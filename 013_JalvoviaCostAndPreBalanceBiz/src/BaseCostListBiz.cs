@@ -125,9 +125,12 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     item.DoMarkAsChild();
                     Add(item);
                 }
-                // Turning events back on does not raise a change by itself, so the totals stay
-                // unset until the first child or list change after loading.
+                // Turning events back on does not raise a change by itself, so the totals are
+                // summed here once for the loaded rows.
                 RaiseListChangedEvents = true;
+                _Sum = this.Sum(p => p.ConfirmTotalPrice);
+                _ConfirmMoney = _Sum;
+                _ReportMoney = this.Sum(p => p.ReportTotalPrice);
                 dr.Close();
             }
         }
@@ -245,6 +248,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     Add(item);
                 }
                 RaiseListChangedEvents = true;
+                _Sum = this.Sum(p => p.ConfirmTotalPrice);
+                _ConfirmMoney = _Sum;
+                _ReportMoney = this.Sum(p => p.ReportTotalPrice);
                 dr.Close();
             }
         }
@@ -343,6 +349,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     Add(item);
                 }
                 RaiseListChangedEvents = true;
+                _Sum = this.Sum(p => p.ConfirmTotalPrice);
+                _ConfirmMoney = _Sum;
+                _ReportMoney = this.Sum(p => p.ReportTotalPrice);
                 dr.Close();
             }
         }
@@ -442,6 +451,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     Add(item);
                 }
                 RaiseListChangedEvents = true;
+                _Sum = this.Sum(p => p.ConfirmTotalPrice);
+                _ConfirmMoney = _Sum;
+                _ReportMoney = this.Sum(p => p.ReportTotalPrice);
                 dr.Close();
             }
         }
