@@ -142,9 +142,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             // Prefills a new settlement from the contract and its summed monthly balance
             // confirmations, or notes that a final settlement already exists.
             Database database = DatabaseFactory.CreateDatabase("Jalvovia");
-            // Both settlement tables are left joined to the contract, so the sums range over the
-            // product of monthly rows and final rows. For example, 3 monthly rows and 2 final rows
-            // give 6 joined rows, and each total is multiplied accordingly.
+            // Both settlement tables are left joined to the contract. The final rows are summed
+            // per contract before the join, so each monthly row meets at most one final row and
+            // no total is multiplied by the other table's row count.
             string sql = "SELECT [FA_ID] as ContractId   "
       + ",[FA_PactName] as ContractName     "
       + ",[FA_PactNo] as ContractCode   "
@@ -155,10 +155,10 @@ namespace Jalvovia.CostAndPreBalanceBiz
     
       + "  ,sum(b.[OtherMoney]) as     OtherMoney              "
       + "  ,sum(b.[TaxMoney]) as       TaxMoney                 "
-      + "  ,sum(c.[FinalBalanceMoney]) as FinalBalanceMoney "
+      + "  ,max(c.[FinalBalanceMoney]) as FinalBalanceMoney "
   + " FROM  [YWHT_ZLPact] a left join   JS_ZLContractMonthBalanceConfirm b "
   + " on [FA_ID]=b.ContractID  "
-  + " left join  JS_ZLContractFinalBalanceConfirm c "
+  + " left join  (select ContractID, sum([FinalBalanceMoney]) as FinalBalanceMoney from JS_ZLContractFinalBalanceConfirm group by ContractID) c "
   + " on [FA_ID]=c.ContractID  "
   + " where [FA_ID]=@ContractID  "
   + " group by [FA_ID],[FA_PactNo],[FA_PactName],[FA_YiFangName]";
