@@ -290,6 +290,122 @@ namespace Jalvovia.Tests
                 Exec("DELETE FROM PSYS_User_Data WHERE PU_KeyID=@p0", first.Id);
             }
         }
+
+        [Fact]
+        public void BudgetBookRemovedFromACommittedBudgetTakesItsBillAlong()
+        {
+            string contractId = Guid.NewGuid().ToString();
+            string budgetId = "", bookId = "";
+            try
+            {
+                budgetId = CommitBudget(contractId).Id;
+                ContractBudgetInstanceBiz budget = ContractBudgetInstanceBiz.GetByContractId(contractId);
+                BudgetBookInfo book = budget.BudgetBookInfoList.Single();
+                bookId = book.Id;
+                budget.BudgetBookInfoList.Remove(book);
+                budget.Commit();
+                Assert.Empty(BudgetBookInfoListBiz.GetByContractId(contractId));
+                Assert.False(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "CB_ProjectAmountList", "MID", bookId));
+                Assert.False(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "CB_ProjectTotalFeeList", "MID", bookId));
+            }
+            finally
+            {
+                foreach (string t in new[] { "CB_ProjectTotalFeeList", "CB_ProjectAmountList" })
+                    Exec("DELETE FROM " + t + " WHERE MId=@p0", bookId);
+                Clean(contractId, budgetId);
+            }
+        }
+
+        [Fact]
+        public void ActivityTakesItsContractMoneyFromItsFeeRowsOnLoad()
+        {
+            ActivityCostInfo activity = new ActivityCostInfo { Id = Guid.NewGuid().ToString(), PrjId = "D0101" };
+            try
+            {
+                Exec("INSERT INTO CB_PaperProjectTotalFeeList (ID, MID, PRJID, Code, Name, TotalPrice) VALUES (@p0, @p1, 'D0101', '1', '分部分项工程费', 600)", Guid.NewGuid().ToString(), activity.Id);
+                Exec("INSERT INTO CB_PaperProjectTotalFeeList (ID, MID, PRJID, Code, Name, TotalPrice) VALUES (@p0, @p1, 'D0101', '2', '措施项目费', 400)", Guid.NewGuid().ToString(), activity.Id);
+                activity.LoadData();
+                Assert.Equal(1000, activity.ContractMoney);
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_PaperProjectTotalFeeList WHERE MID=@p0", activity.Id);
+            }
+        }
+
+        [Fact]
+        public void ClientDesignatedAmountsFollowAContractAndFinalAmountEnteredLast()
+        {
+            YZContractFinalBalanceInstanceBiz bill = BaseInstanceBiz<YZContractFinalBalanceInstanceBiz>.New();
+            bill.SelfBuildingMoney = 800;
+            bill.ContractMoney = 1000;
+            bill.SelfMoney = 350;
+            bill.FinalBalanceMoney = 500;
+            Assert.Equal(200m, bill.JiaZhiFBMoney);
+            Assert.Equal(150m, bill.JiazhiMoney);
+        }
+
+        [Fact]
+        public void OtherContractFinalBalanceNotesTheSettledAmountOnce()
+        {
+            string contract = Guid.NewGuid().ToString();
+            try
+            {
+                Exec("INSERT INTO YWHT_FWPACT (FA_ID, FA_PrjID, FA_PactNo, FA_PactName, FA_YiFangName) VALUES (@p0, 'D0101', 'QT-T13', '测试其他合同', '测试单位')", contract);
+                Exec("INSERT INTO JS_OtherContractMonthBalanceConfirm (Id, ContractId, JiafangProjectValue) VALUES (@p0, @p1, 100)", Guid.NewGuid().ToString(), contract);
+                Exec("INSERT INTO JS_OtherContractMonthBalanceConfirm (Id, ContractId, JiafangProjectValue) VALUES (@p0, @p1, 200)", Guid.NewGuid().ToString(), contract);
+                Exec("INSERT INTO JS_OtherContractFinalBalanceConfirm (ID, ContractID, FinalBalanceMoney) VALUES (@p0, @p1, 500)", Guid.NewGuid().ToString(), contract);
+                QTContractFinalBalanceInstanceBiz bill = CustomContractFinalBalanceInstanceBiz<QTContractFinalBalanceInstanceBiz>.GetByContractId(contract);
+                Assert.Equal(500m, decimal.Parse(bill.Memo.Substring(bill.Memo.LastIndexOf(' ') + 1)));
+            }
+            finally
+            {
+                Exec("DELETE FROM JS_OtherContractFinalBalanceConfirm WHERE ContractID=@p0", contract);
+                Exec("DELETE FROM JS_OtherContractMonthBalanceConfirm WHERE ContractId=@p0", contract);
+                Exec("DELETE FROM YWHT_FWPACT WHERE FA_ID=@p0", contract);
+            }
+        }
+
+        [Fact]
+        public void ActualCostEntryIsDeletedFromTheAllProjectsLedger()
+        {
+            string input = Guid.NewGuid().ToString();
+            try
+            {
+                Exec("INSERT INTO CB_CostFactFeeInput (ID, PRJID, ContractID, BizYear, BizMonth) VALUES (@p0, 'D0101', @p1, 2024, 2)", input, Guid.NewGuid().ToString());
+                Exec("INSERT INTO CB_CostFactFeeInput_Sub (ID, MID, CostName, CostMoney) VALUES (@p0, @p1, '材料费', 15)", Guid.NewGuid().ToString(), input);
+                RealCostAllPrjList.DeleteItem(input);
+                Assert.False(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "CB_CostFactFeeInput", "ID", input));
+                Assert.False(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "CB_CostFactFeeInput_Sub", "MID", input));
+            }
+            finally
+            {
+                Exec("DELETE FROM CB_CostFactFeeInput_Sub WHERE MID=@p0", input);
+                Exec("DELETE FROM CB_CostFactFeeInput WHERE ID=@p0", input);
+            }
+        }
+
+        [Fact]
+        public void MachineRentBalanceIsCommittedAgainWithItsLines()
+        {
+            ZLMachineMonthBalanceInstanceBizEx1 bill = BaseInstanceBiz<ZLMachineMonthBalanceInstanceBizEx1>.New();
+            bill.PrjId = "D0101"; bill.FunId = "TEST-013-ZLJX";
+            bill.ContractId = Guid.NewGuid().ToString(); bill.ContractCode = "ZL-T13"; bill.BizYear = 2024; bill.BizMonth = 4;
+            ZLBalanceMachineItemEx line = new ZLBalanceMachineItemEx { MatName = "塔吊", BalanceType = 1, Amount1 = 10, Price1 = 300 };
+            line.DoMarkAsChild();
+            bill.DetailList.Add(line);
+            try
+            {
+                bill = bill.Commit();
+                bill.Memo = "改";
+                bill = bill.Commit();
+                Assert.True(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "JS_ZLMachineMonthBalanceConfirm_Sub", "ID", line.Id, "MID", bill.Id));
+            }
+            finally
+            {
+                BaseInstanceBiz<ZLMachineMonthBalanceInstanceBizEx1>.Delete(bill.Id);
+            }
+        }
     }
 
     // subcontract balances
