@@ -237,11 +237,11 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             biz.ContractId = (this.BizObject as IContract).ContractId;
                         
             ctrl.BizObject = biz;
-            // This is a custom monthly period that starts at this settlement's year and month. The
+            // This is a custom monthly period that ends at this settlement's year and month. The
             // title below calls the rows those before that month.
-            StatPeriod period = new StatPeriod(PeriodStyle.spBeginToNow, PeriodType.ptCalendar);
-            period.BeginYear = (this.BizObject as IMonth).BizYear;
-            period.BeginMonth = (this.BizObject as IMonth).BizMonth;
+            StatPeriod period = new StatPeriod(PeriodStyle.spToMonth, PeriodType.ptCalendar);
+            period.EndYear = (this.BizObject as IMonth).BizYear;
+            period.EndMonth = (this.BizObject as IMonth).BizMonth;
 
             (ctrl.BizObject as QTContractBalanceQueryByContractIdListBiz).Period = period;
 
