@@ -283,12 +283,12 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
             listObj.ContractId = (this.BizObject as IContract).ContractId;
             ctrl.BizObject = listObj;
-            // The period begins at the settlement's own year and month; the caption below calls
+            // The period ends at the settlement's own year and month; the caption below calls
             // the result the settlements before that month.
-            StatPeriod period = new StatPeriod(PeriodStyle.spBeginToNow, PeriodType.ptCalendar);
+            StatPeriod period = new StatPeriod(PeriodStyle.spToMonth, PeriodType.ptCalendar);
 
-            period.BeginYear = (this.BizObject as IMonth).BizYear;
-            period.BeginMonth = (this.BizObject as IMonth).BizMonth;
+            period.EndYear = (this.BizObject as IMonth).BizYear;
+            period.EndMonth = (this.BizObject as IMonth).BizMonth;
 
             (ctrl.BizObject as YZContractBalanceQueryByContractIdListBiz).Period = period;
             (ctrl.BizObject as IExecute).Execute();
