@@ -421,7 +421,6 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.Edit_PrjName.Size = new System.Drawing.Size(200, 21);
             this.Edit_PrjName.TabIndex = 13;
             this.Edit_PrjName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_PrjName_ButtonClick);
-            this.Edit_PrjName.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_PrjName_ButtonClick);
             // 
             // splitContainerControl1
             // 
