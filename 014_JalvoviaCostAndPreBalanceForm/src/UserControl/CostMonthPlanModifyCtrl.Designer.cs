@@ -119,7 +119,6 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.Edit_ContractCode.Size = new System.Drawing.Size(161, 21);
             this.Edit_ContractCode.TabIndex = 15;
             this.Edit_ContractCode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
-            this.Edit_ContractCode.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
             // 
             // labelControl2
             // 
@@ -140,7 +139,6 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             this.Edit_PrjName.Size = new System.Drawing.Size(175, 21);
             this.Edit_PrjName.TabIndex = 13;
             this.Edit_PrjName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_PrjName_ButtonClick);
-            this.Edit_PrjName.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_PrjName_ButtonClick);
             // 
             // splitContainerControl1
             // 
