@@ -88,7 +88,6 @@ namespace Jalvovia.Dlg
             this.Edit_Filter.ToolTip = "输入材料名称或编码可模糊查询";
             this.Edit_Filter.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Filter_ButtonClick);
             this.Edit_Filter.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Edit_Filter_KeyDown);
-            this.Edit_Filter.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Filter_ButtonClick);
             // 
             // Container1
             // 
