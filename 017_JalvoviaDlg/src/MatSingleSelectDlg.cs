@@ -143,13 +143,14 @@ namespace Jalvovia.Dlg
 
         public IEnumerator<MachineInfo> GetEnumerator()
         {
-            return this;
+            while (MoveNext())
+                yield return Current;
         }
         // Non-generic enumeration. Just return the
         // typesafe version we already declared.
         System.Collections.IEnumerator IEnumerable.GetEnumerator()
         {
-            return this;
+            return GetEnumerator();
         }
     }
 }
