@@ -173,17 +173,18 @@ namespace Jalvovia.Dlg
         }
 
         /// <summary>
-        /// The dialog is its own enumerator and shares one index, so call Reset before enumerating
-        /// a second time.
+        /// Every enumeration steps through the dialog and shares one index, so call Reset before
+        /// enumerating a second time.
         /// </summary>
         public IEnumerator<C> GetEnumerator()
         {
-            return this;
+            while (MoveNext())
+                yield return ((IEnumerator<C>)this).Current;
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            return this;
+            return GetEnumerator();
         }
 
         #endregion
