@@ -97,7 +97,7 @@ namespace Jalvovia.Dlg
                     this.radioButton[k].Text = (k + 1).ToString() + " 季";
                     this.radioButton[k].UseVisualStyleBackColor = true;
                     this.radioButton[k].CheckedChanged += new System.EventHandler(MonthSelectDlg_CheckedChanged);
-                    this.radioButton[k].DoubleClick += new System.EventHandler(MonthSelectDlg_DoubleClick);
+                    this.radioButton[k].MouseDown += (s, me) => { if (me.Clicks == 2) MonthSelectDlg_DoubleClick(s, me); };
                     this.Controls.Add((System.Windows.Forms.Control)this.radioButton[k]);
 
                 }
