@@ -66,7 +66,7 @@ namespace Jalvovia.Dlg
                     radioButton[k].Text = (k + 1).ToString() + " 月";
                     radioButton[k].Tag = k + 1;
                     radioButton[k].CheckedChanged += new EventHandler(radioButton_CheckedChanged);
-                    radioButton[k].DoubleClick += new EventHandler(radioButton_DoubleClick);
+                    radioButton[k].MouseDown += (s, me) => { if (me.Clicks == 2) radioButton_DoubleClick(s, me); };
                     Controls.Add(radioButton[k]);
                 }
             }
