@@ -356,9 +356,11 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                 {
                     waitForm = ThreadWaitForm.GetInstance("正在读取数据...");
                     // The Jet OLE DB provider opens the .tps file as an Access-format database;
-                    // the connection is not closed or disposed in this method.
+                    // the connection is disposed once the rows are read, before the dialog below
+                    // opens the same file.
                     string fileName1 = " Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source = " + FileName;
-                    OleDbConnection OleConn = new OleDbConnection(fileName1);
+                    using (OleDbConnection OleConn = new OleDbConnection(fileName1))
+                    {
                     OleConn.Open();
                     String sql1 = "SELECT distinct a.* from 单项工程信息表 a, 分部分项工程量清单表 b "
                                 + "  where a.MC<>'a' and   left( b.plsx,len(a.plsx))=a.plsx  order by a.PLSX ";
@@ -382,6 +384,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                         // recalculation, unlike the XML import where only unit projects qualify.
                         item.Flag = 1;
                         listItem.Add(item);
+                    }
                     }
                     waitForm.EndWaitForm();
                     SelectReCalmountListDlgForm f = new SelectReCalmountListDlgForm(listItem, FileName, true);
