@@ -346,6 +346,37 @@ namespace Jalvovia.Tests
                 Exec("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
             }
         }
+
+        [Fact]
+        public void MaterialCostFooterSumsTheMaterialCostColumn()
+        {
+            string prj = "T14M-" + Guid.NewGuid().ToString("N").Substring(0, 8), bill = Guid.NewGuid().ToString();
+            try
+            {
+                Exec("INSERT INTO usys_dept (dt_deptID, dt_deptCaption, Dt_DeptCode, dt_wbs, dt_Pwbs, dt_deptFlag) VALUES (@p0, '材料项目', @p0, @p0, '', 4)", prj);
+                Exec("INSERT INTO Mat_Out_Lingyong (OS_ID, OS_PrjID, OS_Date) VALUES (@p0, @p1, '2024-03-15')", bill, prj);
+                Exec("INSERT INTO Mat_Out_Lingyong_Sub (OS_ID, OS_LinkID, OS_PrjID, OS_TotalPrice) VALUES (@p0, @p1, @p2, 300)", Guid.NewGuid().ToString(), bill, prj);
+                Jalvovia.CostAndPreBalanceBiz.Query.PrjCostAndBalanceStatQueryListBiz stat = new Jalvovia.CostAndPreBalanceBiz.Query.PrjCostAndBalanceStatQueryListBiz();
+                stat.PrjId = prj;
+                stat.Period.PeriodStyle = PeriodStyle.spSelfDefine;
+                stat.Period.BeginDate = new DateTime(2024, 3, 1);
+                stat.Period.EndDate = new DateTime(2024, 3, 31);
+                Jalvovia.CostAndPreBalanceForm.QueryControl.PrjCostAndBalanceStatListCtrl ctrl = new Jalvovia.CostAndPreBalanceForm.QueryControl.PrjCostAndBalanceStatListCtrl(stat);
+                using (Host(ctrl))
+                {
+                    Assert.True(stat.Execute());
+                    ctrl.Rebind();
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Jalvovia.CostAndPreBalanceForm.QueryControl.PrjCostAndBalanceStatListCtrl).GetField("gridView1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ctrl);
+                    Assert.Equal(300m, Convert.ToDecimal(view.Columns["TotalMatCostMoney"].SummaryText));
+                }
+            }
+            finally
+            {
+                Exec("DELETE FROM Mat_Out_Lingyong_Sub WHERE OS_LinkID=@p0", bill);
+                Exec("DELETE FROM Mat_Out_Lingyong WHERE OS_ID=@p0", bill);
+                Exec("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
+            }
+        }
     }
     // budget analyses
     public class BudgetAnalysisFormTests
