@@ -70,7 +70,7 @@ namespace Jalvovia.Tests
             CountPrjModuleBillAmountQueryBiz biz = (CountPrjModuleBillAmountQueryBiz)ctrl.BizObject;
             Assert.Equal(DateTime.Now.AddMonths(-3).Date, biz.Period.BeginDate.Date);
             Assert.Equal(DateTime.Now.AddMonths(-2).Date, biz.Period.EndDate.Date);
-            Assert.Equal(biz.Period.EndDate.Date.AddMonths(-2).ToString("yyyy年M月"), ctrl.label1.Text);
+            Assert.Equal(biz.Period.EndDate.Date.ToString("yyyy年M月"), ctrl.label1.Text);
         }
     }
 }
