@@ -26,7 +26,7 @@ namespace Jalvovia.LeaderAnalysisBiz
         {
             Database db = DatabaseFactory.CreateDatabase("Platform");
             DbCommand dbCommand = db.GetStoredProcCommand("ST_GetSubFunctionsByLeaderAnalysis");
-            db.AddInParameter(dbCommand, "UserName", DbType.String, "demo_user");
+            db.AddInParameter(dbCommand, "UserName", DbType.String, Csla.ApplicationContext.User.Identity.Name);
             db.AddInParameter(dbCommand, "FunId", DbType.String, "29C047CC-65A2-4C43-B0CC-AB1A8A90005C");
             MasterDataset = db.ExecuteDataSet(dbCommand);
             if (MasterDataset.Tables[0].Rows.Count > 0)
