@@ -28,7 +28,7 @@ namespace Jalvovia.LeaderAnalysisBiz
         {
             Database db = DatabaseFactory.CreateDatabase("Platform");
             DbCommand dbCommand = db.GetStoredProcCommand("ST_GetSubFunctionsByLeaderAnalysis");
-            db.AddInParameter(dbCommand, "UserName", DbType.String, "demo_user");
+            db.AddInParameter(dbCommand, "UserName", DbType.String, Csla.ApplicationContext.User.Identity.Name);
             db.AddInParameter(dbCommand, "FunId", DbType.String, biz.FunId);
             MasterDataset = db.ExecuteDataSet(dbCommand);
             foreach (DataRow dRow in MasterDataset.Tables[0].Rows)
