@@ -24,7 +24,8 @@ namespace Jalvovia.LeaderAnalysisForm
         public override void Rebind()
         {
             //重设TreeList的DataSource
-            EistreeList.DataSource = (this.BizObject as Jalvovia.LeaderAnalysisBiz.EisSpecialEquipmentInfoListBiz).MasterDataset.Tables[0];
+            if ((this.BizObject as Jalvovia.LeaderAnalysisBiz.EisSpecialEquipmentInfoListBiz).MasterDataset != null)
+                EistreeList.DataSource = (this.BizObject as Jalvovia.LeaderAnalysisBiz.EisSpecialEquipmentInfoListBiz).MasterDataset.Tables[0];
 
             if ((this.BizObject as Jalvovia.LeaderAnalysisBiz.EisSpecialEquipmentInfoListBiz).MasterDataset != null)
             {
