@@ -19,7 +19,8 @@ namespace Jalvovia.LeaderAnalysisForm
 
         public override void Rebind()
         {
-            EistreeList.DataSource = (this.BizObject as EisEnvironmentInfoListBiz).MasterDataset.Tables[0];
+            if ((this.BizObject as EisEnvironmentInfoListBiz).MasterDataset != null)
+                EistreeList.DataSource = (this.BizObject as EisEnvironmentInfoListBiz).MasterDataset.Tables[0];
             if ((this.BizObject as EisEnvironmentInfoListBiz).MasterDataset != null)
                 base.InitForm();
         }
