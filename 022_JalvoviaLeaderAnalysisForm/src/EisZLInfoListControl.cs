@@ -29,7 +29,8 @@ namespace Jalvovia.LeaderAnalysisForm
 		public override void Rebind()
 		{
 			// Only the first table of MasterDataset feeds the tree list.
-			this.EistreeList.DataSource = ((EisZLInfoListBiz)this.BizObject).MasterDataset.Tables[0];
+			if (((EisZLInfoListBiz)this.BizObject).MasterDataset != null)
+				this.EistreeList.DataSource = ((EisZLInfoListBiz)this.BizObject).MasterDataset.Tables[0];
 			//初始化界面操作状态
 			if (((EisZLInfoListBiz)this.BizObject).MasterDataset != null)
 				this.InitForm();
