@@ -36,7 +36,8 @@ namespace Jalvovia.LeaderAnalysisForm.ListControl
 		public override void Rebind()
 		{
 			// Only the first table of MasterDataset feeds the tree list.
-			this.EistreeList.DataSource = ((LeadEisZLInfoListBiz)this.BizObject).MasterDataset.Tables[0];
+			if (((LeadEisZLInfoListBiz)this.BizObject).MasterDataset != null)
+				this.EistreeList.DataSource = ((LeadEisZLInfoListBiz)this.BizObject).MasterDataset.Tables[0];
 			//初始化界面操作状态
 			if (((LeadEisZLInfoListBiz)this.BizObject).MasterDataset != null)
 				this.InitForm();
