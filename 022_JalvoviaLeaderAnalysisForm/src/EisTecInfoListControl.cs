@@ -11,7 +11,7 @@ namespace Jalvovia.LeaderAnalysisForm
 
         public override void Rebind()
         {
-            this.EistreeList.DataSource = (this.BizObject as Jalvovia.LeaderAnalysisBiz.EisTecInfoListBiz).MasterDataset.Tables[0];
+            if ((this.BizObject as Jalvovia.LeaderAnalysisBiz.EisTecInfoListBiz).MasterDataset != null) this.EistreeList.DataSource = (this.BizObject as Jalvovia.LeaderAnalysisBiz.EisTecInfoListBiz).MasterDataset.Tables[0];
             if ((this.BizObject as Jalvovia.LeaderAnalysisBiz.EisTecInfoListBiz).MasterDataset != null) this.InitForm();
         }
     }//EisTecInfoListControl
