@@ -33,7 +33,7 @@ namespace Jalvovia.LeaderAnalysisForm.ListControl
         /// </summary>
         public override void Rebind()
         {
-            this.EistreeList.DataSource = (this.BizObject as Jalvovia.LeaderAnalysisBiz.LeadEisAQInfoListBiz).MasterDataset.Tables[0];
+            if ((this.BizObject as Jalvovia.LeaderAnalysisBiz.LeadEisAQInfoListBiz).MasterDataset != null) this.EistreeList.DataSource = (this.BizObject as Jalvovia.LeaderAnalysisBiz.LeadEisAQInfoListBiz).MasterDataset.Tables[0];
             if ((this.BizObject as Jalvovia.LeaderAnalysisBiz.LeadEisAQInfoListBiz).MasterDataset != null) this.InitForm();
         }
     }
