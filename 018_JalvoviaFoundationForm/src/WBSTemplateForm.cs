@@ -168,8 +168,9 @@ namespace Jalvovia.FoundationForm
                     waitProgressFrm.Prompt = "请稍等....";
                     Application.DoEvents();
                 }
-                catch(Exception)
+                catch(Exception ex)
                 {
+                    MessageBox.Show("导入失败：" + ex.Message);
                 }
                 finally
                 {
