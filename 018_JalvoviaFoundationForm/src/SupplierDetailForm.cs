@@ -310,6 +310,7 @@ namespace Jalvovia.FoundationForm
             }
             catch (System.Exception ex)
             {
+                if (BizObject != null) BizObject.MarkCommited(false);
                 MessageBox.Show(ex.Message, "提交时发生错误", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return false;
             }
