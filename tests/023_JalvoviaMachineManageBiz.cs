@@ -203,6 +203,28 @@ namespace Jalvovia.Tests
             }
         }
 
+        // The year report of a single year (the period's begin and end in one year) lists that year's plans.
+        [Fact]
+        public void YearPurchasePlanIsListedInTheReportOfItsYear()
+        {
+            MachinePurchaseByYearBiz bill = NewBill<MachinePurchaseByYearBiz>("年度购置计划");
+            bill.Code = "NG-" + bill.Id.Substring(0, 8);
+            bill.DeptName = "物资部";
+            bill.Year = DateTime.Today.Year;
+            bill.SubList.Add(new MachinePurchaseInfo { MatName = "发电机", MatAmount = 1, MatPrice = 100, TotalPrice = 100 });
+            try
+            {
+                bill = bill.Commit();
+                MachineYearPurchasePlanQueryListBiz report = new MachineYearPurchasePlanQueryListBiz { PrjId = "D0101" };
+                report.Execute();
+                Assert.Single(report.MasterDataset.Tables[0].Select("Code='" + bill.Code + "'"));
+            }
+            finally
+            {
+                BaseInstanceBiz<MachinePurchaseByYearBiz>.Delete(bill.Id);
+            }
+        }
+
         [Fact]
         public void PurchasePlanWithoutDeptIsRefused()
         {
