@@ -301,6 +301,44 @@ namespace Jalvovia.Tests
             }
         }
 
+        // 数据字典's 删除目录 on a category that has a sub-category but no entries: the prompt is answered with its first
+        // button (OK) and the refusal is closed by the timer; the category stays, so its sub-category keeps its parent.
+        [Fact]
+        public void DictionaryClassWithASubClassIsNotDeleted()
+        {
+            Jalvovia.FoundationBiz.Dictionary.FoundationCatalogBiz parent = Jalvovia.FoundationBiz.Dictionary.EditTreeInfo<Jalvovia.FoundationBiz.Dictionary.FoundationCatalogListBiz, Jalvovia.FoundationBiz.Dictionary.FoundationCatalogBiz>.New();
+            parent.Pwbs = "";
+            parent.Name = "测试目录";
+            parent = parent.Save();
+            Jalvovia.FoundationBiz.Dictionary.FoundationCatalogBiz child = Jalvovia.FoundationBiz.Dictionary.EditTreeInfo<Jalvovia.FoundationBiz.Dictionary.FoundationCatalogListBiz, Jalvovia.FoundationBiz.Dictionary.FoundationCatalogBiz>.New();
+            child.Pwbs = parent.Wbs;
+            child.Name = "测试子目录";
+            child = child.Save();
+            try
+            {
+                using (Jalvovia.FoundationForm.DictionaryExForm form = new Jalvovia.FoundationForm.DictionaryExForm())
+                using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer())
+                {
+                    form.Show();
+                    form.TreeCtrl.treeList1.FocusedNode = form.TreeCtrl.treeList1.FindNodeByFieldValue("Wbs", parent.Wbs);
+                    Assert.Equal(parent.Id, form.TreeCtrl.Current.Id);
+                    answer.Interval = 200;
+                    answer.Tick += delegate
+                    {
+                        foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToArray())
+                            f.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();
+                    };
+                    answer.Start();
+                    ((DevExpress.XtraBars.BarItem)typeof(Jalvovia.FoundationForm.DictionaryExForm).GetField("btnDelClass", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
+                }
+                Assert.Contains(Jalvovia.FoundationBiz.Dictionary.FoundationCatalogListBiz.Get(), c => c.Id == parent.Id);
+            }
+            finally
+            {
+                Exec("DELETE FROM DSYS_Data_DictClass WHERE DC_ID IN (@p0, @p1)", parent.Id, child.Id);
+            }
+        }
+
         [Fact]
         public void ProjectDetailSaveRecordsTheTimeOfANewStateAndTheNextCodeFollowsTheUsedOnes()
         {
