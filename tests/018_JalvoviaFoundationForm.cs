@@ -339,6 +339,54 @@ namespace Jalvovia.Tests
             }
         }
 
+        // 资源目录: after a lookup that finds no material, 删除 on a category that holds materials is still refused (the
+        // prompt and the refusal are answered with their first button by the timer), so its materials keep their category.
+        [Fact]
+        public void ResourceCategoryWithMaterialsIsNotDeletedAfterAnEmptyLookup()
+        {
+            ResourceDirItemEx cls = EditTreeInfo<ResourceDirItemEx>.New();
+            cls.Pwbs = "";
+            cls.Name = "测试类别" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            cls.Code = "T18";
+            cls.ApplyEdit();
+            cls = cls.Save();
+            MatInfoEx mat = BaseInstanceBiz<MatInfoEx>.New();
+            mat.MID = cls.Id;
+            mat.MCode = "T18" + Guid.NewGuid().ToString("N").Substring(0, 4);
+            mat.Code = mat.MCode + "001";
+            mat.Name = "测试资源";
+            mat.Save();
+            try
+            {
+                using (Jalvovia.FoundationForm.MatResourceForm form = new Jalvovia.FoundationForm.MatResourceForm())
+                using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer())
+                {
+                    System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    form.Show();
+                    form.TreeCtrl.treeList1.FocusedNode = form.TreeCtrl.treeList1.FindNodeByFieldValue("Wbs", cls.Wbs);
+                    form.RefreashDate();
+                    Assert.Single(form.List);
+                    ((DevExpress.XtraBars.BarEditItem)typeof(Jalvovia.FoundationForm.MatResourceForm).GetField("barEditItem1", flags).GetValue(form)).EditValue = "T18-" + Guid.NewGuid().ToString("N");
+                    form.GetDataByFilter();
+                    Assert.Empty(form.List);
+                    answer.Interval = 200;
+                    answer.Tick += delegate
+                    {
+                        foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToArray())
+                            f.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();
+                    };
+                    answer.Start();
+                    ((DevExpress.XtraBars.BarItem)typeof(Jalvovia.FoundationForm.MatResourceForm).GetField("btnDel", flags).GetValue(form)).PerformClick();
+                }
+                Assert.Contains(ResourceDirListEx.Get(), c => c.Id == cls.Id);
+            }
+            finally
+            {
+                Exec("DELETE FROM Binf_MatInfo WHERE MI_MCode = @p0", mat.MCode);
+                Exec("DELETE FROM Binf_MatClass WHERE MC_ID = @p0", cls.Id);
+            }
+        }
+
         [Fact]
         public void ProjectDetailSaveRecordsTheTimeOfANewStateAndTheNextCodeFollowsTheUsedOnes()
         {
