@@ -19,10 +19,13 @@ namespace Jalvovia.MachineManageForm
         protected override bool DoSave()
         {
             bool ret = false;
-            // Saving only calls UpdateMachineState, then calls DoMarkAsOld; the update's result is
-            // returned.
+            // Saving only calls UpdateMachineState, then calls DoMarkAsOld when the update succeeds;
+            // the update's result is returned.
             ret = base.BizObject.UpdateMachineState();
-            base.BizObject.DoMarkAsOld();
+            if (ret)
+            {
+                base.BizObject.DoMarkAsOld();
+            }
             return ret;
         }
 
