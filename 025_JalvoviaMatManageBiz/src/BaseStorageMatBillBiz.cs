@@ -171,14 +171,14 @@ namespace Jalvovia.MatManageBiz
         }
 
         /// <summary>
-        /// 出库：按明细的库存批次(BillMatId)减数量与金额，批次不在时整单不能提交；再删去本仓库本项目中量为 0 的批次
+        /// 出库：按明细的库存批次(BillMatId)减数量与金额，批次不在或量不够时整单不能提交；再删去本仓库本项目中量为 0 的批次
         /// </summary>
         protected void TakeFromStore(Database db)
         {
             DbCommand cmd;
             foreach (StorageBillMatItem item in SubList)
             {
-                cmd = db.GetSqlStringCommand("update Mat_RemainStore set OS_Amount=OS_Amount-@Amount, OS_OutDate=@OutDate, OS_TotalPrice=OS_TotalPrice-@TotalPrice where OS_ID=@Id");
+                cmd = db.GetSqlStringCommand("update Mat_RemainStore set OS_Amount=OS_Amount-@Amount, OS_OutDate=@OutDate, OS_TotalPrice=OS_TotalPrice-@TotalPrice where OS_ID=@Id and OS_Amount>=@Amount");
                 db.AddInParameter(cmd, "@Amount", DbType.Decimal, item.Amount);
                 db.AddInParameter(cmd, "@OutDate", DbType.String, BizDate.ToString("yyyy-MM-dd"));
                 db.AddInParameter(cmd, "@TotalPrice", DbType.Decimal, item.TotalPrice);
