@@ -107,7 +107,7 @@ namespace Jalvovia.MatManageBiz
             // The batch is found by OS_ID, and both its quantity and its total value are reduced
             // by this line.
             String strSqlu = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,"
-            +"OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+            +"OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount>=@Amount ";
             cmd1.CommandText = strSqlu;
 
             foreach (StoragePandianMatItem item in this.SubList)
@@ -143,8 +143,8 @@ namespace Jalvovia.MatManageBiz
 
                 int iResult = db.ExecuteNonQuery(cmd1);
 
-                // The update has to touch exactly one batch. A missing batch changes no rows and
-                // stops the save, naming the material.
+                // The update has to touch exactly one batch. A missing batch, or one holding less
+                // than the line's amount, changes no rows and stops the save, naming the material.
                 if (iResult != 1)
                     throw new DataException("更新库存表发生错误，影响行数为0！，"+item.MatName+"["+
                         item.MatCode+"] 当前批次不存在或量已不够本次出库。");
