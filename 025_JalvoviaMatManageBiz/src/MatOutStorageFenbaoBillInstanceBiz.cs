@@ -87,7 +87,7 @@ namespace Jalvovia.MatManageBiz
                 // Each line draws down the stock row whose OS_ID equals the line's BillMatId.
                 // Quantity and total value are both reduced, and the out date becomes the business
                 // date.
-                string strSql2 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+                string strSql2 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount>=@Amount ";
 
                 cmd2.CommandText = strSql2;
                 foreach (StorageBillMatItem item in this.SubList)
