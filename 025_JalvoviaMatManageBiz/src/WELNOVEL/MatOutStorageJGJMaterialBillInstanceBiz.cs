@@ -126,7 +126,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
                 // This decrements the stock batch in place, so saving the same form twice reduces
                 // the batch twice. Each batch row is found by its OS_ID, which is the line's
                 // BillMatId, not the line's own Id.
-                String strUpdate = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+                String strUpdate = "Update Mat_RemainStore  Set OS_Amount =OS_Amount- @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID and OS_Amount>=@Amount ";
                 cmd2.CommandText = strUpdate;
 
                 // Raw-material lines are handled one at a time. Each line's insert comes before
