@@ -98,6 +98,20 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void BalancingReceiptRefusesMoreThanItsBatchHolds()
+        {
+            string storage = Guid.NewGuid().ToString();
+            string batch = Receive(storage, 5).Id;
+
+            MatInStorageBuyBillInstanceBiz balance = Head(MatInStorageBuyBillInstanceBiz.New(), storage);
+            balance.IsBalance = true;
+            balance.SubList.Add(Line(batch, 8));
+            Exception ex = Assert.ThrowsAny<Exception>(() => balance.Commit());
+            Assert.Contains("量已不够", ex.Message);
+            Assert.Equal(5m, Stock(batch));
+        }
+
+        [Fact]
         public void IssueToSubcontractorTakesFromBatchAndFailsOnMissingBatch()
         {
             string storage = Guid.NewGuid().ToString();
@@ -252,6 +266,26 @@ namespace Jalvovia.Tests
 
             Assert.True(month.DoBillExists(prj, "2026", "3"));
             Assert.False(month.DoBillExists(prj, "2026", "4"));
+            Assert.Equal("2026|3", month.GetBillLastMonth(prj, "2026", "4"));
+        }
+
+        [Fact]
+        public void LastAmortizedMonthIsTheLatestAcrossYears()
+        {
+            string prj = "MAT-PRJ-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            ZZMatAmortizeBiz month = null;
+            foreach (int[] ym in new[] { new[] { 2025, 12 }, new[] { 2026, 3 } })
+            {
+                month = ZZMatAmortizeBiz.New();
+                month.PrjId = prj;
+                month.BizYear = ym[0];
+                month.BizMonth = ym[1];
+                ZZMatAmortizeItem item = new ZZMatAmortizeItem();
+                item.MatName = "模板";
+                item.ThisNetValue = 500;
+                month.SubList.Add(item);
+                month = month.Commit();
+            }
             Assert.Equal("2026|3", month.GetBillLastMonth(prj, "2026", "4"));
         }
 
