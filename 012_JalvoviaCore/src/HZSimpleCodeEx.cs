@@ -25,7 +25,7 @@ namespace Jalvovia.Core
                 bytes = System.Text.Encoding.Default.GetBytes(tmpvalue);
                 // A first byte with its high bit set is treated as the lead byte of a two-byte
                 // character. Any other character is copied through unchanged.
-                if ((bytes[0] & 128) >> 7 == 1)
+                if (bytes.Length > 1 && (bytes[0] & 128) >> 7 == 1)
                 { //第一个字节的得到一个完整的汉字   
 
                     // Combines the two bytes into one number for the range checks. For example,
