@@ -61,13 +61,11 @@ namespace Jalvovia.MatManageForm
 			// 
 			this.Edit_Unit.Properties.ReadOnly = true;
 			this.Edit_Unit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Unit_ButtonClick);
-			this.Edit_Unit.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_Unit_ButtonClick);
 			// 
 			// Edit_ContractCode
 			// 
 			this.Edit_ContractCode.Properties.ReadOnly = true;
 			this.Edit_ContractCode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
-			this.Edit_ContractCode.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.Edit_ContractCode_ButtonClick);
 			// 
 			// Date_BizDate
 			// 
