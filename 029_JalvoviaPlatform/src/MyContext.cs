@@ -14,7 +14,24 @@ namespace Jalvovia.Platform
   public class MyContext
   {
     public Function CurrFunction { get; set; }
-    public UserInfo CurrUserInfo { get; set; }
+    UserInfo _CurrUserInfo;
+
+    public UserInfo CurrUserInfo
+    {
+      set
+      {
+        _CurrUserInfo = value;
+      }
+      // With no user set (the main window sets none), the signed-in user is taken and then kept.
+      get
+      {
+        Security.CIdentity identity = Csla.ApplicationContext.User == null ? null
+          : Csla.ApplicationContext.User.Identity as Security.CIdentity;
+        if (_CurrUserInfo == null && identity != null && identity.IsAuthenticated)
+          _CurrUserInfo = new UserInfo { Id = identity.Id, Name = identity.Name, Code = identity.LoginId };
+        return _CurrUserInfo;
+      }
+    }
 
     DeptInfo _CurrDeptInfo = null;
 
