@@ -177,11 +177,11 @@ namespace Jalvovia.ProjectManageForm
         public override bool CanModify()
         {
             bool b;
-            // The login "kfz" skips base.CanModify and needs only an unsubmitted focused row. All
-            // other users need both checks.
+            // The login "kfz", as every other user, needs an unsubmitted focused row and
+            // base.CanModify.
             if ((((Jalvovia.Platform.Security.CIdentity)(Csla.ApplicationContext.User.Identity)).LoginId).Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
             {
-                b = IsUnSubmit();
+                b = IsUnSubmit() && base.CanModify();
             }
             else
             {
