@@ -494,12 +494,11 @@ namespace Jalvovia.ProjectManageForm
         public override bool CanModify()
         {
             bool res;
-            // This login id skips the base permission check, so for it only the unsubmitted state
-            // of the focused row decides. Every other user needs both that state and
-            // base.CanModify().
+            // This login id, as every other user, needs both the unsubmitted state of the focused
+            // row and base.CanModify().
             if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
             {
-                res = IsUnSubmit();
+                res = IsUnSubmit() && base.CanModify();
             }
             else
             {
