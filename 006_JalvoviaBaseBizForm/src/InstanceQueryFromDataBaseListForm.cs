@@ -98,7 +98,7 @@ namespace Jalvovia.BaseBizForm
         #region 将注册键盘事件的代码加在里面
         private void InstanceQueryFromDataBaseListForm_KeyUp(object sender, KeyEventArgs e)
         {
-            // Ctrl+Delete shows the withdraw button again for data administrators and devadmin.
+            // Ctrl+Delete shows the withdraw button again for data administrators.
             // Once this has been granted, RegistHotKey1 makes later presses do nothing.
             if (e.Control & e.KeyCode == Keys.Delete)
             {
@@ -108,7 +108,7 @@ namespace Jalvovia.BaseBizForm
         private void RegistSuperPower()
         {
             if (RegistHotKey1) return;
-            if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("devadmin", StringComparison.CurrentCultureIgnoreCase) || Context.CurrRoleInfos.ExistRole("数据管理员"))
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {            
                 RegistHotKey1 = true;
                 btnRedo.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -159,7 +159,7 @@ namespace Jalvovia.BaseBizForm
             // The button must exist before SelectDept or SetActionState runs, because
             // SetActionState sets its Enabled state.
             btnRedo = new DevExpress.XtraBars.BarLargeButtonItem();
-            if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("devadmin", StringComparison.CurrentCultureIgnoreCase) || Context.CurrRoleInfos.ExistRole("数据管理员"))
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 btnRedo.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
@@ -238,11 +238,11 @@ namespace Jalvovia.BaseBizForm
         public override bool CanModify()
         {
             bool can;
-            // devadmin skips the base permission check but is still blocked from editing submitted
-            // records.
+            // devadmin, as every other user, needs the base permission check and is blocked from
+            // editing submitted records.
             if  ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("devadmin", StringComparison.CurrentCultureIgnoreCase))
             {
-                can =IsUnSubmit();
+                can =IsUnSubmit() && base.CanModify();
             }
             else
             {
