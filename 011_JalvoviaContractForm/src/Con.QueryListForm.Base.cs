@@ -117,10 +117,10 @@ namespace Jalvovia.Contract.Form
         private void RegistSuperPower()
         {
             if (RegistHotKey1) return;
-            // The Ctrl+F1 menus are added only for the login id "kfz", compared without regard to
-            // case. For any other user nothing is registered and the flag stays false, so the hot
-            // key can be tried again.
-            if (((CIdentity)Csla.ApplicationContext.User.Identity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            // The Ctrl+F1 menus are added only for users holding the 数据管理员 role. For any
+            // other user nothing is registered and the flag stays false, so the hot key can be
+            // tried again.
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 // This flag is set before the menus are built so a second Ctrl+F1 cannot add
                 // duplicate menu items or attach duplicate click handlers.
