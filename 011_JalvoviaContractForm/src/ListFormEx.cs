@@ -117,7 +117,7 @@ namespace Jalvovia.Contract.Form
                 return;
 
             //删除行权限，为了安全，只允许授权用户使用
-            if (((CIdentity)(Csla.ApplicationContext.User.Identity)).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 // The flag is set before the menu is built, so pressing Ctrl+F1 again does not add
                 // a second Delete and Copy ID pair.
