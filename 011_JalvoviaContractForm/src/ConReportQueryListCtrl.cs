@@ -259,7 +259,7 @@ namespace Jalvovia.Contract.Form
         #region 右键菜单
         private void ConQueryListForm_KeyUp(object sender, KeyEventArgs e)
         {
-            // Ctrl+F1 reveals the developer-only row delete and ID copy items.
+            // Ctrl+F1 reveals the row delete and ID copy items to holders of the 数据管理员 role.
             if (e.Control & e.KeyCode == Keys.F1)
             {
                 RegistSuperPower();
@@ -268,10 +268,11 @@ namespace Jalvovia.Contract.Form
 
         private void RegistSuperPower()
         {
-            // Once unlocked for the developer login the menu stays unlocked; any other login hides
-            // the items again on each press.
+            // Once unlocked for a holder of the 数据管理员 role the menu stays unlocked; any other
+            // user hides the items again on each press. The role is read from the hosting form's
+            // Context; in a trace float form, which has none, the items stay hidden.
             if (RegistHotKey1) return;
-            if (((Csla.ApplicationContext.User.Identity as Jalvovia.Platform.Security.CIdentity)).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            if (this.ParentForm is Jalvovia.BaseForm.BaseForm && (this.ParentForm as Jalvovia.BaseForm.BaseForm).Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 RegistHotKey1 = true;
                 this.tsDel.Visible = true;
