@@ -26,7 +26,7 @@ namespace Jalvovia.CostAndPreBalanceForm
 {
     /// <summary>
     /// Ledger of actual cost entries for one contract; each row opens its source entry, and a
-    /// per-login menu adds row deletion and ID copying.
+    /// menu for the 数据管理员 role adds row deletion and ID copying.
     /// </summary>
     public class RealCostSinglePrjListForm : BaseQueryListFormEx<RealCostSinglePrjList>
     {
@@ -94,15 +94,13 @@ namespace Jalvovia.CostAndPreBalanceForm
 
         private void RegistSuperPower()
         {
-            // The flag is set only after a matching login, so a non-matching user re-runs the
-            // identity check on every Ctrl+F1, while a matching one gets the menu items added
-            // exactly once.
+            // The flag is set only for a holder of the role, so any other user re-runs the role
+            // check on every Ctrl+F1, while a holder gets the menu items added exactly once.
             if (RegistHotKey1) return;//已经检测过
-            CIdentity identity = Csla.ApplicationContext.User.Identity as CIdentity;
 
-            // Only the login "kfz" gets the delete and copy items; any other login leaves the grid
-            // menu unchanged.
-            if (identity.LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            // Only holders of the 数据管理员 role get the delete and copy items; any other user
+            // leaves the grid menu unchanged.
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 RegistHotKey1 = true;
                 menuItemDelete = new ToolStripMenuItem();
@@ -293,12 +291,11 @@ namespace Jalvovia.CostAndPreBalanceForm
 
         private void RegistSuperPower()
         {
-            // Set only for the matching login, so the menu is built once per form instance.
+            // Set only for a holder of the role, so the menu is built once per form instance.
             if (RegistHotKey1) return;//已经检测过
-            CIdentity identity = Csla.ApplicationContext.User.Identity as CIdentity;
 
-            // Only the "kfz" login receives the delete and copy-ID menu.
-            if (identity.LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            // Only holders of the 数据管理员 role receive the delete and copy-ID menu.
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 RegistHotKey1 = true;
                 menuItemDelete = new ToolStripMenuItem();
