@@ -68,10 +68,11 @@ namespace Jalvovia.FoundationForm
             this.menuImportFromTemplate.Text = "从数据库模板导入...";
             this.menuImportFromTemplate.Click += new System.EventHandler(this.menuImportFromTemplate_Click);
 
-            // The delete-all handler is attached only for this one login id, compared
-            // case-insensitively. For every other user the item has no click action.
-            if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            // The delete-all item and its click action are made only for holders of the 数据管理员
+            // role. For every other user there is no such item.
+            if (Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
+                this.menuItemDeleteAll = new ToolStripMenuItem();
                 this.menuItemDeleteAll.Name = "menuItemDeleteAll";
                 this.menuItemDeleteAll.Size = new System.Drawing.Size(120, 22);
                 this.menuItemDeleteAll.Text = "删除所有WBS...";
