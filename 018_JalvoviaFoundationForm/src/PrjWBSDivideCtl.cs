@@ -88,9 +88,10 @@ namespace Jalvovia.FoundationForm
         {
             // Keeps the undo item from being inserted twice when Ctrl+F1 is pressed again.
             if (SuperPower) return;
-            // Only the login "kfz" (current-culture, case-insensitive) gets the undo item. Other
-            // users return here with SuperPower still false, so every Ctrl+F1 re-checks the login.
-            if (!((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase)))
+            // Only holders of the 数据管理员 role, read from the hosting form's Context, get the undo
+            // item. Other users return here with SuperPower still false, so every Ctrl+F1
+            // re-checks the role.
+            if (!(this.ParentForm as Jalvovia.BaseForm.BaseForm).Context.CurrRoleInfos.ExistRole("数据管理员"))
                 return;
             this.SuperPower = true;
             this.tMenuCommitUndo = new System.Windows.Forms.ToolStripMenuItem();
@@ -180,7 +181,7 @@ namespace Jalvovia.FoundationForm
                 tMenuCommitWBS.Enabled = true;
                 if (_list.Where(item => item.Status == (int?)1).Count() > 0)
                 {
-                    if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+                    if (this.SuperPower)
                     {
                         // tMenuCommitUndo stays null until Ctrl+F1 registers it, so every use is
                         // null-checked.
@@ -190,7 +191,7 @@ namespace Jalvovia.FoundationForm
                 }
                 else
                 {
-                    if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+                    if (this.SuperPower)
                         if (this.tMenuCommitUndo != null)
                             this.tMenuCommitUndo.Enabled = false;
                 }
@@ -200,7 +201,7 @@ namespace Jalvovia.FoundationForm
                 // This branch is reached when every item is 1, and also when the list is empty.
                 // Either way submit is disabled and undo is enabled.
                 tMenuCommitWBS.Enabled = false;
-                if ((Csla.ApplicationContext.User.Identity as CIdentity).LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+                if (this.SuperPower)
                     if (this.tMenuCommitUndo != null)
                         this.tMenuCommitUndo.Enabled = true;
             }
