@@ -291,12 +291,11 @@ namespace Jalvovia.FoundationForm
         }
 
         /// <summary>
-        /// This adds a delete-all menu item only for the "kfz" login, compared ignoring case.
+        /// This adds a delete-all menu item only for holders of the 数据管理员 role.
         /// </summary>
         private void SuperPower()
         {
-            CIdentity user = Csla.ApplicationContext.User.Identity as CIdentity;
-            if (!user.LoginId.Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
+            if (!Context.CurrRoleInfos.ExistRole("数据管理员"))
             {
                 return;
             }
