@@ -43,6 +43,17 @@ namespace Jalvovia.Tests
             Assert.Equal("Main.Options.FunNodeOptionForm", funs[1].ClassName);
         }
 
+        // The context that the ribbon gives a screen holds its function only; its roles are the signed-in user's.
+        [Fact]
+        public void ScreenContextHasTheRolesOfTheSignedInUser()
+        {
+            Assert.True(CPrincipal.Login("admin", "admin123"));
+
+            MyContext context = new MyContext();
+            context.CurrFunction = Function.GetFunInfo("F01018009");
+            Assert.True(context.CurrRoleInfos.ExistRole("数据管理员"));
+        }
+
         [Fact]
         public void EditedFunctionNodeIsSavedAndReadBack()
         {
