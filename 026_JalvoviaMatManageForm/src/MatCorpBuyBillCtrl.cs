@@ -204,7 +204,6 @@ namespace Jalvovia.MatManageForm
                             (this.BizObject as IContract).ContractName = selectInfo.Name;
                             (this.BizObject as IUnit).UnitId = selectInfo.YiFangId;
                             (this.BizObject as IUnit).UnitName = selectInfo.YiFangName;
-                            (this.BizObject as MatInStorageCheckBillInstanceBiz).SubList.Clear();
                         }
                         break;
                     case 3:
@@ -217,7 +216,6 @@ namespace Jalvovia.MatManageForm
                             (this.BizObject as IContract).ContractName = selectInfo.Name;
                             (this.BizObject as IUnit).UnitId = selectInfo.YiFangId;
                             (this.BizObject as IUnit).UnitName = selectInfo.YiFangName;
-                            (this.BizObject as MatInStorageCheckBillInstanceBiz).SubList.Clear();
                         }
                         break;
                 }
