@@ -22,6 +22,7 @@ namespace Jalvovia.MatManageForm
     public class MatInStorageCheckCtrl_SELRANEX : MatInStorageCheckCtrl
     {
         public MatInStorageCheckCtrl_SELRANEX(object obj)
+            : base(obj)
         {
         }
 
@@ -73,8 +74,6 @@ namespace Jalvovia.MatManageForm
 
                             (BizObject as IUnit).UnitId = info.YiFangId;
                             (BizObject as IUnit).UnitName = info.YiFangName;
-
-                            (BizObject as MatInStorageCheckBillInstanceBiz).SubList.Clear();
                         }
 
 
