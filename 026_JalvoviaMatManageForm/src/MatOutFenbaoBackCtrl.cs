@@ -142,8 +142,6 @@ namespace Jalvovia.MatManageForm
 
                     (this.BizObject as IUnit).UnitId = contractinfo.YiFangId;
                     (this.BizObject as IUnit).UnitName = contractinfo.YiFangName;
-
-                    (this.BizObject as IStorageBillMatList).SubList.Clear();
                 }
             }
             else
