@@ -479,6 +479,10 @@ namespace Jalvovia.MatManageForm
             {
                 this.SetFilter(this.Edit_Filter.Text);
             }
+            else
+            {
+                this.bandedGridView1.ActiveFilterString = "";
+            }
         }
 
         public virtual bool Export()
