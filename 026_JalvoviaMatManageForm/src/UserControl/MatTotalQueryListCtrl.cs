@@ -75,6 +75,8 @@ namespace Jalvovia.MatManageForm.UserControl
             GridColumn Memo = new GridColumn();
             // The AddRange order is not the display order. VisibleIndex below sets the order, so
             // the unit column (3) shows before spec (4).
+            this.gridView1.GroupSummary.Clear();
+            this.gridView1.Columns.Clear();
             this.gridView1.Columns.AddRange(new GridColumn[] {
             PrjName, 
             MatName, 
