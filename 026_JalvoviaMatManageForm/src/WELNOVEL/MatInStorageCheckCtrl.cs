@@ -321,7 +321,6 @@ namespace Jalvovia.MatManageForm.WELNOVEL
 
                             (this.BizObject as IUnit).UnitId = current.YiFangId;
                             (this.BizObject as IUnit).UnitName = current.YiFangName;
-                            (this.BizObject as IStorageBillMatList).SubList.Clear();
                         }
                         break;
                     case 3:
