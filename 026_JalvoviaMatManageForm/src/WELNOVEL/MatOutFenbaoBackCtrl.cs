@@ -92,7 +92,6 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                     ((IContract)BizObject).ContractName = sel.Name;
                     ((IUnit)BizObject).UnitId = ((CustomerContractInfo<ContractInfo>)sel).YiFangId;
                     ((IUnit)BizObject).UnitName = ((CustomerContractInfo<ContractInfo>)sel).YiFangName;
-                    ((IStorageBillMatList)BizObject).SubList.Clear();
                 }
             }
             else
