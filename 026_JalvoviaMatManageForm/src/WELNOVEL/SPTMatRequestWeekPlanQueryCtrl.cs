@@ -633,7 +633,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
             this.colW7X.FieldName = "W7X";
             this.colW7X.Name = "colW7X";
             this.colW7X.OptionsColumn.AllowMove = false;
-            this.colW7X.SummaryItem.FieldName = "W7S";
+            this.colW7X.SummaryItem.FieldName = "W7X";
             this.colW7X.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colW7X.Visible = true;
             this.colW7X.Width = 51;
@@ -722,7 +722,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
             this.colW9X.FieldName = "W9X";
             this.colW9X.Name = "colW9X";
             this.colW9X.OptionsColumn.AllowMove = false;
-            this.colW9X.SummaryItem.FieldName = "W9S";
+            this.colW9X.SummaryItem.FieldName = "W9X";
             this.colW9X.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colW9X.Visible = true;
             this.colW9X.Width = 61;
