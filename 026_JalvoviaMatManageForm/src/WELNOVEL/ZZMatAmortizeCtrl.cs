@@ -204,6 +204,8 @@ namespace Jalvovia.MatManageForm.WELNOVEL
             {
                 base.Rebind();
                 this.bindingSource1.DataSource = BizObject;
+                subListBindingSource.DataSource = this.bindingSource1;
+                subListBindingSource.DataMember = "SubList";
             }
         }
 
@@ -212,7 +214,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
 
         /// <summary>
         /// The dialog opens on the current month. The chosen month is written to the business
-        /// object before the criteria read it back.
+        /// object once its list has loaded.
         /// </summary>
         private void btnEdit_Month_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -224,11 +226,6 @@ namespace Jalvovia.MatManageForm.WELNOVEL
             {
                 MonthSelectDlg aSelect = fForm.GridView as MonthSelectDlg;
 
-                ((BizObject as IMonth)).BizYear = aSelect.Year;
-                ((BizObject as IMonth)).BizMonth = aSelect.Month;
-
-                btnEdit_Month.Text = ((BizObject as IMonth)).DisplayMonth;
-
                 ThreadWaitForm aForm = null;
 
                 try
@@ -239,17 +236,26 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                     ZZMatAmortizeList aCriteria = new ZZMatAmortizeList();
 
                     aCriteria.PrjId = (this.BizObject as IPrj).PrjId;
-                    aCriteria.Year = (this.BizObject as IMonth).BizYear;
-                    aCriteria.Month = (this.BizObject as IMonth).BizMonth;
+                    aCriteria.Year = aSelect.Year;
+                    aCriteria.Month = aSelect.Month;
                     ZZMatAmortizeList aList = ZZMatAmortizeList.Get(aCriteria);
+
+                    ((BizObject as IMonth)).BizYear = aSelect.Year;
+                    ((BizObject as IMonth)).BizMonth = aSelect.Month;
+
+                    btnEdit_Month.Text = ((BizObject as IMonth)).DisplayMonth;
                     (this.BizObject as ZZMatAmortizeBiz).SubList = aList;
 
                     Rebind();
 
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (aForm != null)
+                        aForm.EndWaitForm();
+                    aForm = null;
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
