@@ -51,6 +51,7 @@ namespace Jalvovia.PKPTForm
             this.SetActionState();
         }
         private object _ParentForm = null;
+        private bool _Committed = false;
         public object parentForm
         {
             get
@@ -94,6 +95,7 @@ namespace Jalvovia.PKPTForm
                 this.BizObject.MarkCommited();
                 this.BizObject.MarkSaved(true);
                 this.BizObject.DoMarkClean();
+                _Committed = true;
                 // Attaches the handler again to the same object, so each commit adds one more
                 // subscription and SetActionState runs once per subscription.
                 this.BizObject.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(BizObject_PropertyChanged);
@@ -137,11 +139,11 @@ namespace Jalvovia.PKPTForm
         }
 
         /// <summary>
-        /// The parent list is refreshed only when IsDirty is true at close.
+        /// The parent list is refreshed when IsDirty is true at close or a commit succeeded.
         /// </summary>
         private void ProjectPlanDetailSubmitForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (this.BizObject.IsDirty)
+            if (this.BizObject.IsDirty || _Committed)
             {
                 // The type name decides the cast; any parent that is not a ProjectPlanForm is
                 // treated as a ProjectPlanDetailForm.
