@@ -249,6 +249,8 @@ namespace Jalvovia.PKPTForm.UserControl
 			// Copies the first nine column values of the focused row, trimmed, in column order.
 			string [] strContent = new string [9];
 
+			if(EistreeList.FocusedNode == null) return;
+
 			strContent[0] = EistreeList.FocusedNode[0].ToString().Trim();
 			strContent[1] = EistreeList.FocusedNode[1].ToString().Trim();
 			strContent[2] = EistreeList.FocusedNode[2].ToString().Trim();
