@@ -159,6 +159,7 @@ namespace Jalvovia.Platform
             get { return  _HasFlow; }
             set {
                 _HasFlow = value;
+                PropertyHasChanged("HasFlow");
                 
             }
         }
@@ -170,6 +171,7 @@ namespace Jalvovia.Platform
             get { return _FlowId; }
             set {
                 _FlowId = value;
+                PropertyHasChanged("FlowId");
                 
             }
         }
