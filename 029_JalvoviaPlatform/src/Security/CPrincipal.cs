@@ -21,7 +21,7 @@ namespace Jalvovia.Platform.Security
     }
     public static bool ModifyPassword(string username, string password)
     {
-        return SetPrincipal(CIdentity.GetIdentity(username, password));
+        return CIdentity.ModifyPassword(username, password);
     }
     public static void LoadPrincipal(string username)
     {
