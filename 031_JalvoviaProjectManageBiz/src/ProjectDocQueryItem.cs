@@ -6,6 +6,7 @@ namespace Jalvovia.ProjectManageBiz
     /// <summary>
     /// 文档查询基类
     /// </summary>
+    [System.Serializable]
     public class ProjectDocQueryItem : ProjectDocItem, IInstanceId, IUnitActivity
     {
         /// <summary>
