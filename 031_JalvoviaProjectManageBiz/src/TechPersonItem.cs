@@ -85,18 +85,18 @@ namespace Jalvovia.ProjectManageBiz
             cmd.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = Id;
             cmd.Parameters.Add("@PRJID", System.Data.SqlDbType.VarChar).Value = PrjId;
             cmd.Parameters.Add("@PRJName", System.Data.SqlDbType.VarChar).Value = PrjName;
-            cmd.Parameters.Add("@Name", System.Data.SqlDbType.VarChar).Value = Name;
+            cmd.Parameters.Add("@Name", System.Data.SqlDbType.VarChar).Value = (object)Name ?? DBNull.Value;
             cmd.Parameters.Add("@Code", System.Data.SqlDbType.VarChar).Value = Code;
-            cmd.Parameters.Add("@Sex", System.Data.SqlDbType.VarChar).Value = Sex;
+            cmd.Parameters.Add("@Sex", System.Data.SqlDbType.VarChar).Value = (object)Sex ?? DBNull.Value;
             // Age and BirthMonth are stored as computed at save time.
             cmd.Parameters.Add("@Age", System.Data.SqlDbType.Int).Value = Age;
             cmd.Parameters.Add("@BirthMonth", System.Data.SqlDbType.VarChar).Value = BirthMonth;
-            cmd.Parameters.Add("@BeginWorkTime", System.Data.SqlDbType.VarChar).Value = BeginWorkTime;
-            cmd.Parameters.Add("@Post", System.Data.SqlDbType.VarChar).Value = Post;
-            cmd.Parameters.Add("@TechTitle", System.Data.SqlDbType.VarChar).Value = TechTitle;
-            cmd.Parameters.Add("@Academic", System.Data.SqlDbType.VarChar).Value = Academic;
-            cmd.Parameters.Add("@School", System.Data.SqlDbType.VarChar).Value = School;
-            cmd.Parameters.Add("@TechLevel", System.Data.SqlDbType.VarChar).Value = TechLevel;
+            cmd.Parameters.Add("@BeginWorkTime", System.Data.SqlDbType.VarChar).Value = (object)BeginWorkTime ?? DBNull.Value;
+            cmd.Parameters.Add("@Post", System.Data.SqlDbType.VarChar).Value = (object)Post ?? DBNull.Value;
+            cmd.Parameters.Add("@TechTitle", System.Data.SqlDbType.VarChar).Value = (object)TechTitle ?? DBNull.Value;
+            cmd.Parameters.Add("@Academic", System.Data.SqlDbType.VarChar).Value = (object)Academic ?? DBNull.Value;
+            cmd.Parameters.Add("@School", System.Data.SqlDbType.VarChar).Value = (object)School ?? DBNull.Value;
+            cmd.Parameters.Add("@TechLevel", System.Data.SqlDbType.VarChar).Value = (object)TechLevel ?? DBNull.Value;
             cmd.Parameters.Add("@PrjArea", System.Data.SqlDbType.Decimal).Value = PrjArea;
             cmd.Parameters.Add("@PrjValue", System.Data.SqlDbType.Decimal).Value = PrjValue;
             cmd.Parameters.Add("@CommitDate", System.Data.SqlDbType.Date).Value = CommitDate;
