@@ -81,9 +81,8 @@ namespace Jalvovia.ProjectManageBiz
             {
                 if (_Amount != value)
                 {
-                    // This tests the current value, not the incoming one, so a negative amount is
-                    // accepted once. After that, every further change throws.
-                    if (_Amount < 0) throw new Exception("值不能小于0！");
+                    // A negative incoming amount is rejected before it is stored.
+                    if (value < 0) throw new Exception("值不能小于0！");
                     _Amount = value;
                     PropertyHasChanged("Amount");
                 }
@@ -99,9 +98,12 @@ namespace Jalvovia.ProjectManageBiz
             }
             set
             {
-              // Unlike the other setters, this one neither compares values nor calls
-              // PropertyHasChanged, so changing only the date does not mark the item dirty.
-              _CommitDate=value;
+              // Like the other setters, a changed date marks the item dirty.
+              if (!_CommitDate.Equals(value))
+              {
+                  _CommitDate=value;
+                  PropertyHasChanged("CommitDate");
+              }
             }
         }
 
