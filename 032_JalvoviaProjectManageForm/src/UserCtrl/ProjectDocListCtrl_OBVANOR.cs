@@ -73,9 +73,9 @@ namespace Jalvovia.ProjectManageForm.UserCtrl
                         FilesFormEx dlg = new FilesFormEx(Jalvovia.Core.AttachFilesListEx.Get(this.gridView2.GetFocusedRowCellValue("Id") as string));
                         FilesFormEx.AdjustDropDownForm(dlg);
                         dlg.Context = this.Context;
-                        // In this branch attachments are always editable, whatever the parent
-                        // form's permissions.
-                        dlg.ReadOnly = false;
+                        // Read-only unless the parent form grants modify rights; the parent must
+                        // implement IAuthorization.
+                        dlg.ReadOnly = !(this.ParentForm as IAuthorization).CanModify();
 
                         FilesForm.AdjustDropDownForm(dlg, sender as Control);
                         // The parent form's context replaces the one set above, so the parent must
