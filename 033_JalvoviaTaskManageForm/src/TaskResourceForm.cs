@@ -648,6 +648,8 @@ namespace Jalvovia.TaskManageForm
         /// </summary>
         public void AddSubClass()
         {
+            if (this.TreeCtrl.Current == null)
+                return;
             ResourceDicForm formNewCatalog = new ResourceDicForm();
             if (formNewCatalog.ShowDialog() == DialogResult.OK)
             {
@@ -745,6 +747,8 @@ namespace Jalvovia.TaskManageForm
                 // A category can only be deleted when it has no child nodes and the loaded item
                 // list is empty. List holds the items of the focused category, because it is
                 // reloaded on every focus change.
+                if (this.TreeCtrl.treeList1.FocusedNode == null)
+                    return;
                 if (this.TreeCtrl.treeList1.FocusedNode.HasChildren)
                 {
                     MessageBox.Show("该节点下有子节点，不能删除", "提示");
@@ -778,6 +782,8 @@ namespace Jalvovia.TaskManageForm
         /// </summary>
         public void ReName()
         {
+            if (this.TreeCtrl.Current == null)
+                return;
             ChangeNameForm formName = new ChangeNameForm();
             formName.Text = "重命名";
             formName.CatalogName = this.TreeCtrl.Current.Name;
@@ -924,6 +930,8 @@ namespace Jalvovia.TaskManageForm
         {
             // An expanded node collapses only itself, but a collapsed node expands its whole
             // subtree.
+            if (this.TreeCtrl.treeList1.FocusedNode == null)
+                return;
             if (this.TreeCtrl.treeList1.FocusedNode.Expanded)
                 this.TreeCtrl.treeList1.FocusedNode.Expanded = false;
             else
@@ -953,6 +961,8 @@ namespace Jalvovia.TaskManageForm
         private void tsbtnCopyId_Click(object sender, EventArgs e)
         {
             // The focused category's Id is put on the clipboard.
+            if (this.TreeCtrl.Current == null)
+                return;
             Clipboard.SetDataObject(this.TreeCtrl.Current.Id);
         }
 
