@@ -299,7 +299,7 @@ namespace Main.VersionUpdate
             XDocument xdoc =  xmlDoc;
             if (!isnew)
             {
-                XElement xelTemp = (from c in xdoc.Descendants("FileInfo") where c.Attribute("FileName").Value == xel.Attribute("FileName").Value select c).FirstOrDefault();
+                XElement xelTemp = (from c in xdoc.Descendants("FileInfo") where c.Attribute("FileUrl").Value == xel.Attribute("FileUrl").Value select c).FirstOrDefault();
                 if (xelTemp != null)
                 {
                     xelTemp.SetAttributeValue("ModifyDate", xel.Attribute("ModifyDate").Value);
