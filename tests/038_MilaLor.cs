@@ -7,12 +7,12 @@ namespace Jalvovia.Tests
     public class MilaLorTests
     {
         [Fact]
-        public void BlackListMatchesAddressContainingOrContainedInAnEntry()
+        public void BlackListMatchesAddressContainingAnEntryButNotItsParentDomain()
         {
             BlackListManager.BlackList = new StringCollection { "ads.example.com" };
 
             Assert.True(BlackListManager.IsInBlackList("http://ads.example.com/banner"));
-            Assert.True(BlackListManager.IsInBlackList("example.com"));
+            Assert.False(BlackListManager.IsInBlackList("example.com"));
             Assert.False(BlackListManager.IsInBlackList("http://www.example.org/"));
             Assert.False(BlackListManager.IsInBlackList(""));
         }

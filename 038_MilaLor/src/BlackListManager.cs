@@ -31,8 +31,7 @@ namespace MilaLor
             if (string.IsNullOrEmpty(url)) return false;
             foreach (string item in blackList)
             {
-                if (url.Equals(item) || url.Contains(item)
-                        || item.Contains(url))
+                if (url.Equals(item) || url.Contains(item))
                 {
                     return true;
                 }
