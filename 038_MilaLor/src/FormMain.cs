@@ -406,6 +406,7 @@ namespace MilaLor
                 string title = browser.LocationName;
                 if (Directory.Exists(dir) && !string.IsNullOrEmpty(title))
                 {
+                    foreach (char c in Path.GetInvalidFileNameChars()) title = title.Replace(c, '_');
                     string fileName = dir + Path.DirectorySeparatorChar + title + ".url";
                     var shortcut = new InternetShortcut(browser.LocationURL, fileName, "", "", 0);
                     var form = new FormCreateInternetShortcut(shortcut, true);
@@ -708,7 +709,7 @@ namespace MilaLor
 
         private void browser_NewWindow2(object sender, DWebBrowserEvents2_NewWindow2Event e)
         {
-            string url = ((AxWebBrowser)sender).LocationURL;
+            string url = string.Empty; //弹出窗口的地址在导航完成时检查黑名单
             WebPageInfo info = AddNewPage(url, activeAtOnce, true);
             if (info != null)
             {
