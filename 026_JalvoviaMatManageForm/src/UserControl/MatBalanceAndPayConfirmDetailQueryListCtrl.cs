@@ -550,11 +550,14 @@ namespace Jalvovia.MatManageForm.UserControl
         {
             (BizObject as MatBalanceAndConfirmQueryListBiz).Filter = Edit_Filter.Text;
 
-            // Clearing the box does not reset the grid filter here, so rows from the last keyword
-            // stay filtered until Enter is pressed with the box empty.
+            // Clearing the box also clears the grid filter, so every row shows again.
             if (Edit_Filter.Text != string.Empty)
             {
                 this.SetFilter(Edit_Filter.Text);
+            }
+            else
+            {
+                bandedGridView1.ActiveFilterString = "";
             }
         }
 
