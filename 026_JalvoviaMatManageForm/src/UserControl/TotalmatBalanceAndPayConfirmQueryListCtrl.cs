@@ -114,10 +114,11 @@ namespace  Jalvovia.MatManageForm.UserControl {
 
         private void Edit_Filter_EditValueChanged(object sender, EventArgs e) {
             (BizObject as MatBalanceAndPayConfirmTotalQueryListBiz).Filter = this.Edit_Filter.Text;
-            // Clearing the text updates the business filter but leaves the grid filter in place;
-            // pressing Enter on the empty box applies a pattern that matches every row.
+            // Clearing the text also clears the grid filter, so every row shows again.
             if (this.Edit_Filter.Text != string.Empty)
                 SetFilter(this.Edit_Filter.Text);
+            else
+                this.bandedGridView1.ActiveFilterString = "";
         }
 
         private void Edit_Filter_KeyDown(object sender, KeyEventArgs e) {
