@@ -301,6 +301,7 @@ namespace Jalvovia.FoundationForm
             {
                 // A category can be deleted only when it has no child nodes and the material list
                 // loaded here for the focused category is empty.
+                if (TreeCtrl.Current == null) return;
                 MatInfoListEx criteria = new MatInfoListEx();
                 criteria.MID = TreeCtrl.Current.Id;
                 MatInfoListEx mats = MatInfoListEx.Get(criteria);
@@ -345,6 +346,7 @@ namespace Jalvovia.FoundationForm
 
         public void ReName()
         {
+            if (TreeCtrl.Current == null) return;
             ResourceDicForm fRes = new ResourceDicForm(TreeCtrl.Current.Name, TreeCtrl.Current.Code, TreeCtrl.Current.ZJCode);// 资源项重命名
             fRes.Text = "编辑类别";
             if (fRes.ShowDialog() == DialogResult.OK)
@@ -505,6 +507,7 @@ namespace Jalvovia.FoundationForm
         {
             // A collapse affects only the focused node, while an expand opens all of its
             // descendants.
+            if (TreeCtrl.treeList1.FocusedNode == null) return;
             if (TreeCtrl.treeList1.FocusedNode.Expanded)
                 TreeCtrl.treeList1.FocusedNode.Expanded = false;
             else
@@ -559,6 +562,7 @@ namespace Jalvovia.FoundationForm
         private void tsbtnCopyId_Click(object sender, EventArgs e)
         {
             // The focused category's Id is placed on the clipboard.
+            if (TreeCtrl.Current == null) return;
             Clipboard.SetDataObject(TreeCtrl.Current.Id);
         }
 
