@@ -65,11 +65,25 @@ namespace Jalvovia.Tests
                 list = list.Save();
 
                 Assert.Equal("功能节点维护X", Function.GetFunInfo("F09001001").Name);
+
+                // A change of the flow fields alone is saved too.
+                node = list.Single(f => f.Id == "F09001001");
+                node.HasFlow = true;
+                node.FlowId = "FLOW-1";
+                Assert.True(list.IsSavable);
+                list = list.Save();
+
+                Function saved = Function.GetFunInfo("F09001001");
+                Assert.True(saved.HasFlow);
+                Assert.Equal("FLOW-1", saved.FlowId);
             }
             finally
             {
                 FunNodeEditList again = FunNodeEditList.GetFunNode();
-                again.Single(f => f.Id == "F09001001").Name = "功能节点维护";
+                FunNodeEdit old = again.Single(f => f.Id == "F09001001");
+                old.Name = "功能节点维护";
+                old.HasFlow = false;
+                old.FlowId = "";
                 again.Save();
             }
         }

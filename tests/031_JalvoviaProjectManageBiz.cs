@@ -183,6 +183,12 @@ namespace Jalvovia.Tests
                 Assert.Equal("省级", found.SubClass);
                 Assert.Equal(2, found.Amount);
                 Assert.Empty(TechResultPlanModifyListBiz.GetByPrjIdAndYear(prj, 2024));
+
+                // A change of the commit date alone is saved too.
+                TechResultPlanModifyListBiz again = TechResultPlanModifyListBiz.GetByPrjIdAndYear(prj, 2025);
+                again.Single().CommitDate = new SmartDate(new DateTime(2025, 7, 31));
+                again.Save();
+                Assert.Equal(new DateTime(2025, 7, 31), TechResultPlanModifyListBiz.GetByPrjIdAndYear(prj, 2025).Single().CommitDate.Date);
             }
             finally
             {
@@ -191,10 +197,15 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
-        public void TechResultPlanRefusesAYearOutOfRange()
+        public void TechResultPlanRefusesAYearOutOfRangeAndANegativeAmount()
         {
             TechResultPlanItem item = new TechResultPlanItem();
             Assert.Throws<Exception>(() => item.Year = 1999);
+
+            Assert.Throws<Exception>(() => item.Amount = -1);
+            Assert.Equal(0, item.Amount);
+            item.Amount = 3;
+            Assert.Equal(3, item.Amount);
         }
 
         [Fact]
