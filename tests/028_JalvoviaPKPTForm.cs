@@ -57,16 +57,27 @@ namespace Jalvovia.Tests
             try
             {
                 ProjectPlanDetailBiz plan = ProjectPlanDetailListBiz.GetProjectPlanDetailList("D01").Single(p => p.PlanGID == gid);
-                using (ProjectPlanDetailSubmitForm form = new ProjectPlanDetailSubmitForm(plan, null, 0))
+                // Opened from the plan list (ProjectPlanForm.DoModify), which shows the date of the plan's latest report.
+                using (ProjectPlanForm list = new ProjectPlanForm())
                 {
-                    Assert.Equal("202403", form.BizObject.PlanMonth);
-                    Assert.False(form.CanCommit());
-                    ProjectPlanDetailSubmitItem main = form.BizObject.Details.Single(i => i.TaskName == "主体");
-                    main.Bywc = 20;
-                    main.FactS = new DateTime(2024, 2, 3);
-                    Assert.True(form.CanCommit());
-                    Assert.True(form.Commit());
-                    Assert.False(form.CanCommit());
+                    list.Context = Context();
+                    list.ProjectPlanForm_Load(list, EventArgs.Empty);
+                    Assert.Equal(new DateTime(2024, 3, 25), list.BizObject.Single(p => p.PlanGID == gid).C_tbrq);
+                    using (ProjectPlanDetailSubmitForm form = new ProjectPlanDetailSubmitForm(plan, list, 0))
+                    {
+                        form.Show();
+                        Assert.Equal("202403", form.BizObject.PlanMonth);
+                        Assert.False(form.CanCommit());
+                        ProjectPlanDetailSubmitItem main = form.BizObject.Details.Single(i => i.TaskName == "主体");
+                        main.Bywc = 20;
+                        main.FactS = new DateTime(2024, 2, 3);
+                        Assert.True(form.CanCommit());
+                        Assert.True(form.Commit());
+                        Assert.False(form.CanCommit());
+                        form.Close();
+                    }
+                    // Closing the committed report reloads the plan list, which now shows today's report date.
+                    Assert.Equal(DateTime.Today, list.BizObject.Single(p => p.PlanGID == gid).C_tbrq.Date);
                 }
 
                 ProjectPlanDetailSubmitListInstanceBiz april = ProjectPlanDetailSubmitListInstanceBiz.GetProjectPlanDetailSubmitList(new object[] { plan, "202404" });
