@@ -71,16 +71,20 @@ namespace Jalvovia.Tests
             }
         }
 
-        private static void WriteServerList(string folder, string version, string modifyDate)
+        private static XElement ServerFile(string fileUrl, string modifyDate)
+        {
+            return new XElement("FileInfo", new XAttribute("FileName", fileUrl.Substring(fileUrl.LastIndexOf('/') + 1)),
+                new XAttribute("ModifyDate", modifyDate), new XAttribute("FileUrl", fileUrl));
+        }
+
+        private static void WriteServerList(string folder, string version, params XElement[] files)
         {
             using (StreamWriter writer = new StreamWriter(Path.Combine(folder, "UpdateFilesList.xml"), false, Encoding.GetEncoding("gb2312")))
             new XDocument(new XDeclaration("1.0", "gb2312", "yes"),
                 new XElement("FileUpdate",
                     new XElement("Version", new XAttribute("ID", version), new XAttribute("VersionDate", "2026-12-01 10:00:00"),
                         new XAttribute("VersionMemo", "memo"), new XAttribute("IsForce", "0"), new XAttribute("UpdateLevel", "0")),
-                    new XElement("FileList",
-                        new XElement("FileInfo", new XAttribute("FileName", "Readme.txt"), new XAttribute("ModifyDate", modifyDate),
-                            new XAttribute("FileUrl", "/doc/Readme.txt")))))
+                    new XElement("FileList", files)))
                 .Save(writer);
         }
 
@@ -89,8 +93,10 @@ namespace Jalvovia.Tests
         {
             string server = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(Path.Combine(server, "doc"));
+            Directory.CreateDirectory(Path.Combine(server, "help"));
             File.WriteAllText(Path.Combine(server, "doc", "Readme.txt"), "version 1.0.1");
-            WriteServerList(server, "1.0.1.0", "2026-12-01 10:00:00");
+            File.WriteAllText(Path.Combine(server, "help", "Readme.txt"), "help 1.0.1");
+            WriteServerList(server, "1.0.1.0", ServerFile("/doc/Readme.txt", "2026-12-01 10:00:00"), ServerFile("/help/Readme.txt", "2026-12-01 10:00:00"));
             string temp = Path.Combine(Application.StartupPath, "UpdateTemp");
             Assert.False(Directory.Exists(temp), temp + " is in use");
             try
@@ -107,7 +113,7 @@ namespace Jalvovia.Tests
                     Assert.Equal("version 1.0.1", File.ReadAllText(Path.Combine(temp, "doc", "Readme.txt")));
                     XDocument list = XDocument.Load(Path.Combine(temp, "UpdateFilesList.xml"));
                     Assert.Equal("1.0.1.0", list.Root.Element("Version").Attribute("ID").Value);
-                    Assert.Equal("/doc/Readme.txt", list.Descendants("FileInfo").Single().Attribute("FileUrl").Value);
+                    Assert.Equal(new[] { "/doc/Readme.txt", "/help/Readme.txt" }, list.Descendants("FileInfo").Select(f => f.Attribute("FileUrl").Value));
                     Assert.False(update.CheckNewVersion());
 
                     using (Form main = new Form())
@@ -117,6 +123,17 @@ namespace Jalvovia.Tests
                         Control version = tip.Controls["lbVersion"];
                         Assert.Equal("版本为：【1.0.1.0】", version.Text);
                     }
+
+                    // Version 1.0.2.0 changes only the help's Readme.txt, which shares its name with the doc's.
+                    File.WriteAllText(Path.Combine(server, "help", "Readme.txt"), "help 1.0.2");
+                    WriteServerList(server, "1.0.2.0", ServerFile("/doc/Readme.txt", "2026-12-01 10:00:00"), ServerFile("/help/Readme.txt", "2026-12-05 10:00:00"));
+                    Assert.True(update.CheckNewVersion());
+                    update.DownForUpdate();
+
+                    Assert.False(update.IsHasError);
+                    Assert.Equal("help 1.0.2", File.ReadAllText(Path.Combine(temp, "help", "Readme.txt")));
+                    list = XDocument.Load(Path.Combine(temp, "UpdateFilesList.xml"));
+                    Assert.Equal(new[] { "2026-12-01 10:00:00", "2026-12-05 10:00:00" }, list.Descendants("FileInfo").Select(f => f.Attribute("ModifyDate").Value));
                 }
             }
             finally
