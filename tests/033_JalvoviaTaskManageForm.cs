@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Jalvovia.TaskManageBiz;
 using Jalvovia.TaskManageForm;
@@ -102,6 +104,37 @@ namespace Jalvovia.Tests
                 Assert.Contains("Name Like '%a''b%'", view.ActiveFilterString);
                 Assert.Contains(" Or Code Like '%a''b%'", view.ActiveFilterString);
             }
+        }
+
+        // 任务库设置 as the ribbon opens it, with no category focused: the tree menu's 增加子类, 删除节点 (its prompt answered
+        // with OK by the timer), 重命名, 节点展开/收合 and 复制ID have no category to act on, so they throw nothing and add or
+        // remove no category.
+        [Fact]
+        public void CategoryMenuItemsDoNothingWhenNoCategoryIsFocused()
+        {
+            int before = ResourceDirListEx.Get().Count;
+            using (Form main = new Form())
+            using (TaskResourceForm form = new TaskResourceForm())
+            using (Timer answer = new Timer())
+            {
+                main.IsMdiContainer = true;
+                main.Show();
+                form.MdiParent = main;
+                form.Show();
+                form.TreeCtrl.treeList1.FocusedNode = null;
+                Assert.Null(form.TreeCtrl.Current);
+                answer.Interval = 200;
+                answer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        f.Controls.OfType<Button>().First().PerformClick();
+                };
+                answer.Start();
+                foreach (string text in new[] { "增加子类", "删除节点", "重命名", "节点展开/收合", "复制ID" })
+                    form.TreeCtrl.treeList1.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == text).PerformClick();
+                Assert.Null(form.TreeCtrl.Current);
+            }
+            Assert.Equal(before, ResourceDirListEx.Get().Count);
         }
     }
 }
