@@ -341,6 +341,8 @@ namespace Jalvovia.Tests
 
         // 资源目录: after a lookup that finds no material, 删除 on a category that holds materials is still refused (the
         // prompt and the refusal are answered with their first button by the timer), so its materials keep their category.
+        // With the focus then cleared, the tree menu's 删除节点, 重命名, 节点展开/收合 and 复制ID have no category to act on:
+        // they throw nothing and remove no category.
         [Fact]
         public void ResourceCategoryWithMaterialsIsNotDeletedAfterAnEmptyLookup()
         {
@@ -356,6 +358,7 @@ namespace Jalvovia.Tests
             mat.Code = mat.MCode + "001";
             mat.Name = "测试资源";
             mat.Save();
+            int before = ResourceDirListEx.Get().Count;
             try
             {
                 using (Jalvovia.FoundationForm.MatResourceForm form = new Jalvovia.FoundationForm.MatResourceForm())
@@ -377,8 +380,13 @@ namespace Jalvovia.Tests
                     };
                     answer.Start();
                     ((DevExpress.XtraBars.BarItem)typeof(Jalvovia.FoundationForm.MatResourceForm).GetField("btnDel", flags).GetValue(form)).PerformClick();
+                    form.TreeCtrl.treeList1.FocusedNode = null;
+                    foreach (string text in new[] { "删除节点", "重命名", "节点展开/收合", "复制ID" })
+                        form.TreeCtrl.treeList1.ContextMenuStrip.Items.OfType<System.Windows.Forms.ToolStripMenuItem>().Single(i => i.Text == text).PerformClick();
+                    Assert.Null(form.TreeCtrl.Current);
                 }
                 Assert.Contains(ResourceDirListEx.Get(), c => c.Id == cls.Id);
+                Assert.Equal(before, ResourceDirListEx.Get().Count);
             }
             finally
             {
