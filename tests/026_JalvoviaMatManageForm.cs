@@ -238,6 +238,42 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void MaterialLedgerShowsAllItsLinesAgainOnceItsFilterTextIsCleared()
+        {
+            string prj = NewPrj(), inId = prj + "-I";
+            try
+            {
+                Sql("INSERT INTO Mat_Inner_InBuyBill (OS_ID, OS_PrjID, OS_Code, OS_Date, OS_StorageName) VALUES (@p0, @p1, 'SL-1', '2026-03-10', '一号库')", inId, prj);
+                Sql("INSERT INTO Mat_Inner_InBuyBill_Sub (OS_ID, OS_LinkID, OS_MatCode, OS_MatName, OS_Amount) VALUES (@p0, @p2, 'CL001', '水泥', 5), (@p1, @p2, 'GC001', '钢筋', 3)", inId + "-1", inId + "-2", inId);
+                // as the month balance's ledger link opens it
+                MatWasteBookDetailQueryBiz book = new MatWasteBookDetailQueryBiz();
+                book.Period.BeginYear = 2026;
+                book.Period.BeginMonth = 3;
+                MatWasteBookDetailQueryCtrl ctrl = new MatWasteBookDetailQueryCtrl(book);
+                book.PrjId = prj;
+                book.Execute();
+                ctrl.Rebind();
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    GridView view = (GridView)All(ctrl).OfType<GridControl>().Single().MainView;
+                    DevExpress.XtraEditors.TextEdit filter = All(ctrl).OfType<DevExpress.XtraEditors.TextEdit>().Single(e => e.Name == "Edit_Filter");
+                    Assert.Equal(2, view.RowCount);
+                    filter.Text = "钢筋";
+                    Assert.Equal(1, view.RowCount);
+                    filter.Text = "";
+                    Assert.Equal(2, view.RowCount);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM Mat_Inner_InBuyBill_Sub WHERE OS_LinkID=@p0", inId);
+                Sql("DELETE FROM Mat_Inner_InBuyBill WHERE OS_ID=@p0", inId);
+            }
+        }
+
+        [Fact]
         public void TransferInTakesItsLinesAndStorageFromTheTransferOutBill()
         {
             string outId = NewPrj() + "-DB";
@@ -312,7 +348,8 @@ namespace Jalvovia.Tests
         [Fact]
         public void FenbaoReturnTakesTheIssuedLinesOfItsContractStorageAndWorkPartAndPutsTheReturnBackInStock()
         {
-            string prj = NewPrj(), storage = prj + "-S";
+            string prj = NewPrj(), storage = prj + "-S", contract = prj + "-FB";
+            Sql("INSERT INTO YWHT_FBPACT (FA_ID, FA_PrjID, FA_PactNo, FA_PactName, FA_YiFangID, FA_YiFangName, FA_PactState) VALUES (@p0, @p1, 'FB-26', '土方劳务分包合同', 'FB0001', '宏达劳务公司', 1)", contract, prj);
             try
             {
                 StorageBillMatItem batch = Receive(prj, storage, 5);
@@ -320,7 +357,7 @@ namespace Jalvovia.Tests
                 issue.PrjId = prj;
                 issue.Code = "FL-26";
                 issue.StorageId = storage;
-                issue.ContractId = "FBHT0001";
+                issue.ContractId = contract;
                 issue.ActivityId = "AC0001";
                 issue.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), BillMatId = batch.BillMatId, MatCode = "CL001", MatName = "水泥", Amount = 4, Price = 100, TotalPrice = 400 });
                 issue.Commit();
@@ -330,22 +367,27 @@ namespace Jalvovia.Tests
                 back.Code = "FT-26";
                 back.StorageId = storage;
                 back.StorageName = "一号库";
-                back.ContractId = "FBHT0001";
+                back.ContractId = contract;
                 back.ActivityId = "AC0001";
                 back.ActivityName = "基础工程";
                 back.Speciality = "土建";
-                OnScreen(new MatOutFenbaoBackCtrl(back), c => Assert.Contains("CL001,水泥", Pick(() => Menu(c, "从领用单选择材料"), "CL001").Single()));
+                OnScreen(new MatOutFenbaoBackCtrl(back), c =>
+                {
+                    Assert.Contains("CL001,水泥", Pick(() => Menu(c, "从领用单选择材料"), "CL001").Single());
+                    Assert.Contains("FB-26", Pick(() => ClickDots(c.Edit_ContractCode), "FB-26").Single());
+                });
                 StorageBillMatItem line = back.SubList.Single();
                 Assert.Equal(batch.BillMatId, line.BillMatId);
                 line.Amount = 2;
                 line.TotalPrice = 200;
                 back.Commit();
                 Assert.Equal(new[] { 1m, 2m }, StorageMatInfoQueryList.GetByStorageId(storage).Select(b => b.Amount).OrderBy(a => a));
-                Assert.Equal(4m, FenbaoBackMatSelectList.GetByContractIdAndStorageIdAndActivityId("FBHT0001", storage, "AC0001").Single().Amount);
+                Assert.Equal(4m, FenbaoBackMatSelectList.GetByContractIdAndStorageIdAndActivityId(contract, storage, "AC0001").Single().Amount);
             }
             finally
             {
                 DropPrj(prj);
+                Sql("DELETE FROM YWHT_FBPACT WHERE FA_ID=@p0", contract);
             }
         }
 
@@ -413,6 +455,31 @@ namespace Jalvovia.Tests
             }
             finally
             {
+                Sql("DELETE FROM Mat_BillNumber WHERE MB_PRJID=@p0", prj);
+                Sql("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
+            }
+        }
+
+        [Fact]
+        public void CompanyPurchaseBillPicksAPurchaseContractOfItsProjectAndKeepsTheLinesItHasWhenNoContractWasSet()
+        {
+            string prj = NewPrj(), contract = prj + "-CG";
+            Sql("INSERT INTO usys_dept (dt_deptID, dt_deptCaption) VALUES (@p0, @p0)", prj);
+            Sql("INSERT INTO YWHT_CGPACT (FA_ID, FA_PrjID, FA_PactNo, FA_PactName, FA_SupplyUnitID, FA_SupplyUnit, FA_PactState) VALUES (@p0, @p1, 'CG-26', '水泥采购合同', 'SI0001', '华建建材公司', 1)", contract, prj);
+            try
+            {
+                using (TMatCorpBuyBillForm bill = NewBill<TMatCorpBuyBillForm>("F04126006", prj))
+                {
+                    bill.BizObject.SubList.Add(new StorageBillMatItem { Id = Guid.NewGuid().ToString(), MatId = "MI0002", MatCode = "CL001", MatName = "水泥", Amount = 2, Price = 100, TotalPrice = 200 });
+                    Assert.Contains("CG-26", Pick(() => ClickDots(All(bill).OfType<MatCorpBuyBillCtrl>().Single().Edit_ContractCode), "CG-26").Single());
+                    Assert.Equal(contract, bill.BizObject.ContractId);
+                    Assert.Equal("华建建材公司", bill.BizObject.UnitName);
+                    Assert.Equal("CL001", bill.BizObject.SubList.Single().MatCode);
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM YWHT_CGPACT WHERE FA_ID=@p0", contract);
                 Sql("DELETE FROM Mat_BillNumber WHERE MB_PRJID=@p0", prj);
                 Sql("DELETE FROM usys_dept WHERE dt_deptID=@p0", prj);
             }
