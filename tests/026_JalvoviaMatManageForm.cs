@@ -486,6 +486,20 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void AmortizationBillOpenedFromItsFunctionRowShowsItsLinesInTheGrid()
+        {
+            string prj = NewPrj();
+            using (Jalvovia.MatManageForm.ZZMatAmortizeForm bill = NewBill<Jalvovia.MatManageForm.ZZMatAmortizeForm>("F04326006", prj))
+            {
+                bill.Show();
+                bill.BizObject.SubList.Add(new Jalvovia.MatManageBiz.WELNOVEL.ZZMatAmortizeItem { MatName = "模板", ThisNetValue = 500 });
+                GridView view = (GridView)All(bill).OfType<GridControl>().Single().MainView;
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("模板", view.GetRowCellValue(0, "MatName"));
+            }
+        }
+
+        [Fact]
         public void LoanReturnPicksAUnitOfTheInnerLoansAndThenThatUnitsLoanLines()
         {
             string prj = NewPrj(), storage = prj + "-S";
