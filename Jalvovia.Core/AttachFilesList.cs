@@ -1,110 +1,112 @@
 using System;
-using System.Text;
-
 using Csla;
-using Microsoft.Practices.EnterpriseLibrary.Data;
-using System.Data.Common;
-using Csla.Data;
+using Microsoft.Practices.EnterpriseLibrary.Data;  
 using System.Data;
-
 
 namespace Jalvovia.Core
 {
-    [Serializable]
-    public class AttachFilesListEx :
-        BusinessListBase<AttachFilesListEx, AttachFileEx>
+    /// <summary>
+    /// 附件信息
+    /// </summary>
+    [Serializable()]
+    public class AttachFilesList : BusinessListBase<AttachFilesList, AttachFile>
     {
-        string _InstanceId;
+        private string _InstanceId;
         public string InstanceId
         {
             get { return _InstanceId; }
             set { _InstanceId = value; }
         }
-
-        public AttachFileEx this[string instanceId]
+        public static AttachFilesList Get(string instanceId)
         {
-            get
-            {
-                foreach (AttachFileEx c in this)
-                {
-                    if (c.Id.Equals(instanceId))
-                        return c;
-                }
-                return null;
-            }
-        }
-
-        public static AttachFilesListEx Get(string instanceId)
-        {
-            return DataPortal.Fetch<AttachFilesListEx>(new SingleCriteria<AttachFilesListEx, string>(instanceId));
+            return DataPortal.Fetch<AttachFilesList>(new SingleCriteria<AttachFilesList, string>(instanceId));
         }
 
         protected override void DataPortal_Fetch(object criteria)
         {
-            SingleCriteria<AttachFilesListEx, string> c = criteria as SingleCriteria<AttachFilesListEx, string>;
-
+            SingleCriteria<AttachFilesList, string> sn = criteria as SingleCriteria<AttachFilesList, string>;
             Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            string sql = "SELECT * FROM psys_user_Accessory WHERE FJ_DataID=@DataID";
-            DbCommand cmd = db.GetSqlStringCommand(sql);
-            db.AddInParameter(cmd, "@DataID", DbType.String, c.Value);
-            SafeDataReader r = new SafeDataReader(db.ExecuteReader(cmd));
-            while (r.Read())
+            String sql = "SELECT * FROM psys_user_Accessory WHERE FJ_DataID=@FJ_DataID";
+            System.Data.Common.DbCommand cmd = db.GetSqlStringCommand(sql);
+            db.AddInParameter(cmd, "@FJ_DataID", DbType.String, sn.Value ?? string.Empty);
+            DataSet ds = db.ExecuteDataSet(cmd);
+            if (ds.Tables.Count > 0)
             {
-                AttachFileEx file = new AttachFileEx(r.GetString("FJ_AccessoryID"), c.Value, r.GetString("FJ_AccessoryName"), r.GetString("FJ_Date"));
-                file.DataID = c.Value;
-                file.FileSize = r.GetInt32("FJ_SegmentCount");
-                file.UserName = r.GetString("FJ_UserID");
-                file.ExtName = r.GetString("FJ_Ext");
-                file.PrjId = r.GetString("FJ_OperatePRJID");
-                file.SegmentCount = (int)(file.FileSize / file.SegmentSize);
-                this.Add(file);
-                GC.Collect();
+                AttachFile atf;
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    atf = new AttachFile(dr["FJ_AccessoryID"].ToString(), sn.Value, dr["FJ_AccessoryName"].ToString(), dr["FJ_Date"].ToString());
+                    atf.DataID = sn.Value;
+                    atf.FileSize = Convert.FromBase64String(dr["FJ_AccessoryInfo"].ToString()).Length;
+                    atf.UserName = dr["FJ_UserID"].ToString();
+                    this.Add(atf);
+                    //释放内存
+                    System.GC.Collect();
+                }
+                InstanceId = sn.Value;
             }
-            InstanceId = c.Value;
-            r.Close();
         }
     }
 
-    [Serializable]
-    public class UnattachFileListEx : BusinessListBase<UnattachFileListEx, AttachFileEx>
+    /// <summary>
+    /// 未附着的维护文件
+    /// </summary>
+    [Serializable()]
+    public class UnattachFileList : BusinessListBase<UnattachFileList, AttachFile>
     {
-        public static UnattachFileListEx GetUnattachFile()
+        /// <summary>
+        /// 未关联的附件数
+        /// </summary>
+        private int _Count;
+        public int Count
         {
-            return DataPortal.Fetch<UnattachFileListEx>(new SingleCriteria<UnattachFileListEx, string>(string.Empty));
+            get { return _Count; }
+            set { _Count = value; }
         }
-
-        public static void DeleteUnattachFileList(UnattachFileListEx bizList)
+        public static UnattachFileList GetUnattachFile()
         {
-            DataPortal.Delete<UnattachFileListEx>(bizList);
+            return DataPortal.Fetch<UnattachFileList>(new SingleCriteria<UnattachFileList, string>(string.Empty));
         }
-
+        public static void DeleteUnattachFileList(UnattachFileList bizList)
+        {
+            DataPortal.Delete<UnattachFileList>(bizList);
+        }
         protected override void DataPortal_Fetch(object criteria)
         {
             Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            string sql = "SELECT FJ_AccessoryID,FJ_DataID,FJ_AccessoryName,FJ_Date FROM psys_user_Accessory WHERE FJ_DataID NOT in (SELECT PU_KeyID FROM PSYS_User_Data)";
-            SafeDataReader r = new SafeDataReader(db.ExecuteReader(db.GetSqlStringCommand(sql)));
-            while (r.Read())
+            String sql = "SELECT FJ_AccessoryID,FJ_DataID,FJ_AccessoryName,FJ_Date FROM psys_user_Accessory WHERE FJ_DataID NOT in (SELECT PU_KeyID FROM PSYS_User_Data)";
+            DataSet ds = db.ExecuteDataSet(CommandType.Text, sql);
+            if (ds.Tables.Count > 0)
             {
-                AttachFileEx file = new AttachFileEx(r.GetString("FJ_AccessoryID"),
-                    r.GetString("FJ_DataID"), r.GetString("FJ_AccessoryName"), r.GetString("FJ_Date"));
-                this.Add(file);
-                GC.Collect();
+                AttachFile atf;
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    atf = new AttachFile(dr["FJ_AccessoryID"].ToString(), dr["FJ_DataID"].ToString(), dr["FJ_AccessoryName"].ToString(), dr["FJ_Date"].ToString());
+                    this.Add(atf);
+                //释放内存
+                System.GC.Collect();
+                }
+                Count = ds.Tables[0].Rows.Count;
             }
-            r.Close();
+            else
+            {
+                Count = 0;
+            }
         }
-
+        /// <summary>
+        /// 删除未附着的维护文件
+        /// </summary>
+        /// <param name="criteria"></param>
         protected override void DataPortal_Delete(object criteria)
         {
-            UnattachFileListEx c = criteria as UnattachFileListEx;
+            UnattachFileList bizList = criteria as UnattachFileList;
             Microsoft.Practices.EnterpriseLibrary.Data.Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            DbCommand cmd;
-            foreach (AttachFileEx item in c)
+            foreach (AttachFile item in bizList)
             {
-                if (!string.IsNullOrEmpty(item.Id))
+                if (!String.IsNullOrEmpty(item.Id))
                 {
-                    //清除附件数据
-                    cmd = db.GetSqlStringCommand("DELETE psys_user_Accessory WHERE FJ_AccessoryID=@AccessoryID");
-                    db.AddInParameter(cmd, "@AccessoryID", DbType.String, item.Id);
+                    System.Data.Common.DbCommand cmd = db.GetSqlStringCommand("DELETE psys_user_Accessory WHERE FJ_AccessoryID=@FJ_AccessoryID");
+                    db.AddInParameter(cmd, "@FJ_AccessoryID", DbType.String, item.Id);
                     db.ExecuteNonQuery(cmd);
                 }
             }

@@ -1,110 +1,138 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
-
-
+using System.Drawing.Imaging;
+using System.Drawing.Drawing2D;
 
 namespace MilaLor.Controls
 {
     /// <summary>
-    /// Look states for an item in the bar.
+    /// Row of tabs, laid out left to right with one width between TabMinWidth and TabMaxWidth;
+    /// exactly one tab is active.
     /// </summary>
-    public enum ItemState
+    public class TabBar : Control
     {
-        Normal = 0,
-        Disable = 1,
-        Pressed = 2,
-        Hover = 3
-    }
+        public event TabBarSelectedItemChangedHandler SelectedItemChanged;
+        public event EventHandler<TabAddedEventArgs> TabAdded;
+        public event EventHandler<TabRemovedEventArgs> TabRemoved;
 
-    /// <summary>
-    /// Actived is the selected tab; Hover only ever replaces Deactivated.
-    /// </summary>
-    public enum TabState
-    {
-        Actived = 0,
-        Deactivated = 1,
-        Hover = 2
-    }
-
-    public delegate void TabBarSelectedItemChangedHandler(TabBar sender,TabBarSelectedItemChangedArgs arg);
-    /// <summary>
-    /// Carries the previously selected tab and the newly selected one.
-    /// </summary>
-    public class TabBarSelectedItemChangedArgs : EventArgs
-    {
-        private Tab oldItem;
-        public Tab OldItem
+        public TabBar()
         {
-            get { return oldItem; }
+            base.DoubleBuffered = true;
         }
 
-        private Tab newItem;
-        public Tab NewItem
+        private List<Tab> tabList = new List<Tab>();
+        public List<Tab> TabList
         {
-            get { return newItem; }
+            get { return tabList; }
         }
 
-        public TabBarSelectedItemChangedArgs(Tab oldItem, Tab newItem)
+        private Tab activedTab;
+        public Tab ActivedTab
         {
-            this.oldItem = oldItem;
-            this.newItem = newItem;
-        }
-    }
-
-    /// <summary>
-    /// Carries the added tab, the bar it joined and its position there.
-    /// </summary>
-    public class TabAddedEventArgs : EventArgs
-    {
-        private Tab tabAdded;
-        public Tab TabAdded
-        {
-            get { return tabAdded; }
+            get { return activedTab; }
+            set
+            {
+                if (value == null)
+                    activedTab = null;
+                else
+                    value.State = TabState.Actived;
+            }
         }
 
-        private TabBar sender;
-        public TabBar Sender
+        private Color activedTabColor = Color.Black;
+        public Color ActivedTabColor
         {
-            get { return sender; }
+            get { return activedTabColor; }
+            set
+            {
+                activedTabColor = value;
+                foreach (Tab tab in tabList) tab.ActiveColor = value;
+            }
         }
 
-        private int index;
-        public int Index
+        private Color deactivatedTabColor = Color.Black;
+        public Color DeactivatedTabColor
         {
-            get { return index; }
+            get { return deactivatedTabColor; }
+            set
+            {
+                deactivatedTabColor = value;
+                foreach (Tab tab in tabList) tab.DeactivatedColor = value;
+            }
         }
 
-        public TabAddedEventArgs(Tab tabAdded,TabBar sender,int index)
+        private int tabMaxWidth = 150;
+        public int TabMaxWidth
         {
-            this.tabAdded = tabAdded;
-            this.sender = sender;
-            this.index = index;
-        }
-    }
-
-    /// <summary>
-    /// Carries the removed tab and the bar it left.
-    /// </summary>
-    public class TabRemovedEventArgs : EventArgs
-    {
-        private Tab tabRemoved;
-        public Tab TabRemoved
-        {
-            get { return tabRemoved; }
+            get { return tabMaxWidth; }
+            set { tabMaxWidth = value; LayoutTabs(); }
         }
 
-        private TabBar sender;
-        public TabBar Sender
+        private int tabMinWidth = 10;
+        public int TabMinWidth
         {
-            get { return sender; }
+            get { return tabMinWidth; }
+            set { tabMinWidth = value; LayoutTabs(); }
         }
 
- 
-
-        public TabRemovedEventArgs(Tab tabRemoved, TabBar sender)
+        public void AddTab(Tab tab, bool actived)
         {
-            this.tabRemoved = tabRemoved;
-            this.sender = sender;
+            tab.ActiveColor = activedTabColor;
+            tab.DeactivatedColor = deactivatedTabColor;
+            tab.Selected += tab_Selected;
+            tabList.Add(tab);
+            Controls.Add(tab);
+            LayoutTabs();
+            if (TabAdded != null) TabAdded(this, new TabAddedEventArgs(tab, this, tabList.Count - 1));
+            if (actived) tab.State = TabState.Actived;
+        }
+
+        /// <summary>
+        /// The tab leaves the list before it is disposed; if it was active, its neighbour becomes active.
+        /// </summary>
+        public void RemoveTab(Tab tab)
+        {
+            int index = tabList.IndexOf(tab);
+            if (index < 0) return;
+            tabList.RemoveAt(index);
+            tab.Selected -= tab_Selected;
+            Controls.Remove(tab);
+            if (tab == activedTab)
+            {
+                activedTab = null;
+                if (tabList.Count > 0) tabList[Math.Min(index, tabList.Count - 1)].State = TabState.Actived;
+            }
+            LayoutTabs();
+            if (TabRemoved != null) TabRemoved(this, new TabRemovedEventArgs(tab, this));
+            tab.Dispose();
+        }
+
+        private void tab_Selected(object sender, EventArgs e)
+        {
+            Tab tab = sender as Tab;
+            if (tab == null || tab == activedTab) return;
+            Tab old = activedTab;
+            activedTab = tab;
+            if (old != null && !old.IsDisposed) old.State = TabState.Deactivated;
+            if (SelectedItemChanged != null) SelectedItemChanged(this, new TabBarSelectedItemChangedArgs(old, tab));
+        }
+
+        private void LayoutTabs()
+        {
+            if (tabList.Count == 0) return;
+            int width = Math.Max(tabMinWidth, Math.Min(tabMaxWidth, ClientSize.Width / tabList.Count));
+            for (int i = 0; i < tabList.Count; i++)
+            {
+                tabList[i].SetBounds(i * width, 2, width, ClientSize.Height - 2);
+            }
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            LayoutTabs();
         }
     }
 }

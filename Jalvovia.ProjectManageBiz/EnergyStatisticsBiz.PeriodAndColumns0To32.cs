@@ -4,7 +4,7 @@ using Jalvovia.Core.Interface;
 
 namespace Jalvovia.ProjectManageBiz
 {
-    // Added: the properties that no piece defines over the fields of EnergyStatisticsBiz.16.cs (IMonth, MID, C0-C32,
+    // The properties that no other file defines over the fields of EnergyStatisticsBiz.Fields.cs (IMonth, MID, C0-C32,
     // C455466MT1-13); the thirteenth of a block is its yearly total, as in the other blocks.
     public partial class EnergyStatisticsBiz : BaseInstanceBiz<EnergyStatisticsBiz>, IMonth
     {

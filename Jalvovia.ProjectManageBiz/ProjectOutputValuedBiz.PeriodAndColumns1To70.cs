@@ -4,7 +4,7 @@ using Jalvovia.Core.Interface;
 
 namespace Jalvovia.ProjectManageBiz
 {
-    // Added: the properties that no piece defines over the fields of ProjectOutputValuedBiz.7.cs (IMonth, MID, C1-C70).
+    // The properties that no other file defines over the fields of ProjectOutputValuedBiz.FactoryAndFields.cs (IMonth, MID, C1-C70).
     public partial class ProjectOutputValuedBiz : BaseInstanceBiz<ProjectOutputValuedBiz>, IMonth
     {
         public int BizYear { get { return _BizYear; } set { if (_BizYear != value) { _BizYear = value; PropertyHasChanged("BizYear"); } } }

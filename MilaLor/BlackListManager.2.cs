@@ -1,6 +1,0 @@
-using System.Windows.Forms;
-using System.Xml.Serialization;
-
-namespace MilaLor
-{
-}

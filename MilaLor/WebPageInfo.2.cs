@@ -1,6 +1,0 @@
-using MilaLor.Controls;
-using AxSHDocVw;
-
-namespace MilaLor
-{
-}
