@@ -1,7 +1,6 @@
-// Added: BaseProjectAmountStatCtrl, the base of ProjectAmountStatCtrl (and so of the year and season controls); no
-// file of the first commit holds it. Written from those callers: the constructor taking the record, the period
-// label (labelControl4) and editor (Edit_Month) with its virtual button handler, the rows' grid (gridView1) with a
-// memo editor for Memo, and the virtual "add" menu handler.
+// BaseProjectAmountStatCtrl, the base of ProjectAmountStatCtrl (and so of the year and season controls): the
+// constructor taking the record, the period label (labelControl4) and editor (Edit_Month) with its virtual button
+// handler, the rows' grid (gridView1) with a memo editor for Memo, and the virtual "add" menu handler.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
-// Added: BaseValueProjectAmountStatCtrl, the base of ValueProjectAmountStatCtrl (completed amounts and output value of a
-// month); no file of the first commit holds it. The same bill layout as BaseProjectAmountStatCtrl.
+// BaseValueProjectAmountStatCtrl, the base of ValueProjectAmountStatCtrl (completed amounts and output value of a
+// month). The same bill layout as BaseProjectAmountStatCtrl.
 using System.ComponentModel;
 
 namespace Jalvovia.ProjectAmountStatForm

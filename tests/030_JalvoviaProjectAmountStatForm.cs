@@ -14,7 +14,7 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.Tests
 {
-    /// <summary>Project amount statistics of 030: a year plan filled on its control, committed and summed by the
+    /// <summary>Project amount statistics of Jalvovia.ProjectAmountStatForm: a year plan filled on its control, committed and summed by the
     /// project and company statistics queries.</summary>
     public class ProjectAmountStatFormTests
     {

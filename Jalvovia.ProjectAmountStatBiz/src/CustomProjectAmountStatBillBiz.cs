@@ -1,5 +1,6 @@
-// Added: the common body of the project amount statistics bills (year, season and month plans, and the completed
-// amounts) that 030's forms and controls bind: a statistics period (IStatPeriod) and the rows (SubList).
+// The common body of the project amount statistics bills (year, season and month plans, and the completed amounts)
+// that the forms and controls of Jalvovia.ProjectAmountStatForm bind: a statistics period (IStatPeriod) and the rows
+// (SubList).
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;

@@ -1,4 +1,4 @@
-// Added: ProjectAmountStatBillBiz (月度完成工程量(产值)), which 030's forms and controls bind.
+// ProjectAmountStatBillBiz (月度完成工程量(产值)), which the forms and controls of Jalvovia.ProjectAmountStatForm bind.
 using System;
 using Jalvovia.Core;
 

@@ -1,4 +1,4 @@
-// Added: ProjectAmountStatSeasonPlanBillBiz (季度工程量计划), which 030's forms and controls bind.
+// ProjectAmountStatSeasonPlanBillBiz (季度工程量计划), which the forms and controls of Jalvovia.ProjectAmountStatForm bind.
 using System;
 using Jalvovia.Core;
 

@@ -1,5 +1,5 @@
-// Added: ProjectStatInfo, the row type whose PropertyBind columns 030's ProjectAmountStatCtrl and
-// ValueProjectAmountStatCtrl show (Memo in a memo editor, read-only columns not highlighted).
+// ProjectStatInfo, the row type whose PropertyBind columns ProjectAmountStatCtrl and ValueProjectAmountStatCtrl of
+// Jalvovia.ProjectAmountStatForm show (Memo in a memo editor, read-only columns not highlighted).
 using System;
 using System.Data;
 using System.Data.Common;

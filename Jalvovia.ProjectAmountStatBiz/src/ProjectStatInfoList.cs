@@ -1,4 +1,5 @@
-// Added: the rows of a project amount statistics bill, which 030's controls add to with SubList.AddNew().
+// The rows of a project amount statistics bill, which the controls of Jalvovia.ProjectAmountStatForm add to with
+// SubList.AddNew().
 using System;
 using Jalvovia.Core;
 

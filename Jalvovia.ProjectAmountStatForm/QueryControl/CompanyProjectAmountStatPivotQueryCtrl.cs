@@ -1,4 +1,4 @@
-// Added: CompanyProjectAmountStatPivotQueryCtrl, the control of CompanyProjectAmountStatPivotQueryForm; no file of the first commit holds it. Shows the query's rows
+// CompanyProjectAmountStatPivotQueryCtrl, the control of CompanyProjectAmountStatPivotQueryForm. Shows the query's rows
 // (planned and completed amounts and output value by period) as a pivot table.
 using System.ComponentModel;
 using DevExpress.XtraPivotGrid;

@@ -1,4 +1,4 @@
-// Added: ProjectAmountStatPivotQueryCtrl, the control of ProjectAmountStatPivotQueryForm; no file of the first commit holds it. Shows the query's rows
+// ProjectAmountStatPivotQueryCtrl, the control of ProjectAmountStatPivotQueryForm. Shows the query's rows
 // (planned and completed amounts and output value by period) as a pivot table.
 using System.ComponentModel;
 using DevExpress.XtraPivotGrid;

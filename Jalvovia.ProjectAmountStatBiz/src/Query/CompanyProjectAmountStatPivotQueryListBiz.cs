@@ -1,5 +1,5 @@
-// Added: CompanyProjectAmountStatPivotQueryListBiz, the query of 030's CompanyProjectAmountStatPivotQueryForm; reads the rows that
-// the statistics bills write to TJ_ProjectAmountStat for the year of the period.
+// CompanyProjectAmountStatPivotQueryListBiz, the query of CompanyProjectAmountStatPivotQueryForm (Jalvovia.ProjectAmountStatForm);
+// reads the rows that the statistics bills write to TJ_ProjectAmountStat for the year of the period.
 using System;
 using System.Data;
 using System.Data.Common;

@@ -1,5 +1,5 @@
-// Added: ProjectAmountStatPivotQueryListBiz, the query of 030's ProjectAmountStatPivotQueryForm; reads the rows that
-// the statistics bills write to TJ_ProjectAmountStat for the year of the period.
+// ProjectAmountStatPivotQueryListBiz, the query of ProjectAmountStatPivotQueryForm (Jalvovia.ProjectAmountStatForm);
+// reads the rows that the statistics bills write to TJ_ProjectAmountStat for the year of the period.
 using System;
 using System.Data;
 using System.Data.Common;
