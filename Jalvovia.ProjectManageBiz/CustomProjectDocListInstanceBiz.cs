@@ -1,6 +1,6 @@
-// Added: the common body of the two document list instances (ProjectDocListInstanceBiz here and in .SM), which the
-// 032 document forms (ProjectDocInstanceForm*, ProjectDocListCtrl*) bind; written from those callers and the columns
-// that ProjectDocQueryList reads from GC_ProjectDocList.
+// The common body of the two document list instances (ProjectDocListInstanceBiz here and in .SM), which the document
+// forms of Jalvovia.ProjectManageForm (ProjectDocInstanceForm*, ProjectDocListCtrl*) bind; a commit writes its rows to
+// GC_ProjectDocList, which ProjectDocQueryList reads.
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;

@@ -1,5 +1,5 @@
-// Added: ProjectDocItem, which ProjectDocQueryItem, ProjectDocItem_OBVANOR and ProjectDocList build on and no file of the
-// first commit holds; written from its callers (ProjectDocQueryList, the 032 document list controls).
+// ProjectDocItem, which ProjectDocQueryItem, ProjectDocItem_OBVANOR and ProjectDocList build on. Used by
+// ProjectDocQueryList and the document list controls of Jalvovia.ProjectManageForm.
 using System;
 using System.Data;
 using System.Data.Common;

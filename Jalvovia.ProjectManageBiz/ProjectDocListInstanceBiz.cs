@@ -1,5 +1,5 @@
-// Added: ProjectDocListInstanceBiz, which ProjectDocInstanceForm, ProjectDocInstanceForm_OBVANOR/_SELRANEX and their
-// ProjectDocListCtrl* bind and no file of the first commit holds.
+// ProjectDocListInstanceBiz, which ProjectDocInstanceForm, ProjectDocInstanceForm_OBVANOR/_SELRANEX and their
+// ProjectDocListCtrl* bind.
 using System;
 
 namespace Jalvovia.ProjectManageBiz

@@ -1,5 +1,5 @@
-// Added: TechPersonModifyListBiz, which TechPersonModifyListForm edits and no file of the first commit holds; written
-// from that form (GetByPrjId, Add, Save) and TechPersonItem's Child_Insert/Child_Update/Child_DeleteSelf.
+// TechPersonModifyListBiz, which TechPersonModifyListForm edits (GetByPrjId, Add, Save); its rows are saved through
+// TechPersonItem's Child_Insert/Child_Update/Child_DeleteSelf.
 using System;
 using System.Data;
 using System.Data.Common;

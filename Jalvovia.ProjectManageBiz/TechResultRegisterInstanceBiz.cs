@@ -1,6 +1,6 @@
-// Added: TechResultRegisterInstanceBiz, which TechResultRegisterQueryListBiz and the 032 registration forms use and no file
-// of the first commit holds; written from its callers and the columns that TechResultPivotQueryListBiz reads from
-// KJ_TechResultRegisterList (PrjId, PrjName, Class, SubClass, BizDate; ReportDate for the register query).
+// TechResultRegisterInstanceBiz, which TechResultRegisterQueryListBiz and the registration forms of
+// Jalvovia.ProjectManageForm use. It writes the columns of KJ_TechResultRegisterList that TechResultPivotQueryListBiz
+// reads (PrjId, PrjName, Class, SubClass, BizDate; ReportDate for the register query).
 using System;
 using System.Data;
 using System.Data.Common;

@@ -1,5 +1,5 @@
 -- 032_JalvoviaProjectManageForm: the ribbon group and buttons of the project management screens (database Platform).
--- Registration screens (documents, output value, technical results) open the part's instance list
+-- Registration screens (documents, output value, technical results) open the assembly's instance list
 -- (Jalvovia.ProjectManageForm.InstanceListForm), which lists the records of the function for the chosen project and
 -- opens the flow form that TransferId names; the other buttons open their screen directly.
 USE Platform;

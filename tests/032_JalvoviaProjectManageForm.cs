@@ -14,7 +14,7 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.Tests
 {
-    /// <summary>Project management screens of 032: a document registration added on its control, committed and found
+    /// <summary>Project management screens of Jalvovia.ProjectManageForm: a document registration added on its control, committed and found
     /// by the document query, and gone with its record; technical staff kept one row per ID card number.</summary>
     public class ProjectManageFormTests
     {

@@ -1,5 +1,4 @@
-// Added: ProjectManageBiz.SM.ProjectDocListInstanceBiz, which ProjectDocInstanceForm_SM and ProjectDocListCtrl_SM bind
-// and no file of the first commit holds.
+// ProjectManageBiz.SM.ProjectDocListInstanceBiz, which ProjectDocInstanceForm_SM and ProjectDocListCtrl_SM bind.
 using System;
 
 namespace Jalvovia.ProjectManageBiz.SM

@@ -1,4 +1,4 @@
-// Added: TechResultPivotQueryCtrl, the control of TechResultPivotQueryForm; no file of the first commit holds it.
+// TechResultPivotQueryCtrl, the control of TechResultPivotQueryForm.
 // Shows TechResultPivotQueryListBiz's rows (project, class, subclass, planned and registered counts) as a pivot table.
 using System.ComponentModel;
 using DevExpress.XtraPivotGrid;

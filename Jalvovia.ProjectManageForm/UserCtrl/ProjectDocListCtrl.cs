@@ -1,7 +1,7 @@
-// Added: ProjectDocListCtrl, the document list control that ProjectDocInstanceForm hosts and ProjectDocListCtrl_OBVANOR,
-// _SELRANEX and _SM derive from; no file of the first commit holds it. Written from those callers: gridView2 over
-// ListbindingSource (the record's SubList), bindingSource1 (the record), the unit work editor, the cell button editor,
-// and ManualAdd, CopyAdd, ImportData and InitForm(Type, GridView) that the variants override or call.
+// ProjectDocListCtrl, the document list control that ProjectDocInstanceForm hosts and ProjectDocListCtrl_OBVANOR,
+// _SELRANEX and _SM derive from: gridView2 over ListbindingSource (the record's SubList), bindingSource1 (the record),
+// the unit work editor, the cell button editor, and ManualAdd, CopyAdd, ImportData and InitForm(Type, GridView) that
+// the variants override or call.
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,6 +1,5 @@
-// Added: ProjectOutputValueCtrl, the part that ProjectOutputForm hosts for a ProjectOutputValuedBiz record; no file of
-// the first commit holds it. The record carries the month (IMonth) and some two hundred monthly values, which are
-// edited in a property list.
+// ProjectOutputValueCtrl, the part that ProjectOutputForm hosts for a ProjectOutputValuedBiz record. The record
+// carries the month (IMonth) and some two hundred monthly values, which are edited in a property list.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

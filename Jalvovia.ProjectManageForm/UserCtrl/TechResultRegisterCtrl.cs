@@ -1,5 +1,5 @@
-// Added: TechResultRegisterCtrl, the part that TechResultRegisterFlowForm hosts for a TechResultRegisterInstanceBiz
-// record; no file of the first commit holds it. Edits the fields that the record writes to KJ_TechResultRegisterList.
+// TechResultRegisterCtrl, the part that TechResultRegisterFlowForm hosts for a TechResultRegisterInstanceBiz
+// record. Edits the fields that the record writes to KJ_TechResultRegisterList.
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
