@@ -1,5 +1,5 @@
-// Added: ConstructLogDetailForm, which simplifyConstructLogCtrl opens on a double-click of a diary row; no file of
-// the first commit holds it. Shows the row's values in the order of the diary query's columns.
+// ConstructLogDetailForm, which simplifyConstructLogCtrl opens on a double-click of a diary row. Shows the row's
+// values in the order of the diary query's columns.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

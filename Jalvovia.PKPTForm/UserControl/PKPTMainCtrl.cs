@@ -1,5 +1,5 @@
-// Added: PKPTMainCtrl, the main control of PKPTMapForm and of the leaders' summary (022 LeadInfoCtrl); no file of
-// the first commit holds it. Shows the latest plan of the project (PKPTQuerytMapBiz) in the scheduling control.
+// PKPTMainCtrl, the main control of PKPTMapForm and of the leaders' summary (LeadInfoCtrl of Jalvovia.LeaderAnalysisForm).
+// Shows the latest plan of the project (PKPTQuerytMapBiz) in the scheduling control.
 using System;
 using System.Windows.Forms;
 using Jalvovia.BaseBizForm;

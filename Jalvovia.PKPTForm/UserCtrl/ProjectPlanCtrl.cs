@@ -1,4 +1,4 @@
-// Added: ProjectPlanCtrl, the part that ProjectPlanForm hosts; no file of the first commit holds it.
+// ProjectPlanCtrl, the part that ProjectPlanForm hosts.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,4 +1,4 @@
-// Added: ProjectPlanDetailCtrl, the part that ProjectPlanDetailForm hosts; no file of the first commit holds it.
+// ProjectPlanDetailCtrl, the part that ProjectPlanDetailForm hosts.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;

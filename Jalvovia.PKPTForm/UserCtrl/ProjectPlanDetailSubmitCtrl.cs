@@ -1,5 +1,5 @@
-// Added: ProjectPlanDetailSubmitCtrl, the part that ProjectPlanDetailSubmitForm hosts; no file of the first commit
-// holds it. Shows the plan's tasks of the month being reported and takes the month's progress of each.
+// ProjectPlanDetailSubmitCtrl, the part that ProjectPlanDetailSubmitForm hosts. Shows the plan's tasks of the month
+// being reported and takes the month's progress of each.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
