@@ -1,5 +1,5 @@
-// Added for 014 (BudgetBookListModifyCtrl's import menu): reads a budget book from a file through the
-// importer that Import.xml names for the chosen menu entry (Name, DllName, ClassName, Flag).
+// Used by Jalvovia.CostAndPreBalanceForm (BudgetBookListModifyCtrl's import menu): reads a budget book from a file
+// through the importer that Import.xml names for the chosen menu entry (Name, DllName, ClassName, Flag).
 using System;
 using System.Linq;
 using System.Reflection;

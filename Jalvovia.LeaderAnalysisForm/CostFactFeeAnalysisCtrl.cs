@@ -1,5 +1,5 @@
-// Added for 022 (named by CostFactFeeAnalysisForm, CostFactFeeAnalysisCtrlEx and the leader analysis screens): the chart
-// of actual cost by subject that the budget analyses of 014 open as well.
+// The chart of actual cost by subject. Used by CostFactFeeAnalysisForm, CostFactFeeAnalysisCtrlEx and the leader
+// analysis screens; the budget analyses of Jalvovia.CostAndPreBalanceForm open it as well.
 namespace Jalvovia.LeaderAnalysisForm
 {
     public class CostFactFeeAnalysisCtrl : Jalvovia.CostAndPreBalanceForm.QueryControl.CostFactFeeAnalysisCtrl

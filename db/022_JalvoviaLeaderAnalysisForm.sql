@@ -1,6 +1,6 @@
 -- 022_JalvoviaLeaderAnalysisForm: the leaders' screens under the ribbon page F07 领导查询 (db/029), and the project
 -- columns that the project implementation form prefills from (PrjBaseInfoBiz of Jalvovia.FoundationBiz).
--- The data entry statistics (数据录入统计) also open by themselves after sign-in (040's MainRibbonForm).
+-- The data entry statistics (数据录入统计) also open by themselves after sign-in (MainRibbonForm of DrareVik).
 USE Jalvovia;
 
 ALTER TABLE PSYS_PrjInfo
