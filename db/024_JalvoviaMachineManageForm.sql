@@ -1,6 +1,6 @@
--- 024_JalvoviaMachineManageForm: what the machine screens (Jalvovia.MachineManageForm) and the Biz classes added for
--- them in 023 read and write beyond db/023, and the ribbon buttons of the screens (page F05 机械).
--- Added tables (database Jalvovia):
+-- 024_JalvoviaMachineManageForm: what the machine screens (Jalvovia.MachineManageForm) and the Biz classes of
+-- Jalvovia.MachineManageBiz that serve them read and write beyond db/023, and the ribbon buttons of the screens (page F05 机械).
+-- Tables created here (database Jalvovia):
 --   JX_MachineBill(_Sub): committed machine bills of the kinds without a table of their own, BillType = bill class
 --     (BaseMachineBill<,>.SaveToDb: rent requests, request plans, in-check plans, acceptance, maintenance plans,
 --     overhaul, provide, intact rate, deal-with and scrap requests, SY/WX equipment bills); the bill queries read them;

@@ -15,7 +15,7 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
 namespace Jalvovia.Tests
 {
-    /// <summary>Machine screens of 024: a request plan edited on its control and committed, then found by the plan
+    /// <summary>Machine screens of Jalvovia.MachineManageForm: a request plan edited on its control and committed, then found by the plan
     /// query of its kind and the plan totals; the ledger's additions by period; instrument registration and scrapping;
     /// scrap bill numbering.</summary>
     public class MachineManageFormTests
