@@ -109,28 +109,28 @@ namespace Jalvovia.MachineManageBiz
                  +"@MatID,@MatCode,@MatName,@MatType)";
                  cmd.CommandText = selectCmdText;   
 
-                 string lydysq="";
+                 string updateMachineSql="";
                  // Type 0 changes the machine's project but keeps its owning unit; type 1 also
                  // moves the machine's unit to the transfer unit.
                  if (this.TransferType == 0)
-                     lydysq="UPDATE JX_MachineList Set PrjID=@PrjID,PrjName=@PrjName ,MatState=@MatState,ChargeDept=@ChargeDept,ChargeMan=@ChargeMan,Operator=@Operator,FinanceCharge=@FinanceCharge,UpdateDate=@UpdateDate WHERE ID=@ID ";
+                     updateMachineSql="UPDATE JX_MachineList Set PrjID=@PrjID,PrjName=@PrjName ,MatState=@MatState,ChargeDept=@ChargeDept,ChargeMan=@ChargeMan,Operator=@Operator,FinanceCharge=@FinanceCharge,UpdateDate=@UpdateDate WHERE ID=@ID ";
                  if (this.TransferType == 1)
-                     lydysq = "UPDATE JX_MachineList Set UnitId=@UnitId,UnitName=@UnitName, PrjID=@PrjID,PrjName=@PrjName ,MatState=@MatState,ChargeDept=@ChargeDept,ChargeMan=@ChargeMan,Operator=@Operator,FinanceCharge=@FinanceCharge,UpdateDate=@UpdateDate WHERE ID=@ID ";
+                     updateMachineSql = "UPDATE JX_MachineList Set UnitId=@UnitId,UnitName=@UnitName, PrjID=@PrjID,PrjName=@PrjName ,MatState=@MatState,ChargeDept=@ChargeDept,ChargeMan=@ChargeMan,Operator=@Operator,FinanceCharge=@FinanceCharge,UpdateDate=@UpdateDate WHERE ID=@ID ";
 
-                 string lydysq_lcl = "Insert Into Jx_MachineInUnitRecord (Id,JxId,PrjId,PrjName,BizDate,ChargeDept,ChargeMan,Operator,FinanceCharge,Memo) Values(@Id,@JxId,@PrjId,@PrjName,@BizDate,@ChargeDept,@ChargeMan,@Operator,@FinanceCharge,@Memo)";
+                 string unitRecordSql = "Insert Into Jx_MachineInUnitRecord (Id,JxId,PrjId,PrjName,BizDate,ChargeDept,ChargeMan,Operator,FinanceCharge,Memo) Values(@Id,@JxId,@PrjId,@PrjName,@BizDate,@ChargeDept,@ChargeMan,@Operator,@FinanceCharge,@Memo)";
 
-                 SqlCommand cmd_ldysq = new SqlCommand();              
-                 cmd_ldysq.CommandText = lydysq;
+                 SqlCommand updateMachineCmd = new SqlCommand();              
+                 updateMachineCmd.CommandText = updateMachineSql;
 
-                 SqlCommand cmd_ldysq_lcl = new SqlCommand();
-                 cmd_ldysq_lcl.CommandText = lydysq_lcl; 
+                 SqlCommand unitRecordCmd = new SqlCommand();
+                 unitRecordCmd.CommandText = unitRecordSql; 
                  // For each line three statements run in this order: insert the sub row, update
                  // the machine record, and add an in-unit record. There is no transaction, so a
                  // failure mid-line leaves the earlier statements applied.
                  foreach (JXTransferInfoBiz item in this.SubList)
                  {
                      cmd.Parameters.Clear();
-                     cmd_ldysq.Parameters.Clear();                    
+                     updateMachineCmd.Parameters.Clear();                    
                      // The sub row's ID is the machine id, not a line id, so the same machine on
                      // two lines of one bill gives two rows with the same ID.
                      cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = item.JXID;
@@ -144,50 +144,50 @@ namespace Jalvovia.MachineManageBiz
                      db.ExecuteNonQuery(cmd);
 
 
-                     cmd_ldysq.Parameters.Add("@ID", SqlDbType.VarChar).Value = item.JXID;                     
+                     updateMachineCmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = item.JXID;                     
                      if (this.TransferType == 0)
                      {
                          // For type 0 the machine becomes idle when it is already in the target
                          // unit and working otherwise. For example, if the item's UnitId equals
                          // UnitID the state is "闲置", else "作业".
-                         cmd_ldysq.Parameters.Add("@MatState", SqlDbType.VarChar).Value =(item.UnitId==this.UnitID)?"闲置":"作业";                         
+                         updateMachineCmd.Parameters.Add("@MatState", SqlDbType.VarChar).Value =(item.UnitId==this.UnitID)?"闲置":"作业";                         
                          // The machine's project id and name are set from the unit fields of this
                          // bill, so the machine is recorded under the receiving unit.
-                         cmd_ldysq.Parameters.Add("@PrjID", SqlDbType.VarChar).Value = this.UnitID;
-                         cmd_ldysq.Parameters.Add("@PrjName", SqlDbType.VarChar).Value = this.UnitName;
+                         updateMachineCmd.Parameters.Add("@PrjID", SqlDbType.VarChar).Value = this.UnitID;
+                         updateMachineCmd.Parameters.Add("@PrjName", SqlDbType.VarChar).Value = this.UnitName;
                      }
                      else if (this.TransferType == 1)
                      {
-                         cmd_ldysq.Parameters.Add("@MatState", SqlDbType.VarChar).Value = "闲置";
-                         cmd_ldysq.Parameters.Add("@PrjID", SqlDbType.VarChar).Value = this.UnitID;
-                         cmd_ldysq.Parameters.Add("@PrjName", SqlDbType.VarChar).Value = this.UnitName;
-                         cmd_ldysq.Parameters.Add("@UnitId", SqlDbType.VarChar).Value = this.UnitID;
-                         cmd_ldysq.Parameters.Add("@UnitName", SqlDbType.VarChar).Value = this.UnitName;
+                         updateMachineCmd.Parameters.Add("@MatState", SqlDbType.VarChar).Value = "闲置";
+                         updateMachineCmd.Parameters.Add("@PrjID", SqlDbType.VarChar).Value = this.UnitID;
+                         updateMachineCmd.Parameters.Add("@PrjName", SqlDbType.VarChar).Value = this.UnitName;
+                         updateMachineCmd.Parameters.Add("@UnitId", SqlDbType.VarChar).Value = this.UnitID;
+                         updateMachineCmd.Parameters.Add("@UnitName", SqlDbType.VarChar).Value = this.UnitName;
 
                      }                 
-                     cmd_ldysq.Parameters.Add("@ChargeDept", SqlDbType.VarChar).Value = item.ChargeDept;
-                     cmd_ldysq.Parameters.Add("@ChargeMan", SqlDbType.VarChar).Value = item.ChargeMan;
-                     cmd_ldysq.Parameters.Add("@Operator", SqlDbType.VarChar).Value = item.Operator;
-                     cmd_ldysq.Parameters.Add("@FinanceCharge", SqlDbType.VarChar).Value = item.FinanceCharge;
+                     updateMachineCmd.Parameters.Add("@ChargeDept", SqlDbType.VarChar).Value = item.ChargeDept;
+                     updateMachineCmd.Parameters.Add("@ChargeMan", SqlDbType.VarChar).Value = item.ChargeMan;
+                     updateMachineCmd.Parameters.Add("@Operator", SqlDbType.VarChar).Value = item.Operator;
+                     updateMachineCmd.Parameters.Add("@FinanceCharge", SqlDbType.VarChar).Value = item.FinanceCharge;
                      // The update time is the server's current clock at save time, not the bill
                      // date.
-                     cmd_ldysq.Parameters.Add("@UpdateDate", SqlDbType.DateTime).Value = DateTime.Now;
-                     db.ExecuteNonQuery(cmd_ldysq);
+                     updateMachineCmd.Parameters.Add("@UpdateDate", SqlDbType.DateTime).Value = DateTime.Now;
+                     db.ExecuteNonQuery(updateMachineCmd);
 
-                     cmd_ldysq_lcl.Parameters.Clear();
+                     unitRecordCmd.Parameters.Clear();
                      // The record's Id is the bill's Id, so every machine on one bill shares the
                      // same record Id and only JxId tells them apart.
-                     cmd_ldysq_lcl.Parameters.Add("@Id", SqlDbType.VarChar).Value = this.Id;
-                     cmd_ldysq_lcl.Parameters.Add("@JxId", SqlDbType.VarChar).Value = item.JXID;
-                     cmd_ldysq_lcl.Parameters.Add("@PrjId", SqlDbType.VarChar).Value = this.UnitID;
-                     cmd_ldysq_lcl.Parameters.Add("@PrjName", SqlDbType.VarChar).Value = this.UnitName;
-                     cmd_ldysq_lcl.Parameters.Add("@BizDate", SqlDbType.VarChar).Value = this.BizDate.ToString("yyyy-MM-dd");
-                     cmd_ldysq_lcl.Parameters.Add("@ChargeDept", SqlDbType.VarChar).Value = item.ChargeDept;
-                     cmd_ldysq_lcl.Parameters.Add("@ChargeMan", SqlDbType.VarChar).Value = item.ChargeMan;
-                     cmd_ldysq_lcl.Parameters.Add("@Operator", SqlDbType.VarChar).Value = item.Operator;
-                     cmd_ldysq_lcl.Parameters.Add("@FinanceCharge", SqlDbType.VarChar).Value = item.FinanceCharge;
-                     cmd_ldysq_lcl.Parameters.Add("@Memo", SqlDbType.VarChar).Value = item.Memo;
-                     db.ExecuteNonQuery(cmd_ldysq_lcl);
+                     unitRecordCmd.Parameters.Add("@Id", SqlDbType.VarChar).Value = this.Id;
+                     unitRecordCmd.Parameters.Add("@JxId", SqlDbType.VarChar).Value = item.JXID;
+                     unitRecordCmd.Parameters.Add("@PrjId", SqlDbType.VarChar).Value = this.UnitID;
+                     unitRecordCmd.Parameters.Add("@PrjName", SqlDbType.VarChar).Value = this.UnitName;
+                     unitRecordCmd.Parameters.Add("@BizDate", SqlDbType.VarChar).Value = this.BizDate.ToString("yyyy-MM-dd");
+                     unitRecordCmd.Parameters.Add("@ChargeDept", SqlDbType.VarChar).Value = item.ChargeDept;
+                     unitRecordCmd.Parameters.Add("@ChargeMan", SqlDbType.VarChar).Value = item.ChargeMan;
+                     unitRecordCmd.Parameters.Add("@Operator", SqlDbType.VarChar).Value = item.Operator;
+                     unitRecordCmd.Parameters.Add("@FinanceCharge", SqlDbType.VarChar).Value = item.FinanceCharge;
+                     unitRecordCmd.Parameters.Add("@Memo", SqlDbType.VarChar).Value = item.Memo;
+                     db.ExecuteNonQuery(unitRecordCmd);
 
                      // Each line is marked old only after all three of its statements have
                      // succeeded.
@@ -205,18 +205,17 @@ namespace Jalvovia.MachineManageBiz
         /// </summary>
         protected override string GetDefaultInstanceName()
         {
-            System.Collections.Generic.List<string> ll = new System.Collections.Generic.List<string>();
-            ll = SubList.Select(c => c.MatName).Distinct().ToList();
-            string ss="";
-            foreach (string s in ll)
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            names = SubList.Select(c => c.MatName).Distinct().ToList();
+            string joined="";
+            foreach (string name in names)
             {
-                ss += s;
-                ss += ",";
+                joined += name;
+                joined += ",";
             }
             // This strips the trailing comma added after the last name.
-            ss=ss.TrimEnd(',');
-            string yongasd = FunName + "[" +ss + "]";
-            return yongasd;
+            joined=joined.TrimEnd(',');
+            return FunName + "[" +joined + "]";
         }
         protected override string GetDefaultKeyWord()
         {

@@ -107,13 +107,13 @@ namespace Jalvovia.MachineManageBiz
 
         public override bool DoValidate()
         {
-            string s = string.Empty;
-            if (string.IsNullOrEmpty(this.Code)) s += "表单编号,";
-            if (string.IsNullOrEmpty(this.MatName)) s += "机械名称,";
-            if (s != string.Empty)
+            string message = string.Empty;
+            if (string.IsNullOrEmpty(this.Code)) message += "表单编号,";
+            if (string.IsNullOrEmpty(this.MatName)) message += "机械名称,";
+            if (message != string.Empty)
             {
-                s += " 为必填项。";
-                throw new Exception(s);
+                message += " 为必填项。";
+                throw new Exception(message);
             }
             return true;
         }

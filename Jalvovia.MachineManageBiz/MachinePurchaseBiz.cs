@@ -115,16 +115,16 @@ namespace Jalvovia.MachineManageBiz
         {
             // Builds the display name from distinct material names. Lines A, B, A give FunName +
             // "[A,B]", and no lines give FunName + "[]".
-            List<string > s = SubList.Select(c => c.MatName).Distinct().ToList();
-            string  s1 ="";
-            foreach (string  s2 in s)
+            List<string > names = SubList.Select(c => c.MatName).Distinct().ToList();
+            string  joined ="";
+            foreach (string  name in names)
             {
-                s1 += s2;
-                s1 += ",";
+                joined += name;
+                joined += ",";
             }
-            s1 = s1.TrimEnd(',');
+            joined = joined.TrimEnd(',');
 
-            return this.FunName + "[" + s1 + "]"; 
+            return this.FunName + "[" + joined + "]"; 
 
         }
 

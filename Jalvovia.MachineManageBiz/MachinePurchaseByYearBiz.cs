@@ -112,16 +112,16 @@ namespace Jalvovia.MachineManageBiz
         {
             // Display name is FunName followed by the distinct MatName values, comma-joined in
             // brackets. No lines give "[]".
-            List<string > s = SubList.Select(c => c.MatName).Distinct().ToList();
-            string  s1 ="";
-            foreach (string  s2 in s)
+            List<string > names = SubList.Select(c => c.MatName).Distinct().ToList();
+            string  joined ="";
+            foreach (string  name in names)
             {
-                s1 += s2;
-                s1 += ",";
+                joined += name;
+                joined += ",";
             }
-            s1 = s1.TrimEnd(',');
+            joined = joined.TrimEnd(',');
 
-            return this.FunName + "[" + s1 + "]"; 
+            return this.FunName + "[" + joined + "]"; 
 
         }
 

@@ -208,15 +208,15 @@ namespace Jalvovia.MachineManageBiz
         /// </summary>
         public override bool DoValidate()
         {
-            string s = string.Empty;
-            if (string.IsNullOrEmpty(this.Code)) s += "表单编号,";
-            if (string.IsNullOrEmpty(this.MatName)) s += "机械名称,";
-            if (string.IsNullOrEmpty(this.BizDate.ToString())) s += "保养日期";
-            if (s != string.Empty)
+            string message = string.Empty;
+            if (string.IsNullOrEmpty(this.Code)) message += "表单编号,";
+            if (string.IsNullOrEmpty(this.MatName)) message += "机械名称,";
+            if (string.IsNullOrEmpty(this.BizDate.ToString())) message += "保养日期";
+            if (message != string.Empty)
             {
                 // Example: with only Code empty the message is "表单编号, 为必填项。".
-                s += " 为必填项。";
-                throw new Exception(s);
+                message += " 为必填项。";
+                throw new Exception(message);
             }
             return true;
         }

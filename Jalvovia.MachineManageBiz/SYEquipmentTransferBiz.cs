@@ -148,15 +148,15 @@ namespace Jalvovia.MachineManageBiz
             command.CommandText = sql;
             // The equipment row takes the receiving unit as its project: PrjID gets UnitID and
             // PrjName gets UnitName.
-            string asql = "UPDATE SY_EquipmentList Set PrjID=@PrjID,PrjName=@PrjName WHERE ID=@ID ";
-            SqlCommand Acmd = new SqlCommand();
-            Acmd.CommandText = asql;
+            string updateEquipmentSql = "UPDATE SY_EquipmentList Set PrjID=@PrjID,PrjName=@PrjName WHERE ID=@ID ";
+            SqlCommand updateEquipmentCmd = new SqlCommand();
+            updateEquipmentCmd.CommandText = updateEquipmentSql;
             // Each item is inserted into the sub table and then its equipment is moved; an empty
             // list saves only the header.
             foreach (SYEquipmentTransferInfoBiz item in this.SubList)
             {
                 command.Parameters.Clear();
-                Acmd.Parameters.Clear();
+                updateEquipmentCmd.Parameters.Clear();
                 command.Parameters.Add("@ID", SqlDbType.VarChar).Value = item.Id;
                 command.Parameters.Add("@MID", SqlDbType.VarChar).Value = Id;
                 command.Parameters.Add("@MListID", SqlDbType.VarChar).Value = item.MListID;
@@ -182,10 +182,10 @@ namespace Jalvovia.MachineManageBiz
                 db.ExecuteNonQuery(command);
 
                 // MListID is the SY_EquipmentList row that gets reassigned.
-                Acmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = item.MListID;
-                Acmd.Parameters.Add("@PrjID", SqlDbType.VarChar).Value = UnitID;
-                Acmd.Parameters.Add("@PrjName", System.Data.SqlDbType.VarChar).Value = UnitName;
-                db.ExecuteNonQuery(Acmd);
+                updateEquipmentCmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = item.MListID;
+                updateEquipmentCmd.Parameters.Add("@PrjID", SqlDbType.VarChar).Value = UnitID;
+                updateEquipmentCmd.Parameters.Add("@PrjName", System.Data.SqlDbType.VarChar).Value = UnitName;
+                db.ExecuteNonQuery(updateEquipmentCmd);
 
                 // Marking the item as old lets a later save treat it as already stored.
                 item.DoMarkAsOld();

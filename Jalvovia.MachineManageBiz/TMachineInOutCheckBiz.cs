@@ -233,32 +233,32 @@ namespace Jalvovia.MachineManageBiz
             // Each missing field appends its label, so one exception lists all of them. For
             // example, with a blank project name and contract code, the message reads "项目名称,合同编码,
             // 为必填项。".
-            string temp = string.Empty;
-            bool flag = true;
-            flag = !string.IsNullOrEmpty(PrjName) ? true : false;
-            if (!flag) temp += "项目名称,";
-            flag = !string.IsNullOrEmpty(MatName) ? true : false;
-            if (!flag) temp += "机械名称,";
-            flag = !string.IsNullOrEmpty(MatCode) ? true : false;
-            if (!flag) temp += "设备编号,";
-            flag = !string.IsNullOrEmpty(MatType) ? true : false;
-            if (!flag) temp += "设备型号,";
-            flag = !string.IsNullOrEmpty(Factory) ? true : false;
-            if (!flag) temp += "生产厂家,";
-            flag = !string.IsNullOrEmpty(InDate) ? true : false;
-            if (!flag) temp += "进场日期,";
-            flag = !string.IsNullOrEmpty(OutDate) ? true : false;
-            if (!flag) temp += "计划退场日期,";
-            flag = !string.IsNullOrEmpty(ContractCode) ? true : false;
-            if (!flag) temp += "合同编码,";
+            string message = string.Empty;
+            bool filled = true;
+            filled = !string.IsNullOrEmpty(PrjName) ? true : false;
+            if (!filled) message += "项目名称,";
+            filled = !string.IsNullOrEmpty(MatName) ? true : false;
+            if (!filled) message += "机械名称,";
+            filled = !string.IsNullOrEmpty(MatCode) ? true : false;
+            if (!filled) message += "设备编号,";
+            filled = !string.IsNullOrEmpty(MatType) ? true : false;
+            if (!filled) message += "设备型号,";
+            filled = !string.IsNullOrEmpty(Factory) ? true : false;
+            if (!filled) message += "生产厂家,";
+            filled = !string.IsNullOrEmpty(InDate) ? true : false;
+            if (!filled) message += "进场日期,";
+            filled = !string.IsNullOrEmpty(OutDate) ? true : false;
+            if (!filled) message += "计划退场日期,";
+            filled = !string.IsNullOrEmpty(ContractCode) ? true : false;
+            if (!filled) message += "合同编码,";
 
             // Unlike the in-check variant, this method does not compare OutDate with InDate, and
             // it throws instead of returning false.
-            flag = temp == string.Empty;
-            if (!flag)
+            filled = message == string.Empty;
+            if (!filled)
             {
-                temp += " 为必填项。";
-                throw new Exception(temp);
+                message += " 为必填项。";
+                throw new Exception(message);
             }
             return true;
         }

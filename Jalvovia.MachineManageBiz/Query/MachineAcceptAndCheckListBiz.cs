@@ -39,34 +39,34 @@ namespace Jalvovia.MachineManageBiz.Query
             SafeDataReader sdr = new SafeDataReader(db.ExecuteReader(dbCommand));
             while (sdr.Read())
             {
-                MachineAcceptAndCheckBiz temp = new MachineAcceptAndCheckBiz();
-                temp.Id = sdr.GetString("Id");
-                temp.PrjId = sdr.GetString("PrjId");
-                temp.PrjName = sdr.GetString("PrjName");
-                temp.UnitId = sdr.GetString("UnitId");
-                temp.UnitName = sdr.GetString("UnitName");
-                temp.Code = sdr.GetString("Code");
-                temp.Address = sdr.GetString("Address");
-                temp.MatId = sdr.GetString("MatId");
-                temp.MatName = sdr.GetString("MatName");
-                temp.MatCode = sdr.GetString("MatCode");
-                temp.MatType = sdr.GetString("MatType");
-                temp.Factory = sdr.GetString("Factory");
-                temp.FactoryId = sdr.GetString("FactoryId");
+                MachineAcceptAndCheckBiz item = new MachineAcceptAndCheckBiz();
+                item.Id = sdr.GetString("Id");
+                item.PrjId = sdr.GetString("PrjId");
+                item.PrjName = sdr.GetString("PrjName");
+                item.UnitId = sdr.GetString("UnitId");
+                item.UnitName = sdr.GetString("UnitName");
+                item.Code = sdr.GetString("Code");
+                item.Address = sdr.GetString("Address");
+                item.MatId = sdr.GetString("MatId");
+                item.MatName = sdr.GetString("MatName");
+                item.MatCode = sdr.GetString("MatCode");
+                item.MatType = sdr.GetString("MatType");
+                item.Factory = sdr.GetString("Factory");
+                item.FactoryId = sdr.GetString("FactoryId");
                 // FactoryDate, InDate and BizDate are kept as strings, so their display format
                 // depends on how the value converts to text.
-                temp.FactoryDate = sdr.GetString("FactoryDate");
-                temp.OriginalValue = sdr.GetDecimal("OriginalValue");
-                temp.InDate = sdr.GetString("InDate");
-                temp.TechnicalParm = sdr.GetString("TechnicalParm");
-                temp.Attachment = sdr.GetString("Attachment");
-                temp.Installation = sdr.GetString("Installation");
-                temp.Environmental = sdr.GetString("Environmental");
-                temp.BizDate = sdr.GetString("BizDate");
+                item.FactoryDate = sdr.GetString("FactoryDate");
+                item.OriginalValue = sdr.GetDecimal("OriginalValue");
+                item.InDate = sdr.GetString("InDate");
+                item.TechnicalParm = sdr.GetString("TechnicalParm");
+                item.Attachment = sdr.GetString("Attachment");
+                item.Installation = sdr.GetString("Installation");
+                item.Environmental = sdr.GetString("Environmental");
+                item.BizDate = sdr.GetString("BizDate");
 
 
                 // Items are added as loaded, with no change to their new or dirty state.
-                this.ResultList.Add(temp);
+                this.ResultList.Add(item);
             }
             sdr.Close();
         }

@@ -41,29 +41,29 @@ namespace Jalvovia.MachineManageBiz.Query
             SafeDataReader sdr = new SafeDataReader(db.ExecuteReader(dbCommand));
             while (sdr.Read())
             {
-                MachineJianDingQueryBiz temp = new MachineJianDingQueryBiz();
-                temp.Id = sdr.GetString("ID");
+                MachineJianDingQueryBiz item = new MachineJianDingQueryBiz();
+                item.Id = sdr.GetString("ID");
                 // The item's Name, Type and Unit properties take the Mat-prefixed columns of the
                 // record.
-                temp.Name = sdr.GetString("MatName");
-                temp.Type = sdr.GetString("MatType");
-                temp.Unit = sdr.GetString("MatUnit");
-                temp.MatClass = sdr.GetString("MatClass");
+                item.Name = sdr.GetString("MatName");
+                item.Type = sdr.GetString("MatType");
+                item.Unit = sdr.GetString("MatUnit");
+                item.MatClass = sdr.GetString("MatClass");
 
                 // Dates such as BizDate and ReportDate are read as text, as the database returns
                 // them.
-                temp.BizDate = sdr.GetString("BizDate");
-                temp.UnitName = sdr.GetString("UnitName");
-                temp.MaintainLevel = sdr.GetString("MaintainLevel");
-                temp.MaintainPerson = sdr.GetString("MaintainPerson");
-                temp.PrjManager = sdr.GetString("PrjManager");
+                item.BizDate = sdr.GetString("BizDate");
+                item.UnitName = sdr.GetString("UnitName");
+                item.MaintainLevel = sdr.GetString("MaintainLevel");
+                item.MaintainPerson = sdr.GetString("MaintainPerson");
+                item.PrjManager = sdr.GetString("PrjManager");
 
-                temp.Person = sdr.GetString("Person");
-                temp.ReportDate = sdr.GetString("ReportDate");
-                temp.Memo = sdr.GetString("Memo");
+                item.Person = sdr.GetString("Person");
+                item.ReportDate = sdr.GetString("ReportDate");
+                item.Memo = sdr.GetString("Memo");
 
                 // Items are added without being marked old or clean.
-                this.ResultList.Add(temp);
+                this.ResultList.Add(item);
             }
             sdr.Close();
         }

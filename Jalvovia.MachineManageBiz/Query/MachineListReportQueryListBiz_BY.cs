@@ -51,55 +51,55 @@ namespace Jalvovia.MachineManageBiz.Query
             SafeDataReader sdr = new SafeDataReader(db.ExecuteReader(dbCommand));
             while (sdr.Read())
             {
-                MachineListAllQueryItem_BY temp = new MachineListAllQueryItem_BY();
-                temp.Id = sdr.GetString("ID");
-                temp.MatID = sdr.GetString("MatID");
-                temp.MatCode = sdr.GetString("MatCode");
-                temp.MatName = sdr.GetString("MatName");
-                temp.UnitName = sdr.GetString("UnitName");
-                temp.PrjId = sdr.GetString("PrjId");
-                temp.PrjName = sdr.GetString("PrjName");
-                temp.MatUnit = sdr.GetString("MatUnit");
-                temp.MatClass = sdr.GetString("MatClass");
-                temp.MatType = sdr.GetString("MatType");
-                temp.Factory = sdr.GetString("Factory");
-                temp.FactoryID = sdr.GetString("FactoryId");
-                temp.FactoryMonth = sdr.GetString("FactoryMonth");
-                temp.OriginalValue = sdr.GetDecimal("OriginalValue");
-                temp.Weight = sdr.GetDecimal("Weight");
-                temp.Address = sdr.GetString("Address");
-                temp.Power = sdr.GetString("Power");
-                temp.NowValue = sdr.GetDecimal("NowValue");
-                temp.Memo = sdr.GetString("Memo");
-                temp.CheckDate = sdr.GetString("CheckDate");
-                temp.MatState = sdr.GetString("MatState");
-                temp.ComeFrom = sdr.GetString("ComeFrom");
+                MachineListAllQueryItem_BY item = new MachineListAllQueryItem_BY();
+                item.Id = sdr.GetString("ID");
+                item.MatID = sdr.GetString("MatID");
+                item.MatCode = sdr.GetString("MatCode");
+                item.MatName = sdr.GetString("MatName");
+                item.UnitName = sdr.GetString("UnitName");
+                item.PrjId = sdr.GetString("PrjId");
+                item.PrjName = sdr.GetString("PrjName");
+                item.MatUnit = sdr.GetString("MatUnit");
+                item.MatClass = sdr.GetString("MatClass");
+                item.MatType = sdr.GetString("MatType");
+                item.Factory = sdr.GetString("Factory");
+                item.FactoryID = sdr.GetString("FactoryId");
+                item.FactoryMonth = sdr.GetString("FactoryMonth");
+                item.OriginalValue = sdr.GetDecimal("OriginalValue");
+                item.Weight = sdr.GetDecimal("Weight");
+                item.Address = sdr.GetString("Address");
+                item.Power = sdr.GetString("Power");
+                item.NowValue = sdr.GetDecimal("NowValue");
+                item.Memo = sdr.GetString("Memo");
+                item.CheckDate = sdr.GetString("CheckDate");
+                item.MatState = sdr.GetString("MatState");
+                item.ComeFrom = sdr.GetString("ComeFrom");
                 // InDate comes from the ledger update date or from the scrap record's BizDate. If
                 // reading it fails, the item gets an empty SmartDate instead of stopping the whole
                 // report.
                 try
                 {
-                    temp.InDate = sdr.GetDateTime("InDate");
+                    item.InDate = sdr.GetDateTime("InDate");
                 }
                 catch
                 {
-                    temp.InDate = (SmartDate)(DateTime?)null;
+                    item.InDate = (SmartDate)(DateTime?)null;
                 }
                 // The query always selects null for OutDate, so this column never holds a value
                 // here.
                 try
                 {
-                    temp.OutDate = sdr.GetString("OutDate");
+                    item.OutDate = sdr.GetString("OutDate");
                 }
                 catch
                 {
-                    temp.OutDate = (SmartDate)(DateTime?)null;
+                    item.OutDate = (SmartDate)(DateTime?)null;
                 }
                 // Rows are marked as old and clean so that saving the list does not treat these
                 // loaded rows as new or changed.
-                temp.DoMarkAsOld();
-                temp.DoMarkClean();
-                this.ResultList.Add(temp);
+                item.DoMarkAsOld();
+                item.DoMarkClean();
+                this.ResultList.Add(item);
             }
             sdr.Close();
         }
