@@ -11,7 +11,7 @@ namespace Jalvovia.MachineManageForm
 			// The control depends on the BizObject assigned above and must be constructed after
 			// it.
 			this.Ctrl = new TJCEquipmentBaoFeiQueryCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;
             

@@ -8,7 +8,7 @@ namespace Jalvovia.MachineManageForm
 			// The control is built from the biz object assigned on the line above, so these two
 			// assignments must stay in this order.
 			this.Ctrl = new TJxEquipmentBaoFeiQueryCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;	
 		}

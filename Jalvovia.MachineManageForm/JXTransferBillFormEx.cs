@@ -20,9 +20,9 @@ namespace Jalvovia.MachineManageForm {
         /// freshly created bill.
         /// </summary>
         protected override bool DoNew() {
-            var flag= base.DoNew();
+            var created= base.DoNew();
             this.BizObject.TransferType = 1;
-            return flag;
+            return created;
         }
      
     }

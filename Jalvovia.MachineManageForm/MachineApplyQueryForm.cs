@@ -11,7 +11,7 @@ namespace Jalvovia.MachineManageForm
         {    
             this.BizObject = new MachineApplyQueryList();
             this.Ctrl = new MachineApplyQueryCtrl(BizObject);
-            ((BaseWinControl)Ctrl).InitForm();
+            Ctrl.InitForm();
             // InitForm takes no item type.
             this.Ctrl.Parent = this.Container1.Panel2;
             this.Ctrl.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -16,12 +16,12 @@ namespace Jalvovia.MachineManageForm {
         }
 
         protected override bool DoNew() {
-            var flag=base.DoNew();
+            var created=base.DoNew();
             // New records take their unit from the project read through IPrj. The cast throws
             // InvalidCastException if BizObject does not implement IPrj.
             this.BizObject.UnitId = ((IPrj)(this.BizObject)).PrjId;
             this.BizObject.UnitName = ((IPrj)(this.BizObject)).PrjName;
-            return flag;
+            return created;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Jalvovia.MachineManageForm
 			// The control is built from the biz object set above, which makes the order of these
 			// two lines matter.
 			this.Ctrl = new TSYEquipmentBaoFeiQueryCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;
 		}

@@ -10,7 +10,7 @@ namespace Jalvovia.MachineManageForm
 			// The control takes the freshly assigned BizObject, so it has to be created after that
 			// assignment.
 			this.Ctrl = new SYEquipmentAllQueryCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;           
 		}

@@ -11,7 +11,7 @@ namespace Jalvovia.MachineManageForm
 			// As in TWXRequestPlanQueryForm, the control is built from the biz object assigned
 			// just before it.
 			this.Ctrl = new JCEquipmentQueryCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;	
 		}

@@ -10,7 +10,7 @@ namespace Jalvovia.MachineManageForm
 			// This form derives from CustomQueryListForm, not the Dept variant, but it is wired in
 			// the same order.
 			this.Ctrl = new TJCRequestPlanCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;			
 		}

@@ -10,7 +10,7 @@ namespace Jalvovia.MachineManageForm
 			// This form uses the non-Dept base form, and the control is built from the biz object
 			// set above.
 			this.Ctrl = new TSYRequestPlanCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;			
 		}

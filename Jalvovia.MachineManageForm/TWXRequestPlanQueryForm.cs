@@ -8,7 +8,7 @@ namespace Jalvovia.MachineManageForm
 			// The control is created after BizObject is set, because it receives that biz object
 			// in its constructor.
 			this.Ctrl = new TWXRequestPlanCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;			
 		}

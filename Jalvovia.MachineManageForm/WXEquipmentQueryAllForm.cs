@@ -8,7 +8,7 @@ namespace Jalvovia.MachineManageForm
 			// The control takes the BizObject assigned above, so creating it first would pass the
 			// previous value.
 			this.Ctrl = new WXEquipmentAllQueryCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;
 			            

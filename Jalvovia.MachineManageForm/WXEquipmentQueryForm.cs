@@ -9,7 +9,7 @@ namespace Jalvovia.MachineManageForm
 			// This form is wired the same way as TWXRequestPlanQueryForm, and the control is
 			// constructed from the biz object set just above.
 			this.Ctrl = new WXEquipmentQueryCtrl(BizObject);
-			((System.Windows.Forms.SplitContainer)this.Container1).Panel2.Controls.Add(this.Ctrl);
+			this.Container1.Panel2.Controls.Add(this.Ctrl);
 			this.Ctrl.Dock =System.Windows.Forms.DockStyle.Fill;;
 			this.Ctrl.Visible = true;	
 		}
