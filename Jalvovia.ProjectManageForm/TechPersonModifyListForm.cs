@@ -61,8 +61,8 @@ namespace Jalvovia.ProjectManageForm
         /// <returns></returns>
         public override bool InitForm()
         {
-            bool n = this.SelectDept();
-            if (n)
+            bool selected = this.SelectDept();
+            if (selected)
             {
                 // The project tree is limited to the current department.
                 this.BuildingPrjControl = new Jalvovia.Dlg.SelectPrjDlg.SelectBuildingPrjControl(base.Context.CurrDeptInfo.Id);
@@ -86,7 +86,7 @@ namespace Jalvovia.ProjectManageForm
 
             }
             this.SetActionState();
-            return n;
+            return selected;
         }
         /// <summary>
         /// 应用编辑(立即把单元格数据保存到数据集)
@@ -176,19 +176,19 @@ namespace Jalvovia.ProjectManageForm
         /// <returns></returns>
         public override bool CanModify()
         {
-            bool b;
+            bool allowed;
             // The login "kfz", as every other user, needs an unsubmitted focused row and
             // base.CanModify.
             if ((((Jalvovia.Platform.Security.CIdentity)(Csla.ApplicationContext.User.Identity)).LoginId).Equals("kfz", StringComparison.CurrentCultureIgnoreCase))
             {
-                b = IsUnSubmit() && base.CanModify();
+                allowed = IsUnSubmit() && base.CanModify();
             }
             else
             {
-                b = IsUnSubmit() && base.CanModify();
+                allowed = IsUnSubmit() && base.CanModify();
             }           
             // Edits are allowed only while exactly one row is selected.
-            return b && (this.gridView1.SelectedRowsCount == 1); 
+            return allowed && (this.gridView1.SelectedRowsCount == 1); 
            
         }
        
@@ -198,28 +198,28 @@ namespace Jalvovia.ProjectManageForm
         /// <returns></returns>
         protected bool IsUnSubmit()
         {
-            bool b = false;
-            object obj;
+            bool unsubmitted = false;
+            object commitValue;
             if (this.gridView1.RowCount > 0)
             {
-                obj = null;
+                commitValue = null;
                 if (this.gridView1.Columns.Contains(this.gridView1.Columns["IsCommit"]))
                 {
                     try 
                     {
-                        obj = this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["IsCommit"]);
+                        commitValue = this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["IsCommit"]);
                     }
                     catch 
                     {
                     }
                 }
-                if (obj != null)
+                if (commitValue != null)
                 {
                     // The value is unboxed as int, so IsCommit has to hold an int.
-                    b = ((int)obj == 0) ? true : false;
+                    unsubmitted = ((int)commitValue == 0) ? true : false;
                 }
             }
-            return b;
+            return unsubmitted;
         }
         /// <summary>
         /// Uses the same rule as IsUnSubmit: the focused row must have IsCommit equal to 0. It also
@@ -227,7 +227,7 @@ namespace Jalvovia.ProjectManageForm
         /// </summary>
         public override bool CanDel()
         {
-            bool b = false;
+            bool unsubmitted = false;
             if (this.gridView1.RowCount > 0)
             {
                 object objValue = null;
@@ -241,10 +241,10 @@ namespace Jalvovia.ProjectManageForm
                 }
                 if (objValue != null)
                 {
-                    b = (((int)objValue == 0) ? true : false);
+                    unsubmitted = (((int)objValue == 0) ? true : false);
                 }
             }
-            return base.CanDel() && b && (this.gridView1.SelectedRowsCount == 1);//只能删除选择状态的
+            return base.CanDel() && unsubmitted && (this.gridView1.SelectedRowsCount == 1);//只能删除选择状态的
         }
 
         /// <summary>
@@ -272,10 +272,10 @@ namespace Jalvovia.ProjectManageForm
         /// <returns></returns>
         public bool Export()
         {
-            string s = PubUtil.ShowSaveFileDialog("Microsoft Excel Document", "Microsoft Excel|*.xls");
+            string path = PubUtil.ShowSaveFileDialog("Microsoft Excel Document", "Microsoft Excel|*.xls");
             // An empty path means the dialog was cancelled, so nothing is written. Export still
             // returns true.
-            if (s != "") PubUtil.ExportTo(this.gridView1, new DevExpress.XtraExport.ExportXlsProvider(s));
+            if (path != "") PubUtil.ExportTo(this.gridView1, new DevExpress.XtraExport.ExportXlsProvider(path));
             return true;
         }
         /// <summary>

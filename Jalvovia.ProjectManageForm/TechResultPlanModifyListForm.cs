@@ -614,7 +614,7 @@ namespace Jalvovia.ProjectManageForm
                 TechResultPlanItemInfo.SubClass = "";
                 // short.Parse limits the year to the short range and throws on non-numeric text
                 // before the row is added.
-                TechResultPlanItemInfo.Year = (int)short.Parse(this.Edit_Year.Text);
+                TechResultPlanItemInfo.Year = short.Parse(this.Edit_Year.Text);
                 TechResultPlanItemInfo.Amount = 0;
                 TechResultPlanItemInfo.CommitDate = DateTime.Now;
                 // Marks the item as new so saving inserts it. Marking it as a child lets the
