@@ -35,15 +35,15 @@ namespace Jalvovia.ImportData.Factory
             if (ofd.ShowDialog() != DialogResult.OK)
                 return null;
             XDocument document = XDocument.Load(Application.StartupPath + "\\Import.xml");
-            XElement bar = (from c in document.Descendants("ImportInfo") where GetAttributeValue(c, "Name") == selectName select c).FirstOrDefault();
-            if (bar == null)
+            XElement importInfo = (from c in document.Descendants("ImportInfo") where GetAttributeValue(c, "Name") == selectName select c).FirstOrDefault();
+            if (importInfo == null)
                 throw new Exception("没有找到配置文件信息。");
-            Assembly assembly = Assembly.Load(GetAttributeValue(bar, "DllName"));
-            Type objType = assembly.GetType(GetAttributeValue(bar, "ClassName"));
-            object obj = Activator.CreateInstance(objType, new object[] { ofd.FileName, flag });
-            if (!(obj is IImport))
+            Assembly assembly = Assembly.Load(GetAttributeValue(importInfo, "DllName"));
+            Type objType = assembly.GetType(GetAttributeValue(importInfo, "ClassName"));
+            object importer = Activator.CreateInstance(objType, new object[] { ofd.FileName, flag });
+            if (!(importer is IImport))
                 throw new Exception("接口类型错误。");
-            return objType.GetMethod("Import").Invoke(obj, null) as BudgetBookInfo;
+            return objType.GetMethod("Import").Invoke(importer, null) as BudgetBookInfo;
         }
 
         public static string GetAttributeValue(XElement xe, string value)

@@ -111,15 +111,15 @@ namespace Jalvovia.ImportExcel.TBBJZJ
         public static void Kill(Microsoft.Office.Interop.Excel._Application excel)
         {
             //得到excel进程的id
-            IntPtr t = new IntPtr(excel.Hwnd);
+            IntPtr hwnd = new IntPtr(excel.Hwnd);
             // The window handle is resolved to the owning process id, so Kill ends the whole Excel
             // process that owns excel's main window.
-            int k = 0;
-            GetWindowThreadProcessId(t, out k);
-            System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k); //得到excel进程
+            int processId = 0;
+            GetWindowThreadProcessId(hwnd, out processId);
+            System.Diagnostics.Process process = System.Diagnostics.Process.GetProcessById(processId); //得到excel进程
             // Forced termination discards unsaved work and skips Excel's own shutdown; if the
             // handle's process is gone, GetProcessById throws.
-            p.Kill(); //干掉excel进程
+            process.Kill(); //干掉excel进程
         }
 
 

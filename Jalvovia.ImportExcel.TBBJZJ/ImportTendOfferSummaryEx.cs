@@ -102,15 +102,15 @@ namespace Jalvovia.ImportExcel.TBBJZJ
         public static void Kill(Microsoft.Office.Interop.Excel._Application excel)
         {
             //得到excel进程的id
-            IntPtr t = new IntPtr(excel.Hwnd);
-            int k = 0;
+            IntPtr hwnd = new IntPtr(excel.Hwnd);
+            int processId = 0;
             // The process id is taken from the window handle, so Kill ends exactly the Excel
             // instance that owns excel's window.
-            GetWindowThreadProcessId(t, out k);
-            System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k); //得到excel进程
+            GetWindowThreadProcessId(hwnd, out processId);
+            System.Diagnostics.Process process = System.Diagnostics.Process.GetProcessById(processId); //得到excel进程
             // Killing skips Excel's normal shutdown and loses unsaved changes; a stale handle
             // makes GetProcessById throw.
-            p.Kill(); //干掉excel进程
+            process.Kill(); //干掉excel进程
         }
 
         /// <summary>

@@ -110,15 +110,15 @@ namespace Jalvovia.ImportExcel.TBBJZJ
         public static void Kill(Microsoft.Office.Interop.Excel._Application excel)
         {
             //得到excel进程的id
-            IntPtr t = new IntPtr(excel.Hwnd);
-            int k = 0;
+            IntPtr hwnd = new IntPtr(excel.Hwnd);
+            int processId = 0;
             // Maps excel's window handle to its owning process id so the specific Excel instance
             // can be terminated.
-            GetWindowThreadProcessId(t, out k);
-            System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k); //得到excel进程
+            GetWindowThreadProcessId(hwnd, out processId);
+            System.Diagnostics.Process process = System.Diagnostics.Process.GetProcessById(processId); //得到excel进程
             // The process is killed outright, losing unsaved work; GetProcessById throws if that
             // process has already exited.
-            p.Kill(); //干掉excel进程
+            process.Kill(); //干掉excel进程
         }
 
 

@@ -40,23 +40,23 @@ namespace Jalvovia.ImportTendOffer.Factory
                 {
                     var document = XDocument.Load(url);
 
-                    XElement bar = null; //从配置文件找到子元素
+                    XElement importInfo = null; //从配置文件找到子元素
 
                     // An empty selectName takes the first ImportInfo entry, whatever its Name.
                     if (selectName == String.Empty)
                     {
-                        bar = (from c in document.Descendants("ImportInfo") select c).FirstOrDefault();
+                        importInfo = (from c in document.Descendants("ImportInfo") select c).FirstOrDefault();
                     }
                     else
                     {
-                        bar = (from c in document.Descendants("ImportInfo") where GetAttributeValue(c, "Name") == selectName select c).FirstOrDefault();
+                        importInfo = (from c in document.Descendants("ImportInfo") where GetAttributeValue(c, "Name") == selectName select c).FirstOrDefault();
                     }
                     // When no entry matches, dllName and className stay empty and the factory call
                     // below still runs with them.
-                    if (bar !=null)
+                    if (importInfo !=null)
                     { 
-                        dllName = GetAttributeValue(bar, "DllName");//获取对应属性值
-                        className = GetAttributeValue(bar, "ClassName");
+                        dllName = GetAttributeValue(importInfo, "DllName");//获取对应属性值
+                        className = GetAttributeValue(importInfo, "ClassName");
                     }
                 }
             
@@ -90,13 +90,13 @@ namespace Jalvovia.ImportTendOffer.Factory
         /// <returns></returns>
         public static string GetAttributeValue(XElement xe,string value)
         { 
-            string str = string.Empty;
+            string attributeValue = string.Empty;
             if (xe != null && xe.Attribute(value) != null)
             {
-                str = xe.Attribute(value).Value;
+                attributeValue = xe.Attribute(value).Value;
             }
           
-            return str;
+            return attributeValue;
         }
     }
 }

@@ -25,14 +25,14 @@ namespace Jalvovia.ImportTendOffer.Factory
             {
                 Assembly assembly = Assembly.Load(dllName);
                 Type objType = assembly.GetType(className);//获取类型
-                object obj = Activator.CreateInstance(objType, constructorParms);
+                object importer = Activator.CreateInstance(objType, constructorParms);
                 // Types that do not implement IImport are rejected before Import is called.
-                if (obj is IImport)
+                if (importer is IImport)
                 {
                     MethodInfo methodInfo = objType.GetMethod("Import");
                     // Import is found by name, so it must be public, parameterless and
                     // unambiguous.
-                    impObject = methodInfo.Invoke(obj,null);
+                    impObject = methodInfo.Invoke(importer,null);
                  }
                 else
                 {
