@@ -1055,23 +1055,23 @@ namespace Jalvovia.LeaderAnalysisBiz
         public ProjectImplementManageBiz GetData()
         {
             // The fetch only looks up the key of the stored record for PrjId and places it in
-            // j.Id. It loads no field values.
-            ProjectImplementManageBiz j = Csla.DataPortal.Fetch<ProjectImplementManageBiz>(PrjId);
+            // stored.Id. It loads no field values.
+            ProjectImplementManageBiz stored = Csla.DataPortal.Fetch<ProjectImplementManageBiz>(PrjId);
             // This is the default result when the project has no stored record: a new, empty
             // object that carries only the current project's id, name and code.
-            ProjectImplementManageBiz r = new ProjectImplementManageBiz();
-            r.PrjId = this.PrjId;
-            r.PrjName = this.PrjName;
-            r.PrjCode = this.PrjCode;
+            ProjectImplementManageBiz result = new ProjectImplementManageBiz();
+            result.PrjId = this.PrjId;
+            result.PrjName = this.PrjName;
+            result.PrjCode = this.PrjCode;
             // A null fetch result and an empty Id both fall through to the empty default object.
-            if (j != null)
+            if (stored != null)
             {
-                if (!string.IsNullOrEmpty(j.Id))
-                    r = Core.MyFormatter.Get<ProjectImplementManageBiz>(j.Id);
+                if (!string.IsNullOrEmpty(stored.Id))
+                    result = Core.MyFormatter.Get<ProjectImplementManageBiz>(stored.Id);
             }
             // Callers always get a non-null object back from this method, unless MyFormatter.Get
             // itself returns null.
-            return r;
+            return result;
         }
 
         /// <summary>
@@ -1093,11 +1093,11 @@ namespace Jalvovia.LeaderAnalysisBiz
             db.AddInParameter(dbCommand, "@PrjId", System.Data.DbType.String, criteria.ToString());
             // ExecuteScalar returns the first column of the first row, or null when no row
             // matches.
-            object obj = db.ExecuteScalar(dbCommand);
+            object keyId = db.ExecuteScalar(dbCommand);
             // A database NULL in PU_KeyId comes back as DBNull, not null. It then passes this
             // check, and DBNull converts to an empty string.
-            if (obj != null)
-                this.Id = obj.ToString();
+            if (keyId != null)
+                this.Id = keyId.ToString();
             else
                 this.Id = string.Empty;
         }

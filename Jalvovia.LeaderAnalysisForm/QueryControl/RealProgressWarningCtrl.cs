@@ -32,8 +32,8 @@ namespace Jalvovia.LeaderAnalysisForm.QueryControl
             {
                 // Every row must carry an int Flag. A null or non-int value makes this cast throw.
                 // Only Flag 1 marks a plan month as overdue.
-                int flag = (int)view.GetRowCellValue(e.RowHandle, "Flag");
-                if (flag == 1)      //红色是1则1显示
+                int overdueFlag = (int)view.GetRowCellValue(e.RowHandle, "Flag");
+                if (overdueFlag == 1)      //红色是1则1显示
                 {
                     System.Drawing.Brush brush = System.Drawing.Brushes.Red;
                     System.Drawing.Rectangle r = e.Bounds;
@@ -81,8 +81,8 @@ namespace Jalvovia.LeaderAnalysisForm.QueryControl
             // Order matters: init, attach the list, set the id, then Execute, then Rebind. Execute
             // needs the id and Rebind needs Execute's results.
             ctrl.InitForm(typeof(RealProgressWarningDetailItemBiz));
-            RealProgressWarningDetailList obj = RealProgressWarningDetailList.New();
-            ctrl.BizObject = obj;
+            RealProgressWarningDetailList detailList = RealProgressWarningDetailList.New();
+            ctrl.BizObject = detailList;
             (ctrl.BizObject as RealProgressWarningDetailList).PlangId = PlangId;
             (ctrl.BizObject as IExecute).Execute();
             ctrl.Rebind();
