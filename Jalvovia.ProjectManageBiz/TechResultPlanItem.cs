@@ -115,22 +115,22 @@ namespace Jalvovia.ProjectManageBiz
         protected virtual void Child_Insert(params object[] parameters)
         {
             string queryStr;
-            Database db1 = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cm1 = new SqlCommand();
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            SqlCommand cmd = new SqlCommand();
 
             queryStr = "INSERT INTO KJ_TechResultPlanList (ID,PRJID,PRJName, Year,Class, SubClass,Amount,CommitDate) VALUES(@ID,@PRJID,@PRJName,@Year,@Class,@SubClass,@Amount,@CommitDate)";
-            cm1.Parameters.Clear();
-            cm1.CommandText = queryStr;
-            cm1.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
-            cm1.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = this.PrjId;
-            cm1.Parameters.Add("@PRJName", SqlDbType.VarChar).Value = this.PrjName;
-            cm1.Parameters.Add("@Year", SqlDbType.Int).Value = this.Year;
-            cm1.Parameters.Add("@Class", SqlDbType.VarChar).Value = this.Class;
-            cm1.Parameters.Add("@SubClass", SqlDbType.VarChar).Value = this.SubClass;
-            cm1.Parameters.Add("@Amount", SqlDbType.Int).Value = this.Amount;
+            cmd.Parameters.Clear();
+            cmd.CommandText = queryStr;
+            cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
+            cmd.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = this.PrjId;
+            cmd.Parameters.Add("@PRJName", SqlDbType.VarChar).Value = this.PrjName;
+            cmd.Parameters.Add("@Year", SqlDbType.Int).Value = this.Year;
+            cmd.Parameters.Add("@Class", SqlDbType.VarChar).Value = this.Class;
+            cmd.Parameters.Add("@SubClass", SqlDbType.VarChar).Value = this.SubClass;
+            cmd.Parameters.Add("@Amount", SqlDbType.Int).Value = this.Amount;
             // The SmartDate itself is passed as the parameter value rather than a DateTime.
-            cm1.Parameters.Add("@CommitDate", SqlDbType.Date).Value = this.CommitDate;
-            db1.ExecuteNonQuery(cm1);
+            cmd.Parameters.Add("@CommitDate", SqlDbType.Date).Value = this.CommitDate;
+            db.ExecuteNonQuery(cmd);
         }
         /// <summary>
         /// 更新科技成果计划填报数据
@@ -148,14 +148,14 @@ namespace Jalvovia.ProjectManageBiz
         protected void Child_DeleteSelf()
         {
             string queryStr;
-            Database db1 = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cm1 = new SqlCommand();
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
+            SqlCommand cmd = new SqlCommand();
 
             queryStr = "delete KJ_TechResultPlanList where ID=@Id ";
-            cm1.Parameters.Clear();
-            cm1.CommandText = queryStr;
-            cm1.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
-            db1.ExecuteNonQuery(cm1);
+            cmd.Parameters.Clear();
+            cmd.CommandText = queryStr;
+            cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
+            db.ExecuteNonQuery(cmd);
         }
     }
 }

@@ -29,8 +29,7 @@ namespace Jalvovia.ProjectManageBiz
             // Rows are matched on both project ID and year, so each call returns at most one
             // year's plan for one project.
             CriteriaTechQuery criter = new CriteriaTechQuery(prjId, year);
-            TechResultPlanModifyListBiz result = DataPortal.Fetch<TechResultPlanModifyListBiz>(criter);
-            return result;
+            return DataPortal.Fetch<TechResultPlanModifyListBiz>(criter);
         }
         /// <summary>
         /// 修改
@@ -48,40 +47,40 @@ namespace Jalvovia.ProjectManageBiz
         /// <param name="criter"></param>
         protected virtual void DataPortal_Fetch(CriteriaTechQuery criter)
         {
-            Database db1 = DatabaseFactory.CreateDatabase("Jalvovia");
+            Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             string queryStr = "Select * from KJ_TechResultPlanList where PrjId =@PrjId and Year=@Year ";
-            SqlCommand cm1 = new SqlCommand(queryStr);
-            cm1.Parameters.Add("@PrjId", SqlDbType.VarChar).Value = criter.PrjId;
-            cm1.Parameters.Add("@Year", SqlDbType.Int).Value = criter.Year;
+            SqlCommand cmd = new SqlCommand(queryStr);
+            cmd.Parameters.Add("@PrjId", SqlDbType.VarChar).Value = criter.PrjId;
+            cmd.Parameters.Add("@Year", SqlDbType.Int).Value = criter.Year;
             // SafeDataReader turns database nulls into empty strings, zeros or empty SmartDates
             // instead of throwing.
-            SafeDataReader dr1 = new SafeDataReader(db1.ExecuteReader(cm1));
+            SafeDataReader reader = new SafeDataReader(db.ExecuteReader(cmd));
             // Change notifications stay off while rows are added, which avoids one event per row
             // during a bulk load.
             this.RaiseListChangedEvents = false;
-            while (dr1.Read())
+            while (reader.Read())
             {
-                TechResultPlanItem ss = new TechResultPlanItem();
-                ss.Id = dr1.GetString("Id");
-                ss.PrjId = dr1.GetString("PrjId");
-                ss.PrjName = dr1.GetString("PrjName");
-                ss.Class = dr1.GetString("Class");
-                ss.SubClass = dr1.GetString("SubClass");
+                TechResultPlanItem item = new TechResultPlanItem();
+                item.Id = reader.GetString("Id");
+                item.PrjId = reader.GetString("PrjId");
+                item.PrjName = reader.GetString("PrjName");
+                item.Class = reader.GetString("Class");
+                item.SubClass = reader.GetString("SubClass");
                 // Setting Year runs its range check, so a stored year outside 2000 to 2100 makes
                 // the whole fetch throw.
-                ss.Year = dr1.GetInt32("Year");
-                ss.Amount = dr1.GetInt32("Amount");
-                ss.CommitDate = dr1.GetSmartDate("CommitDate");
+                item.Year = reader.GetInt32("Year");
+                item.Amount = reader.GetInt32("Amount");
+                item.CommitDate = reader.GetSmartDate("CommitDate");
                 // Marking each row as an old child means a later save updates it rather than
                 // inserting a duplicate.
-                ss.DoMarkAsChild();
-                ss.DoMarkAsOld();
-                this.Add(ss);
+                item.DoMarkAsChild();
+                item.DoMarkAsOld();
+                this.Add(item);
             }
             this.RaiseListChangedEvents = true;
             // The reader is closed only after the loop, so an exception while reading leaves it
             // open.
-            dr1.Close();
+            reader.Close();
         }
     }
 }

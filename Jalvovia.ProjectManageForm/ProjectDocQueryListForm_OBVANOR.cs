@@ -22,12 +22,12 @@ namespace Jalvovia.ProjectManageForm
             Ctrl = new ProjectDocQueryListCtrl_GX5J();
             Ctrl.InitForm(typeof(ProjectDocItem_OBVANOR)); // 初始化数据模型
 
-            ProjectDocQueryList obj = new ProjectDocQueryList();
+            ProjectDocQueryList docList = new ProjectDocQueryList();
 
             // 注册事件
             base.PrjChanged += new EventHandler(OnPrjChanged);
 
-            Ctrl.BizObject = obj;
+            Ctrl.BizObject = docList;
             Ctrl.Parent = Container1.Panel2;
             Ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
             // Binding here does not execute the query; that happens only on a project change.

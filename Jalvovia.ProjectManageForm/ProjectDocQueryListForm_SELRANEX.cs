@@ -21,12 +21,12 @@ namespace Jalvovia.ProjectManageForm
             Ctrl = new ProjectDocQueryListCtrl();
             Ctrl.InitForm(typeof(ProjectDocQueryItem_selranex)); // 初始化数据模型
 
-            ProjectDocQueryList obj = new ProjectDocQueryList();
+            ProjectDocQueryList docList = new ProjectDocQueryList();
 
             // 注册事件
             base.PrjChanged += new EventHandler(OnPrjChanged);
 
-            Ctrl.BizObject = obj;
+            Ctrl.BizObject = docList;
             Ctrl.Parent = Container1.Panel2;
             Ctrl.Dock = System.Windows.Forms.DockStyle.Fill;
             // Execute is not called here, so the query first runs in OnPrjChanged.
