@@ -86,12 +86,12 @@ namespace Jalvovia.PKPTForm
 
             try
             {
-                bool l;
-                l = CommitConfirm();
-                if (!l) return false;
+                bool confirmed;
+                confirmed = CommitConfirm();
+                if (!confirmed) return false;
                 // Save, then mark committed, saved and clean, in that order, so the form returns
                 // to its just-loaded state and commit is disabled again.
-                object obj = this.BizObject.Save();
+                this.BizObject.Save();
                 this.BizObject.MarkCommited();
                 this.BizObject.MarkSaved(true);
                 this.BizObject.DoMarkClean();
