@@ -23,14 +23,14 @@ namespace Jalvovia.FoundationBiz
             {
                 while (reader.Read())
                 {
-                    var m = new PrjState2j3InfoBiz();
-                    m.Id = reader.GetString("PS_ID");
-                    m.Code = reader.GetString("PS_Code");
-                    m.Name = reader.GetString("PS_Caption");
-                    m.Caption = reader.GetString("PS_Caption");
-                    m.RootFlag = reader.GetInt32("PS_RootFlag");
-                    m.TwoFlag = reader.GetInt32("PS_TwoFlag");
-                    Add(m);
+                    var item = new PrjState2j3InfoBiz();
+                    item.Id = reader.GetString("PS_ID");
+                    item.Code = reader.GetString("PS_Code");
+                    item.Name = reader.GetString("PS_Caption");
+                    item.Caption = reader.GetString("PS_Caption");
+                    item.RootFlag = reader.GetInt32("PS_RootFlag");
+                    item.TwoFlag = reader.GetInt32("PS_TwoFlag");
+                    Add(item);
                 }
             }
             IsReadOnly = true;
