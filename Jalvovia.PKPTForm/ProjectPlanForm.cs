@@ -138,8 +138,7 @@ namespace Jalvovia.PKPTForm
         public override  bool CanDel()
         {
             if (BizObject == null) return false;
-            bool ret = base.CanDel();
-                return ret;
+            return base.CanDel();
         }
     }
 }
