@@ -1,5 +1,5 @@
-// Added: FlowForm<T>.DoNew. The instance lists (CorpInstanceQueryListForm.DoNew and the others) create the flow form
-// of the function, call New() and show it; no file of the first commit creates the new record. It is created through
+// FlowForm<T>.DoNew. The instance lists (CorpInstanceQueryListForm.DoNew and the others) create the flow form
+// of the function, call New() and show it. The new record is created through
 // BaseInstanceBiz<T>.New() and stamped with the current function and project (the department where no project is
 // chosen, as on a flow form that a button opens directly), which the instance lists filter by.
 using System;

@@ -1,5 +1,5 @@
-// Added: FlowForm<T>.DoSave. The flow form's 保存 button calls Save(); no file of the first commit saves the record
-// (only DoCommit is there). Saving keeps it as an uncommitted instance, as DoCommit does for a committed one, and the
+// FlowForm<T>.DoSave. The flow form's 保存 button calls Save(), which saves the record
+// without committing it. Saving keeps it as an uncommitted instance, as DoCommit does for a committed one, and the
 // saved copy is watched for changes as LoadInstance and DoNew watch theirs.
 using System;
 using System.Windows.Forms;

@@ -13,7 +13,7 @@ namespace Jalvovia.BaseForm
         /// </summary>
         protected virtual Boolean DoShowInstance(String Id)
         {
-            // Loads only: LoadInstance overrides (014, 016) call this, so calling LoadInstance here recursed
+            // Loads only: LoadInstance overrides (Jalvovia.CostAndPreBalanceForm, Jalvovia.CostManageForm) call this, so calling LoadInstance here would recurse
             this.BizObject = Jalvovia.Core.BaseInstanceBiz<T>.Get(Id);
             return true;
         }
@@ -25,7 +25,7 @@ namespace Jalvovia.BaseForm
         {
             if (!LoadInstance(id))
                 return false;
-            this.Rebind();  // LoadInstance overrides that only load (014/016 CustomCostInstanceForm) leave the form unbound
+            this.Rebind();  // LoadInstance overrides that only load (CustomCostInstanceForm of Jalvovia.CostAndPreBalanceForm and Jalvovia.CostManageForm) leave the form unbound
             if (pForm != null)
                 this.ShowDialog(pForm);
             else

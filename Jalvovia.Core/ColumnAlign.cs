@@ -1,4 +1,4 @@
-// Added for 013: the column alignment that PropertyBindAttribute.Align names.
+// The column alignment that PropertyBindAttribute.Align names (used by Jalvovia.CostAndPreBalanceBiz).
 namespace Jalvovia.Core
 {
     /// <summary>

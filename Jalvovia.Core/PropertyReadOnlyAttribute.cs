@@ -1,4 +1,4 @@
-// Added for 013: marks a business property whose grid column is read-only (the Form parts look it up by type).
+// Marks a business property whose grid column is read-only (the Form assemblies look it up by type).
 using System;
 
 namespace Jalvovia.Core
