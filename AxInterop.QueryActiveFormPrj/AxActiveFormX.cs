@@ -1,6 +1,6 @@
 // The AxHost wrapper of the query ActiveX form (QueryActiveFormPrj.ActiveFormX) that AxImp generates as
-// AxInterop.QueryActiveFormPrj, which did not come with the source; written after 002's wrapper with the members
-// that the screens use. The interop interface IActiveFormX (035) carries only Font, so PrjID, PrjName and
+// AxInterop.QueryActiveFormPrj, shaped like the wrapper in AxInterop.BaseInfoActivePrj, with the members
+// that the screens use. The interop interface IActiveFormX (Interop.QueryActiveFormPrj) carries only Font, so PrjID, PrjName and
 // FormClassName are reached through the control's dispatch interface (late bound).
 namespace AxQueryActiveFormPrj
 {

@@ -1,4 +1,4 @@
-// Added for 014 (named by SelectBudgetBooksDlg): TreeSelectDlg for an editable (business) list.
+// TreeSelectDlg for an editable (business) list (used by SelectBudgetBooksDlg of Jalvovia.CostAndPreBalanceForm).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

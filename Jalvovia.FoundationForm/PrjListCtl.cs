@@ -6,7 +6,7 @@ using Jalvovia.FoundationBiz;
 namespace Jalvovia.FoundationForm
 {
     /// <summary>
-    /// 项目列表：PrjListBiz 所列的项目(written for the project panel of PrjListOrDetailCtl and the leaders' screens of 022)
+    /// 项目列表：PrjListBiz 所列的项目(used by the project panel of PrjListOrDetailCtl and the leaders' screens of Jalvovia.LeaderAnalysisForm)
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
     public class PrjListCtl : BaseLeaderAnalysisControl

@@ -1,5 +1,5 @@
-// Added: the activity tree of one project (Xm_ActivityClass) that SelectActivityInfoDlg shows (026 names it
-// Jalvovia.BizSelect.ActivityQueryListBiz); the 032 document controls name the dialog in Jalvovia.BizSelect.ActivityForm.
+// The activity tree of one project (Xm_ActivityClass) that SelectActivityInfoDlg shows (Jalvovia.MatManageForm names it
+// Jalvovia.BizSelect.ActivityQueryListBiz); the Jalvovia.ProjectManageForm document controls name the dialog in Jalvovia.BizSelect.ActivityForm.
 using System;
 using System.Data;
 using System.Data.Common;

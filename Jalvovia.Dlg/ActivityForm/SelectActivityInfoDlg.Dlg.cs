@@ -1,4 +1,4 @@
-// Added: Jalvovia.Dlg.SelectActivityInfoDlg, the activity (单位工程) picker that the 026 bill controls open with the
+// Jalvovia.Dlg.SelectActivityInfoDlg, the activity (单位工程) picker that the Jalvovia.MatManageForm bill controls open with the
 // project's id; they read Current through TreeSelectDlg<ActivityQueryListBiz, ActivityItemInfo>.
 using Jalvovia.BizSelect;
 

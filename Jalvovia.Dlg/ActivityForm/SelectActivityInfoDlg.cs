@@ -1,6 +1,6 @@
-// Added: SelectActivityInfoDlg, the activity (单位工程) picker that the 032 document controls open with the project's id
-// and read Current.Id/Code/Name from; no file of the first commit holds it. It is the picker that 026 names
-// Jalvovia.Dlg.SelectActivityInfoDlg (SelectActivityInfoDlg.Dlg.cs) under the name 032 uses.
+// SelectActivityInfoDlg, the activity (单位工程) picker that the Jalvovia.ProjectManageForm document controls open with the project's id
+// and read Current.Id/Code/Name from. It is the picker that Jalvovia.MatManageForm names
+// Jalvovia.Dlg.SelectActivityInfoDlg (SelectActivityInfoDlg.Dlg.cs) under the name Jalvovia.ProjectManageForm uses.
 using Jalvovia.BizSelect;
 using Jalvovia.Dlg;
 

@@ -1,4 +1,4 @@
-// Added for 014 (named by ContractBudgetImportCtrl and CostMonthPlanModifyCtrl): the project picker shown in
+// Used by ContractBudgetImportCtrl and CostMonthPlanModifyCtrl of Jalvovia.CostAndPreBalanceForm: the project picker shown in
 // a FloatForm: the department tree of MyDefaultDeptInfos under the given department.
 using Jalvovia.Platform;
 
