@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.Excel._Application of the Excel interop assembly: the
-// Excel application that the importers (020) hold. There is no Excel process here; the workbooks
+// Excel application that the importers (Jalvovia.ImportExcel.TBBJZJ) hold. There is no Excel process here; the workbooks
 // are read and written as files (see Workbooks).
 namespace Microsoft.Office.Interop.Excel
 {

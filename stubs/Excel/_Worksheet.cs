@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.Excel._Worksheet of the Excel interop assembly: a worksheet
-// that the importers (020) hold.
+// that the importers (Jalvovia.ImportExcel.TBBJZJ) hold.
 namespace Microsoft.Office.Interop.Excel
 {
     public interface _Worksheet

@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.MSProject.ApplicationClass of the Microsoft Project interop
-// assembly, with which the WBS screens (018) open an .mpp file. Microsoft Project cannot be had here,
+// assembly, with which the WBS screens (Jalvovia.FoundationForm) open an .mpp file. Microsoft Project cannot be had here,
 // so FileOpen refuses and Projects stays empty.
 using System;
 

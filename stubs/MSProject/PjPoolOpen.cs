@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.MSProject.PjPoolOpen of the Microsoft Project interop
-// assembly: how FileOpen opens a resource pool (018 passes pjPoolReadOnly).
+// assembly: how FileOpen opens a resource pool (Jalvovia.FoundationForm passes pjPoolReadOnly).
 namespace Microsoft.Office.Interop.MSProject
 {
     public enum PjPoolOpen

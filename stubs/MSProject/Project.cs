@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.MSProject.Project of the Microsoft Project interop assembly:
-// an open project, of which 018 reads WBS and Tasks.
+// an open project, of which Jalvovia.FoundationForm reads WBS and Tasks.
 namespace Microsoft.Office.Interop.MSProject
 {
     public class Project

@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.MSProject.Projects of the Microsoft Project interop
-// assembly: the projects open in Project, walked by foreach in 018.
+// assembly: the projects open in Project, walked by foreach in Jalvovia.FoundationForm.
 using System.Collections;
 using System.Collections.Generic;
 

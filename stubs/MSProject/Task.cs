@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.MSProject.Task of the Microsoft Project interop assembly:
-// one task, of which 018 reads ID, WBS, Name and Notes.
+// one task, of which Jalvovia.FoundationForm reads ID, WBS, Name and Notes.
 namespace Microsoft.Office.Interop.MSProject
 {
     public class Task

@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.MSProject.Tasks of the Microsoft Project interop assembly:
-// a project's tasks, walked by foreach and counted in 018.
+// a project's tasks, walked by foreach and counted in Jalvovia.FoundationForm.
 using System.Collections;
 using System.Collections.Generic;
 

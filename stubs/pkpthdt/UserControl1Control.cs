@@ -2,7 +2,7 @@
 // of the pkpthdt library, which AxUserControl1 hosts. A plain control: it keeps the settings that its host
 // sets and raises MouseUp (__UserControl1) to the advised sinks from its own window. It holds no project:
 // the project, task, calendar, print and chart objects are none, and what works on a schedule is not supported,
-// except what the scheduling screens of 028 use: ShowWorkInfoFromXml shows the tasks of a schedule's XML
+// except what the scheduling screens of Jalvovia.PKPTForm use: ShowWorkInfoFromXml shows the tasks of a schedule's XML
 // (root/tasks/task with id, wbs, name, plansdate, planedate, plantime, facts, facte, ljwc) as rows of its grid
 // (TextMatrix, Rows, Cols; row 0 the captions) with a bar a task for the planned and the actual dates.
 namespace pkpthdt
