@@ -1,6 +1,5 @@
 //------------------------------------------------------------------------------
-// Strongly typed access to the pictures in Resources.resx (blank placeholders: the images did not come
-// with the source).
+// Strongly typed access to the pictures in Resources.resx (blank placeholders).
 //------------------------------------------------------------------------------
 
 namespace Main.Properties
