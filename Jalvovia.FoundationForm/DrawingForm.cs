@@ -217,7 +217,7 @@ namespace Jalvovia.FoundationForm
             bool isFocus = gridView.SelectedRowsCount > 0 && !gridView.IsGroupRow(gridView.FocusedRowHandle);
             // Only projects with Flag 4 or 40 allow adding drawings here; every other project
             // keeps the add item disabled.
-            bool isJM_SG = (Context.CurrPrjInfo.Flag == 4 || Context.CurrPrjInfo.Flag == 40);//设计监理、项目概况设计部分
+            bool isJM_SG = (Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X);//设计监理、项目概况设计部分
             menuItemAdd.Enabled = CanNew() && isJM_SG;
             menuItemChange.Enabled = CanModify() && isFocus;
             menuItemDelete.Enabled = CanDel() && isFocus;

@@ -217,7 +217,7 @@ namespace Jalvovia.FoundationForm
         {
             // Copying is only allowed when the current project's Flag is 4 or 40, the same check
             // used by paste and by the project-change handler.
-            if (base.Context.CurrPrjInfo.Flag == 4 || base.Context.CurrPrjInfo.Flag == 40)
+            if (base.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || base.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X)
             {
                 if (PrjWBSCtl.Bizobject == null)
                     return;
@@ -245,7 +245,7 @@ namespace Jalvovia.FoundationForm
         /// </summary>
         private void menuItemPaste_Click(object sender, EventArgs e)
         {
-            bool state = base.Context.CurrPrjInfo.Flag == 4 || base.Context.CurrPrjInfo.Flag == 40;
+            bool state = base.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || base.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X;
             if (this.CopyBizObject != null && state)
             {
                 // Like import, paste refuses a project that already has units.
@@ -329,7 +329,7 @@ namespace Jalvovia.FoundationForm
         /// </summary>
         private void PrjPrjWBSCtl_PrjChanged(object sender, EventArgs e)
         {
-            if (base.Context.CurrPrjInfo.Flag == 4 || base.Context.CurrPrjInfo.Flag == 40)
+            if (base.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || base.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X)
             {
                 Jalvovia.Dlg.ThreadWaitForm frm = Jalvovia.Dlg.ThreadWaitForm.GetInstance("正在加载数据...");
                 if (PrjWBSCtl.Bizobject != null && CanSave())

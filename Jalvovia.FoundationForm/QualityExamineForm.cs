@@ -55,7 +55,7 @@ namespace Jalvovia.FoundationForm
         {
             // Only Flag 4 or 40 projects load unit works; any other project clears the control and
             // the business object, which disables saving.
-            if (Context.CurrPrjInfo.Flag == 4 || Context.CurrPrjInfo.Flag == 40)
+            if (Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X)
             {
                 ThreadWaitForm wait = null;
                 try

@@ -80,7 +80,7 @@ namespace Jalvovia.FoundationForm
         {
             // Copy is allowed only when the current project's Flag is 4 or 40; for any other value
             // the click does nothing and the paste item keeps its state.
-            if (this.Context.CurrPrjInfo.Flag == 4 || this.Context.CurrPrjInfo.Flag == 40)
+            if (this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X)
             {
                 if (this.CopyBizObject != null)
                     this.CopyBizObject = null;  
@@ -100,7 +100,7 @@ namespace Jalvovia.FoundationForm
 
         void menuItemPaste_Click(object sender, EventArgs e)
         {
-            bool flag = this.Context.CurrPrjInfo.Flag == 4 || this.Context.CurrPrjInfo.Flag == 40;
+            bool flag = this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X;
             if (this.CopyBizObject != null && flag)
             {
                 // Pasting is refused when the target already has divisions, so a paste never
@@ -163,7 +163,7 @@ namespace Jalvovia.FoundationForm
 
         void UnitProjectDivideForm_PrjChanged(object sender, EventArgs e)
         {            
-            bool flag = this.Context.CurrPrjInfo.Flag == 4 || this.Context.CurrPrjInfo.Flag == 40;
+            bool flag = this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X;
             if (flag)
             {
                 // Pending changes are saved before PrjId is switched, because setting PrjId

@@ -198,7 +198,7 @@ namespace Jalvovia.FoundationForm
             /*
              * 2008.12.3增加项目状态为开工的平台能编辑WBS
              */
-            if (this.Context.CurrPrjInfo.Flag == 4 || this.Context.CurrPrjInfo.Flag == 40)
+            if (this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X)
             {
                 ThreadWaitForm frm = ThreadWaitForm.GetInstance("正在加载数据...");
 
