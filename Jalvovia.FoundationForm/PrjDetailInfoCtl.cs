@@ -159,11 +159,11 @@ namespace Jalvovia.FoundationForm
             FloatForm floatForm = new FloatForm(Owner, dlg);
             if (floatForm.Execute())
             {
-                Core.Interface.ISelect<Jalvovia.BizSelect.BaseInfo.Proprietor> obj = floatForm.GridView as BaseSingleSelectDlg<Jalvovia.BizSelect.BaseInfo.ProprietorInfos, Jalvovia.BizSelect.BaseInfo.Proprietor>;
-                if (obj != null)
+                Core.Interface.ISelect<Jalvovia.BizSelect.BaseInfo.Proprietor> ownerSelect = floatForm.GridView as BaseSingleSelectDlg<Jalvovia.BizSelect.BaseInfo.ProprietorInfos, Jalvovia.BizSelect.BaseInfo.Proprietor>;
+                if (ownerSelect != null)
                 {
-                    Owner.Text = ((Jalvovia.BizSelect.BaseInfo.Proprietor)obj.Current).Name;
-                    Owner.Tag = ((Jalvovia.BizSelect.BaseInfo.Proprietor)obj.Current).Id;
+                    Owner.Text = ownerSelect.Current.Name;
+                    Owner.Tag = ownerSelect.Current.Id;
                 }
             }
         }
@@ -232,17 +232,17 @@ namespace Jalvovia.FoundationForm
             FloatForm floatForm = new FloatForm(sender as Control, new PrjBaseInfo.SelectPrjState2j3InfoDlg());
             if (floatForm.Execute())
             {
-                Jalvovia.FoundationBiz.PrjState2j3InfoBiz obj = (floatForm.GridView as PrjBaseInfo.SelectPrjState2j3InfoDlg).Current;
+                Jalvovia.FoundationBiz.PrjState2j3InfoBiz prjState = (floatForm.GridView as PrjBaseInfo.SelectPrjState2j3InfoDlg).Current;
                 // A node with RootFlag above zero is a top-level status and is rejected; only
                 // second-level nodes are accepted.
-                if (obj.RootFlag > 0)
+                if (prjState.RootFlag > 0)
                 {
                     MessageBox.Show("请选择二级项目状态节点", "提示");
                 }
                 else
                 {
-                    (BizObject as Jalvovia.FoundationBiz.PrjBaseInfoBiz).PrjStateName = obj.Caption;
-                    (BizObject as Jalvovia.FoundationBiz.PrjBaseInfoBiz).TwoPrjState = obj.TwoFlag;
+                    (BizObject as Jalvovia.FoundationBiz.PrjBaseInfoBiz).PrjStateName = prjState.Caption;
+                    (BizObject as Jalvovia.FoundationBiz.PrjBaseInfoBiz).TwoPrjState = prjState.TwoFlag;
                     //根据二级状态要转换为一级状态绑定到一级状态的控件上
                     switch ((BizObject as Jalvovia.FoundationBiz.PrjBaseInfoBiz).TwoPrjState)
                     {

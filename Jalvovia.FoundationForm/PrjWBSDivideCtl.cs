@@ -115,7 +115,7 @@ namespace Jalvovia.FoundationForm
                     }
                     // Save returns the saved list instance, so the control must hold the returned
                     // object rather than the old one.
-                    this.Bizobject = (ProjectWBSList)Bizobject.Save();
+                    this.Bizobject = Bizobject.Save();
                 }
                 catch (Exception ex)
                 {
@@ -145,7 +145,7 @@ namespace Jalvovia.FoundationForm
                     // lock editing.
                     item.Status = 1;
                 }
-                this.Bizobject = (ProjectWBSList)Bizobject.Save();
+                this.Bizobject = Bizobject.Save();
             }
             catch (Exception ex)
             {

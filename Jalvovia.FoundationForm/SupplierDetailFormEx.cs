@@ -130,13 +130,13 @@ namespace Jalvovia.FoundationForm
                     }
                 }
                 waitform = ThreadWaitForm.GetInstance("正在创建新表单...");
-                bool b = base.New();
+                bool created = base.New();
                 // Marking the fresh record saved and clean keeps CanCommit false, so an untouched
                 // new form does not ask again about unsaved changes.
                 BizObject.MarkSaved(true);
                 BizObject.DoMarkClean();
                 Rebind();
-                return b;
+                return created;
             }
             catch (Exception ex)
             {

@@ -263,8 +263,7 @@ namespace Jalvovia.FoundationForm
         {
             // Delete stays disabled until a supplier list has been loaded.
             if (this.BizObject == null) return false;
-            bool flag = base.CanDel();
-            return flag;
+            return base.CanDel();
         }
     }
 }

@@ -225,8 +225,7 @@ namespace Jalvovia.FoundationForm
             // This checks the list control's BizObject, not the form's own, so delete stays
             // disabled until a list has been bound into the control.
             if (this.part.BizObject == null) return false;
-            bool flag = base.CanDel();
-            return flag;
+            return base.CanDel();
         }
     }
 }

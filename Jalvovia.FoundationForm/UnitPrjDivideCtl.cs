@@ -208,7 +208,7 @@ namespace Jalvovia.FoundationForm
             // away, so the reordering is persisted without a separate save.
             ReCalcWBS(treeList1.Nodes);
             // Save returns a new list instance, so Bizobject has to be replaced with the result.
-            Bizobject = (UnitProjectList)Bizobject.Save();
+            Bizobject = Bizobject.Save();
         }
 
         /// <summary>

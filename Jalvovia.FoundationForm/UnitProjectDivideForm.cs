@@ -100,8 +100,8 @@ namespace Jalvovia.FoundationForm
 
         void menuItemPaste_Click(object sender, EventArgs e)
         {
-            bool flag = this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X;
-            if (this.CopyBizObject != null && flag)
+            bool isProject = this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X;
+            if (this.CopyBizObject != null && isProject)
             {
                 // Pasting is refused when the target already has divisions, so a paste never
                 // merges into or duplicates an existing division.
@@ -163,8 +163,8 @@ namespace Jalvovia.FoundationForm
 
         void UnitProjectDivideForm_PrjChanged(object sender, EventArgs e)
         {            
-            bool flag = this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X;
-            if (flag)
+            bool isProject = this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4 || this.Context.CurrPrjInfo.Flag == (int)DEPT_LAYER.L4X;
+            if (isProject)
             {
                 // Pending changes are saved before PrjId is switched, because setting PrjId
                 // reloads the detail control for the new project.

@@ -147,10 +147,10 @@ namespace Jalvovia.FoundationForm
                                     item.Pwbs = pCode;
                                 }
                                 item.Name = task.Name;
-                                ((ProjectWBSUnit)item).Remark = task.Notes;
+                                item.Remark = task.Notes;
 
-                                ((ProjectWBSUnit)item).PrjID = this.Context.CurrPrjInfo.Id;
-                                ((ProjectWBSUnit)item).PrjName = this.Context.CurrPrjInfo.Name;
+                                item.PrjID = this.Context.CurrPrjInfo.Id;
+                                item.PrjName = this.Context.CurrPrjInfo.Name;
 
                                 parent.Add(item);
                                 
@@ -188,7 +188,7 @@ namespace Jalvovia.FoundationForm
         {
             // Cancel is the default button, so pressing Enter does not delete.
             if (MessageBox.Show("确定要删除？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.OK) return;
-            ((ProjectWBSList)PrjWBSCtl.Bizobject).DeleteAll();
+            PrjWBSCtl.Bizobject.DeleteAll();
             // The deleted list is unbound so it can no longer be edited or saved.
             PrjWBSCtl.Bizobject = null;
         }
