@@ -459,8 +459,7 @@ namespace Jalvovia.BaseForm
         {
             // Unlike Modify, New never calls Rebind. The click handlers call SetActionState
             // afterwards instead.
-            bool res = this.DoNew();
-            return res;
+            return this.DoNew();
         }
 
         /// <summary>
@@ -469,8 +468,7 @@ namespace Jalvovia.BaseForm
         /// <returns></returns>
         public virtual bool Output()
         {
-            bool res = this.DoOutput();
-            return res;
+            return this.DoOutput();
         }
 
         /// <summary>
@@ -519,8 +517,7 @@ namespace Jalvovia.BaseForm
         /// <returns></returns>
         public virtual bool Print()
         {
-            bool res = this.DoPrint();
-            return res;
+            return this.DoPrint();
         }
 
         /// <summary>

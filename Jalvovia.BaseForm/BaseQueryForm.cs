@@ -189,8 +189,8 @@ namespace Jalvovia.BaseForm
                 // if it is still in the list.
                 if (SelectPrjDlg.DefaultDeptInfo.CurrDeptInfo != null  && infos.Where(item => item.Id == SelectPrjDlg.DefaultDeptInfo.CurrDeptInfo.Id).Count() > 0)
                 {
-                    DeptInfo info1 = (DeptInfo)infos.Where(item => item.Id == SelectPrjDlg.DefaultDeptInfo.CurrDeptInfo.Id).First();
-                    DevExpress.XtraTreeList.Nodes.TreeListNode node = dlg.treeList1.FindNodeByFieldValue("Id", info1.Id);
+                    DeptInfo lastDept = infos.Where(item => item.Id == SelectPrjDlg.DefaultDeptInfo.CurrDeptInfo.Id).First();
+                    DevExpress.XtraTreeList.Nodes.TreeListNode node = dlg.treeList1.FindNodeByFieldValue("Id", lastDept.Id);
                     if (node != null) dlg.treeList1.SetFocusedNode(node);
                 }
                 

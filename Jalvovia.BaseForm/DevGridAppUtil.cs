@@ -134,8 +134,8 @@ namespace Jalvovia.BaseForm
                             SummaryAttribute SAttr = (SummaryAttribute)Attribute.GetCustomAttribute(Info, typeof(SummaryAttribute));
                             // The group summary is attached to the column, so it is shown under
                             // that column in group rows.
-                            GridGroupSummaryItem item1 = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)SAttr.SummaryType, Info.Name, col, SAttr.FormatString);
-                            gridView1.GroupSummary.Add(item1);
+                            GridGroupSummaryItem groupSummary = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)SAttr.SummaryType, Info.Name, col, SAttr.FormatString);
+                            gridView1.GroupSummary.Add(groupSummary);
                             gridView1.OptionsView.ShowGroupedColumns = true;
                             col.SummaryItem.FieldName = col.FieldName;
                             col.SummaryItem.DisplayFormat = SAttr.FormatString;
@@ -176,8 +176,8 @@ namespace Jalvovia.BaseForm
                         if (Attribute.GetCustomAttributes(Info, typeof(SummaryAttribute)).GetLength(0) == 1)
                         {
                             SummaryAttribute SAttr = (SummaryAttribute)Attribute.GetCustomAttribute(Info, typeof(SummaryAttribute));
-                            GridGroupSummaryItem item1 = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)SAttr.SummaryType, Info.Name, null, SAttr.FormatString);
-                            gridView1.GroupSummary.Add(item1);
+                            GridGroupSummaryItem groupSummary = new DevExpress.XtraGrid.GridGroupSummaryItem((DevExpress.Data.SummaryItemType)SAttr.SummaryType, Info.Name, null, SAttr.FormatString);
+                            gridView1.GroupSummary.Add(groupSummary);
                             gridView1.OptionsView.ShowGroupedColumns = true;
                             col.SummaryItem.FieldName = col.FieldName;
                             col.SummaryItem.DisplayFormat = SAttr.FormatString;
