@@ -13,15 +13,15 @@ namespace Jalvovia.Dlg
 
         public static string GetMessage(string id)
         {
-            string text = null;
+            string message = null;
             try
             {
-                text = messages.GetString(id);
+                message = messages.GetString(id);
             }
             catch (MissingManifestResourceException)
             {
             }
-            return text ?? id;
+            return message ?? id;
         }
     }
 }

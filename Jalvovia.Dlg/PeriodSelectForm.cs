@@ -22,12 +22,12 @@ namespace Jalvovia.Dlg
             MinimizeBox = false;
             MaximizeBox = false;
             ClientSize = new System.Drawing.Size(300, 110);
-            LabelControl l1 = new LabelControl();
-            l1.Text = "开始日期";
-            l1.Location = new System.Drawing.Point(12, 15);
-            LabelControl l2 = new LabelControl();
-            l2.Text = "结束日期";
-            l2.Location = new System.Drawing.Point(12, 45);
+            LabelControl labelStart = new LabelControl();
+            labelStart.Text = "开始日期";
+            labelStart.Location = new System.Drawing.Point(12, 15);
+            LabelControl labelEnd = new LabelControl();
+            labelEnd.Text = "结束日期";
+            labelEnd.Location = new System.Drawing.Point(12, 45);
             dateEdit_Start = new DateEdit();
             dateEdit_Start.Location = new System.Drawing.Point(80, 12);
             dateEdit_Start.Size = new System.Drawing.Size(200, 21);
@@ -43,7 +43,7 @@ namespace Jalvovia.Dlg
             btCancel.Location = new System.Drawing.Point(205, 75);
             btCancel.DialogResult = DialogResult.Cancel;
             CancelButton = btCancel;
-            Controls.AddRange(new Control[] { l1, l2, dateEdit_Start, dateEdit_End, btOk, btCancel });
+            Controls.AddRange(new Control[] { labelStart, labelEnd, dateEdit_Start, dateEdit_End, btOk, btCancel });
             dateEdit_Start.DateTime = DateTime.Now.AddMonths(-1);
             dateEdit_End.DateTime = DateTime.Now;
         }

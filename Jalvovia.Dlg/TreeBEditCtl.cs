@@ -264,11 +264,11 @@ namespace Jalvovia.Dlg
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             // The default file name is the part of ProductName after the last dot, so
             // "Jalvovia.Manager" gives "Manager". A name without a dot is used whole.
-            string title2 = System.Windows.Forms.Application.ProductName;
-            int count = title2.LastIndexOf(".") + 1;
-            if (count > 0) title2 = title2.Substring(count, title2.Length - count);
+            string fileName = System.Windows.Forms.Application.ProductName;
+            int count = fileName.LastIndexOf(".") + 1;
+            if (count > 0) fileName = fileName.Substring(count, fileName.Length - count);
             saveFileDialog.Title = "Export To " + title;
-            saveFileDialog.FileName = title2;
+            saveFileDialog.FileName = fileName;
             saveFileDialog.Filter = filter;
             // Returns an empty string on cancel, and ExportTo tests for that to skip the export.
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)

@@ -433,8 +433,8 @@ namespace Jalvovia.Dlg
             {
                 // GetVisibleIndexByNode is 0-based, so the top visible row shows 1. Nodes under a
                 // collapsed parent get no number, and the rows below move up.
-                int num = treeList1.GetVisibleIndexByNode(e.Node) + 1;
-                ee.DisplayText = num.ToString();
+                int rowNumber = treeList1.GetVisibleIndexByNode(e.Node) + 1;
+                ee.DisplayText = rowNumber.ToString();
             }
             //不加载树节点图片
             e.ImageIndex = -1;
