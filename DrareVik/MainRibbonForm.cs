@@ -79,10 +79,10 @@ namespace DrareVik
                 // so the menu build still finishes.
                 Assembly _assembly = Assembly.LoadFrom("Jalvovia.LeaderAnalysisForm.dll");
                 //载入显示窗体
-                Type type1 = _assembly.GetType("Jalvovia.LeaderAnalysisForm.CountModuleBillAmountControl");
+                Type controlType = _assembly.GetType("Jalvovia.LeaderAnalysisForm.CountModuleBillAmountControl");
                 BaseForm _mychildFrom1 = new BaseForm();
                 _mychildFrom1.FormCaption = "数据录入统计";
-                UserControl _myuserControl1 = (UserControl)Activator.CreateInstance(type1);
+                UserControl _myuserControl1 = (UserControl)Activator.CreateInstance(controlType);
                 _myuserControl1.Parent = _mychildFrom1;
                 _myuserControl1.Dock = DockStyle.Fill;
                 (_myuserControl1 as IExecute).Execute();

@@ -80,16 +80,16 @@ namespace MilaLor
                 // read.
                 settings.DtdProcessing = DtdProcessing.Prohibit;
                 settings.XmlResolver = null;
-                object obj;
+                object deserialized;
                 using (XmlReader reader = XmlReader.Create(sr, settings))
                 {
-                    obj = xmlser.Deserialize(reader);
+                    deserialized = xmlser.Deserialize(reader);
                 }
-                if (obj != null)
+                if (deserialized != null)
                 {
                     // A result of another type becomes an empty list rather than null, so
                     // IsInBlackList never iterates over null.
-                    blackList = obj as StringCollection;
+                    blackList = deserialized as StringCollection;
                     if (blackList == null)
                     {
                         blackList = new StringCollection();

@@ -331,8 +331,8 @@ namespace MilaLor
             InternetShortcut shortcut = (sender as ToolStripMenuItem).Tag as InternetShortcut;
             if (shortcut != null) //delete
             {
-                string text = "确实要删除快捷方式：\n\n" + Path.GetFileNameWithoutExtension(shortcut.Path) + "\n\n" + shortcut.Url;
-                if (MessageBox.Show(text, "删除快捷方式", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.OK)
+                string question = "确实要删除快捷方式：\n\n" + Path.GetFileNameWithoutExtension(shortcut.Path) + "\n\n" + shortcut.Url;
+                if (MessageBox.Show(question, "删除快捷方式", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                 {
                     try
                     {
