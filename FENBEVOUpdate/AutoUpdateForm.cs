@@ -298,8 +298,7 @@ namespace AutoUpdate
 
         public string ReadLog(string url)
         {
-            string SqlContents_one = File.ReadAllText(url, Encoding.Default);
-            return SqlContents_one;
+            return File.ReadAllText(url, Encoding.Default);
         }
 
         #endregion

@@ -180,8 +180,7 @@ namespace Jalvovia.BaseForm
 		public virtual bool New()
 		{
             // No Rebind here, so action state is not refreshed after a new record.
-            bool bRet = DoNew();
-			return bRet;
+            return DoNew();
 		}
 		public virtual bool Output()
 		{
@@ -209,8 +208,7 @@ namespace Jalvovia.BaseForm
 		}
 		public virtual bool Print()
 		{
-            bool bRet = DoPrint();
-			return bRet;
+            return DoPrint();
 		}
 		/// <summary>
 		/// Defaults report failure, so each operation returns false until a subclass overrides it.

@@ -221,8 +221,7 @@ namespace Jalvovia.Dlg
         protected override Size CalcFormSizeCore()
         {
             // One extra pixel on each side: a 300×200 control gives a 301×201 popup.
-            Size size = new Size(_dictionary.Width + 1, _dictionary.Height + 1);
-            return size;
+            return new Size(_dictionary.Width + 1, _dictionary.Height + 1);
         }
     }
 }

@@ -147,8 +147,7 @@ namespace Jalvovia.FoundationForm
 			// Deleting stays disabled until data has been bound to part.
 			if (part.BizObject == null)
 				return false;
-			bool Can = base.CanDel();
-			return Can;
+			return base.CanDel();
 		}
     }	
 }

@@ -224,8 +224,7 @@ namespace Jalvovia.FoundationForm
             // Deleting is disabled until a list has been loaded for a project.
             if (this.BizObject == null)
                 return false;
-            bool retVal = base.CanDel();
-            return retVal;
+            return base.CanDel();
         }
        
 

@@ -504,8 +504,7 @@ namespace Main.VersionUpdate
         /// <returns></returns>
         public string ReadLog(string url)
         {
-            string test = File.ReadAllText(url, Encoding.Default);
-            return test; //文本内容
+            return File.ReadAllText(url, Encoding.Default); //文本内容
         }
 
         /// <summary>
