@@ -1,5 +1,5 @@
-// Added for 013 (named by PaperBudgetInstanceBiz.ActivityInfoList, which PaperBudgetModifyCtrl and CostMonthPlanModifyCtrl
-// show as a tree): the work packages (Xm_ActivityClass) of one project, each an ActivityCostInfo of one budget instance.
+// Used by PaperBudgetInstanceBiz.ActivityInfoList, which PaperBudgetModifyCtrl and CostMonthPlanModifyCtrl
+// show as a tree: the work packages (Xm_ActivityClass) of one project, each an ActivityCostInfo of one budget instance.
 using System;
 using System.Data;
 using System.Data.SqlClient;

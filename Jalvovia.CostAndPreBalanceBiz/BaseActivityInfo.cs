@@ -1,4 +1,4 @@
-// Added for 013 (named by FenbaoFeeInfo, ManFeeInfo, GeneralResInfo and BuildRationInfo): base of the fee-detail rows of an activity; each row keeps its own fields.
+// Used by FenbaoFeeInfo, ManFeeInfo, GeneralResInfo and BuildRationInfo: base of the fee-detail rows of an activity; each row keeps its own fields.
 using System;
 using Csla;
 using Jalvovia.Core;

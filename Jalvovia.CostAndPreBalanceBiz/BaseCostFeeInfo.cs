@@ -1,4 +1,4 @@
-// Added for 013 (named by CostSubjecFeeInfo): a cost-subject row of a cost summary: the subject tree and its money.
+// Used by CostSubjecFeeInfo: a cost-subject row of a cost summary: the subject tree and its money.
 using System;
 using Jalvovia.Core;
 

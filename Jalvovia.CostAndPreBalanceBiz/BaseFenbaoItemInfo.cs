@@ -1,5 +1,5 @@
-// Added for 013 (named by FenbaoItemInfo, FenbaoItemInfoEx, FenbaoItemFinishedInfo, FenbaoItemFinalFinishedInfo
-// and FenbaoItemFinishedInfo_Lw): the fields that every subcontract item row shares.
+// Used by FenbaoItemInfo, FenbaoItemInfoEx, FenbaoItemFinishedInfo, FenbaoItemFinalFinishedInfo
+// and FenbaoItemFinishedInfo_Lw: the fields that every subcontract item row shares.
 using System;
 using Jalvovia.Core;
 

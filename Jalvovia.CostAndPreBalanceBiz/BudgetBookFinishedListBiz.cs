@@ -1,4 +1,4 @@
-// Added for 013 (named by YZContractMonthBalanceInstanceBiz): the contract's budgets as seen by one month balance:
+// Used by YZContractMonthBalanceInstanceBiz: the contract's budgets as seen by one month balance:
 // contract money, confirmed before this balance, reported and confirmed in it; saves the four settled lists of
 // each budget.
 using System;

@@ -1,4 +1,4 @@
-// Added for 013 (named by BudgetBookInfoListManager and the Form part): the budgets of one contract (CB_BudgetBook),
+// Used by BudgetBookInfoListManager and Jalvovia.CostAndPreBalanceForm: the budgets of one contract (CB_BudgetBook),
 // a tree by Wbs; saved as a child list of the contract budget instance, each budget with its own lists.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Added for 013 (named by BuildProjectTotalFeeListBiz and ProjectTotalFeeListBiz): one row of the contract budget's fee summary (CB_ProjectTotalFeeList).
+// Used by BuildProjectTotalFeeListBiz and ProjectTotalFeeListBiz: one row of the contract budget's fee summary (CB_ProjectTotalFeeList).
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's BuildBudgetInstanceForm, BuildBudgetModifyCtrl and Cost4BudgetQuerCtrl): the build (建安) budget of a
+// Used by Jalvovia.CostAndPreBalanceForm's BuildBudgetInstanceForm, BuildBudgetModifyCtrl and Cost4BudgetQuerCtrl: the build (建安) budget of a
 // project: for each work package the bill and measure items that its drawing budget holds and the fee summary, each with the
 // build price (Price2 of CB_PaperProjectAmountList / CB_PaperProjectCSItemList, TotalPrice2 of CB_PaperProjectTotalFeeList)
 // that the lists BuildProjectAmountListBiz, BuildProjectCSItemListBiz and BuildProjectTotalFeeListBiz read and write.

@@ -1,4 +1,4 @@
-// Added for 013 (named by BuildRationInfo and FenbaoItemInfoEx): the resources of one ration or subcontract
+// Used by BuildRationInfo and FenbaoItemInfoEx: the resources of one ration or subcontract
 // item (CB_BuildBudgetRationResList rows whose MID is its Id); saved through its owner.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's BuildCostPlanModifyInstanceForm and BuildCostPlanModifyCtrl): the build (建安) cost
+// Used by Jalvovia.CostAndPreBalanceForm's BuildCostPlanModifyInstanceForm and BuildCostPlanModifyCtrl: the build (建安) cost
 // plan of a project for one month: a planned cost for each work package (Xm_ActivityClass), written to CB_BuildCostPlanList
 // when the plan is committed.
 using System;

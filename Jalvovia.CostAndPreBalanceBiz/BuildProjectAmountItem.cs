@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's BuildProjectAmountListModifyCtrl, whose columns it gives): a bill item of the build
+// Used by Jalvovia.CostAndPreBalanceForm's BuildProjectAmountListModifyCtrl, whose columns it gives: a bill item of the build
 // budget (the rows of BuildProjectAmountListBiz): the drawing quantity with the build price Price1 and its total.
 using System;
 using Jalvovia.Core;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's BuildProjectAmountListModifyCtrl): a build budget bill item takes over the build
+// Used by Jalvovia.CostAndPreBalanceForm's BuildProjectAmountListModifyCtrl: a build budget bill item takes over the build
 // budget of the bill item picked from the priced items (its cost subject fees CB_BuildBudgetCostSubjectFeeList and their fee
 // details CB_BuildBudgetFeeDetailList, both by MID), through the procedure CB_BuildBudget_ReplaceWith.
 using System;

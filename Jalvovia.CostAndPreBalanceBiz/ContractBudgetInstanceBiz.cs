@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's ContractBudgetInstanceForm, ContractBudgetImportCtrl and Cost4BudgetQuerCtrl):
+// Used by Jalvovia.CostAndPreBalanceForm's ContractBudgetInstanceForm, ContractBudgetImportCtrl and Cost4BudgetQuerCtrl:
 // the contract budget of one contract: its budgets (BudgetBookInfoListBiz), written to CB_BudgetBook with their
 // fee summary, bill of quantities, measure items and other fees when the instance is committed.
 using System;

@@ -1,4 +1,4 @@
-// Added for 013 (named by ZLMachineMonthBalanceInstanceBiz<T>): base of the month balance of a contract
+// Used by ZLMachineMonthBalanceInstanceBiz<T>: base of the month balance of a contract
 // (rental, other, subcontract): the contract, unit, month and money that each balance table holds.
 using System;
 using System.Data;

@@ -1,5 +1,5 @@
-// Added for 013 (named by YZContractMonthValueReportInstanceBizEx.BudgetBookFinishedList, which the Form part's
-// PaperBudgetFinishedModifyCtrlEx2 shows): the contract's budgets as one company month value report sees them:
+// Used by YZContractMonthValueReportInstanceBizEx.BudgetBookFinishedList, which Jalvovia.CostAndPreBalanceForm's
+// PaperBudgetFinishedModifyCtrlEx2 shows: the contract's budgets as one company month value report sees them:
 // contract money, confirmed in other reports, reported and confirmed in this one (CB_PaperProjectTotalFeeFinishedList,
 // where the Corp* lists of CorpBudgetBookFinishedInfo settle); saves the four settled lists of each budget.
 using System;

@@ -1,4 +1,4 @@
-// Added for 013 (named by CorpBudgetBookFinishedInfo): the bill-of-quantities rows of a company budget settlement,
+// Used by CorpBudgetBookFinishedInfo: the bill-of-quantities rows of a company budget settlement,
 // the bill-of-quantities counterpart of CorpProjectCSItemFinishedListBiz (CB_PaperProjectAmountFinishedList).
 using System;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added for 013 (named by CorpBudgetBookFinishedInfo): the fee summary of a company budget settlement, as
+// Used by CorpBudgetBookFinishedInfo: the fee summary of a company budget settlement, as
 // ProjectTotalFeeFinishedListBiz reads it, on the settled rows of CB_PaperProjectTotalFeeFinishedList.
 using System;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added for 013 (named by PaperBudgetFeeItem and CustomOtherFeeFinishedItem<T>): base of the budget's fee rows.
+// Used by PaperBudgetFeeItem and CustomOtherFeeFinishedItem<T>: base of the budget's fee rows.
 using System;
 using Jalvovia.Core;
 

@@ -1,4 +1,4 @@
-// Added for 013 (named by ProjectCSFinishedItem): base of a settled bill-of-quantities row; the
+// Used by ProjectCSFinishedItem: base of a settled bill-of-quantities row; the
 // reported and confirmed amounts live in CustomProjectAmountFinishedItemEx<T>, the same row under another name.
 using System;
 

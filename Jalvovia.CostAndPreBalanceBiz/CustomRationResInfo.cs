@@ -1,4 +1,4 @@
-// Added for 013 (named by BuildRationResInfo): a resource (labour, material, machine) of a construction ration:
+// Used by BuildRationResInfo: a resource (labour, material, machine) of a construction ration:
 // amount, unit price and their total.
 using System;
 using Jalvovia.Core;

@@ -1,4 +1,4 @@
-// Added for 013 (named by PaperTotalFeeFinishedItem): base of a settled fee-summary row; reported,
+// Used by PaperTotalFeeFinishedItem: base of a settled fee-summary row; reported,
 // confirmed and accumulated money as CustomOtherFeeFinishedItem<T> keeps them.
 using System;
 

@@ -1,4 +1,4 @@
-// Added for 013 (base of YZContractMonthValueReportInstanceBiz and YZContractMonthValueReportInstanceBizEx): the
+// Base of YZContractMonthValueReportInstanceBiz and YZContractMonthValueReportInstanceBizEx: the
 // company's month value report of an owner contract. Its settled lists (the sub list, L) are saved with every save;
 // on commit the report is written to JS_CorpMonthValueReportConfirm; its fields are those of the owner month balance.
 using System;

@@ -1,4 +1,4 @@
-// Added for 013 (named by IFenbaoActivityInfoList.ActivityInfoList): the settled subcontract items of an activity.
+// Used by IFenbaoActivityInfoList.ActivityInfoList: the settled subcontract items of an activity.
 using System;
 using Csla;
 using Jalvovia.Core;

@@ -1,4 +1,4 @@
-// Added for 013 (named by FenbaoItemListBiz.GetByBiz): the subcontract items of one activity under one
+// Used by FenbaoItemListBiz.GetByBiz: the subcontract items of one activity under one
 // subcontract; FenbaoItemListBiz loads them by the activity and contract Ids, and a commit saves them.
 using System;
 using Csla;

@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoContractFinalBalanceCtrl and the subcontract final balance queries): the final
+// Used by FenbaoContractFinalBalanceCtrl and the subcontract final balance queries: the final
 // balance of a subcontract (JS_FenbaoFinalBalanceConfirm, contracts in YWHT_FBPACT), as
 // QTContractFinalBalanceInstanceBiz is for other contracts; a new one is prefilled from the contract and the
 // sums of its month balances (JS_FenbaoMonthBalanceConfirm).

@@ -1,4 +1,4 @@
-// Added for 013 (named by the query lists of subcontracts (FBContractBalanceQueryListBiz)): the month balance of subcontracts (FBContractBalanceQueryListBiz), written on commit to JS_FenbaoMonthBalanceConfirm.
+// Used by the query lists of subcontracts (FBContractBalanceQueryListBiz): the month balance of subcontracts, written on commit to JS_FenbaoMonthBalanceConfirm.
 using System;
 
 namespace Jalvovia.CostAndPreBalanceBiz

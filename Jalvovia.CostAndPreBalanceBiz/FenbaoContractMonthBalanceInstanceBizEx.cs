@@ -1,4 +1,4 @@
-// Added for 013 (named by FenBaoContractMonthBalanceFormEx1): a subcontract month balance split over the cost
+// Used by FenBaoContractMonthBalanceFormEx1: a subcontract month balance split over the cost
 // subjects (FenBaoCostItemListEx); on commit the balance goes to JS_FenbaoMonthBalanceConfirm and the money of
 // each cost subject to JS_FenbaoMonthBalanceCostItem.
 using System;

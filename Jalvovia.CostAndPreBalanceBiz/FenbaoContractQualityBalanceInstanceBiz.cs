@@ -1,4 +1,4 @@
-// Added for 013 (named by FenbaoContractQualityBalanceInstanceForm and FenbaoContractQualityMoneylBalanceCtrl):
+// Used by FenbaoContractQualityBalanceInstanceForm and FenbaoContractQualityMoneylBalanceCtrl:
 // the return of a subcontract's quality money (质保金) after its final balance, written on commit to
 // JS_FenbaoQualityBalanceConfirm; the contract, its final balance and quality money are taken from the
 // final balance picked (SelectFenbaoFinalBalanceBillDlg).

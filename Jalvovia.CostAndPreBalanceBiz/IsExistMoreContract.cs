@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's owner final balance forms): whether the project (para1) has more than one
+// Used by Jalvovia.CostAndPreBalanceForm's owner final balance forms: whether the project (para1) has more than one
 // active owner contract (YWHT_YZPACT); with only one the forms fill it in without asking.
 using System;
 using System.Data;

@@ -1,5 +1,5 @@
-// Added for 013 (named by YZContractMonthValueReportInstanceBiz.ActivityInfoList, which the Form part's
-// PaperBudgetFinishedModifyCtrl shows): the project's work packages as one month value report sees them:
+// Used by YZContractMonthValueReportInstanceBiz.ActivityInfoList, which Jalvovia.CostAndPreBalanceForm's
+// PaperBudgetFinishedModifyCtrl shows: the project's work packages as one month value report sees them:
 // drawing budget money, confirmed in other reports, reported and confirmed in this one; saves the four
 // settled lists of each package.
 using System;

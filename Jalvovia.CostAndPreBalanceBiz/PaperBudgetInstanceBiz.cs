@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's PaperBudgetInstanceForm(Ex, _SM), PaperBudgetModifyCtrl, CostMonthPlanModifyCtrl and Cost4BudgetQuerCtrl):
+// Used by Jalvovia.CostAndPreBalanceForm's PaperBudgetInstanceForm(Ex, _SM), PaperBudgetModifyCtrl, CostMonthPlanModifyCtrl and Cost4BudgetQuerCtrl:
 // the construction-drawing budget of a project and contract: for each work package its fee summary, bill of quantities, measure
 // items and other items (CB_PaperProjectTotalFeeList, CB_PaperProjectAmountList, CB_PaperProjectCSItemList, CB_PaperOtherItemList
 // by MID = the package), which the packages read back from those tables when opened (ActivityCostInfo.LoadData).

@@ -1,4 +1,4 @@
-// Added for 013 (named by PaperProjectOtherItemListBiz and the Form part): an other-fee row of a
+// Used by PaperProjectOtherItemListBiz and Jalvovia.CostAndPreBalanceForm: an other-fee row of a
 // construction-drawing budget (CB_PaperOtherItemList), fetched, saved and deleted as PaperBudgetFeeItem is.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Added for 013 (named by PaperProjectCSItemListBiz and the Form part): a measure-item row of a
+// Used by PaperProjectCSItemListBiz and Jalvovia.CostAndPreBalanceForm: a measure-item row of a
 // construction-drawing budget (CB_PaperProjectCSItemList), the measure-item counterpart of PaperProjectAmountItem.
 using System;
 using System.Data;

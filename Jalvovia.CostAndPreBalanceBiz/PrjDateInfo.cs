@@ -1,4 +1,4 @@
-// Added for 013 (returned by YZContractFinalNoBalanceInstanceBiz.GetPrjDate): the actual start and finish dates of a
+// Returned by YZContractFinalNoBalanceInstanceBiz.GetPrjDate: the actual start and finish dates of a
 // project (PSYS_PrjInfo), the planned ones where the actual are missing.
 using System;
 using Csla;

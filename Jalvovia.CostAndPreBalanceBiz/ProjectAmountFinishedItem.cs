@@ -1,4 +1,4 @@
-// Added for 013 (named by ProjectAmountFinishedListBiz): a bill-of-quantities row of a month balance, as ProjectCSFinishedItem is for measure items (CB_ProjectAmountFinishedList).
+// Used by ProjectAmountFinishedListBiz: a bill-of-quantities row of a month balance, as ProjectCSFinishedItem is for measure items (CB_ProjectAmountFinishedList).
 using System;
 using Jalvovia.Core;
 using System.Data;

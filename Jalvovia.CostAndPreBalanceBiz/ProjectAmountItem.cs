@@ -1,4 +1,4 @@
-// Added for 013 (named by BudgetBookInfo's lists and BuildProjectAmountListBiz): one row of the contract budget's bill of quantities (CB_ProjectAmountList).
+// Used by BudgetBookInfo's lists and BuildProjectAmountListBiz: one row of the contract budget's bill of quantities (CB_ProjectAmountList).
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's SelectReCalmountListDlgForm and PaperProjectAmountListModifyCtrlEx): a bill item read
+// Used by Jalvovia.CostAndPreBalanceForm's SelectReCalmountListDlgForm and PaperProjectAmountListModifyCtrlEx: a bill item read
 // from a drawing-quantity file (XML or TPS), to be ticked for recalculating the drawing budget's quantities.
 using System;
 using Jalvovia.Core;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's PaperProjectAmountListModifyCtrlEx, whose columns it gives): a drawing budget bill
+// Used by Jalvovia.CostAndPreBalanceForm's PaperProjectAmountListModifyCtrlEx, whose columns it gives: a drawing budget bill
 // item with its responsibility (subject) price beside the contract price, as PaperProjectAmountItem shows it.
 using System;
 

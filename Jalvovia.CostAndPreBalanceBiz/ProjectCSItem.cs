@@ -1,4 +1,4 @@
-// Added for 013 (named by BudgetBookInfo's lists and BuildProjectCSItemListBiz): one row of the contract budget's measure items (CB_ProjectCSItemList).
+// Used by BudgetBookInfo's lists and BuildProjectCSItemListBiz: one row of the contract budget's measure items (CB_ProjectCSItemList).
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's ProjectChangeBillModifyCtrl): a project change (visa) bill with the fields that the
+// Used by Jalvovia.CostAndPreBalanceForm's ProjectChangeBillModifyCtrl: a project change (visa) bill with the fields that the
 // control binds; kept as an instance.
 using System;
 using Jalvovia.Core;

@@ -1,4 +1,4 @@
-// Added for 013 (named by ProjectOtherListBiz and the Form part): one row of the contract budget's other fees (CB_ProjectOtherItemList).
+// Used by ProjectOtherListBiz and Jalvovia.CostAndPreBalanceForm: one row of the contract budget's other fees (CB_ProjectOtherItemList).
 using System;
 using System.Data;
 using System.Data.SqlClient;

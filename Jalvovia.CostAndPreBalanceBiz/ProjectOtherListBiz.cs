@@ -1,4 +1,4 @@
-// Added for 013 (named by BudgetBookInfo): the contract budget's other fees (CB_ProjectOtherItemList), loaded by budget Id and saved through the budget.
+// Used by BudgetBookInfo: the contract budget's other fees (CB_ProjectOtherItemList), loaded by budget Id and saved through the budget.
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the query lists of other contracts (QTContractBalanceQueryListBiz ...)): the month balance of other contracts (QTContractBalanceQueryListBiz ...), written on commit to JS_OtherContractMonthBalanceConfirm.
+// Used by the query lists of other contracts (QTContractBalanceQueryListBiz ...): the month balance of other contracts, written on commit to JS_OtherContractMonthBalanceConfirm.
 using System;
 
 namespace Jalvovia.CostAndPreBalanceBiz

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's RealCostInputForm, RealCostInputForm_2j1 and RealCostInputCtrl_2j1):
+// Used by Jalvovia.CostAndPreBalanceForm's RealCostInputForm, RealCostInputForm_2j1 and RealCostInputCtrl_2j1:
 // the monthly actual-cost entry of a project: header in CB_CostFactFeeInput, one amount per cost subject in
 // CB_CostFactFeeInput_Sub (RealCostSubjectInputList, keyed by the header id).
 using System;

@@ -1,4 +1,4 @@
-// Added for 013 (named by RealCostSubjectInputList): the real cost entered for one cost subject
+// Used by RealCostSubjectInputList: the real cost entered for one cost subject
 // (CB_CostFactFeeInput_Sub, one row per subject under the input bill MID).
 using System;
 using System.Data;

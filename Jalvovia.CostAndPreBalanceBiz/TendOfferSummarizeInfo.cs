@@ -1,5 +1,5 @@
-// Added for 013 (item of TendOfferSummarizeInfoListBiz): one row of a tender offer summary, with its
-// number (Code/Wbs), name and amount, as 020's importers read it from the Excel file.
+// Item of TendOfferSummarizeInfoListBiz: one row of a tender offer summary, with its
+// number (Code/Wbs), name and amount, as the importers of Jalvovia.ImportExcel.TBBJZJ read it from the Excel file.
 using System;
 using Jalvovia.Core;
 

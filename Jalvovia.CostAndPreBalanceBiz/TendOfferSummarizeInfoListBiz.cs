@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's TendOfferSummarizeInstanceForm; filled by 020's importers):
+// Used by Jalvovia.CostAndPreBalanceForm's TendOfferSummarizeInstanceForm; filled by the importers of Jalvovia.ImportExcel.TBBJZJ:
 // the rows of a tender offer summary. Get gives the rows of a summary template (CB_TendOfferSummarizeTemplate),
 // whose amounts the user then enters.
 using System;

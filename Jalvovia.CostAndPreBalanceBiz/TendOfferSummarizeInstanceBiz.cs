@@ -1,5 +1,5 @@
-// Added for 013 (named by the tender offer import: 019's ImportDataCommon, 020's importers, and the Form
-// part's TendOfferSummarizeInstanceForm): the tender offer summary (标底书/投标报价汇总), whose rows
+// Used by the tender offer import: ImportDataCommon of Jalvovia.ImportTendOffer.Factory, the importers of
+// Jalvovia.ImportExcel.TBBJZJ, and Jalvovia.CostAndPreBalanceForm's TendOfferSummarizeInstanceForm: the tender offer summary (标底书/投标报价汇总), whose rows
 // (SubList) the importers read from an Excel file.
 using System;
 using Jalvovia.Core;

@@ -1,4 +1,4 @@
-// Added for 013 (named by ProjectTotalFeeFinishedListBiz): a fee-summary row of a month balance (CB_ProjectTotalFeeFinishedList), saved as PaperTotalFeeFinishedItem saves its own.
+// Used by ProjectTotalFeeFinishedListBiz: a fee-summary row of a month balance (CB_ProjectTotalFeeFinishedList), saved as PaperTotalFeeFinishedItem saves its own.
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Added for 014 (GetNewWbs of the budget lists): the next free child code under a parent Wbs. Child codes
+// Used by GetNewWbs of the budget lists: the next free child code under a parent Wbs. Child codes
 // are the parent's code, a dot and a number; the first child gets 10001, later ones the highest
 // sibling number plus one.
 using System.Collections;

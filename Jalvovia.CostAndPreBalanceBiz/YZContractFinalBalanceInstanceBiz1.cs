@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractFinalBalanceInstance_JY and YZContractFinalBalanceCtrl_JY): the owner contract
+// Used by YZContractFinalBalanceInstance_JY and YZContractFinalBalanceCtrl_JY: the owner contract
 // final balance with the owner-confirmed amounts summed from the monthly confirmations (JS_JiaFangMonthBalanceConfirm)
 // beside the amounts reported at the final balance ("1" properties); committed rows go to JS_JiaFangFinalBalanceConfirm1.
 using System;

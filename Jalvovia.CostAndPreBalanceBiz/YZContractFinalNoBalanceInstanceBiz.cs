@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's YZContractFinalNoBalanceInstanceSimpleForm): an owner contract whose project
+// Used by Jalvovia.CostAndPreBalanceForm's YZContractFinalNoBalanceInstanceSimpleForm: an owner contract whose project
 // is finished but not yet finally balanced, with the expected amount and the reason (JS_JiaFangFinalNoBalance).
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Added for 013: the piece of the partial class YZContractMonthBalanceInstanceBiz that its Save and the Form part
+// The piece of the partial class YZContractMonthBalanceInstanceBiz that its Save and Jalvovia.CostAndPreBalanceForm
 // read: the budgets of the balance (LoadSubList fills them).
 namespace Jalvovia.CostAndPreBalanceBiz
 {

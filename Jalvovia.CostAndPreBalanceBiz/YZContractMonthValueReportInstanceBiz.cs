@@ -1,4 +1,4 @@
-// Added for 013 (named by YZContractValueReportQueryListBiz and the Form part's value report screens): the company's
+// Used by YZContractValueReportQueryListBiz and Jalvovia.CostAndPreBalanceForm's value report screens: the company's
 // month value report of an owner contract, settled by the project's work packages (ActivityInfoList).
 using System;
 

@@ -1,4 +1,4 @@
-// Added for 013 (named by YZContractValueReportQueryListBizEx and the Form part's YZContractMonthValueReportInstanceFormEx2):
+// Used by YZContractValueReportQueryListBizEx and Jalvovia.CostAndPreBalanceForm's YZContractMonthValueReportInstanceFormEx2:
 // the company's month value report of an owner contract, settled by the contract's budgets (BudgetBookFinishedList).
 using System;
 

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's owner final balance forms): the active owner contract of a project
+// Used by Jalvovia.CostAndPreBalanceForm's owner final balance forms: the active owner contract of a project
 // (YWHT_YZPACT), read when the project has only that one.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Added for 013 (named by ZLMachineMonthBalanceInstanceBizEx1): the machines of a rental contract in a month,
+// Used by ZLMachineMonthBalanceInstanceBizEx1: the machines of a rental contract in a month,
 // taken from the machine entrance checks (JX_MachineINCheck) that overlap the month.
 using System;
 using System.Data;

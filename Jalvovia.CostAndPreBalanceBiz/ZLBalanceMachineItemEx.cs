@@ -1,4 +1,4 @@
-// Added for 013 (named by ZLMachineMonthBalanceInstanceBizEx1): one rented machine of a month balance
+// Used by ZLMachineMonthBalanceInstanceBizEx1: one rented machine of a month balance
 // (JS_ZLMachineMonthBalanceConfirm_Sub), priced by month, day or team as its BalanceType says.
 using System;
 using Jalvovia.Core;

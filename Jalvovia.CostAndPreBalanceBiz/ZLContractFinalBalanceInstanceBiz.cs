@@ -1,4 +1,4 @@
-// Added for 013 (named by ZLContractFinalBalanceQueryListBiz): the final balance of a rental contract, as
+// Used by ZLContractFinalBalanceQueryListBiz: the final balance of a rental contract, as
 // QTContractFinalBalanceInstanceBiz is for other contracts (JS_ZLContractFinalBalanceConfirm, contracts in YWHT_ZLPact).
 using System;
 using Jalvovia.Core;

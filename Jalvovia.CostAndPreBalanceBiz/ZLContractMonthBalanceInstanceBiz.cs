@@ -1,4 +1,4 @@
-// Added for 013 (named by the query lists of rental contracts (ZLContractBalanceQueryListBiz ...)): the month balance of rental contracts (ZLContractBalanceQueryListBiz ...), written on commit to JS_ZLContractMonthBalanceConfirm.
+// Used by the query lists of rental contracts (ZLContractBalanceQueryListBiz ...): the month balance of rental contracts, written on commit to JS_ZLContractMonthBalanceConfirm.
 using System;
 
 namespace Jalvovia.CostAndPreBalanceBiz

@@ -1,4 +1,4 @@
-// Added for 013 (named by ZLMachineBalanceQueryListBizEx): the rental-machine month balance without a machine
+// Used by ZLMachineBalanceQueryListBizEx: the rental-machine month balance without a machine
 // list; ZLMachineMonthBalanceInstanceBiz<T> writes it to JS_ZLMachineMonthBalanceConfirm.
 using System;
 

@@ -9,7 +9,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Analysis
 {
     /// <summary>
     /// 费用透视：PrjId 所指部门(公司或项目)之下各项目截至期末的实际成本，每行 PrjName、CostSubjectName、BizMonth(yyyy-MM)、FactMoney
-    /// (written for the leaders' cost pivot of 014 and 022, which name it)
+    /// (used by CostPivotQueryForm and CostPivotQueryCtrl of Jalvovia.CostAndPreBalanceForm, which the leaders' analysis of Jalvovia.LeaderAnalysisForm shows)
     /// </summary>
     [Serializable]
     public class CostPivotQueryListBiz : CustomReportQueryBiz<CostPivotQueryListBiz>

@@ -1,5 +1,5 @@
-// Added for 013 (named by the BaoYie subcontract month balance screens, FenbaoContractMonthBalanceMainCtrlEx and
-// its _Lw/_SELRANEX variants): a subcontract month balance with its detail, the finished amounts of the
+// Used by the BaoYie subcontract month balance screens, FenbaoContractMonthBalanceMainCtrlEx and
+// its _Lw/_SELRANEX variants: a subcontract month balance with its detail, the finished amounts of the
 // contract's items (CB_FenbaoItemList) in this balance; L is the detail list the variant shows.
 using System;
 using System.ComponentModel;

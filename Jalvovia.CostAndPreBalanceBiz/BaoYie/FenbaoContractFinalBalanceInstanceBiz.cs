@@ -1,4 +1,4 @@
-// Added for 013 (named by FenbaoContractFinalBalanceInstanceFormEx and _SELRANEX): the BaoYie subcontract final
+// Used by FenbaoContractFinalBalanceInstanceFormEx and _SELRANEX: the BaoYie subcontract final
 // balance: the final balance of a subcontract with, as its detail, the contract's items and the amounts
 // finished in all its month balances (FenbaoItemFinalFinishedListBiz), shown read-only.
 using System;

@@ -1,5 +1,5 @@
-// Added for 013 (named by FenbaoMonthBalanceInstanceFormEx, _2J3Ex, _SELRANEX, _ZY and the _Lw/_ZY balance
-// queries): the BaoYie subcontract month balance, its detail the contract's items (FenbaoItemFinishedListEx,
+// Used by FenbaoMonthBalanceInstanceFormEx, _2J3Ex, _SELRANEX, _ZY and the _Lw/_ZY balance
+// queries: the BaoYie subcontract month balance, its detail the contract's items (FenbaoItemFinishedListEx,
 // CB_FenbaoItemFinishedList).
 using System;
 

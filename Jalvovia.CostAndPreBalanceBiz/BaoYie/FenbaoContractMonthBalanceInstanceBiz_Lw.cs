@@ -1,4 +1,4 @@
-// Added for 013 (named by FenbaoMonthBalanceInstanceForm_Lw and FenbaoContractMonthBalanceMainCtrl_Lw): the
+// Used by FenbaoMonthBalanceInstanceForm_Lw and FenbaoContractMonthBalanceMainCtrl_Lw: the
 // labour (Lw) subcontract month balance: its detail with the cost parts (FenbaoItemFinishedListEx_Lw,
 // CB_FenbaoItemFinishedList_Lw), and the balanced part and the shares of the value that
 // FenbaoContractBalanceInfoCtrl_2j1 shows.

@@ -1,4 +1,4 @@
-// Added for 013 (named by PrjProjectAmounList and PrjProjectAmounListEx): a bill-of-quantities row found across
+// Used by PrjProjectAmounList and PrjProjectAmounListEx: a bill-of-quantities row found across
 // projects, with the project it belongs to.
 using System;
 using Jalvovia.Core;

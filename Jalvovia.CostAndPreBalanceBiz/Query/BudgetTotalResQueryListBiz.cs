@@ -1,4 +1,4 @@
-// Added for 013 (named by BudgetBookInfo, ActivityCostInfo and PaperActivityCostFinishedInfo): the resources that a
+// Used by BudgetBookInfo, ActivityCostInfo and PaperActivityCostFinishedInfo: the resources that a
 // budget or an activity needs, summed from the cost-subject details of its bill rows, as ActivityResTotalQueryListBiz sums them.
 using System;
 using System.Data;

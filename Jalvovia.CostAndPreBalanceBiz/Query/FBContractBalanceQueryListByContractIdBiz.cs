@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoContractBalanceInfoCtrl and FenbaoContractBalanceInfoCtrl_2j1): the month
+// Used by FenbaoContractBalanceInfoCtrl and FenbaoContractBalanceInfoCtrl_2j1: the month
 // balances (JS_FenbaoMonthBalanceConfirm) of one subcontract of a project within the period, as
 // QTContractBalanceQueryByContractIdListBiz is for other contracts.
 using System;

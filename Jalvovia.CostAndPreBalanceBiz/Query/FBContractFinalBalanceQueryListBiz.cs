@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoFinalBalanceQuerCtrl and FenbaoQualityBalanceQuerCtrl): the subcontract final
+// Used by FenbaoFinalBalanceQuerCtrl and FenbaoQualityBalanceQuerCtrl: the subcontract final
 // balances (JS_FenbaoFinalBalanceConfirm) of a project and the departments under it, as
 // QTContractFinalBalanceQueryListBiz is for other contracts.
 using System;

@@ -1,4 +1,4 @@
-// Added for 013 (named by FenbaoFinalBalanceQueryForm): one row per subcontract of the project (YWHT_FBPact)
+// Used by FenbaoFinalBalanceQueryForm: one row per subcontract of the project (YWHT_FBPact)
 // with its month balances (JS_FenbaoMonthBalanceConfirm) and final balance (JS_FenbaoFinalBalanceConfirm)
 // summed, as QTContractFinalBalanceQueryListBizEx is for other contracts; the quality money returns
 // (JS_FenbaoQualityBalanceConfirm) come with them for FBContractQualityBalanceQueryListBiz.

@@ -1,4 +1,4 @@
-// Added for 013 (named by FenbaoFinalBalanceQueryFormEx and SelectFenbaoFinalBalanceBillDlg): the subcontracts of
+// Used by FenbaoFinalBalanceQueryFormEx and SelectFenbaoFinalBalanceBillDlg: the subcontracts of
 // the project that have a final balance, with their quality money and its return (JS_FenbaoQualityBalanceConfirm).
 using System;
 using Csla.Data;

@@ -1,4 +1,4 @@
-// Added for 013 (named by FBBudgetContractQueryList: a subcontract of the project with its budgeted money).
+// Used by FBBudgetContractQueryList: a subcontract of the project with its budgeted money.
 using System;
 using Jalvovia.Core;
 

@@ -1,4 +1,4 @@
-// Added for 014 (named by the subcontract detail list's "add from budget" dialogs): the labour or
+// Used by the subcontract detail list's "add from budget" dialogs: the labour or
 // professional subcontract items that the project's drawing budgets hold (drawing quantities times the
 // budget's fee details of that work type), summed per resource.
 using System;

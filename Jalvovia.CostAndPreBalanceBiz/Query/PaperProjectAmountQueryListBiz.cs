@@ -1,4 +1,4 @@
-// Added for 014 (named by SelectPaper2ProjectAmountDlg): the drawing quantities (CB_PaperProjectAmountList)
+// Used by SelectPaper2ProjectAmountDlg: the drawing quantities (CB_PaperProjectAmountList)
 // of one project, each loaded through PaperProjectAmountItem's own fetch.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's PrjCostAndBalanceStatListForm): the statistics of project cost and
+// Used by Jalvovia.CostAndPreBalanceForm's PrjCostAndBalanceStatListForm: the statistics of project cost and
 // balances, one row for each project under the chosen department, for the period (ST_PrjCostAndBalanceStat):
 // owner contract money, project cost budget, reported and confirmed value, money received, actual cost,
 // subcontracts and materials.

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's PaperProjectAmountListModifyCtrlEx through SelectProjectAmountListDlgEx1Form): the
+// Used by Jalvovia.CostAndPreBalanceForm's PaperProjectAmountListModifyCtrlEx through SelectProjectAmountListDlgEx1Form: the
 // bill items of one contract's budget books with what the drawing budgets have not yet taken, each to be ticked (IsSelect).
 using System;
 using System.Data;

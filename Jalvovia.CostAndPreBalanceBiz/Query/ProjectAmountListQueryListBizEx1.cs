@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's SelectReCalmountListDlgForm): the bill items of one unit project of a drawing-quantity
+// Used by Jalvovia.CostAndPreBalanceForm's SelectReCalmountListDlgForm: the bill items of one unit project of a drawing-quantity
 // file, as the dialog lists and filters them.
 using System;
 using Csla;

@@ -1,4 +1,4 @@
-// Added for 014 (named by the select dialogs of the drawing budget): one 措施项 of the project's budget books,
+// Used by the select dialogs of the drawing budget: one 措施项 of the project's budget books,
 // with what the drawing budgets have not yet taken of it (CB_PaperProjectCSItemList rows that point at it by ProjectAmountItemId).
 using System;
 using Csla;

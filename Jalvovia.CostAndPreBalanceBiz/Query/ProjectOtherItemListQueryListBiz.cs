@@ -1,4 +1,4 @@
-// Added for 014 (named by the select dialogs of the drawing budget): the 其他项 of a project's budget books
+// Used by the select dialogs of the drawing budget: the 其他项 of a project's budget books
 // that a drawing budget picks from, each with its remaining quantity and price.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Added for 014 (named by the select dialogs of the drawing budget): one 其他项 of the project's budget books,
+// Used by the select dialogs of the drawing budget: one 其他项 of the project's budget books,
 // with what the drawing budgets have not yet taken of it (CB_PaperOtherItemList rows that point at it by OtherItemId).
 using System;
 using Csla;

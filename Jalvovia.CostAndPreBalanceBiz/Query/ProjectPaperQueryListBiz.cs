@@ -1,4 +1,4 @@
-// Added for 014 (named by SelectPaperDlg): the drawings (CB_Drawing) of one project.
+// Used by SelectPaperDlg: the drawings (CB_Drawing) of one project.
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Added for 014 (named by the select dialogs): the 图纸 lists of ProjectPaperQueryListBiz kept per project for the
+// Used by the select dialogs: the 图纸 lists of ProjectPaperQueryListBiz kept per project for the
 // process lifetime; Clear drops them.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added for 014 (named by QTContractFinalBalanceQueryListFormEx): one row per other (service) contract of the
+// Used by QTContractFinalBalanceQueryListFormEx: one row per other (service) contract of the
 // project (YWHT_FWPact) with its month balances (JS_OtherContractMonthBalanceConfirm) and final balances
 // (JS_OtherContractFinalBalanceConfirm) summed, as ZLContractFinalBalanceQueryListBizEx is for lease contracts.
 using System;

@@ -1,4 +1,4 @@
-// Added for 013 (named by the Form part's SelectReCalmountListDlgForm): the single and unit projects read from a
+// Used by Jalvovia.CostAndPreBalanceForm's SelectReCalmountListDlgForm: the single and unit projects read from a
 // drawing-quantity file, as the tree that the dialog picks a unit project from.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added for 014 (named by the subcontract detail list's "add from task library"): one task of the task
+// Used by the subcontract detail list's "add from task library": one task of the task
 // library (TM_TaskInfo), read only.
 using System;
 using Csla;

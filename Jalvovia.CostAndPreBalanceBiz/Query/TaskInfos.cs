@@ -1,4 +1,4 @@
-// Added for 014 (named by TaskSelectDlg): all tasks of the task library (TM_TaskInfo) in code order.
+// Used by TaskSelectDlg: all tasks of the task library (TM_TaskInfo) in code order.
 using System;
 using System.Data;
 using System.Data.SqlClient;

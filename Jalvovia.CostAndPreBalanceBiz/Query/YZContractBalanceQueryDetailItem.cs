@@ -1,4 +1,4 @@
-// Added for 013 (named by YZContractBalanceDetailQueryList and YZContractBalanceQueryByCIdListBiz1: one contract-month row of the owner balance query).
+// Used by YZContractBalanceDetailQueryList and YZContractBalanceQueryByCIdListBiz1: one contract-month row of the owner balance query.
 using System;
 using Jalvovia.Core;
 

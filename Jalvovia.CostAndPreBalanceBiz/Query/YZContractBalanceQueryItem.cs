@@ -1,4 +1,4 @@
-// Added for 013 (named by YZContractBalanceQueryListBiz1: one project-month row of the owner contracts' balance query).
+// Used by YZContractBalanceQueryListBiz1: one project-month row of the owner contracts' balance query.
 using System;
 using Jalvovia.Core;
 

@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractBalanceQueryListForm and Cost4BudgetQuerCtrl): the owner-contract month
+// Used by YZContractBalanceQueryListForm and Cost4BudgetQuerCtrl: the owner-contract month
 // balances (JS_JiaFangMonthBalanceConfirm) within the period for the project and every department under it,
 // as QTContractBalanceQueryListBiz is for other contracts; or, given a contract, for that contract.
 using System;
