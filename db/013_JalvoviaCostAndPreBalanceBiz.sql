@@ -902,7 +902,7 @@ CREATE TABLE IF NOT EXISTS Pm2j3.T_P_PIM_MoneyIncomeM (
 -- BudgetBookInfo reads the budget as [Fecepm].[dbo].[CB_BudgetBook] (FECEPM was this database's name)
 CREATE OR REPLACE VIEW FECEPM.CB_BudgetBook AS SELECT * FROM Jalvovia.CB_BudgetBook;
 
--- paper and build budgets (h2)
+-- paper and build budgets
 -- the classes of bill items (national bill code) that the bill item library screens show as a tree; a class whose code has
 -- 9 characters lists the priced items of that code
 CREATE TABLE IF NOT EXISTS Binf_ProjectAmountClass (
@@ -963,7 +963,7 @@ BEGIN
 END //
 DELIMITER ;
 
--- subcontract balances (h1): the return of a subcontract's quality money (FenbaoContractQualityBalanceInstanceBiz)
+-- subcontract balances: the return of a subcontract's quality money (FenbaoContractQualityBalanceInstanceBiz)
 -- and a month balance split over the cost subjects (FenbaoContractMonthBalanceInstanceBizEx)
 USE Jalvovia;
 CREATE TABLE IF NOT EXISTS JS_FenbaoQualityBalanceConfirm (
@@ -999,7 +999,7 @@ CREATE TABLE IF NOT EXISTS JS_FenbaoMonthBalanceCostItem (
   PRIMARY KEY (MID, CostId)
 );
 
--- value reports, tender offers, analyses (h3)
+-- value reports, tender offers, analyses
 -- the templates of a tender offer summary (TendOfferSummarizeInfoListBiz.Get): 0001 is the unit project's summary
 CREATE TABLE IF NOT EXISTS CB_TendOfferSummarizeTemplate (
   TemplateId VARCHAR(48) NOT NULL,

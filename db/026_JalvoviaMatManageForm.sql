@@ -1,4 +1,4 @@
--- 026_JalvoviaMatManageForm: what the material screens (Jalvovia.MatManageForm) and the Biz classes added for them read
+-- 026_JalvoviaMatManageForm: what the material screens (Jalvovia.MatManageForm) and the Biz classes behind them read
 -- and write beyond db/025, and the ribbon buttons of the screens (page F04 物资).
 -- Added tables (database Jalvovia):
 --   Mat_Storage: storages of a project (SelectStorageDlg, SelectDiaoboStorageDlg; MatStorageQueryList);
@@ -6,7 +6,7 @@
 --   Mat_Plan_Request(_Sub): committed material plans of every kind, PlanType Request/Buy/Rent/Total/Month/Week/SPTWeek
 --     (MatRequestPlanBaseBiz.SaveToDb; plan ledgers and the plan pickers read them);
 --   Mat_BuyTask(_Sub): committed purchase tasks (MatBuyTaskBiz.SaveToDb), with the views V_MatBuyTaskQueryList and
---     V_MatPlanNoTask that 025's MatBuyTaskQueryListBiz and AllMatBuyPlanQueryListBiz page through;
+--     V_MatPlanNoTask that Jalvovia.MatManageBiz's MatBuyTaskQueryListBiz and AllMatBuyPlanQueryListBiz page through;
 --   Mat_Out_HZMaterial(_Sub): the terminal's issue bills that HZ pickers read (shape of Mat_Out_JGJMaterial);
 --   Mat_Out_BaoFei(_Sub): committed scrap bills, which take their amounts off the stock batches;
 --   JS_MatBalanceAndPayConfirm (db/010) gets the columns that MatBalanceAndPayConfirmBiz writes and the balance ledgers read.

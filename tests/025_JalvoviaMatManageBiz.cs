@@ -15,7 +15,7 @@ using MatInStorageBuyBillInstanceBiz = Jalvovia.MatManageBiz.MatInStorageBuyBill
 
 namespace Jalvovia.Tests
 {
-    /// <summary>Material bills of 025 against MariaDB: stock batches written and taken by receipts, issues, transfers, loans,
+    /// <summary>Material bills of Jalvovia.MatManageBiz against MariaDB: stock batches written and taken by receipts, issues, transfers, loans,
     /// stocktaking and rent bills, the ledgers and month accounts read back, and the rules that refuse a commit.</summary>
     public class MatManageBizTests
     {

@@ -18,7 +18,7 @@ using MatInStorageBuyBillInstanceBiz = Jalvovia.MatManageBiz.MatInStorageBuyBill
 
 namespace Jalvovia.Tests
 {
-    /// <summary>Material screens of 026: a plan edited on its control and committed, then found by the plan picker and
+    /// <summary>Material screens of Jalvovia.MatManageForm: a plan edited on its control and committed, then found by the plan picker and
     /// the ledger; bill numbering by the project's rules; the month balance; the transfer-in bill loaded from a transfer-out; scrap taken off the stock.</summary>
     public class MatManageFormTests
     {
