@@ -48,15 +48,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 // or the cast throws. Example: own 100 and children 200 and 300 give 600.
                 if (Parent != null)
                 {
-                    double temp = this._ContractMoney;
+                    double sum = this._ContractMoney;
                     var items = ((IQueryable<BudgetBookFinishedInfo>)Parent)
                         .Where(item => item.Pwbs == this.Wbs);
                     foreach (var item in items)
                     {
-                        temp += item.ContractMoney;
+                        sum += item.ContractMoney;
                     }
 
-                    return temp;
+                    return sum;
                 }
                 else
                 {
@@ -85,15 +85,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 // 300 and confirm 50, gives 1000 + 350 + 200 = 1550.
                 if (Parent != null)
                 {
-                    double temp = this._TotalFinishedMoney;
+                    double sum = this._TotalFinishedMoney;
                     var items = ((IQueryable<BudgetBookFinishedInfo>)Parent)
                         .Where(item => item.Pwbs == this.Wbs);
                     foreach (var item in items)
                     {
-                        temp += item.TotalFinishedMoney;
+                        sum += item.TotalFinishedMoney;
                     }
 
-                    return temp + _ConfirmMoney;
+                    return sum + _ConfirmMoney;
                 }
                 else
                 {
@@ -119,15 +119,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 // Same subtree roll-up as ContractMoney.
                 if (Parent != null)
                 {
-                    double temp = this._ReportMoney;
+                    double sum = this._ReportMoney;
                     var items = ((IQueryable<BudgetBookFinishedInfo>)Parent)
                         .Where(item => item.Pwbs == this.Wbs);
                     foreach (var item in items)
                     {
-                        temp += item.ReportMoney;
+                        sum += item.ReportMoney;
                     }
 
-                    return temp;
+                    return sum;
                 }
                 else
                 {
@@ -153,15 +153,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 // Same subtree roll-up as ContractMoney.
                 if (Parent != null)
                 {
-                    double temp = this._ConfirmMoney;
+                    double sum = this._ConfirmMoney;
                     var items = ((IQueryable<BudgetBookFinishedInfo>)Parent)
                         .Where(item => item.Pwbs == this.Wbs);
                     foreach (var item in items)
                     {
-                        temp += item.ConfirmMoney;
+                        sum += item.ConfirmMoney;
                     }
 
-                    return temp;
+                    return sum;
                 }
                 else
                 {

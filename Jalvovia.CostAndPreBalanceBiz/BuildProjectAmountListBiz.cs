@@ -43,40 +43,40 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
             while (dr.Read())
             {
-                ProjectAmountItem obj = new ProjectAmountItem();
-                obj.Id = dr.GetString("ID");
-                obj.InstanceId = dr.GetString("InstanceId");
-                obj.Code = dr.GetString("Code");
-                obj.Name = dr.GetString("Name");
+                ProjectAmountItem item = new ProjectAmountItem();
+                item.Id = dr.GetString("ID");
+                item.InstanceId = dr.GetString("InstanceId");
+                item.Code = dr.GetString("Code");
+                item.Name = dr.GetString("Name");
                 // SQL decimal is narrowed to double, so very large or high-precision values can
                 // lose digits.
-                obj.Amount=(double )dr.GetDecimal("Amount");
+                item.Amount=(double )dr.GetDecimal("Amount");
                 // The master Price1 column becomes the item's Price, and the master Price becomes
                 // Price2. Price1 is the revised price that gets saved.
-                obj.Price = (double)dr.GetDecimal("Price1");
-                obj.Price2 = (double)dr.GetDecimal("Price");
-                obj.Units = dr.GetString("Units");
-                obj.ProjectDescript = dr.GetString("ProjectDescript");
-                obj.WorkContent = dr.GetString("WorkContent");
-                obj.Wbs = dr.GetString("Wbs");
-                obj.Pwbs = dr.GetString("Pwbs");
-                obj.Flag = dr.GetInt32("Flag");
-                obj.IsCommited = dr.GetBoolean("IsCommited");
-                obj.Memo = dr.GetString("Memo");
+                item.Price = (double)dr.GetDecimal("Price1");
+                item.Price2 = (double)dr.GetDecimal("Price");
+                item.Units = dr.GetString("Units");
+                item.ProjectDescript = dr.GetString("ProjectDescript");
+                item.WorkContent = dr.GetString("WorkContent");
+                item.Wbs = dr.GetString("Wbs");
+                item.Pwbs = dr.GetString("Pwbs");
+                item.Flag = dr.GetInt32("Flag");
+                item.IsCommited = dr.GetBoolean("IsCommited");
+                item.Memo = dr.GetString("Memo");
 
-                obj.DoMarkAsChild();
-                obj.DoMarkAsOld();
+                item.DoMarkAsChild();
+                item.DoMarkAsOld();
                 // A null Price2 means no revised price has been saved yet. The master price is
                 // used as the default, and the item is marked dirty so the next save writes it,
                 // while it still counts as old.
                 if (dr.IsDBNull("Price2") == true)  //说明更新不存在的
                 {
-                    obj.Price1 = (double)dr.GetDecimal("Price");
-                    obj.DoMarkDirty();
+                    item.Price1 = (double)dr.GetDecimal("Price");
+                    item.DoMarkDirty();
                 }
                 else
-                    obj.Price1 =(double )dr.GetDecimal("Price2");
-                this.Add(obj);
+                    item.Price1 =(double )dr.GetDecimal("Price2");
+                this.Add(item);
             }
             this.RaiseListChangedEvents = true;
             _Sum = (from p in this select p.TotalPrice1).Sum();

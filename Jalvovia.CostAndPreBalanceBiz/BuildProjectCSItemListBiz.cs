@@ -43,29 +43,29 @@ namespace Jalvovia.CostAndPreBalanceBiz
             while (dr.Read())
             {
 
-                ProjectCSItem obj = new ProjectCSItem();
-                obj.Id = dr.GetString("ID");
-                obj.InstanceId = dr.GetString("InstanceId");
-                obj.Code = dr.GetString("Code");
-                obj.Name = dr.GetString("Name");
-                obj.Amount = (double)dr.GetDecimal("Amount");
+                ProjectCSItem item = new ProjectCSItem();
+                item.Id = dr.GetString("ID");
+                item.InstanceId = dr.GetString("InstanceId");
+                item.Code = dr.GetString("Code");
+                item.Name = dr.GetString("Name");
+                item.Amount = (double)dr.GetDecimal("Amount");
                 // Price comes from master Price1, and Price1 comes from the aggregated Price2.
                 // Unlike the quantity list, there is no fallback when Price2 is null.
-                obj.Price = (double)dr.GetDecimal("Price1");
+                item.Price = (double)dr.GetDecimal("Price1");
                 // GetDecimal on a SafeDataReader turns a null aggregate into 0, so an item with no
                 // saved revised price loads as 0 and stays clean.
-                obj.Price1 = (double)dr.GetDecimal("Price2");
-                obj.Units = dr.GetString("Units");
-                obj.ProjectDescript = dr.GetString("ProjectDescript");
-                obj.WorkContent = dr.GetString("WorkContent");
-                obj.Wbs = dr.GetString("Wbs");
-                obj.Pwbs = dr.GetString("Pwbs");
-                obj.Flag = dr.GetInt32("Flag");
-                obj.IsCommited = dr.GetBoolean("IsCommited");
-                obj.Memo = dr.GetString("Memo");
-                obj.DoMarkAsChild();
-                obj.DoMarkAsOld();
-                this.Add(obj);
+                item.Price1 = (double)dr.GetDecimal("Price2");
+                item.Units = dr.GetString("Units");
+                item.ProjectDescript = dr.GetString("ProjectDescript");
+                item.WorkContent = dr.GetString("WorkContent");
+                item.Wbs = dr.GetString("Wbs");
+                item.Pwbs = dr.GetString("Pwbs");
+                item.Flag = dr.GetInt32("Flag");
+                item.IsCommited = dr.GetBoolean("IsCommited");
+                item.Memo = dr.GetString("Memo");
+                item.DoMarkAsChild();
+                item.DoMarkAsOld();
+                this.Add(item);
             }
             this.RaiseListChangedEvents = true;
             _Sum = (from p in this select p.TotalPrice1).Sum();

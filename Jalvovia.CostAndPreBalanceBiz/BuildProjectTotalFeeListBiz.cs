@@ -36,23 +36,23 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
             while (dr.Read())
             {
-                BudgetFeeItem obj = new BudgetFeeItem();
-                obj.Id = dr.GetString("ID");
-                obj.InstanceId = dr.GetString("InstanceId");
-                obj.Code = dr.GetString("Code");
-                obj.Name = dr.GetString("Name");
+                BudgetFeeItem item = new BudgetFeeItem();
+                item.Id = dr.GetString("ID");
+                item.InstanceId = dr.GetString("InstanceId");
+                item.Code = dr.GetString("Code");
+                item.Name = dr.GetString("Name");
                 // The column names shift by one: TotalPrice1 in the table loads into TotalPrice,
                 // and TotalPrice2 loads into TotalPrice1. The update writes TotalPrice1 back to
                 // TotalPrice2.
-                obj.TotalPrice = (double)dr.GetDecimal("TotalPrice1");
-                obj.TotalPrice1 = (double)dr.GetDecimal("TotalPrice2");
-                obj.Wbs = dr.GetString("Wbs");
-                obj.Pwbs = dr.GetString("Pwbs");
+                item.TotalPrice = (double)dr.GetDecimal("TotalPrice1");
+                item.TotalPrice1 = (double)dr.GetDecimal("TotalPrice2");
+                item.Wbs = dr.GetString("Wbs");
+                item.Pwbs = dr.GetString("Pwbs");
                 // Items load as old children and clean, so nothing is saved until one is edited.
-                obj.IsCommited = dr.GetBoolean("IsCommited");
-                obj.DoMarkAsChild();
-                obj.DoMarkAsOld();
-                this.Add(obj);
+                item.IsCommited = dr.GetBoolean("IsCommited");
+                item.DoMarkAsChild();
+                item.DoMarkAsOld();
+                this.Add(item);
             }
             this.RaiseListChangedEvents = true;
             _Sum = (from p in this select p.TotalPrice1).Sum();

@@ -359,13 +359,13 @@ namespace Jalvovia.CostAndPreBalanceBiz
             this.DoMarkAsOld();
             this.DoMarkClean();
         }
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             // The parent in parameters[0] must implement IParentId, IPrj and IInstanceId;
             // otherwise the casts give null and throw.
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmdIns = new SqlCommand();
-            cmdIns.CommandText = str;
+            cmdIns.CommandText = sql;
             cmdIns.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             cmdIns.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IParentId).MId;
             cmdIns.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

@@ -95,13 +95,13 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// Shared by insert only; parameters[0] must implement IId, IPrj and IInstanceId, since it
         /// supplies MID, project and instance.
         /// </summary>
-        private void OperationData(String str, params object[] parameters)
+        private void OperationData(String sql, params object[] parameters)
         {
 
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
 
             SqlCommand dbCommand = new SqlCommand();
-            dbCommand.CommandText = str;
+            dbCommand.CommandText = sql;
 
             dbCommand.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             dbCommand.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;

@@ -164,13 +164,13 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
 
-        private void OperationData(String str, params object[] parameters)
+        private void OperationData(String sql, params object[] parameters)
         {
 
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
 
             SqlCommand dbCommand = new SqlCommand();
-            dbCommand.CommandText = str;
+            dbCommand.CommandText = sql;
 
             dbCommand.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             // parameters[0] must implement IId, IPrj and IInstanceId, as both insert and update

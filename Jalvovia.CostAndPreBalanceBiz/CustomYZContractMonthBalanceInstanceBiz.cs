@@ -119,14 +119,14 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// <returns></returns>
         public override bool DoValidate()
         {
-            String text = String.Empty;
+            String message = String.Empty;
 
-            if (String.IsNullOrEmpty(this.ContractCode)) text += "合同编码";
+            if (String.IsNullOrEmpty(this.ContractCode)) message += "合同编码";
 
-            if (!String.IsNullOrEmpty(text))
+            if (!String.IsNullOrEmpty(message))
             {
-                text += " 为必填项。";
-                throw new Exception(text);
+                message += " 为必填项。";
+                throw new Exception(message);
             }
             return true;
         }

@@ -340,11 +340,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// The parent in parameters[0] must implement IParentId, IPrj and IInstanceId or the casts
         /// give null and throw.
         /// </summary>
-        private void OperationData(String str, params object[] parameters)
+        private void OperationData(String sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmdIns = new SqlCommand();
-            cmdIns.CommandText = str;
+            cmdIns.CommandText = sql;
             cmdIns.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             cmdIns.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IParentId).MId;
             cmdIns.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

@@ -218,11 +218,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             cmd.Parameters.Add("@InstanceId", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
             db.ExecuteNonQuery(cmd);
         }
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = str;
+            cmd.CommandText = sql;
 
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             // parameters[1] supplies MID; parameters[0] must also implement IPrj and IContract, or

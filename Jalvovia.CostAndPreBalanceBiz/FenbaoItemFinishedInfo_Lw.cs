@@ -328,11 +328,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             cmd.Parameters.Add("@InstanceId", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
             db.ExecuteNonQuery(cmd);
         }
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = str;
+            cmd.CommandText = sql;
 
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             // parameters[0] must implement IId, IPrj and IContract, and parameters[1] must

@@ -107,11 +107,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             db.ExecuteNonQuery(dbcomm);
         }
 
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand dbcomm = new SqlCommand();
-            dbcomm.CommandText = str;
+            dbcomm.CommandText = sql;
             dbcomm.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             dbcomm.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[2] as IId).Id;
             dbcomm.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

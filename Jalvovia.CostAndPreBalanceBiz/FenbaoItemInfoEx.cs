@@ -144,11 +144,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// parameter unused simply ignore it. MID is always written as an empty string. After the
         /// run, the object is marked old and clean, so a second save becomes an update.
         /// </summary>
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database database = DatabaseFactory.CreateDatabase("Jalvovia");
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
-            cmd.CommandText = str;
+            cmd.CommandText = sql;
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             cmd.Parameters.Add("@MID", SqlDbType.VarChar).Value = "";
             // A parent lacking IPrj or IParentId makes the 'as' cast give null, and reading the

@@ -71,12 +71,12 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// </summary>
         protected  void Child_DeleteSelf()
         {
-            string str;
+            string sql;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmd = new SqlCommand();
-            str = "DELETE FROM CB_BuildBudgetFeeDetailList  WHERE ID=@ID    ";
+            sql = "DELETE FROM CB_BuildBudgetFeeDetailList  WHERE ID=@ID    ";
 
-            cmd.CommandText = str;
+            cmd.CommandText = sql;
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             db.ExecuteNonQuery(cmd);
             // A deleted line is also marked old and clean, so the parent does not try to save it
@@ -84,11 +84,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             this.DoMarkAsOld();
             this.DoMarkClean();
         }
-        private void OperationData(string str, params   object[] parameters)
+        private void OperationData(string sql, params   object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = str;
+            cmd.CommandText = sql;
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             // parameters[0] is the parent and must implement IParentId, IPrj and IInstanceId. If
             // it does not, the "as" cast yields null and this line throws before anything is

@@ -326,11 +326,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// parameters[0] is the parent and must implement IParentId, IPrj and IInstanceId;
         /// otherwise the cast yields null and the property access throws.
         /// </summary>
-        private void OperationData(String str, params object[] parameters)
+        private void OperationData(String sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmdIns = new SqlCommand();
-            cmdIns.CommandText = str;
+            cmdIns.CommandText = sql;
             // The same parameter set serves both INSERT and UPDATE, since both statements use the
             // same names.
             cmdIns.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;

@@ -178,12 +178,12 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// A missing entry throws IndexOutOfRangeException; an entry of another type turns the "as"
         /// cast into null and throws NullReferenceException.
         /// </summary>
-        private void OperationData(String str, params object[] parameters)
+        private void OperationData(String sql, params object[] parameters)
         {
             Database database = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand command = new SqlCommand();
 
-            command.CommandText = str;
+            command.CommandText = sql;
 
             command.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             command.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[1] as IId).Id;

@@ -116,10 +116,10 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         protected virtual void Child_Insert(params object[] parameters)
         {
-            string str = "INSERT INTO CB_PaperProjectAmountFinishedList " +
+            string sql = "INSERT INTO CB_PaperProjectAmountFinishedList " +
                   @"(ID,MID,PRJID,PRJName,InstanceId, PaperId,PaperCode,PaperName,PaperSection,PaperChangeNo,ProjectAmountItemId,Code,Name,Units,Amount,Price,TotalPrice,ReportAmount,ConfirmAmount,ReportTotalPrice,ConfirmTotalPrice, ProjectDescript,WorkContent,Wbs,Pwbs,Flag,Memo) " +
                    "VALUES (@ID,@MID,@PRJID,@PRJName,@InstanceId, @PaperId,@PaperCode,@PaperName,@PaperSection,@PaperChangeNo,@ProjectAmountItemId,@Code,@Name,@Units,@Amount,@Price,@TotalPrice,@ReportAmount,@ConfirmAmount,@ReportTotalPrice,@ConfirmTotalPrice,@ProjectDescript,@WorkContent,@Wbs,@Pwbs,@Flag,@Memo)";
-            OperationData(str, parameters);
+            OperationData(sql, parameters);
         }
 
         /// <summary>
@@ -128,11 +128,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// </summary>
         protected virtual void Child_Update(params object[] parameters)
         {
-            string str = "UPDATE CB_PaperProjectAmountFinishedList SET    ReportAmount=@ReportAmount,ConfirmAmount=@ConfirmAmount,ConfirmTotalPrice=@ConfirmTotalPrice,ReportTotalPrice=@ReportTotalPrice,Memo=@Memo WHERE ID=@ID and InstanceId =@InstanceId";
+            string sql = "UPDATE CB_PaperProjectAmountFinishedList SET    ReportAmount=@ReportAmount,ConfirmAmount=@ConfirmAmount,ConfirmTotalPrice=@ConfirmTotalPrice,ReportTotalPrice=@ReportTotalPrice,Memo=@Memo WHERE ID=@ID and InstanceId =@InstanceId";
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmdselect = new SqlCommand();
             cmdselect.Parameters.Clear();
-            cmdselect.CommandText = str;
+            cmdselect.CommandText = sql;
             cmdselect.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
             // parameters[0] is the parent and must implement IInstanceId; otherwise the cast gives
             // null and this line throws.
@@ -153,15 +153,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
         protected void Child_DeleteSelf(params object[] parameters)
         {
-            string str;
+            string sql;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmdselect = new SqlCommand();
 
             // Only this instance's row is deleted; rows for the same item in other instances are
             // left in place.
-            str = "DELETE FROM CB_PaperProjectAmountFinishedList  WHERE ID=@ID  and InstanceId =@InstanceId   ";
+            sql = "DELETE FROM CB_PaperProjectAmountFinishedList  WHERE ID=@ID  and InstanceId =@InstanceId   ";
 
-            cmdselect.CommandText = str;
+            cmdselect.CommandText = sql;
             cmdselect.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
             cmdselect.Parameters.Add("@InstanceId", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
 
@@ -173,11 +173,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             base.DoMarkClean();
         }
 
-        private void OperationData(string str, params  object[] parameters)
+        private void OperationData(string sql, params  object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmdselect = new SqlCommand();
-            cmdselect.CommandText = str;
+            cmdselect.CommandText = sql;
             cmdselect.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
             // The parent must implement IId, IPrj and IInstanceId, because its Id becomes MID and
             // also supplies project and instance.

@@ -65,46 +65,46 @@ namespace Jalvovia.CostAndPreBalanceBiz
             //填充其他消息
             while (reader.Read())
             {
-                PaperProjectAmountFinishedItem obj = new PaperProjectAmountFinishedItem();
-                obj.Id = reader.GetString("Id");
-                obj.PaperId = reader.GetString("PaperId");
-                obj.PaperCode = reader.GetString("PaperCode");
-                obj.PaperName = reader.GetString("PaperName");
-                obj.PaperChangeNo = reader.GetString("PaperChangeNo");
-                obj.PaperSection = reader.GetString("PaperSection");
-                obj.ProjectAmountItemId = reader.GetString("ProjectAmountItemId");
-                obj.Code = reader.GetString("Code");
-                obj.Name = reader.GetString("Name");
-                obj.Amount = (double)reader.GetDecimal("Amount");
-                obj.Price = (double)reader.GetDecimal("Price");
-                obj.TotalPrice = (double)reader.GetDecimal("TotalPrice");
+                PaperProjectAmountFinishedItem item = new PaperProjectAmountFinishedItem();
+                item.Id = reader.GetString("Id");
+                item.PaperId = reader.GetString("PaperId");
+                item.PaperCode = reader.GetString("PaperCode");
+                item.PaperName = reader.GetString("PaperName");
+                item.PaperChangeNo = reader.GetString("PaperChangeNo");
+                item.PaperSection = reader.GetString("PaperSection");
+                item.ProjectAmountItemId = reader.GetString("ProjectAmountItemId");
+                item.Code = reader.GetString("Code");
+                item.Name = reader.GetString("Name");
+                item.Amount = (double)reader.GetDecimal("Amount");
+                item.Price = (double)reader.GetDecimal("Price");
+                item.TotalPrice = (double)reader.GetDecimal("TotalPrice");
                 // A NULL ReportAmount means this instance has no saved row yet, so the item starts
                 // at zero and is marked new to be inserted. Any other value marks it old so that
                 // it is updated.
                 if (reader.IsDBNull("ReportAmount"))
                 {
-                    obj.ReportAmount = 0.000;
-                    obj.DoMarkAsNew();
+                    item.ReportAmount = 0.000;
+                    item.DoMarkAsNew();
                 }
                 else
                 {
-                    obj.ReportAmount = (double)reader.GetDecimal("ReportAmount");
-                    obj.DoMarkAsOld();
+                    item.ReportAmount = (double)reader.GetDecimal("ReportAmount");
+                    item.DoMarkAsOld();
                 }
-                if (!reader.IsDBNull("ConfirmAmount")) obj.ConfirmAmount = (double)reader.GetDecimal("ConfirmAmount");
-                if (!reader.IsDBNull("ConfirmSumAmount")) obj.ConfirmSumAmount = (double)reader.GetDecimal("ConfirmSumAmount");
-                if (!reader.IsDBNull("ConfirmSumTotalPrice")) obj.ConfirmSumTotalPrice = (double)reader.GetDecimal("ConfirmSumTotalPrice");
-                obj.WorkContent = reader.GetString("WorkContent");
-                obj.Units = reader.GetString("Units");
-                obj.Wbs = reader.GetString("Wbs");
-                obj.Pwbs = reader.GetString("Pwbs");
-                obj.Memo = reader.GetString("Memo");
+                if (!reader.IsDBNull("ConfirmAmount")) item.ConfirmAmount = (double)reader.GetDecimal("ConfirmAmount");
+                if (!reader.IsDBNull("ConfirmSumAmount")) item.ConfirmSumAmount = (double)reader.GetDecimal("ConfirmSumAmount");
+                if (!reader.IsDBNull("ConfirmSumTotalPrice")) item.ConfirmSumTotalPrice = (double)reader.GetDecimal("ConfirmSumTotalPrice");
+                item.WorkContent = reader.GetString("WorkContent");
+                item.Units = reader.GetString("Units");
+                item.Wbs = reader.GetString("Wbs");
+                item.Pwbs = reader.GetString("Pwbs");
+                item.Memo = reader.GetString("Memo");
                 // Each item loads its own sublist through a separate query keyed by
                 // ProjectAmountItemId, so a list of n items costs n+1 queries.
-                obj.SubList = QDResItemList.GetByQDId(obj.ProjectAmountItemId);
-                obj.DoMarkAsChild();
+                item.SubList = QDResItemList.GetByQDId(item.ProjectAmountItemId);
+                item.DoMarkAsChild();
 
-                this.Add(obj);
+                this.Add(item);
             }
 
 

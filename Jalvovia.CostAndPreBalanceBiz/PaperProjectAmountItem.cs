@@ -726,11 +726,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// The shared insert path binds every column from the current state and the owner
         /// parameters, then marks the item clean.
         /// </summary>
-        private void OperationData(string str, params Object[] parameters)
+        private void OperationData(string sql, params Object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = str;
+            cmd.CommandText = sql;
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             cmd.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[1] as IId).Id;
             cmd.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

@@ -95,43 +95,43 @@ namespace Jalvovia.CostAndPreBalanceBiz
             // The activity id is passed as a parameter, never concatenated into the SQL text.
             command.Parameters.Add("@ActivityId", System.Data.SqlDbType.VarChar).Value =Criteria.Id;
 
-            SafeDataReader s = new SafeDataReader(dtbase.ExecuteReader(command));
-            while (s.Read())
+            SafeDataReader reader = new SafeDataReader(dtbase.ExecuteReader(command));
+            while (reader.Read())
             {
                 PaperProjectAmountItem child = new PaperProjectAmountItem();
-                child.Id = s.GetString("Id");
-                child.PaperId = s.GetString("PaperId");
-                child.PaperCode = s.GetString("PaperCode");
-                child.PaperName = s.GetString("PaperName");
-                child.PaperChangeNo = s.GetString("PaperChangeNo");
-                child.PaperVersion = s.GetString("PaperVersion");
-                child.MaxVersion = s.GetString("MaxVersion");
-                child.PaperSection = s.GetString("PaperSection");
-                child.ProjectAmountItemId = s.GetString("ProjectAmountItemId");
-                child.Code = s.GetString("Code");
+                child.Id = reader.GetString("Id");
+                child.PaperId = reader.GetString("PaperId");
+                child.PaperCode = reader.GetString("PaperCode");
+                child.PaperName = reader.GetString("PaperName");
+                child.PaperChangeNo = reader.GetString("PaperChangeNo");
+                child.PaperVersion = reader.GetString("PaperVersion");
+                child.MaxVersion = reader.GetString("MaxVersion");
+                child.PaperSection = reader.GetString("PaperSection");
+                child.ProjectAmountItemId = reader.GetString("ProjectAmountItemId");
+                child.Code = reader.GetString("Code");
                 // A null Name only comes from the left join when the linked contract item no
                 // longer exists, so the line is labelled as deleted from the contract cost instead
                 // of showing blank.
-                if (s.IsDBNull("Name"))
+                if (reader.IsDBNull("Name"))
                     child.Name = "合同造价中已删除！";
                 else
-                    child.Name = s.GetString("Name");
+                    child.Name = reader.GetString("Name");
                 // Decimal columns are converted to double, so the totals are floating-point sums.
-                child.Amount = (double)s.GetDecimal("Amount");
-                child.Price = (double)s.GetDecimal("Price");
-                child.Price1 = (double)s.GetDecimal("Price1");
-                child.WorkContent = s.GetString("WorkContent");
-                child.Units = s.GetString("Units");
-                child.Wbs = s.GetString("Wbs");
-                child.Pwbs = s.GetString("Pwbs");
-                child.Memo = s.GetString("Memo");
+                child.Amount = (double)reader.GetDecimal("Amount");
+                child.Price = (double)reader.GetDecimal("Price");
+                child.Price1 = (double)reader.GetDecimal("Price1");
+                child.WorkContent = reader.GetString("WorkContent");
+                child.Units = reader.GetString("Units");
+                child.Wbs = reader.GetString("Wbs");
+                child.Pwbs = reader.GetString("Pwbs");
+                child.Memo = reader.GetString("Memo");
                 // Lines are marked child and old so that saving updates existing rows instead of
                 // inserting them again.
                 child.DoMarkAsChild();
                 child.DoMarkAsOld();
                 this.Add(child);
             }
-            s.Close();
+            reader.Close();
          }
 
         /// <summary>
@@ -224,16 +224,16 @@ namespace Jalvovia.CostAndPreBalanceBiz
             SqlCommand command = new SqlCommand(cmdText);
             command.Parameters.Add("@ActivityId", System.Data.SqlDbType.VarChar).Value = Criteria.Id;
 
-            SafeDataReader s = new SafeDataReader(dtbase.ExecuteReader(command));
+            SafeDataReader reader = new SafeDataReader(dtbase.ExecuteReader(command));
 
             // Events are switched off so that each Add during loading does not re-sum the list.
             this.RaiseListChangedEvents = false;
 
             PaperBudgetFeeItem child;
-            while (s.Read())
+            while (reader.Read())
             {
                 // Each row is reloaded by id through GetById, one extra fetch per row.
-                child = PaperBudgetFeeItem.GetById(s.GetString("Id"));
+                child = PaperBudgetFeeItem.GetById(reader.GetString("Id"));
                 child.DoMarkAsChild();
                 child.DoMarkAsOld();
 
@@ -311,7 +311,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
             _Sum = this.Select(p => p.TotalPrice).Sum();
             this.ContractMoney = _Sum;
             this.SubjectMoney = this.Select(p => p.TotalPrice1).Sum();
-            s.Close();
+            reader.Close();
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]

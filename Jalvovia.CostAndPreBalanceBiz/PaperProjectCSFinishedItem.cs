@@ -222,11 +222,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// This is the shared insert body. The parent-derived values MID, PRJID, PRJName and
         /// InstanceId all come from parameters[0].
         /// </summary>
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand dbCommand = new SqlCommand();
-            dbCommand.CommandText = str;
+            dbCommand.CommandText = sql;
             dbCommand.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             dbCommand.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
             dbCommand.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;
@@ -316,11 +316,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
                                "WHERE ID=@ID and InstanceId =@InstanceId";
             OperationData(updateStr, parameters);
         }
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand dbCommand = new SqlCommand();
-            dbCommand.CommandText = str;
+            dbCommand.CommandText = sql;
             dbCommand.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             dbCommand.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
             dbCommand.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;
@@ -400,11 +400,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
                                "WHERE ID=@ID and InstanceId =@InstanceId";
             OperationData(updateStr, parameters);
         }
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand dbCommand = new SqlCommand();
-            dbCommand.CommandText = str;
+            dbCommand.CommandText = sql;
             dbCommand.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             dbCommand.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
             dbCommand.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

@@ -99,11 +99,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
             DoMarkAsOld();
             DoMarkClean();
         }
-        private void OperationData(string str, params Object[] parameters)
+        private void OperationData(string sql, params Object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmd = new SqlCommand();
-            cmd.CommandText = str;
+            cmd.CommandText = sql;
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             cmd.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[1] as IId).Id;
             cmd.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

@@ -84,40 +84,40 @@ union all  select  distinct b.Id,a.PrjId,a.PaperId,a.PaperCode,a.PaperName,a.Pap
             SqlCommand command = new SqlCommand(cmdText);
             command.Parameters.Add("@ActivityId", System.Data.SqlDbType.VarChar).Value = Criteria.Id;
 
-            SafeDataReader s = new SafeDataReader(dtbase.ExecuteReader(command));
-            while (s.Read())
+            SafeDataReader reader = new SafeDataReader(dtbase.ExecuteReader(command));
+            while (reader.Read())
             {
                 PaperProjectCSItem child = new PaperProjectCSItem();
-                child.Id = s.GetString("Id");
-                child.PaperId = s.GetString("PaperId");
-                child.PaperCode = s.GetString("PaperCode");
-                child.PaperName = s.GetString("PaperName");
-                child.PaperChangeNo = s.GetString("PaperChangeNo");
-                child.PaperVersion = s.GetString("PaperVersion");
-                child.MaxVersion = s.GetString("MaxVersion");
-                child.PaperSection = s.GetString("PaperSection");
-                child.ProjectAmountItemId = s.GetString("ProjectAmountItemId");
-                child.Code = s.GetString("Code");
+                child.Id = reader.GetString("Id");
+                child.PaperId = reader.GetString("PaperId");
+                child.PaperCode = reader.GetString("PaperCode");
+                child.PaperName = reader.GetString("PaperName");
+                child.PaperChangeNo = reader.GetString("PaperChangeNo");
+                child.PaperVersion = reader.GetString("PaperVersion");
+                child.MaxVersion = reader.GetString("MaxVersion");
+                child.PaperSection = reader.GetString("PaperSection");
+                child.ProjectAmountItemId = reader.GetString("ProjectAmountItemId");
+                child.Code = reader.GetString("Code");
                 // A null Name means the contract measure item was deleted, so a fixed deleted
                 // label is shown.
-                if (s.IsDBNull("Name"))
+                if (reader.IsDBNull("Name"))
                     child.Name = "合同造价中已删除！";
                 else
-                    child.Name = s.GetString("Name");
-                child.Amount = (double)s.GetDecimal("Amount");
-                child.Price = (double)s.GetDecimal("Price");
-                child.Price1 = (double)s.GetDecimal("Price1");
-                child.WorkContent = s.GetString("WorkContent");
-                child.Units = s.GetString("Units");
-                child.Wbs = s.GetString("Wbs");
-                child.Pwbs = s.GetString("Pwbs");
-                child.Memo = s.GetString("Memo");
+                    child.Name = reader.GetString("Name");
+                child.Amount = (double)reader.GetDecimal("Amount");
+                child.Price = (double)reader.GetDecimal("Price");
+                child.Price1 = (double)reader.GetDecimal("Price1");
+                child.WorkContent = reader.GetString("WorkContent");
+                child.Units = reader.GetString("Units");
+                child.Wbs = reader.GetString("Wbs");
+                child.Pwbs = reader.GetString("Pwbs");
+                child.Memo = reader.GetString("Memo");
                 child.DoMarkAsChild();
                 child.DoMarkAsOld();
                 this.Add(child);
 
             }
-            s.Close();
+            reader.Close();
 
         }
 

@@ -73,14 +73,14 @@ namespace Jalvovia.CostAndPreBalanceBiz
             SqlCommand command = new SqlCommand(cmdText);
             command.Parameters.Add("@ActivityId", System.Data.SqlDbType.VarChar).Value = Criteria.Id;
 
-            SafeDataReader s = new SafeDataReader(dtbase.ExecuteReader(command));
+            SafeDataReader reader = new SafeDataReader(dtbase.ExecuteReader(command));
 
             // List events are switched off while rows are loaded one by one through GetById.
             this.RaiseListChangedEvents = false;
 
-            while (s.Read())
+            while (reader.Read())
             {
-                PaperOtherItem child = PaperOtherItem.GetById(s.GetString("Id"));
+                PaperOtherItem child = PaperOtherItem.GetById(reader.GetString("Id"));
                 child.DoMarkAsChild();
                 child.DoMarkAsOld();
 
@@ -88,7 +88,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
             }
             this.RaiseListChangedEvents = true;
-            s.Close();
+            reader.Close();
 
         }
 

@@ -58,30 +58,30 @@ namespace Jalvovia.CostAndPreBalanceBiz
             while (reader.Read())
             {
 
-                PaperTotalFeeFinishedItem obj = new PaperTotalFeeFinishedItem();
-                obj.Id = reader.GetString("Id");
-                obj.Code = reader.GetString("Code");
-                obj.Name = reader.GetString("Name");
-                obj.TotalPrice = (double)reader.GetDecimal("ContractMoney");
-                if (!reader.IsDBNull("ConfirmSumTotalPrice")) obj.ConfirmSumTotalPrice = (double)reader.GetDecimal("ConfirmSumTotalPrice");
-                if (!reader.IsDBNull("ReportTotalPrice")) obj.ReportTotalPrice = (double)reader.GetDecimal("ReportTotalPrice");
+                PaperTotalFeeFinishedItem item = new PaperTotalFeeFinishedItem();
+                item.Id = reader.GetString("Id");
+                item.Code = reader.GetString("Code");
+                item.Name = reader.GetString("Name");
+                item.TotalPrice = (double)reader.GetDecimal("ContractMoney");
+                if (!reader.IsDBNull("ConfirmSumTotalPrice")) item.ConfirmSumTotalPrice = (double)reader.GetDecimal("ConfirmSumTotalPrice");
+                if (!reader.IsDBNull("ReportTotalPrice")) item.ReportTotalPrice = (double)reader.GetDecimal("ReportTotalPrice");
                 // An item that has a confirmed price for this instance already exists in the
                 // database and is marked old; an item without one is marked new so a save inserts
                 // it.
                 if (!reader.IsDBNull("ConfirmTotalPrice"))
                 {
-                    obj.ConfirmTotalPrice = (double)reader.GetDecimal("ConfirmTotalPrice");
-                    obj.DoMarkAsNew();
-                    obj.DoMarkAsOld();
+                    item.ConfirmTotalPrice = (double)reader.GetDecimal("ConfirmTotalPrice");
+                    item.DoMarkAsNew();
+                    item.DoMarkAsOld();
                 }
                 else
                 {
-                    obj.DoMarkAsNew();
+                    item.DoMarkAsNew();
                 }
-                obj.Memo = reader.GetString("Memo");
-                obj.DoMarkAsChild();
+                item.Memo = reader.GetString("Memo");
+                item.DoMarkAsChild();
 
-                this.Add(obj);
+                this.Add(item);
             }
 
             RaiseListChangedEvents = true;

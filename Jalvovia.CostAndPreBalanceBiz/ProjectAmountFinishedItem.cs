@@ -83,11 +83,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// Shared by insert only. It binds every column, and all of parameters[0]'s interfaces must
         /// be present or the matching cast throws.
         /// </summary>
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand comm = new SqlCommand();
-            comm.CommandText = str;
+            comm.CommandText = sql;
             comm.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             comm.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
 

@@ -58,10 +58,10 @@ namespace Jalvovia.CostAndPreBalanceBiz
             db.ExecuteNonQuery(cmd);
         }
 
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cmd = new SqlCommand(str);
+            SqlCommand cmd = new SqlCommand(sql);
             cmd.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             cmd.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[1] as IId).Id;
             cmd.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

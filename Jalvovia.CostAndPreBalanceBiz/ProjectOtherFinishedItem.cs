@@ -36,11 +36,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// Serves both insert and update, since both statements use the same parameter names. Extra
         /// parameters unused by the SQL text are ignored by SQL Server.
         /// </summary>
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand comm = new SqlCommand();
-            comm.CommandText = str;
+            comm.CommandText = sql;
             // ID plus InstanceId form the WHERE key for update and delete.
             comm.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             comm.Parameters.Add("@MID", SqlDbType.VarChar).Value = (parameters[0] as IId).Id;

@@ -75,11 +75,11 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
 
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             Database database = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand command = new SqlCommand();
-            command.CommandText = str;
+            command.CommandText = sql;
             command.Parameters.Add("@ID", SqlDbType.VarChar).Value = this.Id;
             command.Parameters.Add("@MID", SqlDbType.VarChar).Value = (string)parameters[1];
             command.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;

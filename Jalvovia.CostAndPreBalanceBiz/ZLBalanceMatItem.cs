@@ -328,10 +328,10 @@ namespace Jalvovia.CostAndPreBalanceBiz
         /// Shared by insert and update: binds the line's fields plus the parent's Id and project
         /// taken from parameters[0], executes, then marks the object old and clean.
         /// </summary>
-        private void OperationData(string str, params object[] parameters)
+        private void OperationData(string sql, params object[] parameters)
         {
             var currDb = DatabaseFactory.CreateDatabase("Jalvovia");
-            var comm = new SqlCommand { CommandText = str };
+            var comm = new SqlCommand { CommandText = sql };
             comm.Parameters.Add("@ID", SqlDbType.VarChar).Value = Id;
             // The parent's Id becomes MID, the key that ties the line to its settlement; a parent
             // without IId throws here before anything is written.

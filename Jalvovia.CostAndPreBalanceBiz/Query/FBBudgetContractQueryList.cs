@@ -48,11 +48,11 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
          // If a stored procedure named ST_CostFenbaoBudgetContractList exists it is used instead
          // of the inline query, so it must return the same column names.
          DbCommand dbCommand = dataBase.GetSqlStringCommand(" select  name from  sysobjects where name='ST_CostFenbaoBudgetContractList'");
-         object obj = dataBase.ExecuteScalar(dbCommand);
+         object procedureName = dataBase.ExecuteScalar(dbCommand);
          SafeDataReader reader;
          // ExecuteScalar returns null when no row matches, which here means the procedure is
          // absent.
-         if (obj == null)
+         if (procedureName == null)
          {
              dbCommand = dataBase.GetSqlStringCommand(sqlText);
              dbCommand.Parameters.Clear();

@@ -63,39 +63,39 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
             dtbase.AddInParameter(command, "@EndDate", DbType.Date, biz.Period.EndDate);
             dtbase.AddInParameter(command, "@FenBaoType", DbType.Int32, biz.FBType);
 
-            SafeDataReader s = new SafeDataReader(dtbase.ExecuteReader(command));
-            while (s.Read())
+            SafeDataReader reader = new SafeDataReader(dtbase.ExecuteReader(command));
+            while (reader.Read())
             {
                 FenbaoContractMonthBalanceInstanceBiz item = new FenbaoContractMonthBalanceInstanceBiz();
-                item.Id = s.GetString("Id");
-                item.PrjId = s.GetString("PrjId");
-                item.PrjName = s.GetString("PrjName");
-                item.ContractCode = s.GetString("ContractCode");
-                item.ContractId = s.GetString("ContractId");
-                item.ContractName = s.GetString("ContractName");
-                item.BizYear = s.GetInt32("BizYear");
-                item.BizMonth = s.GetInt32("BizMonth");
-                item.UnitId = s.GetString("UnitId");
-                item.UnitCode = s.GetString("UnitCode");
+                item.Id = reader.GetString("Id");
+                item.PrjId = reader.GetString("PrjId");
+                item.PrjName = reader.GetString("PrjName");
+                item.ContractCode = reader.GetString("ContractCode");
+                item.ContractId = reader.GetString("ContractId");
+                item.ContractName = reader.GetString("ContractName");
+                item.BizYear = reader.GetInt32("BizYear");
+                item.BizMonth = reader.GetInt32("BizMonth");
+                item.UnitId = reader.GetString("UnitId");
+                item.UnitCode = reader.GetString("UnitCode");
                 // UnitName is read from the BuildUnit column, not from a column named UnitName.
-                item.UnitName = s.GetString("BuildUnit");
-                item.JiafangProjectValue = (double)s.GetDecimal("JiafangProjectValue");
-                item.JiafangCompensationValue = (double)s.GetDecimal("JiafangCompensationValue");
-                item.JiafangChangeValue = (double)s.GetDecimal("JiafangChangeValue");
-                item.PreMoney = (double)s.GetDecimal("PreMoney");
-                item.QualityMoney = (double)s.GetDecimal("QualityMoney");
-                item.MatMoney = (double)s.GetDecimal("MatMoney");
-                item.TaxMoney = (double)s.GetDecimal("TaxMoney");
-                item.OtherMoney = (double)s.GetDecimal("OtherMoney");
-                item.Memo = s.GetString("Memo");
+                item.UnitName = reader.GetString("BuildUnit");
+                item.JiafangProjectValue = (double)reader.GetDecimal("JiafangProjectValue");
+                item.JiafangCompensationValue = (double)reader.GetDecimal("JiafangCompensationValue");
+                item.JiafangChangeValue = (double)reader.GetDecimal("JiafangChangeValue");
+                item.PreMoney = (double)reader.GetDecimal("PreMoney");
+                item.QualityMoney = (double)reader.GetDecimal("QualityMoney");
+                item.MatMoney = (double)reader.GetDecimal("MatMoney");
+                item.TaxMoney = (double)reader.GetDecimal("TaxMoney");
+                item.OtherMoney = (double)reader.GetDecimal("OtherMoney");
+                item.Memo = reader.GetString("Memo");
                 // The subcontract type comes from a left join, so a balance whose contract has no
                 // match still appears in the unfiltered query.
-                item.FenBaoType = Convert.ToString(s.GetValue("FenBaoType"));
+                item.FenBaoType = Convert.ToString(reader.GetValue("FenBaoType"));
 
                 ResultList.Add(item);
 
             }
-            s.Close();
+            reader.Close();
 
         }
 
