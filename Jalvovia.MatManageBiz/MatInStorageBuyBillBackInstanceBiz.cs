@@ -26,21 +26,21 @@ namespace Jalvovia.MatManageBiz
             // DataPortal.Create with the purchase bill id runs DataPortal_Create(string) on a
             // fresh instance. This copies that bill's header fields and its lines into this
             // object, and replaces SubList as a whole rather than merging into it.
-            MatInStorageBuyBillBackInstanceBiz temp = DataPortal.Create<MatInStorageBuyBillBackInstanceBiz>(id);
-            ContractId = temp.ContractId;
-            ContractCode = temp.ContractCode;
-            ContractName = temp.ContractName;
-            StorageId = temp.StorageId;
-            StorageCode = temp.StorageCode;
-            StorageName = temp.StorageName;
-            SupplyMode = temp.SupplyMode;
-            ActivityId = temp.ActivityId;
-            ActivityName = temp.ActivityName;
-            UnitId = temp.UnitId;
-            UnitCode = temp.UnitCode;
-            UnitName = temp.UnitName;
-            CheckNo = temp.CheckNo;
-            this.SubList = temp.SubList;
+            MatInStorageBuyBillBackInstanceBiz purchaseBill = DataPortal.Create<MatInStorageBuyBillBackInstanceBiz>(id);
+            ContractId = purchaseBill.ContractId;
+            ContractCode = purchaseBill.ContractCode;
+            ContractName = purchaseBill.ContractName;
+            StorageId = purchaseBill.StorageId;
+            StorageCode = purchaseBill.StorageCode;
+            StorageName = purchaseBill.StorageName;
+            SupplyMode = purchaseBill.SupplyMode;
+            ActivityId = purchaseBill.ActivityId;
+            ActivityName = purchaseBill.ActivityName;
+            UnitId = purchaseBill.UnitId;
+            UnitCode = purchaseBill.UnitCode;
+            UnitName = purchaseBill.UnitName;
+            CheckNo = purchaseBill.CheckNo;
+            this.SubList = purchaseBill.SubList;
             return true;
         }
 

@@ -64,19 +64,19 @@ namespace Jalvovia.MatManageBiz.Query
             DbCommand com = db.GetStoredProcCommand("ST_MatTotalQueryByClassQueryList");
 
             
-            string temp = "";
+            string prjIds = "";
             foreach (string item in biz.PrjList)
             {
-                temp += "'";
-                temp += (item ?? string.Empty).Replace("'", "''");
-                temp += "',";
+                prjIds += "'";
+                prjIds += (item ?? string.Empty).Replace("'", "''");
+                prjIds += "',";
             }
-            temp = temp.TrimEnd(',');
+            prjIds = prjIds.TrimEnd(',');
 
-            if (temp == string.Empty)
-                temp = "''";
+            if (prjIds == string.Empty)
+                prjIds = "''";
 
-            db.AddInParameter(com, "@PrjID", DbType.String, temp);
+            db.AddInParameter(com, "@PrjID", DbType.String, prjIds);
             db.AddInParameter(com, "@MatId", DbType.String, biz.Filter);
             db.AddInParameter(com, "@BeginDate", DbType.String, biz.Period.BeginDate.ToString("yyyy-MM-dd"));
             db.AddInParameter(com, "@EndDate", DbType.String, biz.Period.EndDate.ToString("yyyy-MM-dd"));
@@ -85,17 +85,17 @@ namespace Jalvovia.MatManageBiz.Query
 
             while (reader.Read())
             {
-                Item.MatTotalQueryByClassItem obj = new Item.MatTotalQueryByClassItem();
-                obj.PrjName = reader.GetString("PrjName");
-                obj.MatId = reader.GetString("MatId");
-                obj.MatName = reader.GetString("MatName");
-                obj.MatCode = reader.GetString("MatCode");
-                obj.MatQuality = reader.GetString("MatQuality");
-                obj.MatType = reader.GetString("MatType");
-                obj.Unit = reader.GetString("MatUnit");
-                obj.Amount = reader.GetDecimal("Amount");
-                obj.Money = reader.GetDecimal("TotalPrice");
-                this.ResultList.Add(obj);
+                Item.MatTotalQueryByClassItem item = new Item.MatTotalQueryByClassItem();
+                item.PrjName = reader.GetString("PrjName");
+                item.MatId = reader.GetString("MatId");
+                item.MatName = reader.GetString("MatName");
+                item.MatCode = reader.GetString("MatCode");
+                item.MatQuality = reader.GetString("MatQuality");
+                item.MatType = reader.GetString("MatType");
+                item.Unit = reader.GetString("MatUnit");
+                item.Amount = reader.GetDecimal("Amount");
+                item.Money = reader.GetDecimal("TotalPrice");
+                this.ResultList.Add(item);
             }
 
             reader.Close();
@@ -127,38 +127,38 @@ namespace Jalvovia.MatManageBiz.Query
 
             while (reader.Read())
             {
-                BuyPlanMatQueryItem obj = new BuyPlanMatQueryItem();
-                obj.Id = reader.GetString("ID");
-                obj.PrjId = reader.GetString("PrjID");
-                obj.PrjName = reader.GetString("ProjectName");
-                obj.Code = reader.GetString("Code");
-                obj.DeptName = reader.GetString("DeptName");
-                obj.UnitActivityName = reader.GetString("UnitActivity");
-                obj.BizDate = reader.GetString("BizDate");
-                obj.MatId = reader.GetString("MatID");
-                obj.MatCode = reader.GetString("MatCode");
-                obj.MatName = reader.GetString("MatName");
+                BuyPlanMatQueryItem item = new BuyPlanMatQueryItem();
+                item.Id = reader.GetString("ID");
+                item.PrjId = reader.GetString("PrjID");
+                item.PrjName = reader.GetString("ProjectName");
+                item.Code = reader.GetString("Code");
+                item.DeptName = reader.GetString("DeptName");
+                item.UnitActivityName = reader.GetString("UnitActivity");
+                item.BizDate = reader.GetString("BizDate");
+                item.MatId = reader.GetString("MatID");
+                item.MatCode = reader.GetString("MatCode");
+                item.MatName = reader.GetString("MatName");
               
-                obj.MatPrice = reader.GetDecimal("MatPrice");
-                obj.MatQuality = reader.GetString("MatQuality");
-                obj.MatTotal = reader.GetDecimal("MatTotal");
-                obj.MatType = reader.GetString("MatType");
-                obj.MatUnits = reader.GetString("MatUnit");
-                obj.MatAmount = reader.GetDecimal("MatAmount");
-                obj.Memo = reader.GetString("Memo");
+                item.MatPrice = reader.GetDecimal("MatPrice");
+                item.MatQuality = reader.GetString("MatQuality");
+                item.MatTotal = reader.GetDecimal("MatTotal");
+                item.MatType = reader.GetString("MatType");
+                item.MatUnits = reader.GetString("MatUnit");
+                item.MatAmount = reader.GetDecimal("MatAmount");
+                item.Memo = reader.GetString("Memo");
 
                 try
                 {
-                    obj.Date1 = reader.GetString("Date1");
+                    item.Date1 = reader.GetString("Date1");
                 }
                 catch
                 {
-                    obj.Date1 = (DateTime?)null;
+                    item.Date1 = (DateTime?)null;
 
                 }
               
 
-                this.ResultList.Add(obj);
+                this.ResultList.Add(item);
             }
 
             reader.Close();
@@ -212,16 +212,16 @@ namespace Jalvovia.MatManageBiz.Query
 
             while (reader.Read())
             {
-                BuyPlanMatInfoItem obj = new BuyPlanMatInfoItem();
+                BuyPlanMatInfoItem item = new BuyPlanMatInfoItem();
 
-                obj.Id = reader.GetString("Id");
-                obj.Code = reader.GetString("Code");
-                obj.PrjName = reader.GetString("PrjName");
-                obj.BizDate = reader.GetString("BizDate");
-                obj.Person = reader.GetString("Person");
+                item.Id = reader.GetString("Id");
+                item.Code = reader.GetString("Code");
+                item.PrjName = reader.GetString("PrjName");
+                item.BizDate = reader.GetString("BizDate");
+                item.Person = reader.GetString("Person");
 
 
-                this.ResultList.Add(obj);
+                this.ResultList.Add(item);
             }
 
             reader.Close();
@@ -276,30 +276,30 @@ namespace Jalvovia.MatManageBiz.Query
 
             while (reader.Read())
             {
-                MatBuyTaskQueryItem obj = new MatBuyTaskQueryItem();
+                MatBuyTaskQueryItem item = new MatBuyTaskQueryItem();
 
-                obj.Id = reader.GetString("Id");
-                obj.TaskName = reader.GetString("Name");
-                obj.TaskCode = reader.GetString("Code");
-                obj.TaskState = reader.GetInt32("TaskState");
-                obj.BuyType = reader.GetString("BuyType");
+                item.Id = reader.GetString("Id");
+                item.TaskName = reader.GetString("Name");
+                item.TaskCode = reader.GetString("Code");
+                item.TaskState = reader.GetInt32("TaskState");
+                item.BuyType = reader.GetString("BuyType");
 
-                obj.TaskDate = reader.GetString("ReportDate");
-                obj.Person = reader.GetString("ReportPerson");
+                item.TaskDate = reader.GetString("ReportDate");
+                item.Person = reader.GetString("ReportPerson");
 
-                obj.MatId = reader.GetString("MatId");
-                obj.MatName = reader.GetString("MatName");
-                obj.MatCode = reader.GetString("MatCode");
-                obj.MatType = reader.GetString("MatType");
-                obj.MatUnit = reader.GetString("MatUnit");
-                obj.MatQuality = reader.GetString("MatQuality");
+                item.MatId = reader.GetString("MatId");
+                item.MatName = reader.GetString("MatName");
+                item.MatCode = reader.GetString("MatCode");
+                item.MatType = reader.GetString("MatType");
+                item.MatUnit = reader.GetString("MatUnit");
+                item.MatQuality = reader.GetString("MatQuality");
           
-                obj.MatAmount = reader.GetDecimal("MatAmount");
-                obj.InDate = reader.GetString("PlanBizDate");
+                item.MatAmount = reader.GetDecimal("MatAmount");
+                item.InDate = reader.GetString("PlanBizDate");
 
-                obj.PrjName = reader.GetString("PrjName");
+                item.PrjName = reader.GetString("PrjName");
 
-                this.ResultList.Add(obj);
+                this.ResultList.Add(item);
             }
 
             reader.Close();

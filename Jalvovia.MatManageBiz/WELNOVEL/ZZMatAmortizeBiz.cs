@@ -222,10 +222,10 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
             com.para1 = PrjId;
             com.Sql = " select top 1 Cast(a.bizyear as varchar)+'|'+cast(a.bizmonth as varchar) from Mat_ZZMatAmortize a left join Mat_ZZMatAmortize_Sub b on a.Id=b.MId\r\n                        where a.PrjId=@para1 and b.thisnetvalue>0 order by a.bizyear desc, a.bizmonth desc ";
 
-            Object obj = BaseGetObjectCommand.Get(com);
+            Object lastMonth = BaseGetObjectCommand.Get(com);
 
-            if (obj != null)
-                return obj.ToString();
+            if (lastMonth != null)
+                return lastMonth.ToString();
             else
                 return string.Empty;
         }
