@@ -71,7 +71,7 @@ namespace Jalvovia.MatManageForm
         private void MaterialNumberForm_Shown(object sender, EventArgs e)
         {
             DeptInfo currDept = (DeptInfo)base.Context.CurrDeptInfo;
-            BuildingDeptInfos list;
+            BuildingDeptInfos ongoingProjects;
 
             // Flags 10 and 1 get both project trees, and flag 40 hides the tree panel. Any other
             // flag leaves the panel shown but empty.
@@ -81,21 +81,21 @@ namespace Jalvovia.MatManageForm
                 // completed-project tree while each list is loaded, then reset to false
                 // afterwards.
                 currDept.IsFinished = false;
-                list = BuildingDeptInfos.Get(currDept.Id);
-                TreeSelectDlg<BuildingDeptInfos, DeptInfo> form3 = new TreeSelectDlg<BuildingDeptInfos, DeptInfo>(list);
-                form3.treeList1.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.treeList1_FocusedNodeChanged);
+                ongoingProjects = BuildingDeptInfos.Get(currDept.Id);
+                TreeSelectDlg<BuildingDeptInfos, DeptInfo> ongoingTree = new TreeSelectDlg<BuildingDeptInfos, DeptInfo>(ongoingProjects);
+                ongoingTree.treeList1.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.treeList1_FocusedNodeChanged);
 
-                form3.Execute();
-                this.TabPage1.Controls.Add(form3);
-                form3.Dock = DockStyle.Fill;
+                ongoingTree.Execute();
+                this.TabPage1.Controls.Add(ongoingTree);
+                ongoingTree.Dock = DockStyle.Fill;
 
                 currDept.IsFinished = true;
-                SelectDeptInfos list2 = SelectDeptInfos.GetChildSelectDeptInfos(currDept);
-                TreeSelectDlg<SelectDeptInfos, DeptInfo> form4 = new TreeSelectDlg<SelectDeptInfos, DeptInfo>(list2);
-                form4.treeList1.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.treeList1_FocusedNodeChanged);
-                form4.Execute();
-                this.TabPage2.Controls.Add(form4);
-                form4.Dock = DockStyle.Fill;
+                SelectDeptInfos finishedProjects = SelectDeptInfos.GetChildSelectDeptInfos(currDept);
+                TreeSelectDlg<SelectDeptInfos, DeptInfo> finishedTree = new TreeSelectDlg<SelectDeptInfos, DeptInfo>(finishedProjects);
+                finishedTree.treeList1.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.treeList1_FocusedNodeChanged);
+                finishedTree.Execute();
+                this.TabPage2.Controls.Add(finishedTree);
+                finishedTree.Dock = DockStyle.Fill;
                 currDept.IsFinished = false;
             }
             else if (currDept.Flag == 40)

@@ -486,14 +486,13 @@ namespace Jalvovia.MatManageForm.QueryControl
 
             this.comboBoxEdit1.Properties.Items.Clear();
             string[] files = Directory.GetFiles(targetPath, "*.Xml");
-            string str, name;
-            foreach (string a in files)
+            string name;
+            foreach (string file in files)
             {
-                str = a;
                 // Cuts the folder and the four-character ".Xml" extension from the full path. For
                 // "C:\App\Temp\Ctrl\Plan.Xml" the part after the last backslash is "Plan.Xml" (8
                 // chars), and subtracting the backslash plus 4 leaves "Plan".
-                name = str.Substring(str.LastIndexOf("\\") + 1, str.Length - str.LastIndexOf("\\") - 5);
+                name = file.Substring(file.LastIndexOf("\\") + 1, file.Length - file.LastIndexOf("\\") - 5);
 
                 // The default style is always put first in the list, whatever order the files come
                 // back in.

@@ -498,9 +498,9 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                 e.Column.FieldName.Substring(2, 1) == "X" &&
                 e.Column.FieldName.Length == 3)
             {
-                decimal d = (decimal) view.GetRowCellValue(e.RowHandle, e.Column.FieldName);
-                decimal d1 = (decimal) view.GetRowCellValue(e.RowHandle, e.Column.FieldName + "1");
-                if (d != d1)
+                decimal cellValue = (decimal) view.GetRowCellValue(e.RowHandle, e.Column.FieldName);
+                decimal companionValue = (decimal) view.GetRowCellValue(e.RowHandle, e.Column.FieldName + "1");
+                if (cellValue != companionValue)
                 {
                     Brush brush = Brushes.Red;
                     eg.Appearance.DrawString(eg.Cache, e.DisplayText, r, brush);
@@ -547,9 +547,9 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                 e.Column.FieldName.Substring(2, 1) == "S" &&
                 e.Column.FieldName.Length == 3)
             {
-                string s = (string) view.GetRowCellValue(e.RowHandle, e.Column.FieldName);
-                string s1 = (string) view.GetRowCellValue(e.RowHandle, e.Column.FieldName + "1");
-                if (s != s1)
+                string cellText = (string) view.GetRowCellValue(e.RowHandle, e.Column.FieldName);
+                string companionText = (string) view.GetRowCellValue(e.RowHandle, e.Column.FieldName + "1");
+                if (cellText != companionText)
                 {
                     Brush brush = Brushes.Red;
                     eg.Appearance.DrawString(eg.Cache, e.DisplayText, r, brush);
