@@ -38,16 +38,16 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 // stored value is returned.
                 if (this.Parent != null)
                 {
-                    double pPureMoney = _ContractMoney;
+                    double sum = _ContractMoney;
                     // Children are the items in the same parent list whose Pwbs equals this Wbs;
                     // each child's getter recurses, so the total covers the whole subtree.
                     // Example: own 100 plus children 30 and 20 gives 150.
                     var collection = ((IQueryable<CorpBudgetBookFinishedInfo>)this.Parent).Where(item => item.Pwbs == Wbs);
                     foreach (var item in collection)
                     {
-                        pPureMoney += item.ContractMoney;
+                        sum += item.ContractMoney;
                     }
-                    return pPureMoney;
+                    return sum;
                 }
                 else
                     return _ContractMoney;
@@ -69,15 +69,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (this.Parent != null)
                 {
-                    double pPureMoney = _TotalFinishedMoney;
+                    double sum = _TotalFinishedMoney;
                     var collection = ((IQueryable<CorpBudgetBookFinishedInfo>)this.Parent).Where(item => item.Pwbs == Wbs);
                     foreach (var item in collection)
                     {
-                        pPureMoney += item.TotalFinishedMoney;
+                        sum += item.TotalFinishedMoney;
                     }
                     // The row's own confirm money is added once, after the child totals. Each
                     // child's TotalFinishedMoney already includes that child's confirm money.
-                    return pPureMoney + _ConfirmMoney;
+                    return sum + _ConfirmMoney;
                 }
                 else
                     return _TotalFinishedMoney + _ConfirmMoney;
@@ -99,13 +99,13 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (this.Parent != null)
                 {
-                    double pPureMoney = _ReportMoney;
+                    double sum = _ReportMoney;
                     var collection = ((IQueryable<CorpBudgetBookFinishedInfo>)this.Parent).Where(item => item.Pwbs == Wbs);
                     foreach (var item in collection)
                     {
-                        pPureMoney += item.ReportMoney;
+                        sum += item.ReportMoney;
                     }
-                    return pPureMoney;
+                    return sum;
                 }
                 else
                     return _ReportMoney;
@@ -128,13 +128,13 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (this.Parent != null)
                 {
-                    double pPureMoney = _ConfirmMoney;
+                    double sum = _ConfirmMoney;
                     var collection = ((IQueryable<CorpBudgetBookFinishedInfo>)this.Parent).Where(item => item.Pwbs == Wbs);
                     foreach (var item in collection)
                     {
-                        pPureMoney += item.ConfirmMoney;
+                        sum += item.ConfirmMoney;
                     }
-                    return pPureMoney;
+                    return sum;
                 }
                 else
                     return _ConfirmMoney;
