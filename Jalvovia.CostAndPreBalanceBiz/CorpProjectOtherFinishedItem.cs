@@ -179,9 +179,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             dbCommand.Parameters.Add("@PRJID", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;
             dbCommand.Parameters.Add("@PRJName", SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjName;
             dbCommand.Parameters.Add("@InstanceId", SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
-            // Code and Name are read through the ModifyCodeInfo view of this object.
-            dbCommand.Parameters.Add("@Code", SqlDbType.VarChar).Value = ((ModifyCodeInfo<CorpProjectOtherFinishedItem>)this).Code;
-            dbCommand.Parameters.Add("@Name", SqlDbType.VarChar).Value = ((ModifyCodeInfo<CorpProjectOtherFinishedItem>)this).Name;
+            // Code and Name come from the ModifyCodeInfo base of this object.
+            dbCommand.Parameters.Add("@Code", SqlDbType.VarChar).Value = this.Code;
+            dbCommand.Parameters.Add("@Name", SqlDbType.VarChar).Value = this.Name;
             dbCommand.Parameters.Add("@TotalPrice", SqlDbType.Decimal).Value = this.TotalPrice;
             dbCommand.Parameters.Add("@ReportTotalPrice", SqlDbType.Decimal).Value = this.ReportTotalPrice;
             dbCommand.Parameters.Add("@ConfirmTotalPrice", SqlDbType.Decimal).Value = this.ConfirmTotalPrice;

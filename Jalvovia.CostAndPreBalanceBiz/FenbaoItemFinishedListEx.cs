@@ -84,15 +84,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 Info.PaperSection = dr.GetString("PaperSection");
                 // Price is read once here and again below. Because SafeDataReader turns null into
                 // 0, the second read only repeats the value.
-                Info.Price = (double)(decimal)dr.GetDecimal("Price");
+                Info.Price = (double)dr.GetDecimal("Price");
                 Info.Units = dr.GetString("Units");
                 Info.WorkContent = dr.GetString("WorkContent");
                 Info.Memo = dr.GetString("Memo");
                 Info.DataFrom = dr.GetString("DataFrom");
                 if (!dr.IsDBNull("Amount"))
-                    Info.Amount = (double)(decimal)dr.GetDecimal("Amount");
+                    Info.Amount = (double)dr.GetDecimal("Amount");
                     if (!dr.IsDBNull("Price"))
-                    Info.Price = (double)(decimal)dr.GetDecimal("Price");
+                    Info.Price = (double)dr.GetDecimal("Price");
                     // When there is no report row for this instance, the item is marked new, so
                     // saving inserts a finished row. When there is one, it is marked old, so
                     // saving updates it.
@@ -103,14 +103,14 @@ namespace Jalvovia.CostAndPreBalanceBiz
                     }                        
                     else
                     {
-                        Info.ReportAmount = (double)(decimal)dr.GetDecimal("ReportAmount");
+                        Info.ReportAmount = (double)dr.GetDecimal("ReportAmount");
                         Info.DoMarkAsOld();
                     }    
                
                 if (!dr.IsDBNull("ConfirmAmount"))
-                    Info.ConfirmAmount = (double)(decimal)dr.GetDecimal("ConfirmAmount");
+                    Info.ConfirmAmount = (double)dr.GetDecimal("ConfirmAmount");
                 if (!dr.IsDBNull("TotalFinishedAmount"))
-                    Info.TotalFinishedAmount = (double)(decimal)dr.GetDecimal("TotalFinishedAmount");
+                    Info.TotalFinishedAmount = (double)dr.GetDecimal("TotalFinishedAmount");
 
                 // The item is not marked clean, so its dirty state stays as the property setters
                 // left it.

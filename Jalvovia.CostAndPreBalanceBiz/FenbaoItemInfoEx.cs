@@ -48,9 +48,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 PaperSection = dataReader.GetString("PaperSection");
                 // The column comes back as decimal and is unboxed to decimal before converting to
                 // double, so a cast straight to double would fail.
-                Amount = (double)(decimal)dataReader.GetDecimal("Amount");
-                Price = (double)(decimal)dataReader.GetDecimal("Price");
-                TotalPrice = (double)(decimal)dataReader.GetDecimal("TotalPrice");
+                Amount = (double)dataReader.GetDecimal("Amount");
+                Price = (double)dataReader.GetDecimal("Price");
+                TotalPrice = (double)dataReader.GetDecimal("TotalPrice");
                 Units = dataReader.GetString("Units");
                 WorkContent = dataReader.GetString("WorkContent");
                 Memo = dataReader.GetString("Memo");

@@ -58,9 +58,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 Info.PaperVersion = dataReader.GetString("PaperVersion");
                 Info.PaperSection = dataReader.GetString("PaperSection");
                 Info.MaxVersion = dataReader.GetString("MaxVersion");
-                Info.Amount = (double)(decimal)dataReader.GetDecimal("Amount");
-                Info.Price = (double)(decimal)dataReader.GetDecimal("Price");
-                Info.TotalPrice = (double)(decimal)dataReader.GetDecimal("TotalPrice");
+                Info.Amount = (double)dataReader.GetDecimal("Amount");
+                Info.Price = (double)dataReader.GetDecimal("Price");
+                Info.TotalPrice = (double)dataReader.GetDecimal("TotalPrice");
                 Info.Units = dataReader.GetString("Units");
                 Info.WorkContent = dataReader.GetString("WorkContent");
                 Info.Memo = dataReader.GetString("Memo");

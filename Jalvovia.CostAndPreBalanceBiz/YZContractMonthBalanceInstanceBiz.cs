@@ -193,7 +193,7 @@ namespace Jalvovia.CostAndPreBalanceBiz
         public override YZContractMonthBalanceInstanceBiz Save()
         {
             // The save works on a clone, so a failed update leaves this instance as it was.
-            YZContractMonthBalanceInstanceBiz newYZContractMonthBalanceInstanceBiz = (YZContractMonthBalanceInstanceBiz)this.Clone();
+            YZContractMonthBalanceInstanceBiz newYZContractMonthBalanceInstanceBiz = this.Clone();
 
             if (newYZContractMonthBalanceInstanceBiz.BudgetBookFinishedList != null)
             {
