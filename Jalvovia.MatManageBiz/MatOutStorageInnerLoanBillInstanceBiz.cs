@@ -82,7 +82,7 @@ namespace Jalvovia.MatManageBiz
                 // values from the header or the previous line never carry over.
                 foreach(StorageBillMatItem item in this.SubList){
                     command.CommandText = sqlInsertSub;
-                    StorageBillMatItem subItem = (StorageBillMatItem)(item);
+                    StorageBillMatItem subItem = item;
                     command.Parameters.Clear();
                     command.Parameters.Add("@Id", SqlDbType.VarChar).Value = subItem.Id;
                     command.Parameters.Add("@InstanceId", SqlDbType.VarChar).Value = this.Id;
@@ -185,7 +185,7 @@ namespace Jalvovia.MatManageBiz
             foreach (StorageBillMatItem item in this.SubList)
             {
                 command.CommandText = sqlInsertSub;
-                StorageBillMatItem subItem = (StorageBillMatItem)(item);
+                StorageBillMatItem subItem = item;
                 command.Parameters.Clear();
                 command.Parameters.Add("@Id", SqlDbType.VarChar).Value = subItem.Id;
                 command.Parameters.Add("@InstanceId", SqlDbType.VarChar).Value = this.Id;

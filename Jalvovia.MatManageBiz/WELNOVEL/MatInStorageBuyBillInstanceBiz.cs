@@ -72,7 +72,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
             SubList.Clear();
             // The list is replaced by a clone of the source list, so later edits here do not
             // change the check bill's lines.
-            SubList = (StorageBillMatList)storageBill.SubList.Clone();
+            SubList = storageBill.SubList.Clone();
             foreach (var item in SubList )
             {
                 // Price1 starts equal to the source Price. This happens only when copying from a
@@ -119,7 +119,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
             AQMatInStorageCheckBillInstanceBizEx storageBill = AQMatInStorageCheckBillInstanceBizEx.Get(billId);
             CheckNo = storageBill.Code;
             SubList.Clear();
-            SubList = (StorageBillMatList)storageBill.SubList.Clone();
+            SubList = storageBill.SubList.Clone();
 
             ContractId = storageBill.ContractId;
             ContractCode = storageBill.ContractCode;
@@ -147,7 +147,7 @@ namespace Jalvovia.MatManageBiz.WELNOVEL
             ZGMatInStorageBuyBillInstanceBiz storageBill = ZGMatInStorageBuyBillInstanceBiz.Get(billId);
             CheckNo = storageBill.Code;
             SubList.Clear();
-            SubList = (StorageBillMatList)storageBill.SubList.Clone();
+            SubList = storageBill.SubList.Clone();
             foreach (var item in SubList)
             {
                 item.BillMatId = item.Id;
