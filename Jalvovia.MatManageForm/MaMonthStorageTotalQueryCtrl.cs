@@ -75,7 +75,7 @@ namespace Jalvovia.MatManageForm
             (fenBao.BizObject as IPrj).PrjId = prjId;
             //生日期
             (fenBao.BizObject as MaMonthInStorageDetailQueryBiz).Period = 
-                (((this.BizObject as MaMonthInStorageTotalQueryBiz).Period) as StatPeriod).Clone(); ;
+                (this.BizObject as MaMonthInStorageTotalQueryBiz).Period.Clone(); ;
             //汇总
             (fenBao.BizObject as IExecute ).Execute();
             //绑定数据
@@ -117,7 +117,7 @@ namespace Jalvovia.MatManageForm
             (fenBao.BizObject as IPrj).PrjId = prjId;
             //生日期
             (fenBao.BizObject as MaMonthOutStorageDetailQueryBiz).Period =
-                (((this.BizObject as MaMonthOutStorageTotalQueryBiz).Period) as StatPeriod).Clone(); ;
+                (this.BizObject as MaMonthOutStorageTotalQueryBiz).Period.Clone(); ;
             //汇总
             (fenBao.BizObject as IExecute).Execute();
             //绑定数据
@@ -447,7 +447,7 @@ namespace Jalvovia.MatManageForm
             fenBao.InitForm(typeof(InStorageMatQueryItem));
             MatPrjMonthJiaFangListBiz biz = BaseInstanceBiz<MatPrjMonthJiaFangListBiz>.New();
             //生日期
-            biz.Period = (((this.BizObject as MatCorpMonthJiaFangListBiz).Period) as StatPeriod).Clone(); ;
+            biz.Period = (this.BizObject as MatCorpMonthJiaFangListBiz).Period.Clone(); ;
             fenBao.BizObject = biz;
             (fenBao.BizObject as IPrj).PrjId = prjId;
             //汇总
@@ -591,7 +591,7 @@ namespace Jalvovia.MatManageForm
             // as the total it came from.
             MatMonthFenBaoQueryListBiz biz = BaseInstanceBiz<MatMonthFenBaoQueryListBiz>.New();
             //生日期
-            biz.Period = (((this.BizObject as MatMonthFenbaoQueryTotalBiz).Period) as StatPeriod).Clone(); ;
+            biz.Period = (this.BizObject as MatMonthFenbaoQueryTotalBiz).Period.Clone(); ;
             // BizObject has to be assigned before the IPrj cast, since the cast works on whatever
             // is stored in fenBao.BizObject.
             fenBao.BizObject = biz;
@@ -665,7 +665,7 @@ namespace Jalvovia.MatManageForm
             biz.ActivityID = activityId; 
             biz.Speciality = speciality;
             //生日期
-            biz.Period = (((this.BizObject as MatMonthFenBaoQueryTotalBiz1).Period) as StatPeriod).Clone(); 
+            biz.Period = (this.BizObject as MatMonthFenBaoQueryTotalBiz1).Period.Clone(); 
             fenBao.BizObject = biz;
             (fenBao.BizObject as IPrj).PrjId = prjId;
             //汇总

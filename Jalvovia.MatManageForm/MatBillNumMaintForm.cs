@@ -70,7 +70,7 @@ namespace Jalvovia.MatManageForm
 
         private void MaterialNumberForm_Shown(object sender, EventArgs e)
         {
-            DeptInfo currDept = (DeptInfo)base.Context.CurrDeptInfo;
+            DeptInfo currDept = base.Context.CurrDeptInfo;
             BuildingDeptInfos ongoingProjects;
 
             // Flags 10 and 1 get both project trees, and flag 40 hides the tree panel. Any other

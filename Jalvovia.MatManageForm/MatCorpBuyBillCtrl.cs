@@ -400,7 +400,7 @@ namespace Jalvovia.MatManageForm
             FloatForm dlg = new FloatForm(sender as Control, new SelectStorageDlg((this.BizObject as IPrj).PrjId));
             if (dlg.Execute())
             {
-                MatStorgeItem selectInfo = (MatStorgeItem)((SelectStorageDlg)dlg.GridView as SelectStorageDlg).Current;
+                MatStorgeItem selectInfo = (MatStorgeItem)((SelectStorageDlg)dlg.GridView).Current;
                 (this.BizObject as IStorage).StorageId = selectInfo.Id;
                 (this.BizObject as IStorage).StorageCode = selectInfo.Code;
                 (this.BizObject as IStorage).StorageName = selectInfo.Name;
@@ -470,7 +470,7 @@ namespace Jalvovia.MatManageForm
                 dlg = new FloatForm(sender as Control, new SelectMatQualityDlg(matId));
             if (dlg.Execute())
             {
-                Core.Interface.ICode code = (Core.Interface.ICode)((SelectMatQualityDlg)dlg.GridView as SelectMatQualityDlg).Current;
+                Core.Interface.ICode code = (Core.Interface.ICode)((SelectMatQualityDlg)dlg.GridView).Current;
 
                 // The chosen quality name is written straight into the focused item rather than
                 // through the cell editor.

@@ -848,9 +848,9 @@ namespace Jalvovia.MatManageForm
             {
                 // The editor shows the class code, the tooltip shows its name, and only the Id is
                 // kept for the query.
-                buttonEdit1.Text = ((ff.GridView as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current as MatClassInfo).Code;
-                MatId = ((ff.GridView as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current as MatClassInfo).Id;
-                buttonEdit1.ToolTip = ((ff.GridView as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current as MatClassInfo).Name;
+                buttonEdit1.Text = (ff.GridView as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current.Code;
+                MatId = (ff.GridView as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current.Id;
+                buttonEdit1.ToolTip = (ff.GridView as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current.Name;
                 buttonEdit1.ShowToolTips = true;
             }
         }

@@ -16,7 +16,7 @@ namespace Jalvovia.MatManageForm.Dlg
 			: base()
 		{
 			List = new RentStorageMatInfoList();
-			(List as RentStorageMatInfoList).PrjId = PrjId;
+			List.PrjId = PrjId;
 			// This assignment replaces the list built just above, so only the query result is
 			// used.
 			List = RentStorageMatInfoList.GetByContractId(PrjId, contractId);

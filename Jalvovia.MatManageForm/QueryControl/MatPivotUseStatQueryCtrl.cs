@@ -620,9 +620,9 @@ namespace Jalvovia.MatManageForm.QueryControl
                 break;
             default:                
                     PeriodSelectForm frm = new PeriodSelectForm();
-                    // The stored SmartDate values are cast to DateTime to seed the range dialog.
-                    frm.StartDate= (DateTime)(BizObject as IStatPeriod).GetStatPeriod().BeginDate;
-                    frm.EndDate = (DateTime)(BizObject as IStatPeriod).GetStatPeriod().EndDate;
+                    // The stored period seeds the range dialog.
+                    frm.StartDate= (BizObject as IStatPeriod).GetStatPeriod().BeginDate;
+                    frm.EndDate = (BizObject as IStatPeriod).GetStatPeriod().EndDate;
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         (BizObject as IStatPeriod).GetStatPeriod().PeriodStyle = PeriodStyle.spSelfDefine;
@@ -693,7 +693,7 @@ namespace Jalvovia.MatManageForm.QueryControl
       {
           // A chart already shown in a floating container is not floated a second time.
           if (this.chartControl1.Parent.GetType() != typeof(Jalvovia.BaseBizForm.FloatContainerForm))
-          Jalvovia.BaseBizForm.FloatContainerForm.ShowForm(this.chartControl1, this as Control);
+          Jalvovia.BaseBizForm.FloatContainerForm.ShowForm(this.chartControl1, this);
       }
 
       private void chartControl1_Click(object sender, EventArgs e)

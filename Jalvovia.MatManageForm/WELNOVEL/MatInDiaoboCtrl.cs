@@ -920,7 +920,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                     // DateTime.Parse throws if InDate is not a parseable date.
                     if (Date_BizDate.DateTime < DateTime.Parse(item.InDate))
                     {
-                        MessageBox.Show((IWin32Window)this, item.MatName + " 出库日期不能早于入库日期，将被忽略！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(this, item.MatName + " 出库日期不能早于入库日期，将被忽略！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         continue;
                     }                
                     // Each added row gets a fresh Guid Id, so picking the same stock row twice

@@ -302,7 +302,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                         FloatForm ff = new FloatForm(sender as Control, new SelectCGContractDlg((BizObject as IPrj).PrjId));
                         if (ff.Execute())
                         {
-							Jalvovia.BizSelect.Contract.ContractInfo current = (Jalvovia.BizSelect.Contract.ContractInfo)((Jalvovia.Dlg.SimpleSelectDlg<Jalvovia.BizSelect.Contract.CGContractInfos, Jalvovia.BizSelect.Contract.ContractInfo>)(ff.GridView as SelectCGContractDlg)).Current;
+							Jalvovia.BizSelect.Contract.ContractInfo current = (Jalvovia.BizSelect.Contract.ContractInfo)(ff.GridView as SelectCGContractDlg).Current;
                             // Picking a different contract while materials are listed asks the
                             // user first, because rows copied from the old contract would no
                             // longer match it. Cancel or No keeps both the contract and the list.
@@ -567,7 +567,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
 			FloatForm ff = new FloatForm(sender as Control, new SelectActivityInfoDlg((BizObject as IPrj).PrjId));
 			if (ff.Execute())
 			{
-				ActivityItemInfo current = ((Jalvovia.Dlg.TreeSelectDlg<Jalvovia.BizSelect.ActivityQueryListBiz, Jalvovia.BizSelect.ActivityItemInfo>)(ff.GridView as SelectActivityInfoDlg)).Current;
+				ActivityItemInfo current = (ff.GridView as SelectActivityInfoDlg).Current;
 				(this.BizObject as IActivity).ActivityId = current.Id;
 				(this.BizObject as IActivity).ActivityCode = current.Code;
 				(this.BizObject as IActivity).ActivityName = current.Name;

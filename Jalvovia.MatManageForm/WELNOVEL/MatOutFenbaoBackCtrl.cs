@@ -90,8 +90,8 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                     ((IContract)BizObject).ContractId = sel.Id;
                     ((IContract)BizObject).ContractCode = sel.Code;
                     ((IContract)BizObject).ContractName = sel.Name;
-                    ((IUnit)BizObject).UnitId = ((CustomerContractInfo<ContractInfo>)sel).YiFangId;
-                    ((IUnit)BizObject).UnitName = ((CustomerContractInfo<ContractInfo>)sel).YiFangName;
+                    ((IUnit)BizObject).UnitId = sel.YiFangId;
+                    ((IUnit)BizObject).UnitName = sel.YiFangName;
                 }
             }
             else

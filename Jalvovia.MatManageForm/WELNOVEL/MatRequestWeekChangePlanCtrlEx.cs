@@ -480,7 +480,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
         {
             GridView view = (GridView) sender;
             DevExpress.XtraGrid.Views.Base.CustomDrawEventArgs eg =
-                (DevExpress.XtraGrid.Views.Base.CustomDrawEventArgs) e;
+                e;
             Rectangle r = e.Bounds;
             if (e.RowHandle == GridControl.InvalidRowHandle)
                 return;

@@ -1050,7 +1050,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
 
             // The control and the period selector must share one BizObject, because btnOk_Click
             // casts it to SPTMatRequestWeekPlanDetailQueryList and IExecute.
-            this.BizObject = (object)bizObject;
+            this.BizObject = bizObject;
             periodSelectCtrl1.BizObject = bizObject;
         }
         /// <summary>
@@ -1209,12 +1209,12 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                 // Only the selected class code goes into the box; btnOk_Click trims it and sends
                 // it as the query Filter.
                 buttonEdit1.Text =
-                    ((ff.GridView 
-                    as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current as MatClassInfo).Code;
+                    (ff.GridView 
+                    as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current.Code;
                 // The class name is kept as the tooltip so the code stays readable; typing in the
                 // box hides it again.
-                buttonEdit1.ToolTip = ((ff.GridView
-                    as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current as MatClassInfo).Name;
+                buttonEdit1.ToolTip = (ff.GridView
+                    as TreeSelectDlg<MatClassInfos, MatClassInfo>).Current.Name;
                 buttonEdit1.ShowToolTips = true;
             }
         }
