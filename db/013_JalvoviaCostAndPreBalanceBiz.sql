@@ -1,7 +1,7 @@
 -- 013 Jalvovia.CostAndPreBalanceBiz: contract budgets (CB_BudgetBook with its fee summary, bill of quantities, measure
 -- items and other fees), construction-drawing budgets (CB_Paper*), the settled rows of month balances (*FinishedList),
 -- the month and final balance tables of owner, subcontract, rental and other contracts, and the cost subjects and
--- rations under them. Columns are those that the part writes and reads. Tables that 008 and 010 create get the further
+-- rations under them. Columns are those that the assembly writes and reads. Tables that 008 and 010 create get the further
 -- columns here. MonthDate of the month balance tables is the first day of BizYear/BizMonth, which the queries filter on.
 USE Jalvovia;
 
