@@ -130,21 +130,21 @@ namespace Jalvovia.CostAndPreBalanceBiz
         {
             string sql = "UPDATE CB_PaperProjectAmountFinishedList SET    ReportAmount=@ReportAmount,ConfirmAmount=@ConfirmAmount,ConfirmTotalPrice=@ConfirmTotalPrice,ReportTotalPrice=@ReportTotalPrice,Memo=@Memo WHERE ID=@ID and InstanceId =@InstanceId";
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cmdselect = new SqlCommand();
-            cmdselect.Parameters.Clear();
-            cmdselect.CommandText = sql;
-            cmdselect.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
+            SqlCommand cmd = new SqlCommand();
+            cmd.Parameters.Clear();
+            cmd.CommandText = sql;
+            cmd.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
             // parameters[0] is the parent and must implement IInstanceId; otherwise the cast gives
             // null and this line throws.
-            cmdselect.Parameters.Add("@InstanceId", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
-            cmdselect.Parameters.Add("@ReportAmount", System.Data.SqlDbType.Decimal).Value = this.ReportAmount;
-            cmdselect.Parameters.Add("@ConfirmAmount", System.Data.SqlDbType.Decimal).Value = this.ConfirmAmount;
-            cmdselect.Parameters.Add("@ReportTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ReportTotalPrice;
-            cmdselect.Parameters.Add("@ConfirmTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ConfirmTotalPrice;
-            cmdselect.Parameters.Add("@Memo", System.Data.SqlDbType.VarChar).Value = this.Memo;
+            cmd.Parameters.Add("@InstanceId", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
+            cmd.Parameters.Add("@ReportAmount", System.Data.SqlDbType.Decimal).Value = this.ReportAmount;
+            cmd.Parameters.Add("@ConfirmAmount", System.Data.SqlDbType.Decimal).Value = this.ConfirmAmount;
+            cmd.Parameters.Add("@ReportTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ReportTotalPrice;
+            cmd.Parameters.Add("@ConfirmTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ConfirmTotalPrice;
+            cmd.Parameters.Add("@Memo", System.Data.SqlDbType.VarChar).Value = this.Memo;
 
 
-            db.ExecuteNonQuery(cmdselect);
+            db.ExecuteNonQuery(cmd);
             // After the write the item is marked old and clean, so the next save updates it rather
             // than inserting it again.
             base.DoMarkAsOld();
@@ -155,20 +155,20 @@ namespace Jalvovia.CostAndPreBalanceBiz
         {
             string sql;
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cmdselect = new SqlCommand();
+            SqlCommand cmd = new SqlCommand();
 
             // Only this instance's row is deleted; rows for the same item in other instances are
             // left in place.
             sql = "DELETE FROM CB_PaperProjectAmountFinishedList  WHERE ID=@ID  and InstanceId =@InstanceId   ";
 
-            cmdselect.CommandText = sql;
-            cmdselect.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
-            cmdselect.Parameters.Add("@InstanceId", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
+            cmd.CommandText = sql;
+            cmd.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
+            cmd.Parameters.Add("@InstanceId", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
 
 
 
 
-            db.ExecuteNonQuery(cmdselect);
+            db.ExecuteNonQuery(cmd);
             base.DoMarkAsOld();
             base.DoMarkClean();
         }
@@ -176,40 +176,40 @@ namespace Jalvovia.CostAndPreBalanceBiz
         private void OperationData(string sql, params  object[] parameters)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            SqlCommand cmdselect = new SqlCommand();
-            cmdselect.CommandText = sql;
-            cmdselect.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
+            SqlCommand cmd = new SqlCommand();
+            cmd.CommandText = sql;
+            cmd.Parameters.Add("@ID", System.Data.SqlDbType.VarChar).Value = this.Id;
             // The parent must implement IId, IPrj and IInstanceId, because its Id becomes MID and
             // also supplies project and instance.
-            cmdselect.Parameters.Add("@MID", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
-            cmdselect.Parameters.Add("@PRJID", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;
-            cmdselect.Parameters.Add("@PRJName", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjName;
-            cmdselect.Parameters.Add("@InstanceId", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
+            cmd.Parameters.Add("@MID", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IId).Id;
+            cmd.Parameters.Add("@PRJID", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjId;
+            cmd.Parameters.Add("@PRJName", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IPrj).PrjName;
+            cmd.Parameters.Add("@InstanceId", System.Data.SqlDbType.VarChar).Value = (parameters[0] as IInstanceId).InstanceId;
 
-            cmdselect.Parameters.Add("@PaperId", System.Data.SqlDbType.VarChar).Value = this.PaperId;
-            cmdselect.Parameters.Add("@PaperCode", System.Data.SqlDbType.VarChar).Value = this.PaperCode;
-            cmdselect.Parameters.Add("@PaperName", System.Data.SqlDbType.VarChar).Value = this.PaperName;
-            cmdselect.Parameters.Add("@PaperChangeNo", System.Data.SqlDbType.VarChar).Value = this.PaperChangeNo;
-            cmdselect.Parameters.Add("@PaperSection", System.Data.SqlDbType.VarChar).Value = this.PaperSection;
-            cmdselect.Parameters.Add("@ProjectAmountItemId", System.Data.SqlDbType.VarChar).Value = this.ProjectAmountItemId;
-            cmdselect.Parameters.Add("@Code", System.Data.SqlDbType.VarChar).Value = this.Code;
-            cmdselect.Parameters.Add("@Name", System.Data.SqlDbType.VarChar).Value = this.Name;
-            cmdselect.Parameters.Add("@Units", System.Data.SqlDbType.VarChar).Value = this.Units;
-            cmdselect.Parameters.Add("@Amount", System.Data.SqlDbType.Decimal).Value = this.Amount;
-            cmdselect.Parameters.Add("@Price", System.Data.SqlDbType.Decimal).Value = this.Price;
-            cmdselect.Parameters.Add("@TotalPrice", System.Data.SqlDbType.Decimal).Value = this.TotalPrice;
-            cmdselect.Parameters.Add("@ReportAmount", System.Data.SqlDbType.Decimal).Value = this.ReportAmount;
-            cmdselect.Parameters.Add("@ConfirmAmount", System.Data.SqlDbType.Decimal).Value = this.ConfirmAmount;
-            cmdselect.Parameters.Add("@ReportTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ReportTotalPrice;
-            cmdselect.Parameters.Add("@ConfirmTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ConfirmTotalPrice;
-            cmdselect.Parameters.Add("@ProjectDescript", System.Data.SqlDbType.VarChar).Value = this.ProjectDescript;
-            cmdselect.Parameters.Add("@WorkContent", System.Data.SqlDbType.VarChar).Value = this.WorkContent;
-            cmdselect.Parameters.Add("@Wbs", System.Data.SqlDbType.VarChar).Value = this.Wbs;
-            cmdselect.Parameters.Add("@Pwbs", System.Data.SqlDbType.VarChar).Value = this.Pwbs;
-            cmdselect.Parameters.Add("@Flag", System.Data.SqlDbType.Int).Value = this.Flag;
-            cmdselect.Parameters.Add("@Memo", System.Data.SqlDbType.VarChar).Value = this.Memo;
+            cmd.Parameters.Add("@PaperId", System.Data.SqlDbType.VarChar).Value = this.PaperId;
+            cmd.Parameters.Add("@PaperCode", System.Data.SqlDbType.VarChar).Value = this.PaperCode;
+            cmd.Parameters.Add("@PaperName", System.Data.SqlDbType.VarChar).Value = this.PaperName;
+            cmd.Parameters.Add("@PaperChangeNo", System.Data.SqlDbType.VarChar).Value = this.PaperChangeNo;
+            cmd.Parameters.Add("@PaperSection", System.Data.SqlDbType.VarChar).Value = this.PaperSection;
+            cmd.Parameters.Add("@ProjectAmountItemId", System.Data.SqlDbType.VarChar).Value = this.ProjectAmountItemId;
+            cmd.Parameters.Add("@Code", System.Data.SqlDbType.VarChar).Value = this.Code;
+            cmd.Parameters.Add("@Name", System.Data.SqlDbType.VarChar).Value = this.Name;
+            cmd.Parameters.Add("@Units", System.Data.SqlDbType.VarChar).Value = this.Units;
+            cmd.Parameters.Add("@Amount", System.Data.SqlDbType.Decimal).Value = this.Amount;
+            cmd.Parameters.Add("@Price", System.Data.SqlDbType.Decimal).Value = this.Price;
+            cmd.Parameters.Add("@TotalPrice", System.Data.SqlDbType.Decimal).Value = this.TotalPrice;
+            cmd.Parameters.Add("@ReportAmount", System.Data.SqlDbType.Decimal).Value = this.ReportAmount;
+            cmd.Parameters.Add("@ConfirmAmount", System.Data.SqlDbType.Decimal).Value = this.ConfirmAmount;
+            cmd.Parameters.Add("@ReportTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ReportTotalPrice;
+            cmd.Parameters.Add("@ConfirmTotalPrice", System.Data.SqlDbType.Decimal).Value = this.ConfirmTotalPrice;
+            cmd.Parameters.Add("@ProjectDescript", System.Data.SqlDbType.VarChar).Value = this.ProjectDescript;
+            cmd.Parameters.Add("@WorkContent", System.Data.SqlDbType.VarChar).Value = this.WorkContent;
+            cmd.Parameters.Add("@Wbs", System.Data.SqlDbType.VarChar).Value = this.Wbs;
+            cmd.Parameters.Add("@Pwbs", System.Data.SqlDbType.VarChar).Value = this.Pwbs;
+            cmd.Parameters.Add("@Flag", System.Data.SqlDbType.Int).Value = this.Flag;
+            cmd.Parameters.Add("@Memo", System.Data.SqlDbType.VarChar).Value = this.Memo;
 
-            db.ExecuteNonQuery(cmdselect);
+            db.ExecuteNonQuery(cmd);
             base.DoMarkAsOld();
             base.DoMarkClean();
         }
