@@ -137,7 +137,7 @@ namespace Jalvovia.MatManageBiz
                     {
                         // Exactly one stock row must change. Any other count raises, and the
                         // message names the batch, material and quantity.
-                        int iR2 = db.ExecuteNonQuery(cmd2); if (iR2 != 1) throw new DataException("更新库存表发生错误，影响行数为0！，" + item.BillMatId + " [" + item.MatName + "][" + item.MatCode + "][" + item.Amount + "] 当前批次不存在或量已不够本次出库。");
+                        int stockRows = db.ExecuteNonQuery(cmd2); if (stockRows != 1) throw new DataException("更新库存表发生错误，影响行数为0！，" + item.BillMatId + " [" + item.MatName + "][" + item.MatCode + "][" + item.Amount + "] 当前批次不存在或量已不够本次出库。");
                     }
                     catch (Exception ee)
                     {
@@ -330,7 +330,7 @@ namespace Jalvovia.MatManageBiz
 
                 // Both the insert and the update must affect exactly one row. Otherwise the save
                 // stops at this line, after the earlier lines have already changed stock.
-                int iR2 = db.ExecuteNonQuery(cmd2); if (iR2 != 1) throw new DataException("更新库存表发生错误，影响行数为0！，" + item.MatName + "[" + item.MatCode + "] 当前批次不存在或量已不够本次出库。");
+                int stockRows = db.ExecuteNonQuery(cmd2); if (stockRows != 1) throw new DataException("更新库存表发生错误，影响行数为0！，" + item.MatName + "[" + item.MatCode + "] 当前批次不存在或量已不够本次出库。");
             }
 
 

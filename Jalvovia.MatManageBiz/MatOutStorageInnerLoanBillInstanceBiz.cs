@@ -115,10 +115,10 @@ namespace Jalvovia.MatManageBiz
                     command2.Parameters.Add("@Amount", SqlDbType.Decimal).Value =subItem.Amount;
                     command2.Parameters.Add("@TotalPrice", SqlDbType.Decimal).Value =subItem.TotalPrice;
                     command2.Parameters.Add("@OutDate", SqlDbType.VarChar).Value =this.BizDate.ToString("yyyy-MM-dd");
-                    int count2 = database.ExecuteNonQuery(command2);
+                    int stockRows = database.ExecuteNonQuery(command2);
                     // Exactly one batch row must match. Zero rows means no batch has this id or it
                     // holds too little, and the save stops at this line with the error.
-                    if (count2 != 1)
+                    if (stockRows != 1)
                     {
                         throw new DataException("更新库存表发生错误，影响行数为0！，" + subItem.MatName + "[" + subItem.MatCode + "] 当前批次不存在或量已不够本次出库。");
                     }
@@ -276,10 +276,10 @@ namespace Jalvovia.MatManageBiz
                 }
                 // A single execute runs whichever command was built above, either the insert or
                 // the update.
-                int count2 = database.ExecuteNonQuery(command2);
+                int stockRows = database.ExecuteNonQuery(command2);
                 // Both the insert and the update must affect exactly one row, or the save stops at
                 // this line.
-                if (count2 != 1)
+                if (stockRows != 1)
                 {
                     throw new DataException("更新库存表发生错误，影响行数为0！，" + subItem.MatName + "[" + subItem.MatCode + "] 当前批次不存在或量已不够本次出库。");
                 }
