@@ -1,6 +1,6 @@
 -- 026_JalvoviaMatManageForm: what the material screens (Jalvovia.MatManageForm) and the Biz classes behind them read
 -- and write beyond db/025, and the ribbon buttons of the screens (page F04 物资).
--- Added tables (database Jalvovia):
+-- Tables it creates (database Jalvovia):
 --   Mat_Storage: storages of a project (SelectStorageDlg, SelectDiaoboStorageDlg; MatStorageQueryList);
 --   Mat_BillNumber: bill numbering rules per project and bill type (MatBillNumMaintForm, BaseMatBillCode);
 --   Mat_Plan_Request(_Sub): committed material plans of every kind, PlanType Request/Buy/Rent/Total/Month/Week/SPTWeek
