@@ -101,7 +101,7 @@ def entry(key, count, cx, cy):
     b64 = base64.b64encode(streamer_payload(il_data(count, cx, cy))).decode()
     lines = "\n".join("        " + b64[i:i + 80] for i in range(0, len(b64), 80))
     return ('<data name="%s" mimetype="application/x-microsoft.net.object.binary.base64">\n'
-            '    <!-- blank placeholder: %d blank %dx%d images, the images did not come with the source -->\n'
+            '    <!-- blank placeholder: %d blank %dx%d images -->\n'
             '    <value>\n%s\n</value>\n  </data>' % (key, count, cx, cy, lines))
 
 
