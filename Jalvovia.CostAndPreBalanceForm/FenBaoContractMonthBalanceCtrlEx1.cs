@@ -1,4 +1,4 @@
-// Added for 014 (named by FenBaoContractMonthBalanceFormEx1): the subcontract month balance (its balance card,
+// Used by FenBaoContractMonthBalanceFormEx1: the subcontract month balance (its balance card,
 // FenbaoContractBalanceInfoCtrl) with the money split over the cost subjects (the SubList of
 // FenbaoContractMonthBalanceInstanceBizEx) in a tree.
 using System.ComponentModel;

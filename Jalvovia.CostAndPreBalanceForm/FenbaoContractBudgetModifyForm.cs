@@ -1,4 +1,4 @@
-// Added for 014 (named by PrjCost4BudgetQuerCtrl): the subcontract budgets of the current project: on the left
+// Used by PrjCost4BudgetQuerCtrl: the subcontract budgets of the current project: on the left
 // (Container1.Panel1) its subcontracts with their price before review (the contract price) and their budget
 // (FBBudgetContractQueryList), on the right the budget items (CB_FenbaoItemList) of the focused subcontract.
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added for 014 (named by BinfProjectAmountListForm and BinfProjectAmountListFormEx): the tree of bill item classes
+// Used by BinfProjectAmountListForm and BinfProjectAmountListFormEx: the tree of bill item classes
 // (Binf_ProjectAmountClass); setting BizObject shows it.
 using System.ComponentModel;
 using Jalvovia.CostAndPreBalanceBiz.BaseInfo;

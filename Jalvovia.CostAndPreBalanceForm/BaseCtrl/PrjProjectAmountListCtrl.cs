@@ -1,4 +1,4 @@
-// Added for 014 (named by BinfProjectAmountListForm and ProjectAmountListSelectDlg): the priced bill items of the projects'
+// Used by BinfProjectAmountListForm and ProjectAmountListSelectDlg: the priced bill items of the projects'
 // build budgets (PrjProjectAmounList), read only, in a bill item tree (projectAmountListModifyCtrl1) without actions.
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoBudgetDetailListModifyCtrl's "bind visa" menu): picks a visa (certificate)
+// Used by FenbaoBudgetDetailListModifyCtrl's "bind visa" menu: picks a visa (certificate)
 // of the subcontract.
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.Dlg;

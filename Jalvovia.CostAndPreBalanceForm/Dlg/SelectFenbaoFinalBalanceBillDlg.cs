@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoContractQualityMoneylBalanceCtrl): picks a subcontract of the project that has a
+// Used by FenbaoContractQualityMoneylBalanceCtrl: picks a subcontract of the project that has a
 // final balance, with its final balance money and quality money (FBContractQualityBalanceQueryListBiz).
 using Jalvovia.Core;
 using Jalvovia.CostAndPreBalanceBiz.Query;

@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoBudgetDetailListModifyCtrl): picks the labour subcontract items (劳务分包) that the
+// Used by FenbaoBudgetDetailListModifyCtrl: picks the labour subcontract items (劳务分包) that the
 // project's drawing budgets hold.
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Query;

@@ -1,4 +1,4 @@
-// Added for 014 (named by PaperProjectAmountListModifyCtrl.SelectFileAdd): picks drawing quantities of the
+// Used by PaperProjectAmountListModifyCtrl.SelectFileAdd: picks drawing quantities of the
 // project to copy into the focused drawing budget.
 using Jalvovia.CostAndPreBalanceBiz;
 using Jalvovia.CostAndPreBalanceBiz.Query;

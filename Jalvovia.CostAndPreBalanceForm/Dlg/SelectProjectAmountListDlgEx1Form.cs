@@ -1,4 +1,4 @@
-// Added for 014 (named by PaperProjectAmountListModifyCtrlEx.SelectFileAdd in the construction stage): picks bill items of the
+// Used by PaperProjectAmountListModifyCtrlEx.SelectFileAdd in the construction stage: picks bill items of the
 // contract's budget books with their remaining quantities; the picked ones are marked IsSelect in BizObject.
 using System.Windows.Forms;
 using Jalvovia.CostAndPreBalanceBiz.Query;

@@ -1,4 +1,4 @@
-// Added for 014 (named by BudgetBookListModifyCtrlEx): picks a visa (certificate) of the owner contract.
+// Used by BudgetBookListModifyCtrlEx: picks a visa (certificate) of the owner contract.
 using Jalvovia.BizSelect.Contract;
 using Jalvovia.Dlg;
 

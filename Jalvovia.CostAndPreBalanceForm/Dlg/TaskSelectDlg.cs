@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoBudgetDetailListModifyCtrl's "from task library"): picks tasks of the task
+// Used by FenbaoBudgetDetailListModifyCtrl's "from task library": picks tasks of the task
 // library.
 using Jalvovia.CostAndPreBalanceBiz.Query;
 using Jalvovia.Dlg;

@@ -1,6 +1,5 @@
 //------------------------------------------------------------------------------
-// Strongly typed access to the images in Resources.resx (blank placeholders: the images did not come
-// with the source).
+// Strongly typed access to the images in Resources.resx (blank placeholders).
 //------------------------------------------------------------------------------
 
 namespace Jalvovia.CostAndPreBalanceForm.Properties

@@ -1,4 +1,4 @@
-// Added for 014 (named by Cost4BudgetQuerCtrl and PrjCost4BudgetQuerCtrl; 022 shows it as LeaderAnalysisForm.CostFactFeeAnalysisCtrl).
+// Used by Cost4BudgetQuerCtrl and PrjCost4BudgetQuerCtrl; Jalvovia.LeaderAnalysisForm shows it as LeaderAnalysisForm.CostFactFeeAnalysisCtrl.
 using System;
 using System.Windows.Forms;
 using Jalvovia.BaseBizForm;
@@ -8,7 +8,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
 {
     /// <summary>
     /// 支出发生追溯（成本集中度分析）：各成本科目的实际成本饼图(CostFactFeeAnalysisQueryBiz 的 CostSubjectName、FactMoney)；
-    /// 预算成本分析按合同或项目打开它，领导查询(022)的同名控件即是它
+    /// 预算成本分析按合同或项目打开它，领导查询(Jalvovia.LeaderAnalysisForm)的同名控件即是它
     /// </summary>
     public class CostFactFeeAnalysisCtrl : BaseLeaderAnalysisControl
     {

@@ -8,7 +8,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
 {
     /// <summary>
     /// 费用透视：行为项目、成本科目，列为月份，数据为实际成本(CostPivotQueryListBiz 的列)
-    /// (written for the cost pivot screen and the leaders' screens of 022, which name it)
+    /// (used by the cost pivot screen and the leaders' screens of Jalvovia.LeaderAnalysisForm)
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
     public class CostPivotQueryCtrl : BaseLeaderAnalysisControl

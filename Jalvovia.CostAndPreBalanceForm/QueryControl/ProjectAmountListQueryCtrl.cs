@@ -1,4 +1,4 @@
-// Added for 014 (named by BinfProjectAmountListFormEx): the bill items of a class with their build prices
+// Used by BinfProjectAmountListFormEx: the bill items of a class with their build prices
 // (PrjProjectAmounListEx), shown as PrjProjectAmountListCtrl shows them.
 using System.ComponentModel;
 

@@ -1,4 +1,4 @@
-// Added for 014 (named by ContractBudgetImportCtrl): the head of one budget book: code, name, contract
+// Used by ContractBudgetImportCtrl: the head of one budget book: code, name, contract
 // price, description and memo, edited in place on the bound BudgetBookInfo.
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Added for 014 (named by BuildBudgetInstanceForm): the build budget of a project: the work package tree on the left; on the
+// Used by BuildBudgetInstanceForm: the build budget of a project: the work package tree on the left; on the
 // right the focused package's bill items, measure items and fee summary with their build prices (BuildBudgetInstanceBiz).
 using System.ComponentModel;
 using System.Windows.Forms;

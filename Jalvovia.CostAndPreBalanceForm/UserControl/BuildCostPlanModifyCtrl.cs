@@ -1,4 +1,4 @@
-// Added for 014 (named by BuildCostPlanModifyInstanceForm): the build cost plan of a project for a month (BuildCostPlanInstanceBiz):
+// Used by BuildCostPlanModifyInstanceForm: the build cost plan of a project for a month (BuildCostPlanInstanceBiz):
 // the project and the month above, and the work package tree with each package's planned cost to enter.
 using System;
 using System.ComponentModel;

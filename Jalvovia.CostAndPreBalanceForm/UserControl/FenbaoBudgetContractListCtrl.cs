@@ -1,4 +1,4 @@
-// Added for 014 (named by PrjCost4BudgetQuerCtrl): the subcontracts of a project with their budgeted money,
+// Used by PrjCost4BudgetQuerCtrl: the subcontracts of a project with their budgeted money,
 // a report grid over FBBudgetContractQueryList (rows FenbaoBudgetContractQueryItem).
 using System.ComponentModel;
 using DevExpress.XtraGrid.Columns;

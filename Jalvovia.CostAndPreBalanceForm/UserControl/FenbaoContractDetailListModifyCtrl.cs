@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoContractDetailListModifyForm): the detail list (CB_FenbaoItemList) of one
+// Used by FenbaoContractDetailListModifyForm: the detail list (CB_FenbaoItemList) of one
 // subcontract of the current project: a contract is picked above (SelectFenbaoContractDlg), its items
 // (FenbaoItemListEx.GetByContractId) are edited in the grid of FenbaoBudgetDetailListModifyCtrl.
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoContractFinalBalanceInstanceFormEx and FenbaoContractFinalBalanceMainCtrl_SELRANEX):
+// Used by FenbaoContractFinalBalanceInstanceFormEx and FenbaoContractFinalBalanceMainCtrl_SELRANEX:
 // the subcontract final balance main control whose detail tab the SELRANEX variant replaces; the detail tab
 // shows the detail (SubList) of the BaoYie final balance.
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added for 014 (named by FenbaoMonthBalanceInstanceForm): the subcontract month balance main panel of the
+// Used by FenbaoMonthBalanceInstanceForm: the subcontract month balance main panel of the
 // non-BaoYie FenbaoContractMonthBalanceInstanceBiz: its balance card (FenbaoContractBalanceInfoCtrl); that Biz holds no detail list.
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Added for 014 (named by PaperBudgetModifyCtrlEx): the measure items of a drawing budget with the drawing columns
+// Used by PaperBudgetModifyCtrlEx: the measure items of a drawing budget with the drawing columns
 // (PaperProjectCSItem) beside PaperProjectAmountListModifyCtrlEx.
 using System.ComponentModel;
 using Jalvovia.CostAndPreBalanceBiz;

@@ -1,4 +1,4 @@
-// Added for 014 (named by PaperBudgetFinishedModifyCtrl): the finished measure-fee list of a drawing budget, read only.
+// Used by PaperBudgetFinishedModifyCtrl: the finished measure-fee list of a drawing budget, read only.
 using System;
 using System.ComponentModel;
 using Jalvovia.CostAndPreBalanceBiz;

@@ -1,4 +1,4 @@
-// Added for 014 (named by BudgetFinishedModifyCtrl): the finished (settled) bill-of-quantities list of a budget book, read only.
+// Used by BudgetFinishedModifyCtrl: the finished (settled) bill-of-quantities list of a budget book, read only.
 using System;
 using System.ComponentModel;
 using Jalvovia.CostAndPreBalanceBiz;

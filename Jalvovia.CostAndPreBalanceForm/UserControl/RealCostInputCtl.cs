@@ -1,4 +1,4 @@
-// Added for 014 (named by RealCostInputForm and RealCostInputCtrl_2j1): the actual-cost entry control, a cost
+// Used by RealCostInputForm and RealCostInputCtrl_2j1: the actual-cost entry control, a cost
 // subject tree (RealCostInputControl) bound to RealCostInputBiz.CostInputList; the tree's cell drawing and
 // editor opening go through the two virtual handlers that derived controls override.
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added for 014 (named by RealCostListForm): the actual-cost list of the projects, the report grid over the
+// Used by RealCostListForm: the actual-cost list of the projects, the report grid over the
 // result of RealCostPrjQueryList (procedure ST_RealCostPrjList).
 using System.ComponentModel;
 using Jalvovia.BaseBizForm;

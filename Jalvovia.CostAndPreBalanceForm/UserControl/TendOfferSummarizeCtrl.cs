@@ -1,6 +1,6 @@
-// Added for 014 (named by TendOfferSummarizeInstanceForm and TendOfferSummarizeExCtrl): the rows of a tender offer
+// Used by TendOfferSummarizeInstanceForm and TendOfferSummarizeExCtrl: the rows of a tender offer
 // summary (TendOfferSummarizeInstanceBiz.SubList) as a tree whose amounts are entered, or read from an Excel file by
-// one of the importers of ImportTendOffer.xml (019's ImportDataCommon).
+// one of the importers of ImportTendOffer.xml (Jalvovia.ImportTendOffer.Factory's ImportDataCommon).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

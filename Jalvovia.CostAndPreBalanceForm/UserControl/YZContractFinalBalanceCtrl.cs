@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractFinalBalanceInstanceSimpleForm; base of YZContractFinalBalanceCtrl_2j1 and _SM):
+// Used by YZContractFinalBalanceInstanceSimpleForm; base of YZContractFinalBalanceCtrl_2j1 and _SM:
 // the owner contract final balance card over BaseYZContractFinalBalanceInstanceBiz: the contract is picked from the
 // project's owner contracts (SelectYZContractDlg) unless the form filled in the only one (IsSelectContract=false).
 using System;

@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractFinalBalanceInstanceSimpleForm_2j1): the owner contract final balance card of the
+// Used by YZContractFinalBalanceInstanceSimpleForm_2j1: the owner contract final balance card of the
 // second-level company; same fields and contract pick as YZContractFinalBalanceCtrl.
 using System.ComponentModel;
 

@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractFinalBalanceForm_SM): the owner contract final balance card of the group mode over
+// Used by YZContractFinalBalanceForm_SM: the owner contract final balance card of the group mode over
 // YZContractFinalBalanceInstanceBiz_SM, with its extra amounts and dates; the contract amount is kept in yuan.
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractFinalNoBalanceInstanceSimpleForm): the card of an owner contract finished but not
+// Used by YZContractFinalNoBalanceInstanceSimpleForm: the card of an owner contract finished but not
 // finally balanced (YZContractFinalNoBalanceInstanceBiz); the contract is picked as in YZContractFinalBalanceCtrl.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractMonthBalanceInstanceForm): the owner contract month balance main panel: the
+// Used by YZContractMonthBalanceInstanceForm: the owner contract month balance main panel: the
 // balance card (YZContractBalanceInfoCtrl) and the finished budget books (BudgetFinishedModifyCtrl) of the same record.
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Added for 014 (named by YZContractMonthValueReportInstanceFormEx2): the value report panel whose settlement
+// Used by YZContractMonthValueReportInstanceFormEx2: the value report panel whose settlement
 // tab settles the contract's budgets (PaperBudgetFinishedModifyCtrlEx2) instead of the project's work packages.
 using System.ComponentModel;
 using System.Windows.Forms;

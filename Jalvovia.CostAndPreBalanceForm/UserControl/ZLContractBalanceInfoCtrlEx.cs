@@ -1,4 +1,4 @@
-// Added for 014 (named by ZLMonthBalanceInstanceFormEx and ZLMonthBalanceInstanceFormEx_ZC): the lease contract month
+// Used by ZLMonthBalanceInstanceFormEx and ZLMonthBalanceInstanceFormEx_ZC: the lease contract month
 // balance panel of the Ex forms; it hosts ZLContractBalanceInfoCtrl as zlContractBalanceInfoCtrl1 (the forms set its
 // ZLType) and hands it the record.
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Added for 014 (named by ZLMachineMonthBalanceInstanceFormEx): the lease machine month balance panel; the machine
+// Used by ZLMachineMonthBalanceInstanceFormEx: the lease machine month balance panel; the machine
 // balance has the lease contract balance's card, so it is ZLContractBalanceInfoCtrlEx.
 using System.ComponentModel;
 

@@ -1,4 +1,4 @@
-// Added for 014 (named by ZLMachineMonthBalanceInstanceFormEx1 and _JX): the lease machine month balance panel with
+// Used by ZLMachineMonthBalanceInstanceFormEx1 and _JX: the lease machine month balance panel with
 // its machine lines: the card (zlContractBalanceInfoCtrl1) on the first tab, the record's DetailList
 // (ZLMachineMonthBalanceInstanceBizEx1) in a grid on the second.
 using System.ComponentModel;
