@@ -6,7 +6,7 @@ using Jalvovia.Core;
 namespace Jalvovia.CostManageForm
 {
     /// <summary>
-    /// 成本单据窗体基类(同 014 Jalvovia.CostAndPreBalanceForm.CustomCostInstanceForm)：打开时最大化，
+    /// 成本单据窗体基类(同 Jalvovia.CostAndPreBalanceForm.CustomCostInstanceForm)：打开时最大化，
     /// 加载单据时显示等待框；单据已修改时每次属性改变都标为未保存
     /// </summary>
     public class CustomCostInstanceForm<T> : CustomFlowForm<T> where T : BaseInstanceBiz<T>
