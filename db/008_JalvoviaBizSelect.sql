@@ -3,7 +3,7 @@
 -- machine classes, rations, suppliers, owners, subcontractors, WBS activities) and the contracts of a project that the
 -- contract pickers list (YWHT_*PACT), with the contract certificates (YWHT_YZFB_Certificate) and the budget books that
 -- take them up (CB_BudgetBook). The contract and budget tables hold the columns that these lists read and the parts
--- that write them (010, 013) use; those parts add their further columns to them.
+-- that write them (Jalvovia.Contract, Jalvovia.CostAndPreBalanceBiz) use; those parts add their further columns to them.
 USE Jalvovia;
 
 -- data dictionary: classes and their entries
@@ -233,7 +233,7 @@ CREATE TABLE IF NOT EXISTS YWHT_FWPACT (
   KEY IX_YWHT_FWPACT_Prj (FA_PrjID)
 );
 
--- certificates of a contract (FA_MID the contract; FA_MFlag 1 owner contracts), as 010 writes them
+-- certificates of a contract (FA_MID the contract; FA_MFlag 1 owner contracts), as Jalvovia.Contract writes them
 CREATE TABLE IF NOT EXISTS YWHT_YZFB_Certificate (
   FA_ID          VARCHAR(48)   NOT NULL PRIMARY KEY,
   FA_Code        VARCHAR(50)   NULL,
@@ -251,7 +251,7 @@ CREATE TABLE IF NOT EXISTS YWHT_YZFB_Certificate (
   KEY IX_YWHT_YZFB_Certificate_Contract (FA_MID)
 );
 
--- budget books; a certificate taken up by one has its id here (Id) under the contract (ContractId), as 013 writes them
+-- budget books; a certificate taken up by one has its id here (Id) under the contract (ContractId), as Jalvovia.CostAndPreBalanceBiz writes them
 CREATE TABLE IF NOT EXISTS CB_BudgetBook (
   ID               VARCHAR(48)   NOT NULL PRIMARY KEY,
   MID              VARCHAR(48)   NULL,

@@ -4,7 +4,7 @@
 -- payments (YWHT_ContractPay), certificates, briefings, reviews, changes, claims and final reviews of a contract,
 -- contract breaks and terminations, and the ledger and attachment-list procedures. The contract tables are created by
 -- db/008_JalvoviaBizSelect.sql with the columns its pickers read; the further columns are added here. The monthly
--- balance confirmations (JS_*) are written by 013; here they hold the columns that the payment checks read.
+-- balance confirmations (JS_*) are written by Jalvovia.CostAndPreBalanceBiz; here they hold the columns that the payment checks read.
 USE Jalvovia;
 
 ALTER TABLE YWHT_YZPACT

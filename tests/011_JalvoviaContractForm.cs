@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Jalvovia.Tests
 {
-    /// <summary>Contract screens of 011: a state change entered on its control and committed sets the contract's state;
+    /// <summary>Contract screens of Jalvovia.Contract.Form: a state change entered on its control and committed sets the contract's state;
     /// the order-material picker lists the project's purchase materials; the subcontract statistics count and rate;
     /// the capital-numeral amount of the payment screen.</summary>
     public class ContractFormTests
