@@ -147,8 +147,7 @@ namespace Jalvovia.BaseBizForm
                 if (gridView1.FocusedRowHandle == Int32.MinValue) return "";
                 else
                 {
-                    string guid = (string)gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Id");
-                    return guid;
+                    return (string)gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Id");
                 }
             }
 
@@ -175,15 +174,15 @@ namespace Jalvovia.BaseBizForm
                 // instead of throwing.
                 if (gridView1.RowCount > 0)
                 {
-                    object obj = null;
+                    object isCommited = null;
                     try
                     {
-                        obj = gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "IsCommited");
+                        isCommited = gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "IsCommited");
                     }
                     catch
                     {
                     }
-                    if (obj != null) result = (bool)obj;
+                    if (isCommited != null) result = (bool)isCommited;
                 }
                 return result;
             }

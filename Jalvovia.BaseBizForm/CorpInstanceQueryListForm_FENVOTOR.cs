@@ -180,7 +180,7 @@ namespace Jalvovia.BaseBizForm {
                     if (gridView1.FocusedRowHandle != GridControl.InvalidRowHandle) {
                         InstanceItem instanceItem = gridView1.GetRow(gridView1.FocusedRowHandle) as InstanceItem;
                         if (MessageBox.Show("确定要修改为提交状态?", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.OK) {
-                            UpdatePackDataStateCommand bizUpdateState = DataPortal.Execute(new UpdatePackDataStateCommand((int)POSubmitedState.Submited, ((InstanceItem)instanceItem).Id));
+                            UpdatePackDataStateCommand bizUpdateState = DataPortal.Execute(new UpdatePackDataStateCommand((int)POSubmitedState.Submited, instanceItem.Id));
                         }
                     }
                 });

@@ -18,8 +18,8 @@ namespace Jalvovia.BaseBizForm
         public override bool InitForm()
         {
             Context.CurrDeptInfos = SelectDeptInfos.GetSelectAllDeptInfos(Context.CurrFunction.Id);
-            bool flag = SelectDept();
-            if (flag)
+            bool deptSelected = SelectDept();
+            if (deptSelected)
             {
                 BuildingPrjControl = new SelectBuildingPrjControl(Context.CurrDeptInfo.Id);
                 BuildingPrjControl.OnTreeFocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(BuildingPrjFocusedNodeChanged);
@@ -34,7 +34,7 @@ namespace Jalvovia.BaseBizForm
                 RefreshData();
             }
             SetActionState();
-            return flag;
+            return deptSelected;
         }
     }
 }

@@ -21,8 +21,8 @@ namespace Jalvovia.BaseBizForm
         {
         	// If no department is chosen, the project tree is never built and no data is loaded,
         	// but action state is still set and false is returned.
-        	bool flag = SelectDept();
-            if (flag)
+        	bool deptSelected = SelectDept();
+            if (deptSelected)
             {
                 BuildingPrjAndDeptControl = new SelectBuildingPrjAndDeptControl(Context.CurrDeptInfo.Id);
                 BuildingPrjAndDeptControl.OnTreeFocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(BuildingPrjFocusedNodeChanged);
@@ -37,7 +37,7 @@ namespace Jalvovia.BaseBizForm
                 RefreshData();
             }
             SetActionState();
-            return flag;
+            return deptSelected;
         }
         protected override bool DoRefreshData()
         {
