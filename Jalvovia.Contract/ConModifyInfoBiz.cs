@@ -570,40 +570,40 @@ this.companyID};
                 return con_MName + "变更";
             else
             {
-                string str = "";
+                string name = "";
                 // Category codes map as 1 owner, 2 contracting, 3 subcontract, 4 purchase, 5
                 // lease, 6 other; for example a record with no name and flag 5 is named "租赁合同变更".
                 if (con_MFlag == 1)
                 {
-                    str = "业主合同变更";
+                    name = "业主合同变更";
                 }
                 else
                     if (con_MFlag == 5)
                     {
-                        str = "租赁合同变更";
+                        name = "租赁合同变更";
                     }
                     else
                         if (con_MFlag == 2)
                         {
-                            str = "承包合同变更";
+                            name = "承包合同变更";
                         }
                         else
                             if (con_MFlag == 4)
                             {
-                                str = "采购合同变更";
+                                name = "采购合同变更";
                             }
                             else
                                 if (con_MFlag == 3)
                                 {
-                                    str = "分包合同变更";
+                                    name = "分包合同变更";
                                 }
                                 else
                                     if (con_MFlag == 6)
                                     {
-                                        str = "其它合同变更";
+                                        name = "其它合同变更";
                                     }
                 // A null flag or any value outside 1 to 6 yields an empty name.
-                return str;
+                return name;
             }
 
         }

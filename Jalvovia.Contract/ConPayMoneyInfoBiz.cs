@@ -601,13 +601,13 @@ namespace Jalvovia.Contract
             string sqlStr = "SELECT sum(PayMoney) FROM YWHT_ContractPay WHERE ContractID=@ContractID";
             DbCommand iCmd = iData.GetSqlStringCommand(sqlStr);
             iData.AddInParameter(iCmd, "@ContractID", DbType.String, iCrit.Value);
-            object obj = iData.ExecuteScalar(iCmd);
+            object paidSum = iData.ExecuteScalar(iCmd);
             // SUM returns NULL when a contract has no payment rows. In that case the total is
             // reported as 0 and no cast is attempted.
-            if (obj is DBNull)
+            if (paidSum is DBNull)
                 HavePayMoney = 0;
             else
-                HavePayMoney = (decimal)obj;
+                HavePayMoney = (decimal)paidSum;
 
         }
         #endregion
@@ -707,12 +707,12 @@ namespace Jalvovia.Contract
             }
             DbCommand iCmd = iData.GetSqlStringCommand(strSql);
             iData.AddInParameter(iCmd, "@ContractID", DbType.String, iCrit.contractID);
-            object obj = iData.ExecuteScalar(iCmd);
+            object dueSum = iData.ExecuteScalar(iCmd);
             // Both DBNull and null mean nothing is due, so the amount is 0.
-            if (obj is DBNull || obj == null)
+            if (dueSum is DBNull || dueSum == null)
                 contractMoney = 0;
             else
-                contractMoney = (decimal)obj;
+                contractMoney = (decimal)dueSum;
         }
         #endregion
     }

@@ -185,26 +185,26 @@ namespace Jalvovia.Contract
         {
             // Collects every missing field first so the exception lists all of them at once; a
             // supplementary agreement (ContractProtol 1) also needs the main contract code.
-            string str = string.Empty;
+            string missingFields = string.Empty;
 
 
             if (ContractProtol == 1)
             {
-                if (string.IsNullOrEmpty(this.Con_MCode)) str += "主合同编码,";
+                if (string.IsNullOrEmpty(this.Con_MCode)) missingFields += "主合同编码,";
             }
 
-            if (string.IsNullOrEmpty(this.Code)) str += "合同编码,";
-            if (string.IsNullOrEmpty(this.contractName)) str += "合同名称,";
-            if (string.IsNullOrEmpty(this.ContractType)) str += "合同类型,";
-            if (string.IsNullOrEmpty(this.prjName)) str += "项目名称,";
-            if (string.IsNullOrEmpty(this.YiFangName)) str += "乙方名称,";
+            if (string.IsNullOrEmpty(this.Code)) missingFields += "合同编码,";
+            if (string.IsNullOrEmpty(this.contractName)) missingFields += "合同名称,";
+            if (string.IsNullOrEmpty(this.ContractType)) missingFields += "合同类型,";
+            if (string.IsNullOrEmpty(this.prjName)) missingFields += "项目名称,";
+            if (string.IsNullOrEmpty(this.YiFangName)) missingFields += "乙方名称,";
             if (this.BizDate.IsEmpty)         //签约日期
-                str += "签约日期,";
-            if (this.ContractMoney == null) str += "合同金额,";
-            if (!string.IsNullOrEmpty(str))
+                missingFields += "签约日期,";
+            if (this.ContractMoney == null) missingFields += "合同金额,";
+            if (!string.IsNullOrEmpty(missingFields))
             {
-                str += " 为必填项。";
-                throw new Exception(str);
+                missingFields += " 为必填项。";
+                throw new Exception(missingFields);
             }
             return true;
         }
@@ -319,17 +319,17 @@ namespace Jalvovia.Contract
 
                 // The supplier must exist before anything is written, so a missing supplier leaves
                 // all three tables untouched.
-                var flag = false;
+                var supplierExists = false;
                 if (SupplierSource == 0)
-                    flag = Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "BINF_Supplier", "SI_ID", this.YiFangID);
+                    supplierExists = Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "BINF_Supplier", "SI_ID", this.YiFangID);
 
                 if (SupplierSource == 1)
                 {
-                    flag = Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "BINF_Prj_Supplier", "SI_ID", this.YiFangID);                
+                    supplierExists = Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "BINF_Prj_Supplier", "SI_ID", this.YiFangID);                
                 }
 
 
-                if (flag == false)
+                if (supplierExists == false)
                     throw new Exception("供应商信息不存在，不能插入数据！！");
 
 
