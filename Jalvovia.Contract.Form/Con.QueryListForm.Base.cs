@@ -332,43 +332,43 @@ namespace Jalvovia.Contract.Form
             // Each amount column reads as 0 when its cell is null or not a decimal. A missing
             // column therefore never turns a cell red or tips it.
             GridView view = sender as GridView;
-            object obj = view.GetRowCellValue(e.RowHandle, "已付(万)");
-            decimal value;
-            if (obj != null && obj is decimal) value = (decimal)obj;
-            else value = 0m;
+            object cellValue = view.GetRowCellValue(e.RowHandle, "已付(万)");
+            decimal paid;
+            if (cellValue != null && cellValue is decimal) paid = (decimal)cellValue;
+            else paid = 0m;
 
-            obj = view.GetRowCellValue(e.RowHandle, "合同总额(万)");
-            decimal value1;
-            if (obj != null && obj is decimal) value1 = (decimal)obj;
-            else value1 = 0m;
+            cellValue = view.GetRowCellValue(e.RowHandle, "合同总额(万)");
+            decimal contractTotal;
+            if (cellValue != null && cellValue is decimal) contractTotal = (decimal)cellValue;
+            else contractTotal = 0m;
 
-            obj = view.GetRowCellValue(e.RowHandle, "预结应付(万)");
-            decimal value2;
-            if (obj != null && obj is decimal) value2 = (decimal)obj;
-            else value2 = 0m;
+            cellValue = view.GetRowCellValue(e.RowHandle, "预结应付(万)");
+            decimal prePayable;
+            if (cellValue != null && cellValue is decimal) prePayable = (decimal)cellValue;
+            else prePayable = 0m;
 
-            obj = view.GetRowCellValue(e.RowHandle, "结算应付(万)");
-            decimal value3;
-            if (obj != null && obj is decimal) value3 = (decimal)obj;
-            else value3 = 0m;
+            cellValue = view.GetRowCellValue(e.RowHandle, "结算应付(万)");
+            decimal settlementPayable;
+            if (cellValue != null && cellValue is decimal) settlementPayable = (decimal)cellValue;
+            else settlementPayable = 0m;
             // The paid amount is marked as an error only when it exceeds the contract total. When
             // the total is missing (0), any positive payment is flagged. For example, paid 120
             // against a total of 100 gets marked.
-            bool flag = value > value1;
-            if (flag && e.Column.FieldName == "已付(万)")
+            bool exceedsTotal = paid > contractTotal;
+            if (exceedsTotal && e.Column.FieldName == "已付(万)")
             {
                 DevExpress.Utils.AppearanceHelper.Apply(e.Appearance, DevGridAppUtil.AppError);
             }
             // The pre-settlement payable and the settlement payable get the softer tip style when
             // they exceed the contract total. All comparisons are against the "合同总额(万)" column
             // only.
-            flag = value2 > value1;
-            if (flag && e.Column.FieldName == "预结应付(万)")
+            exceedsTotal = prePayable > contractTotal;
+            if (exceedsTotal && e.Column.FieldName == "预结应付(万)")
             {
                 DevExpress.Utils.AppearanceHelper.Apply(e.Appearance, DevGridAppUtil.AppTip);
             }
-            flag = value3 > value1;
-            if (flag && e.Column.FieldName == "结算应付(万)")
+            exceedsTotal = settlementPayable > contractTotal;
+            if (exceedsTotal && e.Column.FieldName == "结算应付(万)")
             {
                 DevExpress.Utils.AppearanceHelper.Apply(e.Appearance, DevGridAppUtil.AppTip);
             }
@@ -429,7 +429,7 @@ namespace Jalvovia.Contract.Form
             
              // Some names appear twice in this list. A repeat adds a second identical group
              // summary for the same column.
-             string[] strs = {
+             string[] sumColumnNames = {
                                 "合同价款",
                                 "预付款",
                                 "合同总额",
@@ -452,9 +452,9 @@ namespace Jalvovia.Contract.Form
                                 "预结应付(万)",
                                 "已付(万)"
                             };
-            foreach (string str in strs)
+            foreach (string columnName in sumColumnNames)
             {
-                GridColumn gc = gridView.Columns[str];
+                GridColumn gc = gridView.Columns[columnName];
                 if (gc !=null)
                 {
                     gc.SummaryItem.SummaryType = SummaryItemType.Sum;

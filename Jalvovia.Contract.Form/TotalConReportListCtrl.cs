@@ -69,43 +69,43 @@ namespace Jalvovia.Contract.Form
         {
             GridView view = sender as GridView;
             object value = view.GetRowCellValue(e.RowHandle, "已付(万)");
-            decimal v1;
+            decimal paid;
             if (value != null && value is decimal)
-                v1 = (decimal)value;
+                paid = (decimal)value;
             else
-                v1 = 0;
+                paid = 0;
             value = view.GetRowCellValue(e.RowHandle, "合同总额(万)");
-            decimal v2;
+            decimal contractTotal;
             if (value != null && value is decimal)
-                v2 = (decimal)value;
+                contractTotal = (decimal)value;
             else
-                v2 = 0;
+                contractTotal = 0;
             value = view.GetRowCellValue(e.RowHandle, "预结应付(万)");
-            decimal v3;
+            decimal prePayable;
             if (value != null && value is decimal)
-                v3 = (decimal)value;
+                prePayable = (decimal)value;
             else
-                v3 = 0;
+                prePayable = 0;
 
             value = view.GetRowCellValue(e.RowHandle, "结算应付(万)");
-            decimal v4;
+            decimal settlementPayable;
             if (value != null && value is decimal)
-                v4 = (decimal)value;
+                settlementPayable = (decimal)value;
             else
-                v4 = 0;
+                settlementPayable = 0;
 
             // Only the compared column is styled, not the whole row; paid above total uses the
             // error style, while pre-settled and settled use the tip style.
-            if (v1 > v2 && e.Column.FieldName == "已付(万)")
+            if (paid > contractTotal && e.Column.FieldName == "已付(万)")
             {
                 DevExpress.Utils.AppearanceHelper.Apply(e.Appearance, DevGridAppUtil.AppError);
             }
 
-            if (v3 > v2 && e.Column.FieldName == "预结应付(万)")
+            if (prePayable > contractTotal && e.Column.FieldName == "预结应付(万)")
             {
                 DevExpress.Utils.AppearanceHelper.Apply(e.Appearance, DevGridAppUtil.AppTip);
             }
-            if (v4 > v2 && e.Column.FieldName == "结算应付(万)")
+            if (settlementPayable > contractTotal && e.Column.FieldName == "结算应付(万)")
             {
                 DevExpress.Utils.AppearanceHelper.Apply(e.Appearance, DevGridAppUtil.AppTip);
             }

@@ -93,15 +93,15 @@ namespace Jalvovia.Contract.Form.UserControl
             if (e.Column == gridView1.Columns["Price"] || e.Column == gridView1.Columns["Num"])
             {
                 int handle = e.RowHandle;
-                object value1 = gridView1.GetRowCellValue(handle, gridView1.Columns["Price"]);
-                object value2 = gridView1.GetRowCellValue(handle, gridView1.Columns["Num"]);
-                if (value1 != null && value2 != null)
+                object price = gridView1.GetRowCellValue(handle, gridView1.Columns["Price"]);
+                object quantity = gridView1.GetRowCellValue(handle, gridView1.Columns["Num"]);
+                if (price != null && quantity != null)
                 {
                     // The cells are unboxed straight to decimal, so Price and Num must hold
                     // decimal values. For example, Price 12.5 and Num 4 give a TotalPrice of 50.
                     // If either cell is null, TotalPrice keeps its previous value and is not
                     // cleared.
-                    decimal totalPrice = (decimal)value1 * (decimal)value2;//合计价格
+                    decimal totalPrice = (decimal)price * (decimal)quantity;//合计价格
                     gridView1.SetRowCellValue(handle, gridView1.Columns["TotalPrice"], totalPrice);
                 }
                 // This refreshes the footer sums of Num and TotalPrice after a change to either

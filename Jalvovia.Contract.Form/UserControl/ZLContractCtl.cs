@@ -903,12 +903,12 @@ namespace Jalvovia.Contract.Form.UserControl
 
             this.gridView1.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(gridAppUtil.gridView_CustomDrawRowIndicator);
             this.gridView1.CustomDrawColumnHeader += new ColumnHeaderCustomDrawEventHandler(gridAppUtil.gridView_CustomDrawColumnHeader);
-            string local;
+            string projectAssign;
             // The supplier, contact and phone fields are read-only by default, so they are
             // normally filled only through the picker. With ProjectAssign set to "SELRARO" in app
             // settings they become hand-editable.
-            local = System.Configuration.ConfigurationManager.AppSettings["ProjectAssign"];
-            if (local == "SELRARO")
+            projectAssign = System.Configuration.ConfigurationManager.AppSettings["ProjectAssign"];
+            if (projectAssign == "SELRARO")
             {
                 this.Edit_YiFang.Properties.ReadOnly = false;
                 this.Edit_YiFangLinkMan.Properties.ReadOnly = false;
