@@ -760,13 +760,13 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         }
         public string GetAttributeValue(XElement xe, string value)
         {
-            string str = string.Empty;
+            string attributeValue = string.Empty;
             // Returns an empty string when the element or the attribute is absent.
             if (xe != null && xe.Attribute(value) != null)
             {
-                str = xe.Attribute(value).Value;
+                attributeValue = xe.Attribute(value).Value;
             }
-            return str;
+            return attributeValue;
         }
         public void MenuClick(object sender, EventArgs e)
         {
@@ -781,14 +781,14 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             {
                 // Flag comes from the Import.xml entry. Every exception in this block, including
                 // ones thrown by the import itself, shows the same Flag message.
-                int num = int.Parse((sender as NewDXMenuItem).Flag);
+                int importFlag = int.Parse((sender as NewDXMenuItem).Flag);
                 BudgetBookInfo book = null;
                 // The menu caption picks the reader. Captions containing this marker go to
                 // ImportFromFileEx; all others go to ImportFromFile.
                 if (!(sender as NewDXMenuItem).Caption.Contains("广联达"))
-                    book = ImportDataCommon.ImportFromFile((sender as NewDXMenuItem).Caption, num); //预算导入PMPM格式
+                    book = ImportDataCommon.ImportFromFile((sender as NewDXMenuItem).Caption, importFlag); //预算导入PMPM格式
                 else
-                    book = ImportDataCommon.ImportFromFileEx((sender as NewDXMenuItem).Caption, num); //预算导入广联达格式2008带费用文件
+                    book = ImportDataCommon.ImportFromFileEx((sender as NewDXMenuItem).Caption, importFlag); //预算导入广联达格式2008带费用文件
                 if (book != null)
                 {
                     SetBudgetBook(book);
@@ -1036,7 +1036,7 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
         private void bindingSource1_CurrentItemChanged(object sender, EventArgs e)
         {
-            OnBizDataChanged((object)sender, (EventArgs)e);
+            OnBizDataChanged(sender, e);
         }
 
         private void treeList1_CustomDrawNodeCell(object sender, DevExpress.XtraTreeList.CustomDrawNodeCellEventArgs e)

@@ -240,17 +240,17 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         {
             try
             {
-                double num;
+                double profitRate;
 
                 if (e.Column.FieldName == "ProfitRate")
                 {
                     // The unboxing cast only succeeds when the cell holds a double; null or any
                     // other type throws, the catch swallows it, and the cell is drawn normally.
-                    num = (double)e.CellValue;
+                    profitRate = (double)e.CellValue;
                 }
                 else
                     return;
-                if (num < 0)
+                if (profitRate < 0)
                 {
                     Brush b = Brushes.Red;
                     Rectangle r = e.Bounds;
@@ -281,9 +281,9 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                 {
                     try
                     {
-                        double num = (double)PF.GetValue(BizObject, null);
+                        double footerValue = (double)PF.GetValue(BizObject, null);
                         Rectangle r = e.Bounds;
-                        e.Appearance.DrawString(e.Cache, ((double)num).ToString(), r);
+                        e.Appearance.DrawString(e.Cache, footerValue.ToString(), r);
                         e.Handled = true;
                     }
                     catch (Exception) { }
