@@ -190,9 +190,9 @@ namespace Jalvovia.CostManageBiz
             cm.CommandText = sql;
             cm.Parameters.Add("@OldId", System.Data.SqlDbType.VarChar).Value = oldId;
 
-            object obj = db.ExecuteScalar(cm);
-            if (obj != null)
-                return int.Parse(obj.ToString());
+            object count = db.ExecuteScalar(cm);
+            if (count != null)
+                return int.Parse(count.ToString());
             else
                 return 0;
         }

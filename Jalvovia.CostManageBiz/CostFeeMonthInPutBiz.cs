@@ -158,9 +158,9 @@ namespace Jalvovia.CostManageBiz
             cmd.Parameters.Clear();
             cmd.CommandText = SQLString;
             cmd.Parameters.Add("@OldId", SqlDbType.VarChar).Value = oldId;
-            object obj = db.ExecuteScalar(cmd);
+            object count = db.ExecuteScalar(cmd);
             // A null result gives 0.
-            if (obj != null) return int.Parse(obj.ToString());
+            if (count != null) return int.Parse(count.ToString());
             else return 0;
         }
 
