@@ -26,8 +26,7 @@ namespace Jalvovia.Platform
     /// </summary>
     public static SelectDeptInfos GetSelectAllDeptInfos(string funid)
     {
-      SelectDeptInfos deptlist = DataPortal.Fetch<SelectDeptInfos>(funid);
-      return deptlist;
+      return DataPortal.Fetch<SelectDeptInfos>(funid);
     }
     [RunLocal]
     protected  void DataPortal_Fetch(string funid)
