@@ -37,7 +37,7 @@ namespace Jalvovia.BizSelect.Contract
         protected void DataPortal_Fetch(ZLContractInfos condition)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            StringBuilder str = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
             if (condition.ZLType == -1)
             {
@@ -45,15 +45,15 @@ namespace Jalvovia.BizSelect.Contract
                 // any non-null value. So with all filters empty, every signed row with a non-null
                 // name, number or client name comes back. A single non-empty filter narrows
                 // nothing while another filter is empty and that other column is non-null.
-                str.Append(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+                sql.Append(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
             }
             else
             {
-                str.AppendFormat(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_PactState=1 and FA_ZLType={0} AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')",
+                sql.AppendFormat(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_PactState=1 and FA_ZLType={0} AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')",
                                    condition.ZLType);
             }
 
-            DbCommand cmd = db.GetSqlStringCommand(str.ToString());
+            DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
             // Null filters become empty strings so the concatenation gives '%%'. A NULL parameter
             // would make the whole LIKE test NULL, so that test would match nothing.
@@ -104,10 +104,10 @@ namespace Jalvovia.BizSelect.Contract
         protected void DataPortal_Create(ZLContractInfos condition)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            StringBuilder str = new StringBuilder();
-            str.Append(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_PactState=1  AND  FA_ProtocolFlag=0 AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            StringBuilder sql = new StringBuilder();
+            sql.Append(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_PactState=1  AND  FA_ProtocolFlag=0 AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
 
-            DbCommand cmd = db.GetSqlStringCommand(str.ToString());
+            DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
             db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
             db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
@@ -155,10 +155,10 @@ namespace Jalvovia.BizSelect.Contract
         protected void DataPortal_Fetch(CBContractInfos condition)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            StringBuilder str = new StringBuilder();
-            str.Append(@"SELECT * FROM YWHT_CBPACT WHERE  fa_prjid =@PrjId and FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            StringBuilder sql = new StringBuilder();
+            sql.Append(@"SELECT * FROM YWHT_CBPACT WHERE  fa_prjid =@PrjId and FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
 
-            DbCommand cmd = db.GetSqlStringCommand(str.ToString());
+            DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
             db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
             db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
@@ -195,10 +195,10 @@ namespace Jalvovia.BizSelect.Contract
         protected void DataPortal_Create(CBContractInfos condition)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            StringBuilder str = new StringBuilder();
-            str.Append(@"SELECT * FROM YWHT_CBPACT WHERE fa_prjid =@PrjId and FA_ProtocolFlag=0 AND FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            StringBuilder sql = new StringBuilder();
+            sql.Append(@"SELECT * FROM YWHT_CBPACT WHERE fa_prjid =@PrjId and FA_ProtocolFlag=0 AND FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
 
-            DbCommand cmd = db.GetSqlStringCommand(str.ToString());
+            DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
             db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
             db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
@@ -243,10 +243,10 @@ namespace Jalvovia.BizSelect.Contract
         protected void DataPortal_Fetch(QTContractInfos condition)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            StringBuilder str = new StringBuilder();
-            str.Append(@"SELECT * FROM YWHT_FWPACT WHERE  fa_prjid =@PrjId and FA_PactState=1  AND  (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            StringBuilder sql = new StringBuilder();
+            sql.Append(@"SELECT * FROM YWHT_FWPACT WHERE  fa_prjid =@PrjId and FA_PactState=1  AND  (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
 
-            DbCommand cmd = db.GetSqlStringCommand(str.ToString());
+            DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
             db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
             db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
@@ -283,10 +283,10 @@ namespace Jalvovia.BizSelect.Contract
         protected void DataPortal_Create(QTContractInfos condition)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            StringBuilder str = new StringBuilder();
-            str.Append(@"SELECT * FROM YWHT_FWPACT WHERE  fa_prjid =@PrjId and FA_ProtocolFlag=0 AND FA_PactState=1  AND  (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
+            StringBuilder sql = new StringBuilder();
+            sql.Append(@"SELECT * FROM YWHT_FWPACT WHERE  fa_prjid =@PrjId and FA_ProtocolFlag=0 AND FA_PactState=1  AND  (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
 
-            DbCommand cmd = db.GetSqlStringCommand(str.ToString());
+            DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
             db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
             db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
