@@ -27,9 +27,9 @@ namespace Jalvovia.Contract.Form
         protected override bool DoNew()
         {
             // 新建的交底沿用当前的合同类别
-            int? flag = BizObject == null ? null : BizObject.Con_MFlag;
+            int? contractClass = BizObject == null ? null : BizObject.Con_MFlag;
             if (!base.DoNew()) throw new Exception("新建合同交底出错！");
-            BizObject.Con_MFlag = flag;
+            BizObject.Con_MFlag = contractClass;
             return true;
         }
 

@@ -694,11 +694,11 @@ namespace Jalvovia.Contract.Form
             // The settled total is looked up by both contract id and contract class.
             objMust.ContractClass = this.BizObject.Con_MFlag;
 
-            CountMustPayMoneyBiz obj = CountMustPayMoneyBiz.GetMustPayMoney(objMust);
-            if (obj == null)
+            CountMustPayMoneyBiz mustPay = CountMustPayMoneyBiz.GetMustPayMoney(objMust);
+            if (mustPay == null)
                 return;
 
-            this.Edit_NeedPayTotal.Text = obj.ContractMoney.ToString();
+            this.Edit_NeedPayTotal.Text = mustPay.ContractMoney.ToString();
         }
     }
 }

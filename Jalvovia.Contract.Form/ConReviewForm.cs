@@ -491,13 +491,13 @@ namespace Jalvovia.Contract.Form
         {
             // Captured before base.DoNew() replaces BizObject, so the new record keeps the
             // previous record's contract category; null when no record exists yet.
-            int? flag = BizObject == null ? null : BizObject.Con_MFlag;
+            int? contractClass = BizObject == null ? null : BizObject.Con_MFlag;
             
             // A failed base.DoNew() is reported as a false return, so
             // callers never see a half-created record.
             if (!base.DoNew())
                 return false;
-            BizObject.Con_MFlag = flag;
+            BizObject.Con_MFlag = contractClass;
             return true;
         }
         #endregion

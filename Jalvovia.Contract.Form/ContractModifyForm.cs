@@ -34,11 +34,11 @@ namespace Jalvovia.Contract.Form
             // Read the flag before base.DoNew(), which replaces BizObject; without this capture
             // the new record would lose whether it belongs to a main or supplementary contract.
             // Null when no object exists yet.
-            int? flag = this.BizObject == null ? null : this.BizObject.Con_MFlag;//获取主合同或补充合同的标志
+            int? contractClass = this.BizObject == null ? null : this.BizObject.Con_MFlag;//获取主合同或补充合同的标志
             if (!base.DoNew())
                 throw new System.Exception("新建合同出错！");
             // Restore the captured flag onto the freshly created object.
-            this.BizObject.Con_MFlag = flag;
+            this.BizObject.Con_MFlag = contractClass;
             return true;
         }
     #endregion

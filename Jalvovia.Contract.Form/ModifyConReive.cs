@@ -66,11 +66,11 @@ namespace Jalvovia.Contract.Form
         {
             // base.DoNew replaces BizObject, so the contract flag is captured first and restored
             // afterwards. With no prior object the captured flag is null.
-            int? flag = BizObject == null ? null : BizObject.Con_MFlag;
+            int? contractClass = BizObject == null ? null : BizObject.Con_MFlag;
             if (!base.DoNew())
                 throw new Exception("新建合同出错！");
 
-            BizObject.Con_MFlag = flag;
+            BizObject.Con_MFlag = contractClass;
             return true;
         }
 

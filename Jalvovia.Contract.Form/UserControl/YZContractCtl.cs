@@ -1103,8 +1103,8 @@ namespace Jalvovia.Contract.Form.UserControl
             // The ProjectAssign app setting selects deployment-specific behaviour. The signatory
             // field is shown only for SELRARO, and the specialty category drives the safety rate
             // only there as well.
-            string tmp = System.Configuration.ConfigurationManager.AppSettings["ProjectAssign"];
-            if (tmp != "SELRARO")
+            string projectAssign = System.Configuration.ConfigurationManager.AppSettings["ProjectAssign"];
+            if (projectAssign != "SELRARO")
             {
                 this.lblTmp1.Visible = false;
                 this.Edit_Signatory.Visible = false;
@@ -1152,8 +1152,8 @@ namespace Jalvovia.Contract.Form.UserControl
 
         private void Edit_MajorClass_EditValueChanged(object sender, EventArgs e)
         {
-            string tmp = System.Configuration.ConfigurationManager.AppSettings["ProjectAssign"];
-            if (tmp == "SELRARO")
+            string projectAssign = System.Configuration.ConfigurationManager.AppSettings["ProjectAssign"];
+            if (projectAssign == "SELRARO")
             {
                 // Reached only in the SELRARO deployment. An empty category leaves the rate and
                 // fee untouched.
