@@ -138,29 +138,29 @@ namespace Jalvovia.Contract
         /// </summary>
         public override bool DoValidate()
         {
-            string temp = string.Empty;
+            string missingFields = string.Empty;
             // The main contract code is required only for protocol contracts, where ContractProtol
             // equals 1.
             if (ContractProtol == 1)
-            { if (!String.IsNullOrEmpty(Con_MCode)) { } else { temp += "主合同编码,"; } }
-            if (!String.IsNullOrEmpty(Code)) { } else { temp += "合同编码,"; }
-            if (!String.IsNullOrEmpty(contractName)) { } else { temp += "合同名称,"; }
-            if (!String.IsNullOrEmpty(ContractType)) { } else { temp += "合同类型,"; } 
-            if (!String.IsNullOrEmpty(prjName)) { } else { temp += "项目名称,"; } 
-            if (!String.IsNullOrEmpty(YiFangName)) { } else { temp += "乙方名称,"; } 
-            if (!String.IsNullOrEmpty(FenBaoType)) { } else { temp += "分包类型,"; }
+            { if (!String.IsNullOrEmpty(Con_MCode)) { } else { missingFields += "主合同编码,"; } }
+            if (!String.IsNullOrEmpty(Code)) { } else { missingFields += "合同编码,"; }
+            if (!String.IsNullOrEmpty(contractName)) { } else { missingFields += "合同名称,"; }
+            if (!String.IsNullOrEmpty(ContractType)) { } else { missingFields += "合同类型,"; } 
+            if (!String.IsNullOrEmpty(prjName)) { } else { missingFields += "项目名称,"; } 
+            if (!String.IsNullOrEmpty(YiFangName)) { } else { missingFields += "乙方名称,"; } 
+            if (!String.IsNullOrEmpty(FenBaoType)) { } else { missingFields += "分包类型,"; }
             // An empty SmartDate counts as a missing signing date.
-            if (!(BizDate.IsEmpty)) { } else { temp += "签约日期,"; } 
-            if (ContractMoney != null) { } else { temp += "合同金额,"; }
+            if (!(BizDate.IsEmpty)) { } else { missingFields += "签约日期,"; } 
+            if (ContractMoney != null) { } else { missingFields += "合同金额,"; }
 
-            if (string.IsNullOrEmpty(temp))
+            if (string.IsNullOrEmpty(missingFields))
             {
                 return true;
             }
             else
             {
-                temp += " 为必填项。";
-                throw new Exception(temp);
+                missingFields += " 为必填项。";
+                throw new Exception(missingFields);
             }
         }
         #endregion
@@ -293,7 +293,7 @@ namespace Jalvovia.Contract
                 }
                 // This is a typed null so that an empty signing date is written as null instead of
                 // an empty SmartDate.
-                SmartDate? temp = null;
+                SmartDate? nullDate = null;
                 string[] columnList = new string[]{"FA_ID",//0
                                                     "FA_PactName",//1
                                                     "FA_PactNo"	,//2
@@ -348,7 +348,7 @@ namespace Jalvovia.Contract
                                                 this.PrjCode,//8
                                                 this.Address,//9
                                                 this.JobContent,//10
-                                                this.BizDate.IsEmpty?temp:this.BizDate,//11
+                                                this.BizDate.IsEmpty?nullDate:this.BizDate,//11
                                                 this.BeginDate,//12
                                                 this.EndDate,//13
                                                 day,//14

@@ -269,7 +269,7 @@ namespace Jalvovia.Contract
                 // Values must stay in the same order as the column names in par, one for one.
                 // Con_MID fills FA_ProtocolFatherID, FA_MPactID and FA_FatherPactID alike, and
                 // FA_CommitDate is always stamped with the current time.
-                object[] obj = new object[]
+                object[] vals = new object[]
                                    {
                                        Id, ContractName, Code, JiaFangName, YiFangName, YiFangID,
                                        PrjName,
@@ -286,20 +286,20 @@ namespace Jalvovia.Contract
                 // The existence check runs once and also decides insert versus update for the
                 // extended table below, so both tables follow the main row's presence rather than
                 // checking YWHT_FBPactEx on its own.
-                bool isExist = Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "YWHT_FBPact", par[0], (string) obj[0]);
+                bool isExist = Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "YWHT_FBPact", par[0], (string) vals[0]);
 
                 // An already committed contract, or one whose row exists, is updated by FA_ID;
                 // otherwise a new row is inserted.
                 if (IsCommited || isExist)
                 {
-                    strTemp = Jalvovia.Core.Database.GetUpdateSQLString("YWHT_FBPact", par, par[0], (string) obj[0]);
+                    strTemp = Jalvovia.Core.Database.GetUpdateSQLString("YWHT_FBPact", par, par[0], (string) vals[0]);
                 }
                 else
                 {
                     strTemp = Jalvovia.Core.Database.GetInsertSQLString("YWHT_FBPact", par);
                 }
 
-                Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, obj);
+                Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, vals);
 
                 par = new[]
                           {
@@ -311,7 +311,7 @@ namespace Jalvovia.Contract
 
                 // Column order must match par above; FenBaoID goes to FA_FenBaoTypeID, which the
                 // fetch does not read back.
-                obj = new object[]
+                vals = new object[]
                           {
                               Id, BalanceMode, PayRate1, PayRate2, PayRate3, activityID, activityName, activityCode,
                               IDCardNo,
@@ -321,12 +321,12 @@ namespace Jalvovia.Contract
 
                 if (isExist)
                 {
-                    strTemp = Jalvovia.Core.Database.GetUpdateSQLString("YWHT_FBPactEx", par, par[0], (string) obj[0]);
+                    strTemp = Jalvovia.Core.Database.GetUpdateSQLString("YWHT_FBPactEx", par, par[0], (string) vals[0]);
                 }
                 else
                     strTemp = Jalvovia.Core.Database.GetInsertSQLString("YWHT_FBPactEx", par);
 
-                Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, obj);
+                Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, vals);
 
                 Database db = DatabaseFactory.CreateDatabase("Jalvovia");
 
@@ -354,12 +354,12 @@ namespace Jalvovia.Contract
                 // runs zero times rather than failing on null.
                 foreach (ConFBDetailInfo_LW o in FBPrjInfoList)
                 {
-                    obj = new object[]
+                    vals = new object[]
                               {
                                   o.Id, Id, string.Empty, o.FBkind, o.FBContent, string.Empty, o.Unit,
                                   o.Price, o.Num, o.TotalPrice, o.Memo, o.RGF, o.GLF, o.JJF, o.CLF, o.SJ
                               };
-                    Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, obj);
+                    Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, vals);
                 }
 
                 // After the loop above _FBPrjInfoList is already non-null, so the project cost
@@ -381,7 +381,7 @@ namespace Jalvovia.Contract
                         // Each work item is copied into the project cost list with the contract id
                         // as both ContractId and InstanceId, IsCommited set to 1 and DataFrom
                         // '合同', matching the delete condition above.
-                        obj = new object[]
+                        vals = new object[]
                                   {
                                       o.Id, prjId, prjName, Id, Id, "", o.FBkind, o.Unit, o.Num, o.Price, o.TotalPrice,
                                       o.FBContent,
@@ -389,7 +389,7 @@ namespace Jalvovia.Contract
                                       o.RGF, o.GLF, o.JJF, o.CLF, o.SJ
                                   };
 
-                        Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, obj);
+                        Jalvovia.Core.Database.ExecuteNonQuery("Jalvovia", strTemp, par, vals);
                     }
                 }
             }
