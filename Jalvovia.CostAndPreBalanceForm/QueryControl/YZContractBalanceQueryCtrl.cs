@@ -77,8 +77,8 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                 if ((decimal)e.CellValue == 0)
                     e.DisplayText = "";
 
-                Object obj = e.CellValue;
-                if ((decimal)obj > 10 && (decimal)obj <= 15)
+                Object noConfirmRate = e.CellValue;
+                if ((decimal)noConfirmRate > 10 && (decimal)noConfirmRate <= 15)
                 {
                     Brush br = Brushes.Black;
                     System.Drawing.Rectangle rect = e.Bounds;
@@ -89,7 +89,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     // painted over.
                     e.Handled = true;
                 }
-                if ((decimal)obj > 15)
+                if ((decimal)noConfirmRate > 15)
                 {
                     Brush br = Brushes.White;
                     System.Drawing.Rectangle rect = e.Bounds;
@@ -107,8 +107,8 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                 if ((decimal)e.CellValue == 0)
                     e.DisplayText = "";
 
-                Object obj = e.CellValue;
-                if ((decimal)obj > 5 && (decimal)obj <= 10)
+                Object noPayRate = e.CellValue;
+                if ((decimal)noPayRate > 5 && (decimal)noPayRate <= 10)
                 {
                     Brush br = Brushes.Black;
                     System.Drawing.Rectangle rect = e.Bounds;
@@ -117,7 +117,7 @@ namespace Jalvovia.CostAndPreBalanceForm.QueryControl
                     e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, br);
                     e.Handled = true;
                 }
-                if ((decimal)obj > 10)
+                if ((decimal)noPayRate > 10)
                 {
                     Brush br = Brushes.White;
                     System.Drawing.Rectangle rect = e.Bounds;

@@ -583,12 +583,12 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
 
             if (dlg.Execute())
             {
-                Jalvovia.BizSelect.Contract.ContractInfo obj = (dlg.GridView as SelectYZContractDlg).Current as Jalvovia.BizSelect.Contract.ContractInfo;
-                if (obj != null)
+                Jalvovia.BizSelect.Contract.ContractInfo contract = (dlg.GridView as SelectYZContractDlg).Current as Jalvovia.BizSelect.Contract.ContractInfo;
+                if (contract != null)
                 {
-                    (this.BizObject as IContract).ContractId = obj.Id;
-                    (this.BizObject as IContract).ContractCode = obj.Code;
-                    (this.BizObject as IContract).ContractName = obj.Name;
+                    (this.BizObject as IContract).ContractId = contract.Id;
+                    (this.BizObject as IContract).ContractCode = contract.Code;
+                    (this.BizObject as IContract).ContractName = contract.Name;
                     // A full Rebind refreshes the header fields and re-enables the budget book
                     // tree now that ContractId is set.
                     Rebind();

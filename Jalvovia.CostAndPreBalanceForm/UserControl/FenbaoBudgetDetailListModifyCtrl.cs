@@ -117,10 +117,10 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
                     {
                         if (!string.IsNullOrEmpty(xe.GetAttribute("value")))
                         {
-                            Boolean flag = xe.GetAttribute("value") == "true";
-                            this.tsFromTask.Visible = flag;
-                            this.IsObvaNor = flag;
-                            if (flag)
+                            Boolean showFromTask = xe.GetAttribute("value") == "true";
+                            this.tsFromTask.Visible = showFromTask;
+                            this.IsObvaNor = showFromTask;
+                            if (showFromTask)
                             {
                                 this.menu_SelectAdd.Visible = this.menu_Import.Visible = this.menu_CopyAdd.Visible = this.menu_Add.Visible = false;
                             }
