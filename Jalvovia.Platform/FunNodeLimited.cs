@@ -69,8 +69,8 @@ namespace Jalvovia.Platform
 
 		public static FunNodeLimited Get(string deptId,string userId,string funId)
 		{
-			FunNodeLimited obj = new FunNodeLimited(deptId,userId,funId);
-			return DataPortal.Fetch<FunNodeLimited>(obj);
+			FunNodeLimited criteria = new FunNodeLimited(deptId,userId,funId);
+			return DataPortal.Fetch<FunNodeLimited>(criteria);
 		}
 		protected void DataPortal_Fetch(FunNodeLimited criteria)
 		{
