@@ -25,11 +25,11 @@ namespace Jalvovia.PKPTBiz.Query
         protected override void DataPortal_Fetch(PrjQueryListBiz biz)
         {
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
-            StringBuilder temp = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
             // The project id goes in as a parameter and is never put into the SQL text. Every
             // matching row lands in the one table.
-            temp.Append("SELECT PJ_PRjID, PJ_PRJName, PrjCode, BuildAmount, PrjManager, PlanBeginDate, PlanEndDate, RealBeginDate, RealEndDate FROM PSYS_PrjInfo Where PJ_PRjID=@PrjID");
-            DbCommand comm = db.GetSqlStringCommand(temp.ToString());
+            sql.Append("SELECT PJ_PRjID, PJ_PRJName, PrjCode, BuildAmount, PrjManager, PlanBeginDate, PlanEndDate, RealBeginDate, RealEndDate FROM PSYS_PrjInfo Where PJ_PRjID=@PrjID");
+            DbCommand comm = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(comm, "@PrjID", DbType.String, biz.PrjId);
             // Replaces whatever MasterDataset held before.
             base.MasterDataset = db.ExecuteDataSet(comm);
