@@ -31,13 +31,13 @@ namespace Jalvovia.Contract.Form
         /// </summary>
         protected override bool DoNew()
         {
-            // Read the flag before base.DoNew(), which replaces BizObject; without this capture
-            // the new record would lose whether it belongs to a main or supplementary contract.
+            // Read the contract class before base.DoNew(), which replaces BizObject; without this
+            // capture the new record would lose it.
             // Null when no object exists yet.
-            int? contractClass = this.BizObject == null ? null : this.BizObject.Con_MFlag;//获取主合同或补充合同的标志
+            int? contractClass = this.BizObject == null ? null : this.BizObject.Con_MFlag;//获取合同大类
             if (!base.DoNew())
                 throw new System.Exception("新建合同出错！");
-            // Restore the captured flag onto the freshly created object.
+            // Restore the captured contract class onto the freshly created object.
             this.BizObject.Con_MFlag = contractClass;
             return true;
         }
