@@ -600,9 +600,9 @@ namespace Jalvovia.Contract.Form
             // flag copied over by DoNew.
             this.BizObject.Con_MFlag = (int)contractType;
 
-            // For flag 1 the paying unit is fixed and the receiving unit stays editable; for every
-            // other flag the receiving unit is locked instead.
-            if (this.BizObject.Con_MFlag == 1)
+            // For an owner contract the paying unit is fixed and the receiving unit stays editable; for
+            // every other contract class the receiving unit is locked instead.
+            if (this.BizObject.Con_MFlag == (int)MContractClass.YZ_CONTRACT)
             {
                 this.txt_MyCorp.Properties.ReadOnly = true;
                 return;
@@ -636,8 +636,8 @@ namespace Jalvovia.Contract.Form
             this.BizObject.MyCorpName = cobj.JiaFangName;
             this.BizObject.CorpReceiveMoney = cobj.YiFangName;
 
-            // Only flag 3 contracts also copy the second party's contact into ManContact.
-            if (this.BizObject.Con_MFlag == 3)
+            // Only subcontracts also copy the second party's contact into ManContact.
+            if (this.BizObject.Con_MFlag == (int)MContractClass.FB_CONTRACT)
             {
                 this.BizObject.ManContact = cobj.YiFangContact;
             }

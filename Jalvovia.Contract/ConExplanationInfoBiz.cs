@@ -628,12 +628,12 @@ using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 
                 string flagName = "";
 
-                if (con_MFlag == 1) { flagName = "业主合同交底"; }
-                else if (con_MFlag == 5) { flagName = "租赁合同交底"; }
-                else if (con_MFlag == 2) { flagName = "承包合同交底"; }
-                else if (con_MFlag == 4) { flagName = "采购合同交底"; }
-                else if (con_MFlag == 3) { flagName = "分包合同交底"; }
-                else if (con_MFlag == 6) { flagName = "其它合同交底"; }
+                if (con_MFlag == (int)MContractClass.YZ_CONTRACT) { flagName = "业主合同交底"; }
+                else if (con_MFlag == (int)MContractClass.ZL_CONTRACT) { flagName = "租赁合同交底"; }
+                else if (con_MFlag == (int)MContractClass.CB_CONTRACT) { flagName = "承包合同交底"; }
+                else if (con_MFlag == (int)MContractClass.CG_CONTRACT) { flagName = "采购合同交底"; }
+                else if (con_MFlag == (int)MContractClass.FB_CONTRACT) { flagName = "分包合同交底"; }
+                else if (con_MFlag == (int)MContractClass.QT_CONTRACT) { flagName = "其它合同交底"; }
                 
                 return flagName;
             }

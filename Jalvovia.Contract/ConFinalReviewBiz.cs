@@ -653,32 +653,32 @@ namespace Jalvovia.Contract
             dr.Close();
 
             string tablename = "";
-            if (this.con_MFlag == 1)
+            if (this.con_MFlag == (int)MContractClass.YZ_CONTRACT)
             {
                 //业主合同
                 tablename = "YWHT_YZPact";
             }
-            else if (this.con_MFlag == 5)
+            else if (this.con_MFlag == (int)MContractClass.ZL_CONTRACT)
             {
                 //租赁合同
                 tablename = "YWHT_ZLPact";
             }
-            else if (this.con_MFlag == 2)
+            else if (this.con_MFlag == (int)MContractClass.CB_CONTRACT)
             {
                 //承包合同（包括传统模式和BOT）
                 tablename = "YWHT_CBPact";
             }
-            else if (this.con_MFlag == 4)
+            else if (this.con_MFlag == (int)MContractClass.CG_CONTRACT)
             {
                 //采购合同
                 tablename = "YWHT_CGPact";
             }
-            else if (this.con_MFlag == 3)
+            else if (this.con_MFlag == (int)MContractClass.FB_CONTRACT)
             {
                 //分包合同
                 tablename = "YWHT_FBPact";
             }
-            else if (this.con_MFlag == 6)
+            else if (this.con_MFlag == (int)MContractClass.QT_CONTRACT)
             {
                 //其他合同
                 tablename = "YWHT_FWPact";
@@ -738,32 +738,32 @@ namespace Jalvovia.Contract
                 // The state update goes to the same per-type table that Fetch reads from, keyed by
                 // the contract id, so the two branches must stay in step with the table choice in
                 // DataPortal_Fetch. An unknown type leaves the statement empty.
-                if (con_MFlag == 1)
+                if (con_MFlag == (int)MContractClass.YZ_CONTRACT)
                 {
                     //业主合同
                     sqlStr1 = "UPDATE YWHT_YZPact SET FA_PactState=" + this.contractState.ToString() + " WHERE FA_ID=@FA_ID";
                 }
-                else if (con_MFlag == 5)
+                else if (con_MFlag == (int)MContractClass.ZL_CONTRACT)
                 {
                     //租赁合同
                     sqlStr1 = "UPDATE YWHT_ZLPact SET FA_PactState=" + this.contractState.ToString() + " WHERE FA_ID=@FA_ID";
                 }
-                else if (con_MFlag == 2)
+                else if (con_MFlag == (int)MContractClass.CB_CONTRACT)
                 {
                     //承包合同（包括传统模式和BOT）
                     sqlStr1 = "UPDATE YWHT_CBPact SET FA_PactState=" + this.contractState.ToString() + " WHERE FA_ID=@FA_ID";
                 }
-                else if (con_MFlag == 4)
+                else if (con_MFlag == (int)MContractClass.CG_CONTRACT)
                 {
                     //采购合同
                     sqlStr1 = "UPDATE YWHT_CGPact SET FA_PactState=" + this.contractState.ToString() + " WHERE FA_ID=@FA_ID";
                 }
-                else if (con_MFlag == 3)
+                else if (con_MFlag == (int)MContractClass.FB_CONTRACT)
                 {
                     //分包合同
                     sqlStr1 = "UPDATE YWHT_FBPact SET FA_PactState=" + this.contractState.ToString() + " WHERE FA_ID=@FA_ID";
                 }
-                else if (con_MFlag == 6)
+                else if (con_MFlag == (int)MContractClass.QT_CONTRACT)
                 {
                     //其他合同
                     sqlStr1 = "UPDATE YWHT_FWPact SET FA_PactState=" + this.contractState.ToString() + " WHERE FA_ID=@FA_ID";
@@ -789,32 +789,32 @@ namespace Jalvovia.Contract
 
             string eventName = "";
 
-            if (this.con_MFlag == 1)
+            if (this.con_MFlag == (int)MContractClass.YZ_CONTRACT)
             {
                 //业主合同
                 eventName = "业主合同终止评价";
             }
-            else if (this.con_MFlag == 5)
+            else if (this.con_MFlag == (int)MContractClass.ZL_CONTRACT)
             {
                 //租赁合同
                 eventName = "租赁合同终止评价";
             }
-            else if (this.con_MFlag == 2)
+            else if (this.con_MFlag == (int)MContractClass.CB_CONTRACT)
             {
                 //承包合同（包括传统模式和BOT）
                 eventName = "承包合同终止评价";
             }
-            else if (this.con_MFlag == 4)
+            else if (this.con_MFlag == (int)MContractClass.CG_CONTRACT)
             {
                 //采购合同
                 eventName = "采购合同终止评价";
             }
-            else if (this.con_MFlag == 3)
+            else if (this.con_MFlag == (int)MContractClass.FB_CONTRACT)
             {
                 //分包合同
                 eventName = "分包合同终止评价";
             }
-            else if (this.con_MFlag == 6)
+            else if (this.con_MFlag == (int)MContractClass.QT_CONTRACT)
             {
                 //其他合同
                 eventName = "其它合同终止评价";

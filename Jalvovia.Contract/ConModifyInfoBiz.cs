@@ -573,32 +573,32 @@ this.companyID};
                 string name = "";
                 // Category codes map as 1 owner, 2 contracting, 3 subcontract, 4 purchase, 5
                 // lease, 6 other; for example a record with no name and flag 5 is named "租赁合同变更".
-                if (con_MFlag == 1)
+                if (con_MFlag == (int)MContractClass.YZ_CONTRACT)
                 {
                     name = "业主合同变更";
                 }
                 else
-                    if (con_MFlag == 5)
+                    if (con_MFlag == (int)MContractClass.ZL_CONTRACT)
                     {
                         name = "租赁合同变更";
                     }
                     else
-                        if (con_MFlag == 2)
+                        if (con_MFlag == (int)MContractClass.CB_CONTRACT)
                         {
                             name = "承包合同变更";
                         }
                         else
-                            if (con_MFlag == 4)
+                            if (con_MFlag == (int)MContractClass.CG_CONTRACT)
                             {
                                 name = "采购合同变更";
                             }
                             else
-                                if (con_MFlag == 3)
+                                if (con_MFlag == (int)MContractClass.FB_CONTRACT)
                                 {
                                     name = "分包合同变更";
                                 }
                                 else
-                                    if (con_MFlag == 6)
+                                    if (con_MFlag == (int)MContractClass.QT_CONTRACT)
                                     {
                                         name = "其它合同变更";
                                     }

@@ -392,32 +392,32 @@ namespace Jalvovia.Contract
                 // 1 to 6 matches the cases in CountMustPayMoneyBiz.
                 switch (Con_MFlag)
                 {
-                    case 1:
+                    case (int)MContractClass.YZ_CONTRACT:
                         {
                             contractType = "业主合同";
                             break;
                         }
-                    case 2:
+                    case (int)MContractClass.CB_CONTRACT:
                         {
                             contractType = "承包合同";
                             break;
                         }
-                    case 3:
+                    case (int)MContractClass.FB_CONTRACT:
                         {
                             contractType = "分包合同";
                             break;
                         }
-                    case 4:
+                    case (int)MContractClass.CG_CONTRACT:
                         {
                             contractType = "采购合同";
                             break;
                         }
-                    case 5:
+                    case (int)MContractClass.ZL_CONTRACT:
                         {
                             contractType = "租赁合同";
                             break;
                         }
-                    case 6:
+                    case (int)MContractClass.QT_CONTRACT:
                         {
                             contractType = "其它合同";
                             break;

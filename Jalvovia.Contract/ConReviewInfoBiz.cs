@@ -512,28 +512,28 @@ namespace Jalvovia.Contract
             else
             {
                 no = "";
-                if (con_MFlag == 1)
+                if (con_MFlag == (int)MContractClass.YZ_CONTRACT)
                 {
                     no = "业主合同评审";
                     
                 }
-                else if (con_MFlag == 5)
+                else if (con_MFlag == (int)MContractClass.ZL_CONTRACT)
                 {
                     no = "租赁合同评审";
                 }
-                else if (con_MFlag == 2)
+                else if (con_MFlag == (int)MContractClass.CB_CONTRACT)
                 {
                     no = "承包合同评审";
                 }
-                else if (con_MFlag == 4)
+                else if (con_MFlag == (int)MContractClass.CG_CONTRACT)
                 {
                     no = "采购合同评审";
                 }
-                else if (con_MFlag == 3)
+                else if (con_MFlag == (int)MContractClass.FB_CONTRACT)
                 {
                     no = "分包合同评审";
                 }
-                else if (con_MFlag == 6)
+                else if (con_MFlag == (int)MContractClass.QT_CONTRACT)
                 {
                     no = "其它合同评审";
                 }
