@@ -154,9 +154,8 @@ namespace Main.VersionUpdate
             string upFileVer = Application.StartupPath + @"/UpdateTemp/UpdateFilesList.xml";
             XDocument XDocVer = null;
             XDocVer = XDocument.Load(upFileVer);
-            var NewVersion = (from c in XDocVer.Elements("FileUpdate").Elements("Version")
-                              select c).FirstOrDefault();
-            return NewVersion;
+            return (from c in XDocVer.Elements("FileUpdate").Elements("Version")
+                    select c).FirstOrDefault();
         }
         /// <summary>
         /// 获取升级成功后的版本信息
@@ -167,9 +166,8 @@ namespace Main.VersionUpdate
             string upFileVer = Application.StartupPath + @"/Version.xml";
             XDocument XDocVer = null;
             XDocVer = XDocument.Load(upFileVer);
-            var NewVersion = (from c in XDocVer.Element("FileUpdate").Elements("Version")
-                              select c).FirstOrDefault();
-            return NewVersion;
+            return (from c in XDocVer.Element("FileUpdate").Elements("Version")
+                    select c).FirstOrDefault();
         }
 
         /// <summary>
@@ -181,9 +179,8 @@ namespace Main.VersionUpdate
             string upFileVer = Application.StartupPath + @"/VersionTemp.xml";
             XDocument XDocVer = null;
             XDocVer = XDocument.Load(upFileVer);
-            var NewVersion = (from c in XDocVer.Element("FileUpdate").Elements("Version")
-                              select c).FirstOrDefault();
-            return NewVersion;
+            return (from c in XDocVer.Element("FileUpdate").Elements("Version")
+                    select c).FirstOrDefault();
         }
 
         /// <summary>
