@@ -64,6 +64,31 @@ namespace Jalvovia.Tests
             }
         }
 
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // 业主合同: the planned days count both the start and the end day, whichever date changes last.
+        [Fact]
+        public void OwnerContractDaysCountBothEndsWhenTheStartDateChangesLast()
+        {
+            YZContractCtl ctrl = new YZContractCtl();
+            using (Form form = new Form())
+            {
+                form.Controls.Add(ctrl);
+                form.Show();
+                YZContractInfoBiz c = ContractInfoBiz<YZContractInfoBiz>.NewContract();
+                ctrl.BizObject = c;
+                ctrl.Rebind();
+                c.BeginDate = new SmartDate(new DateTime(2026, 3, 2));
+                c.EndDate = new SmartDate(new DateTime(2026, 3, 31));
+                Assert.Equal("30", Field<DevExpress.XtraEditors.TextEdit>(ctrl, "Edit_Days").Text);
+                c.BeginDate = new SmartDate(new DateTime(2026, 3, 1));
+                Assert.Equal("31", Field<DevExpress.XtraEditors.TextEdit>(ctrl, "Edit_Days").Text);
+            }
+        }
+
         [Fact]
         public void OrderMaterialPickerListsEachMaterialOfTheProjectsPurchaseContractsOnce()
         {

@@ -1131,7 +1131,7 @@ namespace Jalvovia.Contract.Form.UserControl
             if (string.IsNullOrEmpty(this.Date_PlanEndDate.Text) || string.IsNullOrEmpty(this.Date_PlanBeginDate.Text))
                 this.Edit_Days.Text = null;
             else
-                this.Edit_Days.Text = (this.Date_PlanEndDate.DateTime - this.Date_PlanBeginDate.DateTime).Days.ToString();
+                this.Edit_Days.Text = (this.Date_PlanEndDate.DateTime.AddDays(1) - this.Date_PlanBeginDate.DateTime).Days.ToString();
         }
 
         private void Date_PlanEndDate_EditValueChanged(object sender, EventArgs e)
