@@ -89,6 +89,27 @@ namespace Jalvovia.Tests
             }
         }
 
+        // 业主合同: a safety fee typed into its numeric editor works the rate back from the contract money.
+        [Fact]
+        public void OwnerContractSafetyFeeTypedByTheUserSetsTheRate()
+        {
+            YZContractCtl ctrl = new YZContractCtl();
+            using (Form form = new Form())
+            {
+                form.Controls.Add(ctrl);
+                form.Show();
+                YZContractInfoBiz c = ContractInfoBiz<YZContractInfoBiz>.NewContract();
+                c.ContractMoney = 200000m; c.SafeRate = 1;
+                ctrl.BizObject = c;
+                ctrl.Rebind();
+                DevExpress.XtraEditors.TextEdit fee = Field<DevExpress.XtraEditors.TextEdit>(ctrl, "Edit_SafeFee");
+                fee.Focus();
+                fee.Controls.OfType<TextBox>().Single().Text = "3000";   // the user types the fee
+                Assert.Equal(1.5m, c.SafeRate);
+                Assert.Equal(3000m, c.SafeFee);
+            }
+        }
+
         [Fact]
         public void OrderMaterialPickerListsEachMaterialOfTheProjectsPurchaseContractsOnce()
         {

@@ -1204,9 +1204,9 @@ namespace Jalvovia.Contract.Form.UserControl
 
         private void Edit_SafeFee_EditValueChanged(object sender, EventArgs e)
         {
-            // Only an empty or null string value skips the recompute. The amount itself is then
-            // read from the text.
-            if (string.IsNullOrEmpty((string)this.Edit_SafeFee.EditValue)) return;
+            // Only an empty or null value skips the recompute. The amount itself is then read
+            // from the text.
+            if (string.IsNullOrEmpty(Convert.ToString(this.Edit_SafeFee.EditValue))) return;
             decimal? safeRate = ((YZContractInfoBiz)this.BizObject).SafeRate;
             decimal safeMoney = Convert.ToDecimal(this.Edit_SafeFee.Text);
             decimal txertMoney = safeMoney * 100;
