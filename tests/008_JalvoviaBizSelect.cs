@@ -177,6 +177,20 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void ANameFilterAloneNarrowsTheContractLists()
+        {
+            FBContractInfos fb = new FBContractInfos();
+            fb.PrjId = "D0101";
+            fb.NameFilter = "土方";
+            Assert.Equal("FBHT0001", Assert.Single(FBContractInfos.GetListData(fb)).Id);
+
+            ZLContractInfos zl = new ZLContractInfos();
+            zl.PrjId = "D0101";
+            zl.NameFilter = "脚手架";
+            Assert.Equal("ZLHT0002", Assert.Single(ZLContractInfos.GetListData(zl)).Id);
+        }
+
+        [Fact]
         public void MainContractsExceptProtocolComeFromTheMainContractTable()
         {
             CBContractInfos cb = new CBContractInfos();

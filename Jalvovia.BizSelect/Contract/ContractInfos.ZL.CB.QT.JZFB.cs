@@ -41,10 +41,10 @@ namespace Jalvovia.BizSelect.Contract
 
             if (condition.ZLType == -1)
             {
-                // The three tests are ORed, and an empty filter becomes LIKE '%%', which matches
-                // any non-null value. So with all filters empty, every signed row with a non-null
-                // name, number or client name comes back. A single non-empty filter narrows
-                // nothing while another filter is empty and that other column is non-null.
+                // The three tests are ORed. With all filters empty each becomes LIKE '%%', which
+                // matches any non-null value, so every signed row with a non-null name, number or
+                // client name comes back. Otherwise an empty filter matches nothing, and the
+                // filters that are set narrow the list.
                 sql.Append(@"SELECT * FROM YWHT_ZLPACT WHERE fa_prjid =@PrjId and FA_PactState=1  AND (fa_Pactname LIKE '%' + @NameFilter + '%' OR  fa_PactNo LIKE '%' + @NoFilter + '%' OR  fa_JiaFangName LIKE  '%' + @JiaFangNameFilter + '%')");
             }
             else
@@ -55,11 +55,12 @@ namespace Jalvovia.BizSelect.Contract
 
             DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
-            // Null filters become empty strings so the concatenation gives '%%'. A NULL parameter
-            // would make the whole LIKE test NULL, so that test would match nothing.
-            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.JiaFangNameFilter ?? string.Empty);
+            // With all filters empty (or null) each is sent as an empty string, so the
+            // concatenation gives '%%'. An empty filter while another is set is sent as NULL,
+            // which makes its LIKE test NULL, so that test matches nothing.
+            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.FilterValue(condition.NameFilter));
+            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.FilterValue(condition.NoFilter));
+            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.FilterValue(condition.JiaFangNameFilter));
 
             // SafeDataReader returns empty strings, zero and DateTime.MinValue for NULL columns,
             // so none of the reads below throw on a NULL value.
@@ -109,9 +110,9 @@ namespace Jalvovia.BizSelect.Contract
 
             DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
-            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.JiaFangNameFilter ?? string.Empty);
+            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.FilterValue(condition.NameFilter));
+            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.FilterValue(condition.NoFilter));
+            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.FilterValue(condition.JiaFangNameFilter));
 
             SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd));
 
@@ -160,9 +161,9 @@ namespace Jalvovia.BizSelect.Contract
 
             DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
-            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.JiaFangNameFilter ?? string.Empty);
+            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.FilterValue(condition.NameFilter));
+            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.FilterValue(condition.NoFilter));
+            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.FilterValue(condition.JiaFangNameFilter));
 
             SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd));
 
@@ -200,9 +201,9 @@ namespace Jalvovia.BizSelect.Contract
 
             DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
-            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.JiaFangNameFilter ?? string.Empty);
+            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.FilterValue(condition.NameFilter));
+            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.FilterValue(condition.NoFilter));
+            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.FilterValue(condition.JiaFangNameFilter));
 
             SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd));
 
@@ -248,9 +249,9 @@ namespace Jalvovia.BizSelect.Contract
 
             DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
-            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.JiaFangNameFilter ?? string.Empty);
+            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.FilterValue(condition.NameFilter));
+            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.FilterValue(condition.NoFilter));
+            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.FilterValue(condition.JiaFangNameFilter));
 
             SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd));
 
@@ -288,9 +289,9 @@ namespace Jalvovia.BizSelect.Contract
 
             DbCommand cmd = db.GetSqlStringCommand(sql.ToString());
             db.AddInParameter(cmd, "@PrjId", DbType.String, condition.PrjId);
-            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.NameFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.NoFilter ?? string.Empty);
-            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.JiaFangNameFilter ?? string.Empty);
+            db.AddInParameter(cmd, "@NameFilter", DbType.String, condition.FilterValue(condition.NameFilter));
+            db.AddInParameter(cmd, "@NoFilter", DbType.String, condition.FilterValue(condition.NoFilter));
+            db.AddInParameter(cmd, "@JiaFangNameFilter", DbType.String, condition.FilterValue(condition.JiaFangNameFilter));
 
             SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd));
 

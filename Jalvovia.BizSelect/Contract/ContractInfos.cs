@@ -33,8 +33,8 @@ namespace Jalvovia.BizSelect.Contract
         }
 
         /// <summary>
-        /// An empty filter becomes the pattern "%%" in AddFilterParameters, which matches every
-        /// non-null value. Leaving all three filters empty therefore lists the whole project.
+        /// An empty filter matches nothing while another filter is set, so the filters that are
+        /// set narrow the list. Leaving all three filters empty lists the whole project.
         /// </summary>
         private string _nameFilter = "";
         public string NameFilter
@@ -69,18 +69,32 @@ namespace Jalvovia.BizSelect.Contract
 
         /// <summary>
         /// The three text filters are combined with OR in every query. A row is kept when any one
-        /// of them matches, so setting more filters widens the result. Each value is wrapped as a
-        /// contains-pattern: "A12" becomes "%A12%". Wildcard characters a user types (% or _) stay
-        /// active because they are not escaped.
+        /// of the filters that are set matches, so setting more filters widens the result. Each
+        /// value is wrapped as a contains-pattern: "A12" becomes "%A12%". An empty filter is sent
+        /// as null while another is set, so its LIKE test is never true; with all three empty
+        /// each is "%%". Wildcard characters a user types (% or _) stay active because they are
+        /// not escaped.
         /// </summary>
         protected static void AddFilterParameters(Database db, DbCommand command, string prjId, string nameFilter, string noFilter, string jiaFangNameFilter)
         {
+            bool anySet = (nameFilter + noFilter + jiaFangNameFilter) != "";
             // Parameter names must match the @-placeholders in the subclass SQL exactly. Renaming
             // one here means changing every query.
             db.AddInParameter(command, "@PrjId", DbType.String, prjId ?? "");
-            db.AddInParameter(command, "@NameFilter", DbType.String, "%" + nameFilter + "%");
-            db.AddInParameter(command, "@NoFilter", DbType.String, "%" + noFilter + "%");
-            db.AddInParameter(command, "@JiaFangNameFilter", DbType.String, "%" + jiaFangNameFilter + "%");
+            db.AddInParameter(command, "@NameFilter", DbType.String, anySet && string.IsNullOrEmpty(nameFilter) ? null : "%" + nameFilter + "%");
+            db.AddInParameter(command, "@NoFilter", DbType.String, anySet && string.IsNullOrEmpty(noFilter) ? null : "%" + noFilter + "%");
+            db.AddInParameter(command, "@JiaFangNameFilter", DbType.String, anySet && string.IsNullOrEmpty(jiaFangNameFilter) ? null : "%" + jiaFangNameFilter + "%");
+        }
+
+        /// <summary>
+        /// The value sent for one filter in the queries that wrap it as '%' + @Filter + '%': the
+        /// filter, or null when it is empty while another filter is set, so its LIKE test is
+        /// never true and the filters that are set narrow the list. With all three empty each is
+        /// "" and every row of the project is kept.
+        /// </summary>
+        protected string FilterValue(string filter)
+        {
+            return string.IsNullOrEmpty(filter) && (NameFilter + NoFilter + JiaFangNameFilter) != "" ? null : filter ?? string.Empty;
         }
     }
 
