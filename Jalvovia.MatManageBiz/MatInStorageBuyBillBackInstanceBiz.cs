@@ -312,10 +312,9 @@ namespace Jalvovia.MatManageBiz
             SqlCommand cmd1 = new SqlCommand();
             foreach (StorageBillMatItem item in this.SubList)
             {
-                // The lookup is by the line's own id, and a new batch row is keyed by that same
-                // id. The update branch, however, targets BillMatId, so the check and the update
-                // can refer to different rows.
-                if (StorageMatOperate.GetMatAmount(item.Id) == null)
+                // The batch that the line names (BillMatId) is looked up, as the update branch
+                // targets it; only when it is gone is a new batch row keyed by the line's own id.
+                if (StorageMatOperate.GetMatAmount(item.BillMatId) == null)
                 {
                     string sql1 = "Insert into Mat_RemainStore(OS_ID, OS_PrjID, OS_PrjName, OS_BillType,OS_BillCode,OS_BillMatID,OS_BillID,   OS_StorageID, OS_StorageName, OS_InDate,OS_OutDate ,OS_MatID, OS_MatCode, OS_MatName,  OS_MatQuality, OS_MatType, OS_MatUnit, OS_Amount, OS_Price, OS_Price1, OS_TotalPrice  )     Values(@ID, @PrjID, @PrjName, @BillType,@BillCode,@BillMatID,@BillID,   @StorageID, @StorageName,@InDate,@OutDate ,@MatID, @MatCode, @MatName,  @MatQuality, @MatType, @MatUnit, @Amount, @Price, @Price1, @TotalPrice  ) ";
                     cmd1.CommandText = sql1;
@@ -347,10 +346,9 @@ namespace Jalvovia.MatManageBiz
                 }
                 else
                 {
-                    // On an existing batch the amount is added, but the total price is subtracted,
-                    // so quantity and value move in opposite directions. Example: a batch at 10 /
-                    // 100, after adding 5 at 10, ends at 15 / 50.
-                    string sql1 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount+ @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice-@TotalPrice where OS_ID=@ID  ";
+                    // On an existing batch the amount and the total price are both added back.
+                    // Example: a batch at 10 / 100, after adding 5 at 10, ends at 15 / 150.
+                    string sql1 = "Update Mat_RemainStore  Set OS_Amount =OS_Amount+ @Amount ,OS_OutDate=@OutDate,OS_TotalPrice =OS_TotalPrice+@TotalPrice where OS_ID=@ID  ";
                     cmd1.CommandText = sql1;
                     cmd1.Parameters.Clear();
                     cmd1.Parameters.Add("@Id", SqlDbType.VarChar).Value = item.BillMatId;

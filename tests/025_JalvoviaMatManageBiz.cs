@@ -12,6 +12,7 @@ using Xunit;
 using Database = Microsoft.Practices.EnterpriseLibrary.Data.Database;
 using MatOutStorageFenbaoBillInstanceBiz = Jalvovia.MatManageBiz.MatOutStorageFenbaoBillInstanceBiz;
 using MatInStorageBuyBillInstanceBiz = Jalvovia.MatManageBiz.MatInStorageBuyBillInstanceBiz;
+using MatInStorageBuyBillBackInstanceBiz = Jalvovia.MatManageBiz.MatInStorageBuyBillBackInstanceBiz;
 
 namespace Jalvovia.Tests
 {
@@ -109,6 +110,22 @@ namespace Jalvovia.Tests
             Exception ex = Assert.ThrowsAny<Exception>(() => balance.Commit());
             Assert.Contains("量已不够", ex.Message);
             Assert.Equal(5m, Stock(batch));
+        }
+
+        [Fact]
+        public void BalancingPurchaseReturnPutsItsAmountBackOnTheBatch()
+        {
+            string storage = Guid.NewGuid().ToString();
+            string batch = Receive(storage, 5).Id;
+            MatInStorageBuyBillBackInstanceBiz back = Head(MatInStorageBuyBillBackInstanceBiz.New(), storage);
+            back.SubList.Add(Line(batch, 2));
+            back = back.Commit();
+            Assert.Equal(3m, Stock(batch));
+
+            back.FormateBalanceData();
+            back.Commit();
+            Assert.Equal(5m, Stock(batch));
+            Assert.Equal(20000m, Convert.ToDecimal(Scalar("select OS_TotalPrice from Mat_RemainStore where OS_ID=@P", batch)));
         }
 
         [Fact]
