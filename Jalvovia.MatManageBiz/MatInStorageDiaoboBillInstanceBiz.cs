@@ -23,9 +23,10 @@ namespace Jalvovia.MatManageBiz
         public string CarNo { get { return _CarNo; } set { if (_CarNo != value) { _CarNo = value; PropertyHasChanged("CarNo"); } } }
         public string Driver { get { return _Driver; } set { if (_Driver != value) { _Driver = value; PropertyHasChanged("Driver"); } } }
         /// <summary>
-        /// 调出仓库(由调出单读入)
+        /// 调出仓库(由调出单读入，或在调入单界面另选)
         /// </summary>
         public string DisplayStorageName1 { get { return _StorageName1; } }
+        public string StorageName1 { get { return _StorageName1; } set { if (_StorageName1 != value) { _StorageName1 = value; PropertyHasChanged("DisplayStorageName1"); } } }
         public string PRJManager { get { return _PRJManager; } set { if (_PRJManager != value) { _PRJManager = value; PropertyHasChanged("PRJManager"); } } }
 
         /// <summary>

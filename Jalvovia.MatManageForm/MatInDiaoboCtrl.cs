@@ -1052,9 +1052,7 @@ namespace Jalvovia.MatManageForm
 				MatStorgeItem item = (MatStorgeItem)((object)fd.GridView as SelectDiaoboStorageDlg).Current;
 				(BizObject as IUnit).UnitId = item.PrjId;
 				(BizObject as IUnit).UnitName = item.PrjName;
-				(BizObject as IStorage).StorageId = item.Id;
-				(BizObject as IStorage).StorageCode = item.Code;
-				(BizObject as IStorage).StorageName = item.Name;
+				(BizObject as MatInStorageDiaoboBillInstanceBiz).StorageName1 = item.Name;
 			}
 		}
 

@@ -300,6 +300,29 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void TransferInsSendingStoragePickKeepsItsReceivingStorage()
+        {
+            foreach (Func<object, Control> open in new Func<object, Control>[] { b => new MatInDiaoboCtrl(b) })
+            {
+                MatInStorageDiaoboBillInstanceBiz bill = MatInStorageDiaoboBillInstanceBiz.New();
+                bill.PrjId = NewPrj();
+                bill.StorageId = "S-IN";
+                bill.StorageName = "调入库";
+                using (Form form = new Form())
+                {
+                    Control ctrl = open(bill);
+                    form.Controls.Add(ctrl);
+                    form.Show();
+                    Pick(() => ClickDots((DevExpress.XtraEditors.ButtonEdit)ctrl.Controls.Find("Edit_StorageName1", true).Single()), "主仓库");
+                }
+                Assert.Equal("S-IN", bill.StorageId);
+                Assert.Equal("调入库", bill.StorageName);
+                Assert.Equal("主仓库", bill.DisplayStorageName1);
+                Assert.Equal("D0101", bill.UnitId);
+            }
+        }
+
+        [Fact]
         public void ScrapTakesItsAmountOffTheBatchPickedFromStock()
         {
             string prj = NewPrj();
