@@ -302,7 +302,7 @@ namespace Jalvovia.Tests
         [Fact]
         public void TransferInsSendingStoragePickKeepsItsReceivingStorage()
         {
-            foreach (Func<object, Control> open in new Func<object, Control>[] { b => new MatInDiaoboCtrl(b) })
+            foreach (Func<object, Control> open in new Func<object, Control>[] { b => new MatInDiaoboCtrl(b), b => new Jalvovia.MatManageForm.WELNOVEL.MatInDiaoboCtrl(b) })
             {
                 MatInStorageDiaoboBillInstanceBiz bill = MatInStorageDiaoboBillInstanceBiz.New();
                 bill.PrjId = NewPrj();

@@ -967,9 +967,7 @@ namespace Jalvovia.MatManageForm.WELNOVEL
                 (this.BizObject as IUnit).UnitId = item.PrjId;
                 (this.BizObject as IUnit).UnitName = item.PrjName;
  
-                (this.BizObject as IStorage).StorageId = item.Id;
-                (this.BizObject as IStorage).StorageCode = item.Code;
-                (this.BizObject as IStorage).StorageName = item.Name;
+                (this.BizObject as MatInStorageDiaoboBillInstanceBiz).StorageName1 = item.Name;
             }       
         }
 
