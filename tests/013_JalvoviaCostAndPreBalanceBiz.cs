@@ -406,6 +406,25 @@ namespace Jalvovia.Tests
                 BaseInstanceBiz<ZLMachineMonthBalanceInstanceBizEx1>.Delete(bill.Id);
             }
         }
+
+        [Fact]
+        public void RentBalanceQueryFailsOnAMonthBalanceItCannotLoadInsteadOfLeavingItOut()
+        {
+            // a month balance row of a rental contract whose saved bill is missing
+            string id = Guid.NewGuid().ToString();
+            Exec("INSERT INTO JS_ZLContractMonthBalanceConfirm (Id, PRJID, ContractId, BizYear, BizMonth) VALUES (@p0, 'D0101', @p0, 1999, 3)", id);
+            try
+            {
+                ZLContractBalanceQueryListBiz query = ZLContractBalanceQueryListBiz.New();
+                query.PrjId = "D0101";
+                query.Period.BeginDate = new DateTime(1999, 3, 1);
+                Assert.ThrowsAny<Exception>(() => query.Execute());
+            }
+            finally
+            {
+                Exec("DELETE FROM JS_ZLContractMonthBalanceConfirm WHERE Id=@p0", id);
+            }
+        }
     }
 
     // subcontract balances

@@ -40,15 +40,15 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
 
             while (dataReader.Read())
             {
-                // Each Id is fetched with a separate query. A record whose Get throws is left out,
-                // and the remaining records still load.
+                // Each Id is fetched with a separate query. A record whose Get throws fails the
+                // fetch, so no record is left out of the report unseen.
                 try
                 {
                     this.ResultList.Add
                         (ZLContractMonthBalanceInstanceBiz.Get(dataReader.GetString("Id")));
                 }
                 catch (Exception e)
-                { }
+                { throw; }
             }
 
             dataReader.Close();
@@ -539,7 +539,7 @@ namespace Jalvovia.CostAndPreBalanceBiz.Query
                         (ZLContractMonthBalanceInstanceBizEx.Get(dataReader.GetString("Id")));
                 }
                 catch (Exception e)
-                { }
+                { throw; }
             }
 
             dataReader.Close();
