@@ -288,42 +288,48 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         /// <summary>
         /// Rows 0, 1 and 2 of the fee list take the totals of ProjectAmountList, ProjectCSList and
-        /// ProjectOtherList. The fee list needs at least three rows or these handlers throw on the
-        /// index. Writing the rows raises the fee list's own events, which carry the totals on to
-        /// this book.
+        /// ProjectOtherList; while the fee list lacks a list's row, as the empty one before LoadData
+        /// does, that list's changes go nowhere. Writing the rows raises the fee list's own events,
+        /// which carry the totals on to this book.
         /// </summary>
         protected void ProjectAmountList_ChildChanged(object sender, Csla.Core.ChildChangedEventArgs e)
         {
+            if (this._ProjectTotalFeeList.Count <= 0) return;
             this._ProjectTotalFeeList[0].ReportTotalPrice = this._ProjectAmountList.ReportMoney;
             this._ProjectTotalFeeList[0].ConfirmTotalPrice = this._ProjectAmountList.ConfirmMoney;
         }
 
         protected void ProjectAmountList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
+            if (this._ProjectTotalFeeList.Count <= 0) return;
             this._ProjectTotalFeeList[0].ReportTotalPrice = this._ProjectAmountList.ReportMoney;
             this._ProjectTotalFeeList[0].ConfirmTotalPrice = this._ProjectAmountList.ConfirmMoney;
         }
 
         protected void ProjectCSList_ChildChanged(object sender, Csla.Core.ChildChangedEventArgs e)
         {
+            if (this._ProjectTotalFeeList.Count <= 1) return;
             this._ProjectTotalFeeList[1].ReportTotalPrice = this._ProjectCSList.ReportMoney;
             this._ProjectTotalFeeList[1].ConfirmTotalPrice = this._ProjectCSList.ConfirmMoney;
         }
 
         protected void ProjectCSList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
+            if (this._ProjectTotalFeeList.Count <= 1) return;
             this._ProjectTotalFeeList[1].ReportTotalPrice = this._ProjectCSList.ReportMoney;
             this._ProjectTotalFeeList[1].ConfirmTotalPrice = this._ProjectCSList.ConfirmMoney;
         }
 
         protected void ProjectOtherList_ChildChanged(object sender, Csla.Core.ChildChangedEventArgs e)
         {
+            if (this._ProjectTotalFeeList.Count <= 2) return;
             this._ProjectTotalFeeList[2].ReportTotalPrice = this._ProjectOtherList.ReportMoney;
             this._ProjectTotalFeeList[2].ConfirmTotalPrice = this._ProjectOtherList.ConfirmMoney;
         }
 
         protected void ProjectOtherList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
+            if (this._ProjectTotalFeeList.Count <= 2) return;
             this._ProjectTotalFeeList[2].ReportTotalPrice = this._ProjectOtherList.ReportMoney;
             this._ProjectTotalFeeList[2].ConfirmTotalPrice = this._ProjectOtherList.ConfirmMoney;
         }

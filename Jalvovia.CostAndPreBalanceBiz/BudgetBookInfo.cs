@@ -520,37 +520,43 @@ namespace Jalvovia.CostAndPreBalanceBiz
         protected void ProjectAmountList_ChildChanged(object sender, ChildChangedEventArgs e)
         {
             // Row 0 of the fee list holds the amount-list totals, row 1 the CS list and row 2 the
-            // other list. The fee list must therefore have at least three rows before these
-            // handlers fire.
+            // other list. While the fee list lacks a list's row, as a new book's empty one does,
+            // that list's changes go nowhere.
+            if (_ProjectTotalFeeList.Count <= 0) return;
             _ProjectTotalFeeList[0].TotalPrice = _ProjectAmountList.ContractMoney;
             _ProjectTotalFeeList[0].TotalPrice1 = _ProjectAmountList.SubjectMoney;
         }
 
         protected void ProjectAmountList_ListChanged(object sender, ListChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 0) return;
             _ProjectTotalFeeList[0].TotalPrice = _ProjectAmountList.ContractMoney;
             _ProjectTotalFeeList[0].TotalPrice1 = _ProjectAmountList.SubjectMoney;
         }
 
         protected void ProjectCSList_ChildChanged(object sender, ChildChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 1) return;
             _ProjectTotalFeeList[1].TotalPrice = _ProjectCSList.ContractMoney;
             _ProjectTotalFeeList[1].TotalPrice1 = _ProjectCSList.SubjectMoney;
         }
 
         protected void ProjectCSList_ListChanged(object sender, ListChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 1) return;
             _ProjectTotalFeeList[1].TotalPrice = _ProjectCSList.ContractMoney;
             _ProjectTotalFeeList[1].TotalPrice1 = _ProjectCSList.SubjectMoney;
         }
         protected void ProjectOtherList_ChildChanged(object sender, ChildChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 2) return;
             _ProjectTotalFeeList[2].TotalPrice = _ProjectOtherList.ContractMoney;
             _ProjectTotalFeeList[2].TotalPrice1 = _ProjectOtherList.SubjectMoney;
         }
 
         protected void ProjectOtherList_ListChanged(object sender, ListChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 2) return;
             _ProjectTotalFeeList[2].TotalPrice = _ProjectOtherList.ContractMoney;
             _ProjectTotalFeeList[2].TotalPrice1 = _ProjectOtherList.SubjectMoney;
         }

@@ -253,40 +253,47 @@ namespace Jalvovia.CostAndPreBalanceBiz
 
         /// <summary>
         /// The amount list maps to fee total row 0, the CS list to row 1 and the other list to row
-        /// 2. The fee total list must hold at least three rows before any detail list changes.
+        /// 2. While the fee total list lacks a list's row, as the empty one before LoadData does,
+        /// that list's changes go nowhere.
         /// </summary>
         protected void ProjectAmountList_ChildChanged(object sender, Csla.Core.ChildChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 0) return;
             _ProjectTotalFeeList[0].ReportTotalPrice = _ProjectAmountList.ReportMoney;
             _ProjectTotalFeeList[0].ConfirmTotalPrice = _ProjectAmountList.ConfirmMoney;
         }
 
         protected void ProjectAmountList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 0) return;
             _ProjectTotalFeeList[0].ReportTotalPrice = _ProjectAmountList.ReportMoney;
             _ProjectTotalFeeList[0].ConfirmTotalPrice = _ProjectAmountList.ConfirmMoney;
         }
 
         protected void ProjectCSList_ChildChanged(object sender, Csla.Core.ChildChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 1) return;
             _ProjectTotalFeeList[1].ReportTotalPrice = _ProjectCSList.ReportMoney;
             _ProjectTotalFeeList[1].ConfirmTotalPrice = _ProjectCSList.ConfirmMoney;
         }
 
         protected void ProjectCSList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 1) return;
             _ProjectTotalFeeList[1].ReportTotalPrice = _ProjectCSList.ReportMoney;
             _ProjectTotalFeeList[1].ConfirmTotalPrice = _ProjectCSList.ConfirmMoney;
         }
 
         protected void ProjectOtherList_ChildChanged(object sender, Csla.Core.ChildChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 2) return;
             _ProjectTotalFeeList[2].ReportTotalPrice = _ProjectOtherList.ReportMoney;
             _ProjectTotalFeeList[2].ConfirmTotalPrice = _ProjectOtherList.ConfirmMoney;
         }
 
         protected void ProjectOtherList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
+            if (_ProjectTotalFeeList.Count <= 2) return;
             _ProjectTotalFeeList[2].ReportTotalPrice = _ProjectOtherList.ReportMoney;
             _ProjectTotalFeeList[2].ConfirmTotalPrice = _ProjectOtherList.ConfirmMoney;
         }

@@ -241,6 +241,16 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void CompanyValueReportRowTakesABillItemBeforeItsFeeRowsAreThere()
+        {
+            CorpBudgetBookFinishedInfo book = new CorpBudgetBookFinishedInfo();
+            CorpProjectAmountFinishedItem item = new CorpProjectAmountFinishedItem();
+            item.DoMarkAsChild();
+            book.ProjectAmountList.Add(item);
+            Assert.Same(item, book.ProjectAmountList.Single());
+        }
+
+        [Fact]
         public void BudgetAnalysisListsEachOwnerContractWithItsBudgetCostAndBalances()
         {
             string contractId = Guid.NewGuid().ToString(), input = Guid.NewGuid().ToString();
