@@ -157,8 +157,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Name != value)
                 {
-                    PropertyHasChanged("Name");
                     _Name = value;
+                    PropertyHasChanged("Name");
                 }
             }
         }
@@ -178,8 +178,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Code != value)
                 {
-                    PropertyHasChanged("Code");
                     _Code = value;
+                    PropertyHasChanged("Code");
                 }
             }
         }

@@ -251,6 +251,16 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void LabourFeeLineTellsItsListenersTheNewWorkType()
+        {
+            ManFeeInfo line = new ManFeeInfo();
+            string seen = null;
+            line.PropertyChanged += (s, e) => { if (e.PropertyName == "Name") seen = line.Name; };
+            line.Name = "木工";
+            Assert.Equal("木工", seen);
+        }
+
+        [Fact]
         public void BudgetAnalysisListsEachOwnerContractWithItsBudgetCostAndBalances()
         {
             string contractId = Guid.NewGuid().ToString(), input = Guid.NewGuid().ToString();
