@@ -62,10 +62,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (this._Code != value)
                 {
-                    // The change is signalled before the field is assigned; Name, WorkContent and
-                    // Memo assign first.
-                    PropertyHasChanged("Code");
                     this._Code = value;
+                    PropertyHasChanged("Code");
                 }
             }
             get { return this._Code; }
@@ -99,8 +97,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (this._ClassName != value)
                 {
-                    PropertyHasChanged("ClassName");
                     this._ClassName = value;
+                    PropertyHasChanged("ClassName");
                 }
             }
             get { return this._ClassName; }
@@ -114,8 +112,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (this._DesignNo != value)
                 {
-                    PropertyHasChanged("DesignNo");
                     this._DesignNo = value;
+                    PropertyHasChanged("DesignNo");
                 }
             }
             get { return this._DesignNo; }

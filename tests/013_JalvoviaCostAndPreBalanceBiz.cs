@@ -261,6 +261,16 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void DrawingTellsItsListenersTheNewDrawingCode()
+        {
+            ProjectPaperItem paper = new ProjectPaperItem();
+            string seen = null;
+            paper.PropertyChanged += (s, e) => { if (e.PropertyName == "Code") seen = paper.Code; };
+            paper.Code = "JS-01";
+            Assert.Equal("JS-01", seen);
+        }
+
+        [Fact]
         public void BudgetAnalysisListsEachOwnerContractWithItsBudgetCostAndBalances()
         {
             string contractId = Guid.NewGuid().ToString(), input = Guid.NewGuid().ToString();
