@@ -226,6 +226,45 @@ namespace Jalvovia.Tests
                 BaseInstanceBiz<FenbaoContractMonthBalanceInstanceBizEx>.Delete(id);
             }
         }
+
+        [Fact]
+        public void DrillDownOfASubcontractBalanceListsTheEarlierBalancesOfItsContract()
+        {
+            string contract = "T14FB-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var march = BaseInstanceBiz<FenbaoContractMonthBalanceInstanceBiz>.New();
+            march.PrjId = "D0101"; march.ContractId = contract; march.ContractCode = contract; march.BizYear = 2024; march.BizMonth = 3;
+            march = march.Commit();
+            try
+            {
+                var april = BaseInstanceBiz<Jalvovia.CostAndPreBalanceBiz.BaoYie.FenbaoContractMonthBalanceInstanceBiz_Lw>.New();
+                april.PrjId = "D0101"; april.ContractId = contract; april.ContractCode = contract; april.BizYear = 2024; april.BizMonth = 4;
+                object listed = null;
+                using (Form host = new Form())
+                using (Timer close = new Timer { Interval = 300 })
+                {
+                    FenbaoContractBalanceInfoCtrl_2j1 part = new FenbaoContractBalanceInfoCtrl_2j1();
+                    host.Controls.Add(part);
+                    part.BizObject = april;
+                    part.Rebind();
+                    host.Show();
+                    close.Tick += delegate
+                    {
+                        Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                        if (dlg == null) return;
+                        close.Stop();
+                        listed = dlg.Controls.Cast<Control>().OfType<Jalvovia.BaseBizForm.CustomGridReportListCtrl>().Single().BizObject;
+                        dlg.Close();
+                    };
+                    close.Start();
+                    part.btnJiaFangShouldValue.PerformClick(part.btnJiaFangShouldValue.Properties.Buttons[0]);
+                }
+                Assert.Contains(march.Id, ((Jalvovia.CostAndPreBalanceBiz.Query.FBContractBalanceQueryListByContractIdBiz)listed).ResultList.Select(b => b.Id));
+            }
+            finally
+            {
+                BaseInstanceBiz<FenbaoContractMonthBalanceInstanceBiz>.Delete(march.Id);
+            }
+        }
     }
 
     // reports and analyses

@@ -226,8 +226,8 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
         }
 
         /// <summary>
-        /// Lists this contract's monthly settlements up to the current month; the period begins at
-        /// the record's BizYear/BizMonth, so changing the month first changes what the list shows.
+        /// Lists this contract's monthly settlements up to the record's BizYear/BizMonth, so
+        /// changing the month first changes what the list shows.
         /// Does nothing until a contract is chosen.
         /// </summary>
         private void btnJiaFangShouldValue_ButtonClick(object sender,
@@ -250,11 +250,11 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             report.BizObject = query;
 
             StatPeriod Period = new StatPeriod(
-                PeriodStyle.spMonth,
+                PeriodStyle.spToMonth,
                 PeriodType.ptCalendar
             );
-            Period.BeginYear = (BizObject as IMonth).BizYear;
-            Period.BeginMonth = (BizObject as IMonth).BizMonth;
+            Period.EndYear = (BizObject as IMonth).BizYear;
+            Period.EndMonth = (BizObject as IMonth).BizMonth;
             (report.BizObject as FBContractBalanceQueryListByContractIdBiz).Period = Period;
 
             (report.BizObject as IExecute).Execute();

@@ -232,11 +232,11 @@ namespace Jalvovia.CostAndPreBalanceForm.UserControl
             biz.ContractId = (BizObject as IContract).ContractId;
 
             ctrl.BizObject = biz;
-            // A single-month period starting at this record's month; for example BizYear 2020 and
-            // BizMonth 3 give a period beginning in month 3 of 2020.
-            StatPeriod period = new StatPeriod(PeriodStyle.spMonth, PeriodType.ptCalendar);
-            period.BeginYear = (this.BizObject as IMonth).BizYear;
-            period.BeginMonth = (this.BizObject as IMonth).BizMonth;
+            // A period ending at this record's month; for example BizYear 2020 and BizMonth 3 give
+            // the settlements up to the end of month 3 of 2020.
+            StatPeriod period = new StatPeriod(PeriodStyle.spToMonth, PeriodType.ptCalendar);
+            period.EndYear = (this.BizObject as IMonth).BizYear;
+            period.EndMonth = (this.BizObject as IMonth).BizMonth;
             (ctrl.BizObject as YZContractBalanceQueryByContractIdListBiz).Period = period;
 
             (ctrl.BizObject as IExecute).Execute();
