@@ -69,7 +69,8 @@ namespace Jalvovia.Tests
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
         }
 
-        // 业主合同: the planned days count both the start and the end day, whichever date changes last.
+        // 业主合同: the planned days count both the start and the end day, whichever date changes last; a start date
+        // picked in its editor is written back to the contract.
         [Fact]
         public void OwnerContractDaysCountBothEndsWhenTheStartDateChangesLast()
         {
@@ -84,8 +85,11 @@ namespace Jalvovia.Tests
                 c.BeginDate = new SmartDate(new DateTime(2026, 3, 2));
                 c.EndDate = new SmartDate(new DateTime(2026, 3, 31));
                 Assert.Equal("30", Field<DevExpress.XtraEditors.TextEdit>(ctrl, "Edit_Days").Text);
-                c.BeginDate = new SmartDate(new DateTime(2026, 3, 1));
+                DevExpress.XtraEditors.DateEdit begin = Field<DevExpress.XtraEditors.DateEdit>(ctrl, "Date_PlanBeginDate");
+                begin.EditValue = new DateTime(2026, 3, 1);   // the user picks the start date
+                begin.DataBindings[0].WriteValue();
                 Assert.Equal("31", Field<DevExpress.XtraEditors.TextEdit>(ctrl, "Edit_Days").Text);
+                Assert.Equal(new DateTime(2026, 3, 1), c.BeginDate.Value.Date);
             }
         }
 

@@ -1,10 +1,12 @@
 // Stands in for CSLA's Csla.SmartDate: a date that may be empty. Empty shows as "" and counts as the smallest
 // date in comparisons; it goes to the database as NULL.
 using System;
+using System.ComponentModel;
 
 namespace Csla
 {
     [Serializable]
+    [TypeConverter(typeof(SmartDateConverter))]
     public struct SmartDate : IComparable, IConvertible
     {
         private DateTime _date;
