@@ -88,8 +88,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Name != value)
                 {
-                    PropertyHasChanged("Name");
                     _Name = value;
+                    PropertyHasChanged("Name");
                 }
             }
         }
@@ -108,8 +108,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Code != value)
                 {
-                    PropertyHasChanged("Code");
                     _Code = value;
+                    PropertyHasChanged("Code");
                 }
             }
         }

@@ -76,10 +76,6 @@ namespace Jalvovia.CostAndPreBalanceBiz
         #endregion
 
         #region 名称	
-        /// <summary>
-        /// PropertyHasChanged is raised before the field is assigned, so handlers see the old
-        /// value.
-        /// </summary>
         [PropertyBind("费用名称", 160, true, 0), Summary(SummaryType.Count, "{0:g} 条")]
         public virtual string Name
         {
@@ -91,10 +87,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Name != value)
                 {
-                    // Raised before assignment; listeners reading Name inside the notification get
-                    // the previous value.
-                    PropertyHasChanged("Name");
                     _Name = value;
+                    PropertyHasChanged("Name");
                 }
             }
         }
@@ -112,8 +106,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Code != value)
                 {
-                    PropertyHasChanged("Code");
                     _Code = value;
+                    PropertyHasChanged("Code");
                 }
             }
         }

@@ -34,10 +34,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Name != value)
                 {
-                    // The change notice fires before the field is assigned, so a handler reading
-                    // Name then still sees the old value; the same holds for Code.
-                    this.PropertyHasChanged("Name");
                     _Name = value;
+                    this.PropertyHasChanged("Name");
                 }
             }
         }
@@ -60,8 +58,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
 			{
                 if (_Code != value)
 				{
-					this.PropertyHasChanged("Code");
 					_Code = value;
+					this.PropertyHasChanged("Code");
 				}
 			}
 		}

@@ -74,12 +74,10 @@ namespace Jalvovia.CostAndPreBalanceBiz
             }
             set
             {
-                // PropertyHasChanged runs before the field is assigned, so listeners notified
-                // inside it still read the old name.
                 if (_Name != value)
                 {
-                    PropertyHasChanged("Name");
                     _Name = value;
+                    PropertyHasChanged("Name");
                 }
             }
         }
@@ -98,8 +96,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Code != value)
                 {
-                    PropertyHasChanged("Code");
                     _Code = value;
+                    PropertyHasChanged("Code");
                 }
             }
         }

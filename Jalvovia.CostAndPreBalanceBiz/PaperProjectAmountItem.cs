@@ -59,8 +59,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_Code != value)
                 {
-                    this.PropertyHasChanged("Code");
                     _Code = value;
+                    this.PropertyHasChanged("Code");
                 }
             }
         }
@@ -589,8 +589,8 @@ namespace Jalvovia.CostAndPreBalanceBiz
             {
                 if (_ProjectAmountItemId != value)
                 {
-                    this.PropertyHasChanged("ProjectAmountItemId");
                     _ProjectAmountItemId = value;
+                    this.PropertyHasChanged("ProjectAmountItemId");
                 }
             }
         }
