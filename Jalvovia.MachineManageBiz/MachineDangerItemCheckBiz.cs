@@ -29,8 +29,9 @@ namespace Jalvovia.MachineManageBiz
             if (!IsCommitAction) return;
           
             string selectCmdText;
-            // Every statement below goes through this one database object; no transaction is
-            // opened here, so a failure part way leaves the rows already written in place.
+            // Every statement below goes through this one database object. The save runs in the
+            // transaction of BaseInstanceBiz's DataPortal_Insert/Update, so a failure part way
+            // undoes the delete and the rows already written.
             Database db = DatabaseFactory.CreateDatabase("Jalvovia");
             SqlCommand cmd = new SqlCommand();               
                 // The save rewrites the whole bill: the header and all its item lines are deleted

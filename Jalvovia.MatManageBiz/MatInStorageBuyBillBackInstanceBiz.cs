@@ -126,8 +126,8 @@ namespace Jalvovia.MatManageBiz
         }
         /// <summary>
         /// Runs only on a commit action. Opening-balance bills go to SaveToBalanceDb instead. Every
-        /// statement goes through Database.ExecuteNonQuery on its own, and no transaction is shown,
-        /// so a failure partway through leaves the rows already written in place.
+        /// statement goes through Database.ExecuteNonQuery on its own, inside the transaction of
+        /// BaseInstanceBiz's DataPortal_Insert/Update, so a failure partway through undoes them all.
         /// </summary>
         protected override void SaveToDb()
         {
@@ -285,7 +285,7 @@ namespace Jalvovia.MatManageBiz
             sql = " Insert into Mat_Inner_InBuyBill_Sub(OS_ID, OS_LinkID, OS_PrjID,OS_MID, OS_BillId,OS_BillMatId,OS_MatID, OS_MatCode, OS_MatName,  OS_MatQuality, OS_MatType, OS_MatUnit, OS_Amount, OS_Price, OS_TotalPrice, OS_Amount1, OS_Price1, OS_TotalPrice1,OS_Memo)      Values(@Id, @InstanceId, @PrjId, @InstanceId, @BillId,@BillMatId,@MatId, @MatCode, @MatName,    @MatQuality, @MatType, @MatUnit, @Amount, @Price, @TotalPrice, @Amount1, @Price1, @TotalPrice1,@Memo)";
             cmd.CommandText = sql;
             // All lines are inserted first, then stock is updated in a second pass. A failure in
-            // the second pass leaves every line row already written.
+            // the second pass undoes the line rows with the rest of the save.
             foreach (StorageBillMatItem item in this.SubList)
             {
                 cmd.Parameters.Clear();
