@@ -323,9 +323,8 @@ namespace Jalvovia.FoundationForm
         }
 
         /// <summary>
-        /// This runs before the current project changes, so Context still refers to the project
-        /// being left, and any dirty breakdown is saved to that project before the control is
-        /// pointed at the new one.
+        /// BasePrjQueryForm sets Context to the chosen project before it raises BeforePrjChanged.
+        /// Any dirty breakdown is saved before the control is pointed at the new project.
         /// </summary>
         private void PrjPrjWBSCtl_PrjChanged(object sender, EventArgs e)
         {
