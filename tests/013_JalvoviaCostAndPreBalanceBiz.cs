@@ -251,20 +251,14 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
-        public void LabourFeeLineTellsItsListenersTheNewWorkType()
+        public void LabourFeeLineAndDrawingTellTheirListenersTheNewValue()
         {
             ManFeeInfo line = new ManFeeInfo();
             string seen = null;
             line.PropertyChanged += (s, e) => { if (e.PropertyName == "Name") seen = line.Name; };
             line.Name = "木工";
             Assert.Equal("木工", seen);
-        }
-
-        [Fact]
-        public void DrawingTellsItsListenersTheNewDrawingCode()
-        {
             ProjectPaperItem paper = new ProjectPaperItem();
-            string seen = null;
             paper.PropertyChanged += (s, e) => { if (e.PropertyName == "Code") seen = paper.Code; };
             paper.Code = "JS-01";
             Assert.Equal("JS-01", seen);
