@@ -93,7 +93,8 @@ namespace Jalvovia.Tests
             }
         }
 
-        // 业主合同: a safety fee typed into its numeric editor works the rate back from the contract money.
+        // 业主合同: a contract with a safety fee opens, and a fee typed into its numeric editor works the rate back
+        // from the contract money.
         [Fact]
         public void OwnerContractSafetyFeeTypedByTheUserSetsTheRate()
         {
@@ -103,7 +104,7 @@ namespace Jalvovia.Tests
                 form.Controls.Add(ctrl);
                 form.Show();
                 YZContractInfoBiz c = ContractInfoBiz<YZContractInfoBiz>.NewContract();
-                c.ContractMoney = 200000m; c.SafeRate = 1;
+                c.ContractMoney = 200000m; c.SafeRate = 1; c.SafeFee = 2000m;   // opened with its fee
                 ctrl.BizObject = c;
                 ctrl.Rebind();
                 DevExpress.XtraEditors.TextEdit fee = Field<DevExpress.XtraEditors.TextEdit>(ctrl, "Edit_SafeFee");

@@ -1204,11 +1204,11 @@ namespace Jalvovia.Contract.Form.UserControl
 
         private void Edit_SafeFee_EditValueChanged(object sender, EventArgs e)
         {
-            // Only an empty or null value skips the recompute. The amount itself is then read
-            // from the text.
+            // Only an empty or null value skips the recompute. The amount is read from the value,
+            // as the text shows it in 万 while the editor is not focused.
             if (string.IsNullOrEmpty(Convert.ToString(this.Edit_SafeFee.EditValue))) return;
             decimal? safeRate = ((YZContractInfoBiz)this.BizObject).SafeRate;
-            decimal safeMoney = Convert.ToDecimal(this.Edit_SafeFee.Text);
+            decimal safeMoney = Convert.ToDecimal(this.Edit_SafeFee.EditValue);
             decimal txertMoney = safeMoney * 100;
 
             // The rate is worked back from the fee as a percentage of the contract money. For
