@@ -32,12 +32,10 @@ namespace Jalvovia.BizSelect
             {
                 if (_Memo != value)
                 {
-                    // PropertyHasChanged runs before _Memo is assigned, so a listener reading Memo
-                    // during that notification still sees the old value.
                     if (_Memo != value)
                     {
-                        PropertyHasChanged("Memo");
                         _Memo = value;
+                        PropertyHasChanged("Memo");
                     }
                 }
             }

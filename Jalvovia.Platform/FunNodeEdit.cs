@@ -55,8 +55,8 @@ namespace Jalvovia.Platform
             set {
                 if (_Pwbs != value)
                 {
-                    PropertyHasChanged("Pwbs");
                     _Pwbs = value;
+                    PropertyHasChanged("Pwbs");
                 }
             }
         }
@@ -88,8 +88,8 @@ namespace Jalvovia.Platform
             set {
                 if (_IconFile != value)
                 {
-                    PropertyHasChanged("IconFile");
                     _IconFile = value;
+                    PropertyHasChanged("IconFile");
                 }
             }
         }
@@ -102,8 +102,8 @@ namespace Jalvovia.Platform
             {
                 if (_DllName!=value)
                 {
-                    PropertyHasChanged("DllName");
                     _DllName = value;
+                    PropertyHasChanged("DllName");
                 }
             }
         }

@@ -134,6 +134,10 @@ namespace Jalvovia.Tests
             ActivityItemInfo info = ActivityItemInfo.GetById("AC0002");
             Assert.Equal("土方开挖", info.Name);
             Assert.Equal("机械开挖", info.Memo);
+            string seen = null;
+            info.PropertyChanged += (s, e) => seen = info.Memo;
+            info.Memo = "人工开挖";
+            Assert.Equal("人工开挖", seen);
         }
 
         [Fact]

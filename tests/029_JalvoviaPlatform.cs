@@ -59,6 +59,11 @@ namespace Jalvovia.Tests
         {
             FunNodeEditList list = FunNodeEditList.GetFunNode();
             FunNodeEdit node = list.Single(f => f.Id == "F09001001");
+            FunNodeEdit fresh = new FunNodeEdit();
+            string seen = null;
+            fresh.PropertyChanged += (s, e) => seen = fresh.DllName;
+            fresh.DllName = "Main.dll";
+            Assert.Equal("Main.dll", seen);
             try
             {
                 node.Name = "功能节点维护X";
