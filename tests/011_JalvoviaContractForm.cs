@@ -94,7 +94,7 @@ namespace Jalvovia.Tests
         }
 
         // 业主合同: a contract with a safety fee opens, and a fee typed into its numeric editor works the rate back
-        // from the contract money.
+        // from the contract money; with no contract money yet the fee is taken and the rate left empty.
         [Fact]
         public void OwnerContractSafetyFeeTypedByTheUserSetsTheRate()
         {
@@ -112,6 +112,11 @@ namespace Jalvovia.Tests
                 fee.Controls.OfType<TextBox>().Single().Text = "3000";   // the user types the fee
                 Assert.Equal(1.5m, c.SafeRate);
                 Assert.Equal(3000m, c.SafeFee);
+                c.ContractMoney = 0m;   // the contract amount not entered yet
+                fee.Focus();
+                fee.Controls.OfType<TextBox>().Single().Text = "500";
+                Assert.Null(c.SafeRate);
+                Assert.Equal(500m, c.SafeFee);
             }
         }
 

@@ -1212,9 +1212,9 @@ namespace Jalvovia.Contract.Form.UserControl
             decimal txertMoney = safeMoney * 100;
 
             // The rate is worked back from the fee as a percentage of the contract money. For
-            // example, a fee of 3,000 on 200,000 gives 1.5. A null contract money gives a null
-            // rate, and a zero contract money throws on decimal division.
-            decimal? safeFee = txertMoney / ((YZContractInfoBiz)this.BizObject).ContractMoney;
+            // example, a fee of 3,000 on 200,000 gives 1.5. A null or zero contract money gives a
+            // null rate.
+            decimal? safeFee = ((YZContractInfoBiz)this.BizObject).ContractMoney == 0 ? (decimal?)null : txertMoney / ((YZContractInfoBiz)this.BizObject).ContractMoney;
             // Writes back only when a rate already exists and differs from the derived one.
             // Writing SafeRate and SafeFee can fire the other handler, and this comparison is what
             // stops the two from feeding each other.
