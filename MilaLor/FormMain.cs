@@ -123,8 +123,8 @@ namespace MilaLor
             treeno = address[0];
             fwdd = address[1];
             strUserName = address[2];
-            strPassWord = address[3];
-            strText = address[4];
+            strPassWord = string.Join("$", address, 3, address.Length - 4);
+            strText = address[address.Length - 1];
 
             //跳转到首页
             try

@@ -1,4 +1,9 @@
 using System.Collections.Specialized;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxSHDocVw;
+using Jalvovia.Platform;
 using MilaLor;
 using Xunit;
 
@@ -23,6 +28,21 @@ namespace Jalvovia.Tests
             string url = WebSearchManager.CurrentSearcher.Search("mono 窗体", SearchKinds.WEB);
 
             Assert.Equal("http://www.baidu.com/s?wd=mono%20%E7%AA%97%E4%BD%93", url);
+        }
+
+        // A menu entry opens the portal page that signs the user in; its fields come joined as link$wbs$user$password$name,
+        // and a password that holds '$' reaches the page whole.
+        [Fact]
+        public void MenuEntryPassesAPasswordWithADollarSignToThePortalWhole()
+        {
+            using (FormMain form = new FormMain())
+            {
+                form.Context = new MyContext();
+                form.MainMenuClick("Systemasp/Portal.aspx$0107$admin$pa$ss$内部浏览器");
+                SplitContainer split = (SplitContainer)typeof(FormMain).GetField("splitContainer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                AxWebBrowser browser = split.Panel2.Controls.OfType<AxWebBrowser>().Single();
+                Assert.EndsWith("&DefaultLoginUserName=admin&DefaultLoginPassWord=" + Crypt.EncryptStr("pa$ss", "admin"), browser.LocationURL);
+            }
         }
     }
 }
