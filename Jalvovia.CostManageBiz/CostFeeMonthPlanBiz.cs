@@ -58,8 +58,8 @@ namespace Jalvovia.CostManageBiz
             {
                 // Save is delete-then-insert, so a new or edited record ends with exactly one
                 // header and a fresh set of item rows under this Id. The separate statements run
-                // without a transaction, so a failure partway can leave the header without its
-                // items.
+                // in the transaction of BaseInstanceBiz's DataPortal_Insert/Update, so a failure
+                // partway undoes the delete and the rows already written.
                 SQLString = "DELETE FROM CB_CostFeeMonthPlan WHERE  Id= @Id; Delete From CB_CostFeeMonthPlan_Sub where MId=@Id ; ";
                 cmd.Parameters.Clear();
                 cmd.CommandText = SQLString;
