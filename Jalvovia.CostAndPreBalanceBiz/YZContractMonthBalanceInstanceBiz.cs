@@ -167,8 +167,9 @@ namespace Jalvovia.CostAndPreBalanceBiz
             SqlCommand cmd = new SqlCommand(sql);
             cmd.Parameters.Add("@Id", SqlDbType.VarChar).Value = id;
 
-            // Only identity, project, code, contract and memo columns are loaded here. The amounts
-            // and dates keep their defaults. If no row matches, the object is left unchanged.
+            // The columns that the commit writes back are loaded (JiafangAffirmValue and SubMoney
+            // follow from the amounts), so a commit of the fetched object writes them back unchanged.
+            // If no row matches, the object is left unchanged.
             SafeDataReader dr = new SafeDataReader(db.ExecuteReader(cmd));
             while (dr.Read())
             {
@@ -176,10 +177,36 @@ namespace Jalvovia.CostAndPreBalanceBiz
                 this.prjId = dr.GetString("PRJID");
                 this.prjName = dr.GetString("PRJName");
                 this.Code = dr.GetString("Code");
+                this.BizYear = dr.GetInt32("BizYear");
+                this.BizMonth = dr.GetInt32("BizMonth");
                 this.ContractId = dr.GetString("ContractId");
                 this.ContractCode = dr.GetString("ContractCode");
                 this.ContractName = dr.GetString("ContractName");
+                this.UnitId = dr.GetString("Unitid");
+                this.UnitCode = dr.GetString("UnitCode");
+                this.UnitName = dr.GetString("Buildunit");
+                this.UnitActivityId = dr.GetString("UnitActivityID");
+                this.UnitActivityCode = dr.GetString("UnitActivitycode");
+                this.UnitActivityName = dr.GetString("UnitActivityName");
+                this.ProjectValue = dr.GetDouble("ProjectValue");
+                this.ChangeValue = dr.GetDouble("ChangeValue");
+                this.CompensationValue = dr.GetDouble("CompensationValue");
+                this.JiaZhiFenBaoValue = dr.GetDouble("JiaZhiFenBaoValue");
+                this.JiafangProjectValue = dr.GetDouble("JiafangProjectValue");
+                this.JiafangChangeValue = dr.GetDouble("JiafangChangeValue");
+                this.JiafangCompensationValue = dr.GetDouble("JiafangCompensationValue");
+                this.OtherMoney = dr.GetDouble("OtherMoney");
+                this.TaxMoney = dr.GetDouble("TaxMoney");
+                this.MatMoney = dr.GetDouble("MatMoney");
+                // SelfValue after JiafangFenbaoValue, whose setter derives it
+                this.JiafangFenbaoValue = dr.GetDouble("JiafangFenbaoValue");
+                this.SelfValue = dr.GetDouble("SelfValue");
+                this.ScheduleDescription = dr.GetString("ScheduleDescription");
+                this.Cause = dr.GetString("Cause");
+                this.DealMeasure = dr.GetString("DealMeasure");
                 this.Memo = dr.GetString("Memo");
+                this.BizDate = dr.GetSmartDate("BizDATE");
+                this.ReportPerson = dr.GetString("ReportPerson");
             }
             dr.Close();
 

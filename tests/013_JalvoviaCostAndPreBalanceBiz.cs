@@ -92,7 +92,7 @@ namespace Jalvovia.Tests
                 may = bill.Id;
                 bill.PrjId = "D0101"; bill.PrjName = "示例项目"; bill.FunId = "TEST-013-MONTH";
                 bill.ContractId = contractId; bill.ContractCode = "C-1"; bill.ContractName = "测试业主合同";
-                bill.BizYear = 2024; bill.BizMonth = 5;
+                bill.BizYear = 2024; bill.BizMonth = 5; bill.UnitName = "市城投公司"; bill.ProjectValue = 62.5;
                 bill.LoadSubList();
                 BudgetBookFinishedInfo book = bill.BudgetBookFinishedList.Single();
                 Assert.Equal(125, book.ContractMoney);
@@ -109,6 +109,12 @@ namespace Jalvovia.Tests
                 query.Period.BeginDate = new DateTime(2024, 5, 1); query.Period.EndDate = new DateTime(2024, 5, 31);
                 query.Execute();
                 Assert.Equal(may, query.ResultList.Single().Id);
+                // fetched by Id and committed again, the row keeps its month, unit and amounts
+                DataPortal.Fetch<YZContractMonthBalanceInstanceBiz>(may).Commit();
+                query.Execute();
+                Assert.Equal(may, query.ResultList.Single().Id);
+                Assert.True(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "JS_JiaFangMonthBalanceConfirm", "Id", may, "ProjectValue", "62.5"));
+                Assert.True(Jalvovia.Core.Database.ExistRecordInTable("Jalvovia", "JS_JiaFangMonthBalanceConfirm", "Id", may, "Buildunit", "市城投公司"));
 
                 YZContractMonthBalanceInstanceBiz next = BaseInstanceBiz<YZContractMonthBalanceInstanceBiz>.New();
                 june = next.Id;
