@@ -345,15 +345,15 @@ namespace Jalvovia.CostAndPreBalanceBiz
         }
 
         /// <summary>
-        /// This is a percentage. The denominator is the budget's own _Money, while Money1 is the
-        /// rolled-up figure. For example, _Money 200 and Money1 150 gives (200-150)/200*100 = 25.
-        /// It is null when _Money is 0, so nothing divides by zero.
+        /// This is a percentage. Money and Money1 are both rolled up over the children (a leaf's are
+        /// its own). For example, Money 200 and Money1 150 gives (200-150)/200*100 = 25.
+        /// It is null when Money is 0, so nothing divides by zero.
         /// </summary>
         public virtual double? ProfitRate
         {
             get { 
-                if(_Money!=0)
-                    return Math.Round((_Money - Money1) / _Money * 100, 2);
+                if(Money!=0)
+                    return Math.Round((Money - Money1) / Money * 100, 2);
                 return null;
             }
         }

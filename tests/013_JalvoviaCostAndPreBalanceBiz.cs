@@ -80,6 +80,16 @@ namespace Jalvovia.Tests
         }
 
         [Fact]
+        public void ProfitRateOfABudgetWithAChildComparesTheSubtreesAmounts()
+        {
+            BudgetBookInfoListBiz books = new BudgetBookInfoListBiz();
+            BudgetBookInfo parent = Child(new BudgetBookInfo { Wbs = "01", Pwbs = "", Money = 100, Money1 = 90 });
+            books.Add(parent);
+            books.Add(Child(new BudgetBookInfo { Wbs = "0101", Pwbs = "01", Money = 100, Money1 = 50 }));
+            Assert.Equal(30, parent.ProfitRate);
+        }
+
+        [Fact]
         public void MonthBalanceConfirmsTheBillAndTheNextMonthCarriesItForward()
         {
             string contractId = Guid.NewGuid().ToString();
